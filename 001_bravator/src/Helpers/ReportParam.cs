@@ -1,0 +1,33 @@
+using System;
+using System.Web;
+using System.Data.Linq;
+using System.Web.Mvc;
+using bravator.Models;
+using bravator.Helpers;
+using bravator.Json;
+using bravator.Utility;
+using System.Data.Common;
+using System.Data.SqlClient;
+using System.Web.UI.WebControls;
+using System.Linq.Dynamic;
+
+namespace bravator.Helpers
+{
+    /// <summary>
+    /// This holds one report parameter. UID is nullable, so an instance can exist with no id
+    /// assigned.
+    /// </summary>
+    public class ReportParam
+    {
+        public decimal? UID { get; set; }
+        /// <summary>
+        /// This stays a string, so the values of model, dataType and value are not checked when
+        /// they are set.
+        /// </summary>
+        public String model { get; set; }
+        public String dataType { get; set; }
+        public String friendlyName { get; set; }
+        public String key { get; set; }
+        public String value { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+
+using bravator.Helpers;
+
+namespace bravator.Models {
+    /// <summary>
+    /// Holds an audit log id, a table name and a key value as plain strings.
+    /// </summary>
+    internal class AuditKeyModel {
+
+        public String auditLogId { get; set; }
+        public String table { get; set; }
+        public String key { get; set; }
+
+        public AuditKeyModel() {
+
+        }
+    }
+}

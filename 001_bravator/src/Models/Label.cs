@@ -1,0 +1,8 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace bravator.Models
+{
+    public partial class Label
+    {
+    }
+}

@@ -1,0 +1,21 @@
+#region Using Directives
+using System.Data.Services.Client;
+using System.Web.Mvc;
+using System.ComponentModel.DataAnnotations;
+using Newtonsoft.Json;
+#endregion Using Directives
+
+namespace bravator.Models
+{
+    public class Shipment_MetaData
+    {
+        #region Properties
+
+        /// <summary>
+        /// No validation attribute here, so the shipment name may be left empty.
+        /// </summary>
+        public string cShipmentName { get; set; }
+
+        #endregion Properties
+    }
+}

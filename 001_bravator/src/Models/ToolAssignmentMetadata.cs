@@ -1,0 +1,21 @@
+using System.Web;
+using System.ComponentModel.DataAnnotations;
+
+namespace bravator.Models
+{
+    // metadata class for model validations
+    [MetadataType(typeof(ToolAssignment_MetaData))]
+    public partial class ToolAssignment
+    {
+
+    }
+
+    /// <summary>
+    /// Validation rules for the generated ToolAssignment entity, attached through MetadataType.
+    /// </summary>
+    public class ToolAssignment_MetaData
+    {
+        [Required]
+        public decimal nContactUID { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Web;
+
+namespace bravator.Models
+{
+    /// <summary>
+    /// View model carrying the data offered in combo boxes.
+    /// </summary>
+    public class UCIModel
+    {
+        public List<AvailableComboData> AvailableComboData { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Web;
+using System.ComponentModel.DataAnnotations;
+
+namespace bravator.Models
+{
+    /// <summary>
+    /// Pairs a field name with its validation message for the client.
+    /// </summary>
+    public class ValidationError
+    {
+        public string Field { get; set; }
+        public string Message { get; set; }
+
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Linq.Expressions;
+using System.Web;
+using System.Web.Script.Serialization;
+using System.Web.UI;
+using System.Data;
+using System.Data.Linq;
+using System.Data.Services.Common;
+using COMPASSTestData;
+using MetTeamModels.Extensions;
+
+
+
+namespace bravator.Models
+{
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.vw_DataToolDelWIP")]
+    public partial class vw_DataToolDelWIP : MetTrackDatabaseView
+    {
+		
+        /// <summary>
+        /// Registers the associated metadata type once per AppDomain so the DataAnnotations on this
+        /// view class are seen by validation.
+        /// </summary>
+        static vw_DataToolDelWIP()
+        {
+            TypeDescriptor.AddProvider(new AssociatedMetadataTypeTypeDescriptionProvider(typeof(vw_DataToolDelWIP)), typeof(vw_DataToolDelWIP));
+        }
+
+        public vw_DataToolDelWIP()
+        {
+            OnCreated();
+        }
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(AutoSync=global::System.Data.Linq.Mapping.AutoSync.Never, DbType="NVarChar(128)", CanBeNull=true)]
+		[global::System.ComponentModel.DataAnnotations.StringLengthAttribute(128)]
+		public string TableName { get; set; }
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(AutoSync=global::System.Data.Linq.Mapping.AutoSync.Never, DbType="NVarChar(128)", CanBeNull=true)]
+		[global::System.ComponentModel.DataAnnotations.StringLengthAttribute(128)]
+		public string UIDColumn { get; set; }
+		
+		/// <summary>
+		/// Nullable, so callers must handle a missing count as well as zero.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(AutoSync=global::System.Data.Linq.Mapping.AutoSync.Never, DbType="Int", CanBeNull=true)]
+		public System.Nullable<int> nCount { get; set; }
+		
+		/// <summary>
+		/// Unbounded text holding several keys for the table named in TableName, identified by the
+		/// column named in UIDColumn.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(AutoSync=global::System.Data.Linq.Mapping.AutoSync.Never, DbType="NVarChar(MAX)", CanBeNull=true)]
+		public string UIDs { get; set; }
+		
+		/// <summary>
+		/// This is the only non-nullable column in the view, so every row carries an ordering
+		/// value.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(AutoSync=global::System.Data.Linq.Mapping.AutoSync.Never, DbType="Int NOT NULL", CanBeNull=false)]
+		[Required]
+		public int nOrder { get; set; }
+
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(AutoSync=global::System.Data.Linq.Mapping.AutoSync.Never, DbType="NVarChar(MAX)", CanBeNull=true)]
+		public string TableNameDisplay { get; set; }
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Web.Administration;
+
+namespace MetTeam_Mobile
+{
+    /// <summary>
+    /// Pairs a target path with file contents held in memory.
+    /// </summary>
+    class WebConfig
+    {
+        public string fullPath;
+        public MemoryStream file;
+
+        public WebConfig(String path, byte[] data)
+        {
+            file = new MemoryStream(data);
+            fullPath = path;
+        }
+
+    }//ED CLASS
+}//ED NAMESPACE
