@@ -5,7 +5,6 @@ using System.IO;
 using Ionic.Zip;
 using System.Xml.Serialization;
 using System.Reflection;
-using MetTeam_Mobile.Properties;
 using MetTeam_Mobile.Helpers;
 
 namespace MetTeam_Mobile.Tasks

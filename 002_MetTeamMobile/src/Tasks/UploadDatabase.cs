@@ -19,6 +19,14 @@ namespace MetTeam_Mobile.Tasks
         public UploadDatabase() : base(Lang.MOBILE_TASK_UPLOAD_DATABASE) { }
 
         /// <summary>
+        /// Nothing to do on check-out: the upload runs only in check-in mode, where DoAction calls RollBack.
+        /// </summary>
+        protected override ActionResultToken Execute()
+        {
+            return new ActionResultToken(true);
+        }
+
+        /// <summary>
         /// The check-in work lives in RollBack: back up the local database, copy it to the check-in
         /// share as "&lt;CheckOutPackageUID&gt;.bak", start check-in on the server and poll until
         /// it reports an outcome.
