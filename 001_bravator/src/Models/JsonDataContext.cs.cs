@@ -11,7 +11,6 @@ namespace bravator.Models
 	using System.Data.Linq.Provider;
 	
 	
-	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="metteam")]
 	public partial class NorbetraWebDataContext : System.Data.Linq.DataContext
 	{
 		

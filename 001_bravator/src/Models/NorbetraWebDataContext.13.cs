@@ -9,6 +9,18 @@ namespace bravator.Models
     {
         private static System.Data.Linq.Mapping.MappingSource mappingSource = new System.Data.Linq.Mapping.AttributeMappingSource();
 
+        public NorbetraWebDataContext() : base(System.Configuration.ConfigurationManager.ConnectionStrings["MetTrack_Dev"].ConnectionString, mappingSource)
+        {
+        }
+
+        /// <summary>
+        /// The key of a dropdown's translated text, or null; see LocaleHelper.GetDropdownKey.
+        /// </summary>
+        public string GetDropdownKey(string model, string field, string lookUpValue)
+        {
+            return bravator.Helpers.LocaleHelper.GetDropdownKey(this, model, field, lookUpValue);
+        }
+
         /// <summary>
         /// Allows dyanmically looking up objects by id and table name
         /// </summary>
@@ -18,7 +30,7 @@ namespace bravator.Models
         public static object Retrieve(string Table, decimal UID)
         {
             // get type from table name
-            Type objType = Type.GetType("bravator.Models."+Table, false, true);
+            System.Type objType = System.Type.GetType("bravator.Models."+Table, false, true);
             // Type.GetType is called with ignoreCase true, so the table name here matches the
             // class name case-insensitively, even though the summary says case sensitive. A table
             // whose class lives outside bravator.Models is never found.

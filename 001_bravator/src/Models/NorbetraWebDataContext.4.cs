@@ -9,7 +9,6 @@ namespace bravator.Models
 	using System.Linq.Expressions;
 	using System;
 
-	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="metteam")]
 	public partial class NorbetraWebDataContext : System.Data.Linq.DataContext
 	{
 		/// <summary>

@@ -17,7 +17,6 @@ namespace bravator.Models
 	using System.Linq.Expressions;
 	using System;
 
-	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="metteam")]
 	public partial class NorbetraWebDataContext : System.Data.Linq.DataContext
 	{
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="spl_CallSheetLog_UPDATE")]
