@@ -4,7 +4,6 @@ using System;
 using System.Configuration;
 using System.Web.Configuration;
 using System.Linq;
-using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
 using bravator.Json;
@@ -20,7 +19,7 @@ namespace bravator.Controllers
         {
             ViewData["IsAuthenticated"] = false;
 
-                var server = Server.Retrieve();
+                var server = bravator.Models.Server.Retrieve();
 
                 #region Fix auto generation of PM Schedule Due Barcode
                 using (var db = new NorbetraWebDataContext())
@@ -97,8 +96,8 @@ namespace bravator.Controllers
                     if (user == null)
                         throw new Exception(L.__("INVALID_LOGIN_INFORMATION_MSG"));
 
-                    string currentPasswordHash = User.HashPassword(decryptPassword(CurrentPassword), user.nUserUID);
-                    string newPasswordHash = User.HashPassword(decryptPassword(NewPassword), user.nUserUID);
+                    string currentPasswordHash = bravator.Models.User.HashPassword(decryptPassword(CurrentPassword), user.nUserUID);
+                    string newPasswordHash = bravator.Models.User.HashPassword(decryptPassword(NewPassword), user.nUserUID);
 
                     if (currentPasswordHash != user.cPassword)
                         throw new Exception(L.__("INVALID_LOGIN_INFORMATION_MSG"));
@@ -204,7 +203,7 @@ namespace bravator.Controllers
                                 if (user.cPassword != model.Password)
                                 {
                                     //always run a new hash
-                                    hashedPwd = User.HashPassword(decryptPassword(model.Password), user.nUserUID);
+                                    hashedPwd = bravator.Models.User.HashPassword(decryptPassword(model.Password), user.nUserUID);
 
                                     if (user.cPassword != hashedPwd)
                                     {
@@ -212,7 +211,7 @@ namespace bravator.Controllers
                                         rehash = true;
 
                                         //has the user tried to login with a legacy hash?
-                                        hashedPwd = User.LegacyHashPassword(decryptPassword(model.Password), user.nUserUID);
+                                        hashedPwd = bravator.Models.User.LegacyHashPassword(decryptPassword(model.Password), user.nUserUID);
                                         if (hashedPwd.Contains(user.cPassword))
                                         {
                                             //if so, then use the stored legacy hash
@@ -311,7 +310,7 @@ namespace bravator.Controllers
                     // If the passwords don't match - then we need to check the hash
                     if (user.cPassword != model.Password)
                     {
-                        hashedLegacyMD5Pwd = User.HashPassword(decryptPassword(model.Password), user.nUserUID);
+                        hashedLegacyMD5Pwd = bravator.Models.User.HashPassword(decryptPassword(model.Password), user.nUserUID);
                     }
 
                     if ((user.cPassword == model.Password) || (user.cPassword == hashedLegacyMD5Pwd))
@@ -334,7 +333,7 @@ namespace bravator.Controllers
                 }
                 if (user != null)
                 {
-                    string hashedPwd = User.HashPassword(decryptPassword(model.Password), user.nUserUID);
+                    string hashedPwd = bravator.Models.User.HashPassword(decryptPassword(model.Password), user.nUserUID);
 
                     if (user.cPassword == hashedPwd)
                     {
@@ -399,7 +398,7 @@ namespace bravator.Controllers
                 {
                     string connectionString =
                     System.Configuration.ConfigurationManager.ConnectionStrings["ADConnection"].ConnectionString;
-                    var user = User.Retrieve(nUserUID ?? NorbetraUser.CurrentUser.nUserUID);
+                    var user = bravator.Models.User.Retrieve(nUserUID ?? NorbetraUser.CurrentUser.nUserUID);
                     var userConnection = new System.DirectoryServices.DirectoryEntry(connectionString,
                         user.cUsername,
                         System.Web.HttpUtility.UrlDecode(password));

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 using System.IO;
 using System.Linq;
@@ -7,9 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Web.Mvc;
 using bravator.Helpers;
-using bravator.Json;
 using bravator.Models;
-using bravator.Utility;
 
 namespace bravator.Controllers
 {

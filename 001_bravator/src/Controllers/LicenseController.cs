@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.IO;
 using System.Linq;
@@ -123,7 +122,7 @@ namespace bravator.Controllers
             {
 
                 /* Save off the server info */
-                Server server = Server.Retrieve();
+                Server server = bravator.Models.Server.Retrieve();
                 server.cCompanyName = CompanyName;
                 server.cMailingAddress = MailingAddress;
                 server.cZip = Zip;

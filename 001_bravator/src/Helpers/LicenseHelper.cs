@@ -1,9 +1,3 @@
-using System.Data.SqlClient;
-using System.Timers;
-using System.Xml.XPath;
-using Jurassic;
-using System.Web;
-
 namespace bravator.Helpers {
 	/// <summary>
 	/// 0 - METTeam

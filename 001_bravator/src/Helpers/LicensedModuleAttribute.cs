@@ -1,8 +1,6 @@
 namespace bravator.Helpers
 {
-    using MetTeamShared;
     using System;
-    using System.Web;
     using System.Web.Mvc;
 
     /// <summary>

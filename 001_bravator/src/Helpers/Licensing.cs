@@ -1,7 +1,5 @@
 namespace bravator.Helpers
 {
-    using MetTeamShared;
-    using bravator.EZCompass;
     using bravator.Models;
     using System;
     using System.Collections.Generic;
@@ -11,8 +9,6 @@ namespace bravator.Helpers
     using System.Linq;
     using System.Reflection;
     using System.Text;
-    using System.Web.Mvc;
-    using System.Xml.Serialization;
 
     /// <summary>
     /// Application licensing
@@ -248,7 +244,7 @@ namespace bravator.Helpers
         /// <param name="LicenseType"></param>
         /// <param name="Key">Access Token</param>
         /// <param name="cleanupWorkstation">Clean-up the workstation = for mobile (makes workstation wait (even if it is dead) before reconnecting.</param>
-        internal static void ReleaseLicense(ModuleType LicenseType, string Key, bool cleanupWorkstation)
+        internal static void ReleaseLicense(ModuleType LicenseType, string Key, bool cleanupWorkstation = false)
         {
             NorbetraLicense license = getLicense(LicenseType);
             if (license != null)
@@ -442,7 +438,7 @@ namespace bravator.Helpers
             using (NorbetraWebDataContext context = new NorbetraWebDataContext())
             {
                 List<License> standardLicenses = context.Licenses
-                    .Where(l => l.lDeleted == 0 && l.lActive > 0 && l.cApplication == InstanceKey)
+                    .Where(l => l.lDeleted == 0 && l.lActive != 0 && l.cApplication == InstanceKey)
                     .OrderBy(l => l.cModule)
                     .ToList();
 
