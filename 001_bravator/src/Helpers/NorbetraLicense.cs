@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -169,6 +170,18 @@ namespace bravator.Helpers
         {
             NorbetraLicense license;
             return Licensing.licensedModules.TryGetValue(module, out license) ? license : null;
+        }
+
+        /// <summary>
+        /// Names the modules licensed here in the "Mobile Licenses" system default of a mobile
+        /// instance's database, whose Licensing then generates that instance's licences for them.
+        /// The record has to exist there; returns false when it does not.
+        /// </summary>
+        public static bool GenerateMobileLicenseSetting(string connectionString)
+        {
+            string modules = string.Join(",", Licensing.licensedModules.Where(m => !m.Value.IsExpired).Select(m => m.Key.ToString().ToUpper()));
+            return SqlHelper.ExecuteNonQuery(connectionString, "UPDATE [dbo].[SystemDefaults] SET cValue = @value WHERE cProperty = @property",
+                new SqlParameter("@value", modules), new SqlParameter("@property", "Mobile Licenses")) > 0;
         }
 
         /// <summary>
