@@ -17,7 +17,7 @@ namespace bravator.Models
 	/// </summary>
 	[DataServiceKey("nAccountUID")]
 	[Table(Name = @"dbo.Accounts")]
-	public class Account : bravator.MetTrackModel
+	public class Account : MetTrackModel
 	{
 		private decimal _nAccountUID;
 		private string _cUsername;

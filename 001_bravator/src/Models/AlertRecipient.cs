@@ -9,7 +9,6 @@ using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
-using MTM_Shared.Utilities;
 using System.Linq.Expressions;
 
 namespace bravator.Models {

@@ -7,7 +7,6 @@ using bravator.Helpers;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 using System.Web.Script.Serialization;
-using bravator.Content.App_Code;
 using System.Text;
 using System.Web.Mvc;
 using System.Data.Services.Common;

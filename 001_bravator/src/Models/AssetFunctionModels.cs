@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
 using System.Web.Mvc.Html;
 using System.Security.Cryptography;
-using TagMap;
 using bravator.Helpers;
 
 namespace bravator.Models

@@ -498,7 +498,7 @@ namespace bravator.Models
         /// </summary>
         internal override decimal Insert(NorbetraWebDataContext db)
         {
-            UpdateControlFields(db, MetTrackModel.StampType.AddStamp);
+            UpdateControlFields(db, StampType.AddStamp);
 
             // Starts at 0 so ident.Value is defined before the call; if the procedure leaves it
             // unchanged the record gets key 0.
@@ -529,7 +529,7 @@ namespace bravator.Models
         {
             // Stamps the update fields before the call, because the procedure takes
             // nUpdateFacilityUID and nUpdateUserUID from this instance.
-            UpdateControlFields(db, MetTrackModel.StampType.UpdateStamp);
+            UpdateControlFields(db, StampType.UpdateStamp);
             db.spl_ConfigTables_UPDATE(nConfigTableUID, cTableName, cFromClause, cWhereClause, cUIDColumn, nScope, lActive, lDeleted, lApproved, lAdded, nUpdateFacilityUID, nUpdateUserUID, nImportUID);
             return true;
         }

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using bravator.Helpers;
-using bravator.Extensions;
 using Newtonsoft.Json;
 namespace bravator.Models
 {

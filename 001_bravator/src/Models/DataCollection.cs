@@ -28,15 +28,6 @@ namespace bravator.Models
         public decimal nImportSetupUID { get; set; }
     }
 
-    public class JobNumber_MetaData 
-    {
-        /// <summary>
-        /// The error message is a key-style text passed as it stands to validation.
-        /// </summary>
-        [System.ComponentModel.DataAnnotations.Required(ErrorMessage = "YOU_MUST_SUPPLY_JOB_NUMBER_MSG")]
-        public string cJobOrderNumber { get; set; }
-    }
-
     public class ImportDefinition_MetaData
     {
         [Required(AllowEmptyStrings = false)]

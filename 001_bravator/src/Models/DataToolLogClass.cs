@@ -11,8 +11,6 @@ using System.Data;
 using System.Data.Linq;
 using System.Collections;
 using System.Data.Services.Common;
-using COMPASSTestData;
-using MetTeamModels.Extensions;
 
 
 
@@ -57,6 +55,43 @@ namespace bravator.Models
 		private System.Nullable<DateTime> _tSystemUpdateTime;
 		
 		private System.Nullable<decimal> _nImportUID;
+		#region Extensibility Method Definitions
+		partial void OnCreated();
+		partial void OnInserted();
+		partial void OnUpdated();
+		partial void OnnDataToolLogUIDChanging(decimal value);
+		partial void OnnDataToolLogUIDChanged();
+		partial void OncTypeChanging(string value);
+		partial void OncTypeChanged();
+		partial void OncLogChanging(string value);
+		partial void OncLogChanged();
+		partial void OnlActiveChanging(int value);
+		partial void OnlActiveChanged();
+		partial void OnlDeletedChanging(int value);
+		partial void OnlDeletedChanged();
+		partial void OnlApprovedChanging(int value);
+		partial void OnlApprovedChanged();
+		partial void OnlAddedChanging(int value);
+		partial void OnlAddedChanged();
+		partial void OnnAddFacilityUIDChanging(decimal value);
+		partial void OnnAddFacilityUIDChanged();
+		partial void OnnAddUserUIDChanging(decimal value);
+		partial void OnnAddUserUIDChanged();
+		partial void OntAddTimeChanging(DateTime value);
+		partial void OntAddTimeChanged();
+		partial void OnnUpdateFacilityUIDChanging(decimal value);
+		partial void OnnUpdateFacilityUIDChanged();
+		partial void OnnUpdateUserUIDChanging(decimal value);
+		partial void OnnUpdateUserUIDChanged();
+		partial void OntUpdateTimeChanging(DateTime value);
+		partial void OntUpdateTimeChanged();
+		partial void OntMobileTimeChanging(DateTime value);
+		partial void OntMobileTimeChanged();
+		partial void OntSystemUpdateTimeChanging(System.Nullable<DateTime> value);
+		partial void OntSystemUpdateTimeChanged();
+		partial void OnnImportUIDChanging(System.Nullable<decimal> value);
+		partial void OnnImportUIDChanged();
+		#endregion
 		
         /// <summary>
         /// Registers the associated metadata type so that validation and TypeDescriptor lookups see

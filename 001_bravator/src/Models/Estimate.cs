@@ -1071,4 +1071,12 @@ namespace bravator.Models
 
 
     }
+
+    /// <summary>
+    /// The metadata type that [MetadataType] on Estimate names; its validation attributes sit on
+    /// the mapped properties themselves.
+    /// </summary>
+    public class EstimateMetaData
+    {
+    }
 }

@@ -9,8 +9,7 @@ using System.Data.Linq;
 using System.ComponentModel;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using MetTrackModel = bravator.Helpers.MetTrackModel;
-using ForeignKey = bravator.Helpers.ForeignKey;
+using ForeignKey = bravator.Helpers.ForeignKeyAttribute;
 
 namespace bravator.Models
 {

@@ -779,6 +779,10 @@ namespace bravator.Models
     public decimal? nMinAmount { get; set; }
     public decimal? nAllocateAmount { get; set; }
     public decimal? nUsedAmount { get; set; }
+    /// <summary>
+    /// The error message is a key-style text passed as it stands to validation.
+    /// </summary>
+    [Required(ErrorMessage = "YOU_MUST_SUPPLY_JOB_NUMBER_MSG")]
     [StringLength(50, ErrorMessage = "Job Order Number must be a string with a maximum length of 50.")]
     public string cJobOrderNumber { get; set; }
     [StringLength(50, ErrorMessage = "Client Auth Code must be a string with a maximum length of 50.")]

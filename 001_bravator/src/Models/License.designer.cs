@@ -1,4 +1,3 @@
-using COMPASS.Configuration;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -73,8 +72,7 @@ namespace bravator.Models
 
         public static decimal GetNewUID()
         {
-            using var db = new NorbetraWebDataContext();
-            return GetNewUID(db);
+            using (var db = new NorbetraWebDataContext()) { return GetNewUID(db); }
         }
 
         internal static decimal GetNewUID(NorbetraWebDataContext db)
@@ -86,8 +84,7 @@ namespace bravator.Models
 
         public static License Retrieve(decimal id)
         {
-            using var db = new NorbetraWebDataContext();
-            return Retrieve(id, db);
+            using (var db = new NorbetraWebDataContext()) { return Retrieve(id, db); }
         }
 
         internal static License Retrieve(decimal id, NorbetraWebDataContext db)
@@ -97,8 +94,7 @@ namespace bravator.Models
 
         public static IQueryable<License> GetList(bool includeInactive = false)
         {
-            using var db = new NorbetraWebDataContext();
-            return GetList(includeInactive, db);
+            using (var db = new NorbetraWebDataContext()) { return GetList(includeInactive, db); }
         }
 
         internal static IQueryable<License> GetList(bool includeInactive, NorbetraWebDataContext db)
@@ -108,8 +104,7 @@ namespace bravator.Models
 
         public static IEnumerable<License> GetList(Expression<Func<License, bool>> predicate, bool includeInactive = false)
         {
-            using var db = new NorbetraWebDataContext();
-            return GetList(predicate, includeInactive, db);
+            using (var db = new NorbetraWebDataContext()) { return GetList(predicate, includeInactive, db); }
         }
 
         internal static IEnumerable<License> GetList(Expression<Func<License, bool>> predicate, bool includeInactive, NorbetraWebDataContext db)

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
-using bravator.Models.Helpers;
 using bravator.Helpers;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;

@@ -30,7 +30,7 @@ namespace bravator.Models
             {
                 string[] properties = item.Split('&');
                 var instance = (T)System.Activator.CreateInstance(typeof(T));
-                Type type = instance.GetType();
+                System.Type type = instance.GetType();
 
                 // DateTime properties get a fixed starting date and nullable decimals get null, so
                 // that fields absent from the record still hold a valid value.
@@ -84,7 +84,7 @@ namespace bravator.Models
 
                         if (propInfo != null)
                         {
-                            Type propType = propInfo.PropertyType;
+                            System.Type propType = propInfo.PropertyType;
 
                             // An empty value gives null for nullable numeric types. Every other
                             // type gets an empty string.

@@ -1,4 +1,3 @@
-using iSTS;
 
 namespace bravator.Models
 {

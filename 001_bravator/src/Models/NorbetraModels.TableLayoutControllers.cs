@@ -7,10 +7,7 @@ using System.Web.Mvc;
 using System.Web.Security;
 using bravator.Helpers;
 using bravator.Json;
-using bravator.Migration;
 using bravator.Utility;
-using bravator.Extensions;
-using VellaVanShared.Models;
 
 namespace bravator.Models {
 	[Table(Name = "CallSheets")]

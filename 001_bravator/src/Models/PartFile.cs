@@ -164,7 +164,7 @@ namespace bravator.Models
         {
             // The add stamp must be applied first, because the add facility and add user values
             // passed below are read from the fields it sets.
-            this.UpdateControlFields(db, MetTrackModel.StampType.AddStamp);
+            this.UpdateControlFields(db, StampType.AddStamp);
             // Starts at 0 rather than null so the ref argument is always a boxed value; the
             // procedure writes the new key back into it, and .Value throws if it comes back null.
             decimal? id = 0;
@@ -179,7 +179,7 @@ namespace bravator.Models
         {
             // The update stamp is applied before the call so the update facility and user passed
             // to the procedure reflect this change, not the previous one.
-            this.UpdateControlFields(db, MetTrackModel.StampType.UpdateStamp);
+            this.UpdateControlFields(db, StampType.UpdateStamp);
             
             // The add facility, add user and add time are not passed, so an update never changes
             // who or where the link was first added.

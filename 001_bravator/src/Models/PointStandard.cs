@@ -13,7 +13,6 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 
-using EVSAVAN_MET;
 using bravator.Helpers;
 
 namespace bravator.Models

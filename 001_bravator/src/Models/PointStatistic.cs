@@ -19,7 +19,6 @@ using System.Runtime.CompilerServices;
 using System.Web.Script.Serialization;
 using System.Xml.Serialization;
 using System.Data.Metadata.Edm;
-using MetTeam.Mvc;
 
 namespace bravator.Models
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Mvc;
 using System.Web.Script.Serialization;
-using bravator.Models.Data;
 using Newtonsoft.Json;
 using bravator.Helpers;
 
@@ -15,7 +14,7 @@ namespace bravator.Models
     [System.ComponentModel.DataAnnotations.MetadataType(typeof(bravator.Models.ServiceType_MetaData))]
     [System.Data.Services.Common.DataServiceKey("nServiceTypeUID")]
 	[System.Data.Linq.Mapping.Table(Name="dbo.ServiceTypes")]
-    public class ServiceType : MetTrackModel
+    public partial class ServiceType : MetTrackModel
     {
         static ServiceType()
         {

@@ -2,7 +2,6 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 
 namespace bravator.Models {
-  [MetadataType(typeof(ServiceType_MetaData))]
   public partial class ServiceType {
   }
 

@@ -15,7 +15,7 @@ namespace bravator.Models {
 	[DataServiceKey("nToolAssignmentUID")]
 	[Table(Name = "dbo.ToolAssignments")]
 	[MetadataType(typeof(ToolAssignment_MetaData))]
-	public class ToolAssignment : MetTrackModel {
+	public partial class ToolAssignment : MetTrackModel {
 		private decimal _nToolAssignmentUID;
 		private decimal _nAssetUID;
 		private decimal? _nContactUID;

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 namespace bravator.Models
 {
     // metadata class for model validations
-    [MetadataType(typeof(ToolAssignment_MetaData))]
     public partial class ToolAssignment
     {
 

@@ -188,7 +188,7 @@ namespace bravator.Models
 		internal override decimal Insert(NorbetraWebDataContext db)
 		{
 			//Update the control fields
-			UpdateControlFields(db, bravator.Models.Type.StampType.AddStamp);
+			UpdateControlFields(db, StampType.AddStamp);
 
 			decimal? myPK = 0;
 			// The new key comes back through myPK. The control fields are stamped first so the add
@@ -204,7 +204,7 @@ namespace bravator.Models
 		internal override bool Update (NorbetraWebDataContext db)
 		{
 			//Update the control fields
-			UpdateControlFields(db, bravator.Models.Type.StampType.UpdateStamp);
+			UpdateControlFields(db, StampType.UpdateStamp);
 
 			// The full row is sent, not just changed fields, so a stale value on this object
 			// overwrites the stored one. The update stamp is set just above so that the update
@@ -744,5 +744,12 @@ namespace bravator.Models
             }
         }
     }
-	
+
+	/// <summary>
+	/// The metadata type that [MetadataType] on Type names; its validation attributes sit on
+	/// the mapped properties themselves.
+	/// </summary>
+	public class Type_MetaData
+	{
+	}
 }

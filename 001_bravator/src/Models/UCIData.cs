@@ -30,6 +30,44 @@ namespace bravator.Models
         private System.DateTime _tMobileTime;
         private System.Nullable<System.DateTime> _tSystemUpdateTime;
         private System.Nullable<decimal> _nImportUID;
+        #region Extensibility Method Definitions
+        partial void OnnUCIDataUIDChanging(decimal value);
+        partial void OnnUCIDataUIDChanged();
+        partial void OncModelChanging(string value);
+        partial void OncModelChanged();
+        partial void OncFieldChanging(string value);
+        partial void OncFieldChanged();
+        partial void OncPropertyChanging(string value);
+        partial void OncPropertyChanged();
+        partial void OncValueChanging(string value);
+        partial void OncValueChanged();
+        partial void OnlActiveChanging(int value);
+        partial void OnlActiveChanged();
+        partial void OnlDeletedChanging(int value);
+        partial void OnlDeletedChanged();
+        partial void OnlApprovedChanging(int value);
+        partial void OnlApprovedChanged();
+        partial void OnlAddedChanging(int value);
+        partial void OnlAddedChanged();
+        partial void OnnAddFacilityUIDChanging(decimal value);
+        partial void OnnAddFacilityUIDChanged();
+        partial void OnnAddUserUIDChanging(decimal value);
+        partial void OnnAddUserUIDChanged();
+        partial void OntAddTimeChanging(System.DateTime value);
+        partial void OntAddTimeChanged();
+        partial void OnnUpdateFacilityUIDChanging(decimal value);
+        partial void OnnUpdateFacilityUIDChanged();
+        partial void OnnUpdateUserUIDChanging(decimal value);
+        partial void OnnUpdateUserUIDChanged();
+        partial void OntUpdateTimeChanging(System.DateTime value);
+        partial void OntUpdateTimeChanged();
+        partial void OntMobileTimeChanging(System.DateTime value);
+        partial void OntMobileTimeChanged();
+        partial void OntSystemUpdateTimeChanging(System.Nullable<System.DateTime> value);
+        partial void OntSystemUpdateTimeChanged();
+        partial void OnnImportUIDChanging(System.Nullable<decimal> value);
+        partial void OnnImportUIDChanged();
+        #endregion
 
 
 
@@ -777,12 +815,12 @@ namespace bravator.Models
             return "Textbox";
         }
 
-        private static bool IsNullableType(Type type)
+        private static bool IsNullableType(System.Type type)
         {
             return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>);
         }
 
-        private static Type GetNonNullableType(Type type)
+        private static System.Type GetNonNullableType(System.Type type)
         {
             if (!IsNullableType(type)) return type;
             // For Nullable<T>, the single generic argument is T.

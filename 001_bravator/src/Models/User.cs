@@ -17,7 +17,7 @@ namespace bravator.Models
     [MetadataType(typeof(User_Metadata))]
     [DataServiceKey(new[] { "nUserUID" })]
     [Table(Name = "dbo.Users")]
-    public class User : MetTrackModel
+    public partial class User : MetTrackModel
     {
         private decimal _nUserUID;
         private Nullable<decimal> _nManagerUID;

@@ -12,7 +12,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Script.Serialization;
-using LM = Resources.LocalizedText;
 using Newtonsoft.Json;
 using bravator.Helpers;
 

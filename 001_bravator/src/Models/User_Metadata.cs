@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 namespace bravator.Models
 {
     // metadata class for model validations
-    [MetadataType(typeof(User_Metadata))]
     public partial class User
     {
     }

@@ -11,7 +11,6 @@ using System.Web.Script.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
-using MetTeamShared.Common;
 
 namespace bravator.Models {
 	/// <summary>

@@ -8,8 +8,6 @@ using System.Web.UI;
 using System.Data;
 using System.Data.Linq;
 using System.Data.Services.Common;
-using COMPASSTestData;
-using MetTeamModels.Extensions;
 
 
 
@@ -32,6 +30,10 @@ namespace bravator.Models
         {
             OnCreated();
         }
+
+        #region Extensibility Method Definitions
+        partial void OnCreated();
+        #endregion
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(AutoSync=global::System.Data.Linq.Mapping.AutoSync.Never, DbType="NVarChar(128)", CanBeNull=true)]
 		[global::System.ComponentModel.DataAnnotations.StringLengthAttribute(128)]

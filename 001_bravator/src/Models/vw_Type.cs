@@ -6,7 +6,6 @@ using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.SqlClient;
-using bravator.Extensions;
 using System.Linq.Expressions;
 
 namespace bravator.Models {
@@ -395,5 +394,13 @@ namespace bravator.Models {
 
         #endregion
 
+    }
+
+    /// <summary>
+    /// The metadata type that [MetadataType] on vw_Type names; its validation attributes sit on
+    /// the mapped properties themselves.
+    /// </summary>
+    public class vw_Type_MetaData
+    {
     }
 }
