@@ -483,12 +483,12 @@ namespace bravator.Models
                 // retrieve logs
                 var logs = CallSheetLog.GetList(false, db).Where(w => w.nCallSheetUID == id[0]).ToList();
                 
-                foreach (var log in logs)
+                foreach (var oldLog in logs)
                 {
                     // Each log is reassigned and inserted again as a new row, so the original
                     // stays attached to its source work order.
-                    log.nCallSheetUID = nMasterCallSheetUID;
-                    log.Insert(db);
+                    oldLog.nCallSheetUID = nMasterCallSheetUID;
+                    oldLog.Insert(db);
                 }
                 
 

@@ -723,7 +723,7 @@ namespace bravator.Models
           }
           catch (Exception err)
           {
-            Logger.Log(err, System.Web.HttpContext.Current);
+            Logger.Log(err, System.Web.HttpContext.Current, null);
           }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Linq;
+using System.Data.Linq.Mapping;
 using System.Data;
 using bravator.Models;
 using System.Web.Script.Serialization;
