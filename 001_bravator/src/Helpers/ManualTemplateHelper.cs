@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using bravator.Models;
-using t_RowType = bravator.Models.ManualTemplateRow.t_RowType;
+using t_RowType = bravator.Helpers.t_RowType;
 
 using System.Globalization;
 using Fluke.Calibration.MigrationFunctions;

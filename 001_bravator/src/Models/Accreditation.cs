@@ -1,28 +1,15 @@
 using System;
 using System.Linq;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Data;
 using System.Collections.Generic;
-using System.Linq.Expressions;
 using System.ComponentModel;
-using System.IO;
-using System.Net.Mail;
-using System.Collections;
-using System.Data.OleDb;
 using System.ComponentModel.DataAnnotations;
-using System.Web;
-using System.Web.UI;
 using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
 using bravator.Helpers;
 using System.Web.Mvc;
 using System.Web.Script.Serialization;
-using System.Data.Linq.SqlClient;
-using System.Linq.Dynamic;
 using System.Data.Services.Common;
 using Newtonsoft.Json;
-using System.Web.Security;
 
 namespace bravator.Models
 {

@@ -1,14 +1,9 @@
 using System;
 using System.Linq;
-using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 using System.Collections.Generic;
-using System.Web.Security;
-using bravator.Helpers;
 using System.Linq.Expressions;
-using System.Data.SqlClient;
 
 namespace bravator.Models
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Data;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 using System.ComponentModel.DataAnnotations;

@@ -6,12 +6,7 @@ using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Web;
-using System.Web.Mvc;
 using System.Web.Script.Serialization;
-using System.Xml.Linq;
-using X = bravator;
-using bravator;
 using Newtonsoft.Json;
 
 namespace bravator.Models

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
 using System.Web.Script.Serialization;
 using bravator.Helpers;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

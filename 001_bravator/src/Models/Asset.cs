@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Linq;
 using System.Linq;
-using System.Linq.Dynamic;
 using bravator.Helpers;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
@@ -11,7 +9,6 @@ using System.Text;
 using System.Web.Mvc;
 using System.Data.Services.Common;
 using System.Linq.Expressions;
-using System.Web;
 using System.Data.Linq.Mapping;
 using Newtonsoft.Json;
 

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
-using System.Web.Mvc.Html;
-using System.Security.Cryptography;
-using bravator.Helpers;
 
 namespace bravator.Models
 {

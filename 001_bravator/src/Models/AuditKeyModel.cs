@@ -1,8 +1,5 @@
 using System;
-using System.Web;
-using System.Web.Mvc;
 
-using bravator.Helpers;
 
 namespace bravator.Models {
     /// <summary>

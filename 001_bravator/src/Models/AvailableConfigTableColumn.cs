@@ -2,17 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Web;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Xml.Serialization;
-using System.Data.Services;
 using System.Data.Services.Common;
 using System.Data.Linq.Mapping;
-using System.Data.Linq;
 using Newtonsoft.Json;
-using System.Web.Script.Serialization;
-using System.Security.Cryptography;
 using bravator.Helpers;
 
 

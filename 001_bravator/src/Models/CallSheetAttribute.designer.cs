@@ -1,7 +1,5 @@
 namespace bravator.Models {
-	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
-	using System.Data;
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Linq.Expressions;
@@ -11,7 +9,6 @@ namespace bravator.Models {
 	
 	
 	using Newtonsoft.Json;
-	using System.Data.Services.Common;
 	using System.ComponentModel.DataAnnotations;
 	using bravator.Helpers;
 	

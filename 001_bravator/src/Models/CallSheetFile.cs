@@ -4,7 +4,6 @@ namespace bravator.Models
     using System.Collections.Generic;
     using System.Linq;
     using System.Data.Linq.Mapping;
-    using System.Data.Linq;
     using System.Linq.Expressions;
     using System.ComponentModel;
     using System.Web.Script.Serialization;

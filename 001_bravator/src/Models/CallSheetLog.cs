@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
-using System.Web;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
-using System.Data.SqlClient;
 using System.Web.Script.Serialization;
-using System.Web.Mvc;
 using Newtonsoft.Json;
 using bravator.Helpers;
 

@@ -6,10 +6,8 @@ using System.Linq.Expressions;
 using System.Web.Script.Serialization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
-using System.Data.Linq;
 using Newtonsoft.Json;
 using System.Data.Services.Common;
-using bravator.Helpers;
 
 namespace bravator.Models
 {

@@ -1,20 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
 
 namespace bravator.Models
 {
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
-    using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.Data.Services.Common;
     using System.Linq.Expressions;
     using System.Web.Mvc;
     using System.Web.Script.Serialization;
     using Newtonsoft.Json;
-    using bravator.Helpers;
 
 	/// <summary>
 	/// Model is for dbo.Category table.

@@ -1,7 +1,3 @@
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Data.Linq;
 using System.ComponentModel.DataAnnotations;
 
 

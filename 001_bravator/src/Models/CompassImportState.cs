@@ -1,14 +1,4 @@
 using System;
-using System.Linq;
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Data.Linq;
-using bravator.Helpers;
-using bravator.Localization;
 
 namespace bravator.Models
 {

@@ -1,17 +1,11 @@
-using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 namespace bravator.Models
 {
-    using System.Data.Linq;
     using System.Data.Linq.Mapping;
-    using System.Data;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Linq.Expressions;
     using System.ComponentModel;
-    using System;
 
     /// <summary>
     /// Maps to the ConfigTableColumns table for LINQ to SQL, and names nConfigTableColumnUID as the

@@ -1,8 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.Data.Services.Common;
-using System.Web;
-using System.Web.UI;
-using bravator.Helpers;
 
 
 namespace bravator.Models

@@ -1,10 +1,8 @@
-using bravator.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Script.Serialization;
-using System.ComponentModel.DataAnnotations;
 
 namespace bravator.Models
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using bravator.Helpers;
 

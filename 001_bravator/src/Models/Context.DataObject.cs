@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using System.Web;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;
 using System.ComponentModel;
-using System.Data.Linq;
 using System.Data.Services.Common;
 
 namespace bravator.Models {

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using System.Data.Services;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using bravator.Helpers;
 using System.Data.Services.Common;
 
 namespace bravator.Models

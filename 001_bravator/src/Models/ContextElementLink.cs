@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 using System.Linq;
-using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using bravator.Helpers;
 using Newtonsoft.Json;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data.Linq.Mapping;
-using System.Data;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.ComponentModel;

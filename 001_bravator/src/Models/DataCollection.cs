@@ -1,5 +1,4 @@
 using System;
-using System.Data.Linq;
 using System.ComponentModel.DataAnnotations;
 
 namespace bravator.Models

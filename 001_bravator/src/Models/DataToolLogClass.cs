@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using System.Linq.Expressions;
-using System.Web;
-using System.Web.Script.Serialization;
-using System.Web.UI;
-using System.Data;
-using System.Data.Linq;
-using System.Collections;
 using System.Data.Services.Common;
 
 

@@ -1,5 +1,3 @@
-using System.Web;
-
 
 namespace bravator.Models
 {

@@ -1,16 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Data;
-using bravator.Models;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using System.ComponentModel;
 using bravator.Helpers;
 using System.ComponentModel.DataAnnotations;
-using System.Web.Mvc;
 using System.Data.Services.Common;
 
 namespace bravator.Models

@@ -1,8 +1,6 @@
 namespace bravator.Models
 {
-	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
-	using System.Data;
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Linq.Expressions;

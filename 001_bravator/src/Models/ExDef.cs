@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations;
-using System.Data.SqlClient;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.Web.Script.Serialization;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Script.Serialization;
 using System.Data.Services.Common;
-using System.Collections;
 using bravator.Helpers;
 using Newtonsoft.Json;
 

@@ -2,10 +2,8 @@
 
 namespace bravator.Models
 {
-	using System.Data.Linq;
 	using System.ComponentModel;
     using System.Data.Linq.Mapping;
-    using System.Data;
     using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Web;
-using System.Web.Security;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using bravator.Helpers;

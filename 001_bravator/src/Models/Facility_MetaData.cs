@@ -1,8 +1,3 @@
-using System.Web;
-using System.Web.Mvc;
-using System.ComponentModel.DataAnnotations;
-using System.Web.Security;
-
 namespace bravator.Models
 {
     /// <summary>

@@ -3,9 +3,7 @@
 namespace bravator.Models
 {
 	using System.Linq;
-	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
-	using System.Data;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Linq.Expressions;

@@ -1,7 +1,4 @@
-using System.Web;
-using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
-using System.Web.Security;
 
 namespace bravator.Models
 {

@@ -1,21 +1,14 @@
 namespace bravator.Models {
 	using  System;
-	using  System.Data;
-	using  System.Collections;
 	using  System.Collections.Generic;
-	using  System.Data.Linq;
 	using  System.Linq;
 	using  System.Linq.Expressions;
 	using  System.Data.Linq.Mapping;
 	using  System.ComponentModel;
 	using  System.ComponentModel.DataAnnotations;
-	using  System.Data.Services;
 	using  System.Data.Services.Common;
-	using  System.Web.Configuration;
 	using  Newtonsoft.Json;
 	using  System.Web.Script.Serialization;
-	using  bravator;
-	using  bravator.Models;
 	
 	/// <summary>
 	/// Maps the dbo.Formats table for LINQ to SQL and exposes nFormatUID as the WCF Data Services

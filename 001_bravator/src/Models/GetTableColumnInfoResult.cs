@@ -1,9 +1,3 @@
-using System;
-using System.Data.Linq;
-using System.Data.Linq.Mapping;
-using System.Data;
-using System.Linq.Expressions;
-
 namespace bravator.Models
 {
 	/// <summary>

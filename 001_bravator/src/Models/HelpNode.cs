@@ -1,13 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
-using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 

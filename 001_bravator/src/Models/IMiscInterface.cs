@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using bravator.Models;
-using bravator.Helpers;
 
 namespace bravator.Models {
     public interface IInsertable {

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 using bravator.Helpers;

@@ -5,7 +5,6 @@ using System.Data.Services.Common;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.ComponentModel;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;

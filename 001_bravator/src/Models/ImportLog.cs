@@ -3,7 +3,6 @@
 
 using System;
 using System.ComponentModel;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using bravator.Helpers;

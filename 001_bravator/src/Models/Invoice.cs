@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.Linq;
-using System.Web.Security;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using bravator.Helpers;

@@ -4,11 +4,9 @@ namespace bravator.Models
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
-    using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.Data.Services.Common;
     using System.Linq;
-    using System.Linq.Expressions;
     using System.Web.Script.Serialization;
     using Helpers;
     using Newtonsoft.Json;

@@ -2,17 +2,12 @@
 
 namespace bravator.Models
 {
-    using System.Collections;
 	using System.Collections.Generic;
 	using System.ComponentModel;
-	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
-	using System.Data;
 	using System.Linq.Expressions;
 	using System.Linq;
 	using System;
-    using bravator.Helpers;
-    using Newtonsoft.Json;
 
 
 	/// <summary>

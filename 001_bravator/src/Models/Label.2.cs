@@ -1,9 +1,6 @@
 namespace bravator.Models
 {
-	using System.Data.Linq;
 	using global::System.Data.Linq.Mapping;
-	using System.Data;
-	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
 

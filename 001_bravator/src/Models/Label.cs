@@ -1,5 +1,3 @@
-using System.ComponentModel.DataAnnotations;
-
 namespace bravator.Models
 {
     public partial class Label

@@ -2,7 +2,6 @@ using System;
 using System.Web.Script.Serialization;
 using System.ComponentModel.DataAnnotations;
 using bravator.Helpers;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.Linq.Expressions;

@@ -1,10 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
-using System.Data.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 

@@ -1,18 +1,14 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using bravator.Helpers;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;
-using System.Data.Services.Client;
 using System.Data.Services.Common;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using System.Collections;
-using JSON = Newtonsoft.Json;
 
 namespace bravator.Models
 {

@@ -1,7 +1,3 @@
-using System.Data.SqlClient;
-using System.Web;
-using System.Web.Configuration;
-
 namespace bravator.Models
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using System.Web;
-using bravator.Helpers;
 using System.Data.SqlClient;
 
 namespace bravator.Models

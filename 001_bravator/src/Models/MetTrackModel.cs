@@ -1,11 +1,7 @@
 using System;
 using System.ComponentModel;
-using System.Data.Linq;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Web;

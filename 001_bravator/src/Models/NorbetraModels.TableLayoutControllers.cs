@@ -1,13 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
-using System.Linq.Expressions;
-using System.Web;
-using System.Web.Mvc;
-using System.Web.Security;
 using bravator.Helpers;
-using bravator.Json;
-using bravator.Utility;
 
 namespace bravator.Models {
 	[Table(Name = "CallSheets")]

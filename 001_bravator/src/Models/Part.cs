@@ -4,8 +4,6 @@ namespace bravator.Models
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
-    using System.Data;
-    using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.Data.Services.Common;
     using System.Linq;

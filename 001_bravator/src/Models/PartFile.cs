@@ -4,7 +4,6 @@ namespace bravator.Models
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
-    using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.ComponentModel;
     using System.Data.Services.Common;
@@ -12,8 +11,6 @@ namespace bravator.Models
     
     using System.Web.Script.Serialization;
     
-    using System.Xml.Serialization;
-    using System.Xml.Schema;
     
     using Newtonsoft.Json;
     

@@ -4,7 +4,6 @@ namespace bravator.Models
 	using bravator.Helpers;
 	using System;
     using System.Collections.Generic;
-    using System.Data.Linq;
 	using System.Data.Linq.Mapping;
 	using System.Data.Services.Common;
     using System.Linq;

@@ -2,7 +2,6 @@ namespace bravator.Models
 {
     using System;
     using System.Collections.Generic;
-    using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.Linq;
     using System.Linq.Expressions;

@@ -1,7 +1,5 @@
-using System;
 using bravator.Helpers;
 using System.Data.Linq.Mapping;
-using System.Data.Services.Common;
 
 namespace bravator.Models
 {

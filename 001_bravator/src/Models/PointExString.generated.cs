@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;

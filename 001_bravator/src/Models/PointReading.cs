@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel.DataAnnotations;
 using bravator.Helpers;

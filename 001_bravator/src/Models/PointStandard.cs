@@ -1,15 +1,11 @@
 using System;
-using System.Data.SqlClient;
 using System.Data.Linq.Mapping;
-using System.Data.Linq;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Linq;
-using System.Web.UI;
 using System.Web.Script.Serialization;
 using System.Data.Services.Common;
 using Newtonsoft.Json;
-using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 

@@ -4,11 +4,8 @@ using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Web.Security;
-using System.Xml.Serialization;
 using System.Web.Script.Serialization;
 using System.Data.Linq.Mapping;
-using System.Data.Services.Common;
 /// <summary>
 /// Methods, properties, and data for PointStandardReading
 /// </summary>

@@ -2,23 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Drawing;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Web.Mvc;
 using Newtonsoft.Json;
 using bravator.Helpers;
-using  bravator.Models;
-using System.Data.Linq.SqlClient;
 using System.Data.Services.Common;
-using System.Data.Objects.DataClasses;
-using System.Data.Objects;
-using System.Runtime.CompilerServices;
 using System.Web.Script.Serialization;
-using System.Xml.Serialization;
-using System.Data.Metadata.Edm;
 
 namespace bravator.Models
 {

@@ -1,19 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
 using System.Linq.Expressions;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
-using System.Data.Services;
 using System.Data.Services.Common;
 using System.Web.Script.Serialization;
-using System.Web.Configuration;
 using System.ComponentModel.DataAnnotations;
-using bravator.Helpers;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
 
 namespace bravator.Models
 {

@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
-using System.Data.SqlClient;
 using System.Linq;
-using System.Net.Mail;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using System.ComponentModel;
 
-using Microsoft.VisualBasic;
 
-using bravator.Models;
 using bravator.Helpers;
 
 

@@ -1,6 +1,3 @@
-using System.Data.SqlClient;
-using System.Web;
-using System.Web.Mvc;
 namespace bravator.Models
 {
     /// <summary>

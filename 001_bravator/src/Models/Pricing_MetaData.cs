@@ -1,8 +1,5 @@
 using System;
-using System.Web;
-using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
-using System.Web.Security;
 
 namespace bravator.Models
 {

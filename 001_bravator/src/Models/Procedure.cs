@@ -1,14 +1,10 @@
 using System;
 using System.Linq;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Linq.Expressions;
 using System.Data.Services.Common;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using bravator.Helpers;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;

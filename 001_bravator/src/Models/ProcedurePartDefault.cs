@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using System.Data.Linq.Mapping;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;
-using System.ComponentModel.DataAnnotations;
 using bravator.Helpers;
 namespace bravator.Models
 {

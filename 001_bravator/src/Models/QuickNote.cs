@@ -5,7 +5,6 @@ using System.Data.Linq.Mapping;
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
-using bravator.Helpers;
 
 namespace bravator.Models {
 	

@@ -1,6 +1,3 @@
-using System;
-using System.Web;
-
 namespace bravator.Models
 {
     /// <summary>

@@ -1,6 +1,4 @@
 #region Using Directives
-using System.Data.Services.Client;
-using System.Web.Mvc;
 
 #endregion Using Directives
 

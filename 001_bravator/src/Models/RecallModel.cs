@@ -1,7 +1,5 @@
 #region Using Directives
 using System;
-using System.Data.Services.Client;
-using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
 #endregion Using Directives
 

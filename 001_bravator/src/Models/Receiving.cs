@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Web;
 using System.Reflection;
-using System.Data.Linq;
 using bravator.Helpers;
 
 namespace bravator.Models

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 

@@ -1,16 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
-using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using bravator.Helpers;
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Linq.Expressions;
 
 
 namespace bravator.Models {

@@ -1,10 +1,6 @@
 namespace bravator.Models
 {
-	using System.Data.Linq;
-	using global::System.Data.Linq.Mapping;
-	using System.Linq.Expressions;
 	using System.ComponentModel;
-	using System;
 
 	/// <summary>
 	/// There is a partial class that defines additional validation logic.

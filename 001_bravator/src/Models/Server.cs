@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
-using System.Web;
-using System.Web.Security;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using System.Data.Services.Common;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.Linq;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Mvc;

@@ -5,16 +5,11 @@ namespace bravator.Models
 	using global::System;
 	using bravator.Helpers;
 	using global::System.Linq;
-	using global::System.Data.Services;
 	using global::System.Data.Services.Common;
-	using global::System.Data.Linq;
 	using global::System.Data.Linq.Mapping;
-	using global::System.Data;
 	using global::System.Collections.Generic;
-	using global::System.Reflection;
 	using global::System.Linq.Expressions;
 	using global::System.ComponentModel;
-	using global::System.Diagnostics;
 	using global::System.Web.Script.Serialization;
 	using Newtonsoft.Json;
     using global::System.ComponentModel.DataAnnotations;

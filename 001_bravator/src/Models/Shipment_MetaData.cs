@@ -1,8 +1,4 @@
 #region Using Directives
-using System.Data.Services.Client;
-using System.Web.Mvc;
-using System.ComponentModel.DataAnnotations;
-using Newtonsoft.Json;
 #endregion Using Directives
 
 namespace bravator.Models

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
 using System.Data.Linq.Mapping;
 using System.ComponentModel.DataAnnotations;
-using System.ComponentModel;
-using System.Data.SqlClient;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;

@@ -1,10 +1,7 @@
 using System;
-using System.Data;
-using System.Data.Linq;
 using System.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
-using System.Web;
 using bravator.Helpers;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

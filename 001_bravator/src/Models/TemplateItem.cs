@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Linq;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Security.Cryptography;
-using System.IO;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Resources;
 using bravator.Helpers;
 using Newtonsoft.Json;
 

@@ -1,6 +1,4 @@
-using bravator.Helpers;
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
 
 namespace bravator.Models
 {

@@ -4,12 +4,9 @@ using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using bravator.Models;
 using System.Linq.Expressions;
-using System.Data.Linq;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using bravator.Helpers;
 
 namespace bravator.Models
 {

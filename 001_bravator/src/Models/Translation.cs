@@ -2,13 +2,9 @@
 
 namespace bravator.Models
 {
-	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
-	using System.Data;
 	using System.Collections.Generic;
 	using System.Linq;
-	using System.Linq.Expressions;
-	using System.ComponentModel;
 	using System;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Translations")]

@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Data;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Script.Serialization;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using System.Data.Services.Common;
-using bravator.Models;
 
 namespace bravator.Models
 {

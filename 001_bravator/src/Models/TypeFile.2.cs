@@ -1,15 +1,10 @@
 using System;
 
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Data;
-using System.Linq.Expressions;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Web;
 
 using System.Web.Script.Serialization;
-using System.Web.Mvc;
 using Newtonsoft.Json;
 
 using bravator.Helpers;

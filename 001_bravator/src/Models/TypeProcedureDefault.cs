@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
-using System.Data;
 using System.Linq.Expressions;
 using System.Linq;
-using System.Web.Mvc;
 
 using bravator.Helpers;
 using Newtonsoft.Json;

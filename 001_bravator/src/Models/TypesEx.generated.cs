@@ -1,16 +1,11 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Data.Services;
 using System.Data.Services.Common;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Web;
 using bravator.Helpers;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;

@@ -1,6 +1,3 @@
-using System;
-using System.Data.Linq.Mapping;
-
 namespace bravator.Models
 {
     /// <summary>

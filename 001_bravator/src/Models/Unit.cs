@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Linq.Mapping;
-using System.Data.Linq;
 using System.Linq;
 using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;
-using System.Web.Mvc;
 using System.Data.Services.Common;
 using bravator.Helpers;
 

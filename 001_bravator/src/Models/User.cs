@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using System.Web;
 using System.Text;
 using System.Data.Services.Common;
 using System.Data.Linq.Mapping;

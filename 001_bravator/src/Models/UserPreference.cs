@@ -1,14 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.Services.Client;
 using System.Data.Services.Common;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Web;
-using System.Data;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Script.Serialization;

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Data;
 using System.Data.Services.Common;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Web;
 using System.Web.Script.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

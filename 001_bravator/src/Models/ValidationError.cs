@@ -1,6 +1,3 @@
-using System.Web;
-using System.ComponentModel.DataAnnotations;
-
 namespace bravator.Models
 {
     /// <summary>

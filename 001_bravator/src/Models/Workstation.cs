@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 using System.Linq;
-using System.Linq.Expressions;
-using System.Web.Mvc;
 
 namespace bravator.Models
 {

@@ -1,4 +1,4 @@
-using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Data.Linq; using System.Data.Linq.Mapping; using System.Data.OleDb; using System.Data; using System.Web; using System.Configuration; using System.ComponentModel;
+using System; using System.Data.Linq.Mapping; using System.ComponentModel;
 
 namespace bravator.Models
 {

@@ -1,15 +1,7 @@
 namespace bravator.Models
 {
-    using System;
-    using System.Data.Linq;
 	using System.Data.Linq.Mapping;
-	using System.Linq;
-    using System.Linq.Expressions;
     using System.Collections.Generic;
-    using System.Data;
-    using System.Web;
-    using bravator.Helpers;
-using bravator.Utility;
     
     public class spl_Facility_Relationship_ListResult
     {

@@ -1,5 +1,3 @@
-using System.Data.Linq.Mapping;
-
 namespace bravator.Models
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Data.Linq.Mapping;
 
 namespace bravator.Models
 {

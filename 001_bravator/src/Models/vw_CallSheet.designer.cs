@@ -2,12 +2,8 @@
 
 namespace bravator.Models
 {
-	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
-	using System.Data;
-	using System.Reflection;
 	using System.Linq;
-	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System.ComponentModel.DataAnnotations;
 	using System.IO;

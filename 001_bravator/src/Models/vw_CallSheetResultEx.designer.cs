@@ -1,10 +1,7 @@
 namespace bravator.Models {
-	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
-	using System;
 	using System.ComponentModel;
 	using System.ComponentModel.DataAnnotations;
-	using System.Web.Script.Serialization;
 	
 	
 		

@@ -1,14 +1,9 @@
-using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace bravator.Models
 {
-	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
-	using System.Data;
-	using System.Linq.Expressions;
 	using System.ComponentModel;
-	using System;
 
 	/// <summary>
 	/// Read-only mapping of the vw_ConfigTableColumns view. No property is marked as a primary key,

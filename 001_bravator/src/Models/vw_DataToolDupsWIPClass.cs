@@ -1,13 +1,5 @@
-using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Linq.Expressions;
-using System.Web;
-using System.Web.Script.Serialization;
-using System.Web.UI;
-using System.Data;
-using System.Data.Linq;
-using System.Data.Services.Common;
 
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,8 +1,4 @@
-using System;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Data;
-using System.Linq.Expressions;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,12 +1,8 @@
 using System;
-using System.Web;
 using System.Linq;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq.SqlClient;
-using System.Linq.Expressions;
 
 namespace bravator.Models {
     /// <summary>
