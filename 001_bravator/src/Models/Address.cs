@@ -227,6 +227,17 @@ namespace bravator.Models
             db.spl_Addresses_DELETE(nAddressUID, nUpdateUserUID, nUpdateFacilityUID, ref rtn);
             return rtn.Value;
         }
+
+        /// <summary>
+        /// The codes Delete returns, as the delete procedure reports them: 1 when other rows still
+        /// point at the address, 2 when no such address exists.
+        /// </summary>
+        public enum ExceptionReturns : byte
+        {
+            ExceptionReturnSuccess = 0,
+            ExceptionReturnCannotDelete = 1,
+            ExceptionReturnNotFound = 2
+        }
         
 
         /// <summary>
