@@ -12,7 +12,7 @@ using bravator.Helpers;
 namespace bravator.Models
 {
     /// <summary>
-    /// The extended (user-defined) fields of a asset, as ExDef names them.
+    /// The extended (user-defined) fields of an asset, as ExDef names them.
     /// </summary>
     [DataServiceKey("nAssetExUID")]
     [Table(Name = "dbo.AssetEx")]

@@ -1,7 +1,3 @@
-#region Using Directives
-
-#endregion Using Directives
-
 namespace bravator.Models
 {
     public class QuotePartModel 
