@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Metcal.ProcedureSplitter;
 
 namespace bravator.Models
 {
+    // Inside the namespace, so that TagMap names the class here and not the namespace of that name.
+    using Metcal.ProcedureSplitter;
+
     /// <summary>
     /// The tag maps of a work order's sectioned procedures. Each is a File of type "TagMap" named
     /// after its procedure and linked to the work order through CallSheetFiles; its XML is the
