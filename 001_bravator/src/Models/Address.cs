@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 using System.Linq;
@@ -227,6 +226,17 @@ namespace bravator.Models
             byte? rtn = 0;
             db.spl_Addresses_DELETE(nAddressUID, nUpdateUserUID, nUpdateFacilityUID, ref rtn);
             return rtn.Value;
+        }
+
+        /// <summary>
+        /// The codes Delete returns, as the delete procedure reports them: 1 when other rows still
+        /// point at the address, 2 when no such address exists.
+        /// </summary>
+        public enum ExceptionReturns : byte
+        {
+            ExceptionReturnSuccess = 0,
+            ExceptionReturnCannotDelete = 1,
+            ExceptionReturnNotFound = 2
         }
         
 

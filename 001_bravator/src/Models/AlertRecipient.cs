@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
 using System.Web.Script.Serialization;
 using bravator.Helpers;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
-using MTM_Shared.Utilities;
 using System.Linq.Expressions;
 
 namespace bravator.Models {

@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Linq;
 using System.Linq;
-using System.Linq.Dynamic;
 using bravator.Helpers;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 using System.Web.Script.Serialization;
-using bravator.Content.App_Code;
 using System.Text;
 using System.Web.Mvc;
 using System.Data.Services.Common;
 using System.Linq.Expressions;
-using System.Web;
 using System.Data.Linq.Mapping;
 using Newtonsoft.Json;
 
@@ -484,12 +480,12 @@ namespace bravator.Models
                 // retrieve logs
                 var logs = CallSheetLog.GetList(false, db).Where(w => w.nCallSheetUID == id[0]).ToList();
                 
-                foreach (var log in logs)
+                foreach (var oldLog in logs)
                 {
                     // Each log is reassigned and inserted again as a new row, so the original
                     // stays attached to its source work order.
-                    log.nCallSheetUID = nMasterCallSheetUID;
-                    log.Insert(db);
+                    oldLog.nCallSheetUID = nMasterCallSheetUID;
+                    oldLog.Insert(db);
                 }
                 
 

@@ -5,10 +5,8 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 using System.Linq;
-using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using bravator.Helpers;
-using bravator.Extensions;
 using Newtonsoft.Json;
 namespace bravator.Models
 {

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Linq;
-using System.Data;
-using bravator.Models;
+using System.Data.Linq.Mapping;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using System.ComponentModel;
 using bravator.Helpers;
 using System.ComponentModel.DataAnnotations;
-using System.Web.Mvc;
 using System.Data.Services.Common;
 
 namespace bravator.Models
@@ -1070,5 +1067,13 @@ namespace bravator.Models
         }
 
 
+    }
+
+    /// <summary>
+    /// The metadata type that [MetadataType] on Estimate names; its validation attributes sit on
+    /// the mapped properties themselves.
+    /// </summary>
+    public class EstimateMetaData
+    {
     }
 }

@@ -5,12 +5,10 @@ using System.Data.Services.Common;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.ComponentModel;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
-using MetTrackModel = bravator.Helpers.MetTrackModel;
-using ForeignKey = bravator.Helpers.ForeignKey;
+using ForeignKey = bravator.Helpers.ForeignKeyAttribute;
 
 namespace bravator.Models
 {

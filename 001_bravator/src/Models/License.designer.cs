@@ -1,10 +1,8 @@
-using COMPASS.Configuration;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data;
 using System.Linq;
 using System.Linq.Dynamic;
 using System.Linq.Expressions;
@@ -73,8 +71,7 @@ namespace bravator.Models
 
         public static decimal GetNewUID()
         {
-            using var db = new NorbetraWebDataContext();
-            return GetNewUID(db);
+            using (var db = new NorbetraWebDataContext()) { return GetNewUID(db); }
         }
 
         internal static decimal GetNewUID(NorbetraWebDataContext db)
@@ -86,8 +83,7 @@ namespace bravator.Models
 
         public static License Retrieve(decimal id)
         {
-            using var db = new NorbetraWebDataContext();
-            return Retrieve(id, db);
+            using (var db = new NorbetraWebDataContext()) { return Retrieve(id, db); }
         }
 
         internal static License Retrieve(decimal id, NorbetraWebDataContext db)
@@ -97,8 +93,7 @@ namespace bravator.Models
 
         public static IQueryable<License> GetList(bool includeInactive = false)
         {
-            using var db = new NorbetraWebDataContext();
-            return GetList(includeInactive, db);
+            using (var db = new NorbetraWebDataContext()) { return GetList(includeInactive, db); }
         }
 
         internal static IQueryable<License> GetList(bool includeInactive, NorbetraWebDataContext db)
@@ -108,8 +103,7 @@ namespace bravator.Models
 
         public static IEnumerable<License> GetList(Expression<Func<License, bool>> predicate, bool includeInactive = false)
         {
-            using var db = new NorbetraWebDataContext();
-            return GetList(predicate, includeInactive, db);
+            using (var db = new NorbetraWebDataContext()) { return GetList(predicate, includeInactive, db); }
         }
 
         internal static IEnumerable<License> GetList(Expression<Func<License, bool>> predicate, bool includeInactive, NorbetraWebDataContext db)

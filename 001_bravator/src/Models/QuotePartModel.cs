@@ -1,9 +1,3 @@
-#region Using Directives
-using System.Data.Services.Client;
-using System.Web.Mvc;
-
-#endregion Using Directives
-
 namespace bravator.Models
 {
     public class QuotePartModel 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Services.Common;
 using System.Linq;
@@ -15,7 +14,7 @@ namespace bravator.Models {
 	[DataServiceKey("nToolAssignmentUID")]
 	[Table(Name = "dbo.ToolAssignments")]
 	[MetadataType(typeof(ToolAssignment_MetaData))]
-	public class ToolAssignment : MetTrackModel {
+	public partial class ToolAssignment : MetTrackModel {
 		private decimal _nToolAssignmentUID;
 		private decimal _nAssetUID;
 		private decimal? _nContactUID;

@@ -1,10 +1,8 @@
-using System.Web;
 using System.ComponentModel.DataAnnotations;
 
 namespace bravator.Models
 {
     // metadata class for model validations
-    [MetadataType(typeof(ToolAssignment_MetaData))]
     public partial class ToolAssignment
     {
 

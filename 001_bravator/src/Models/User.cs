@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using System.Web;
 using System.Text;
 using System.Data.Services.Common;
 using System.Data.Linq.Mapping;
@@ -17,7 +16,7 @@ namespace bravator.Models
     [MetadataType(typeof(User_Metadata))]
     [DataServiceKey(new[] { "nUserUID" })]
     [Table(Name = "dbo.Users")]
-    public class User : MetTrackModel
+    public partial class User : MetTrackModel
     {
         private decimal _nUserUID;
         private Nullable<decimal> _nManagerUID;

@@ -1,13 +1,8 @@
 using System;
-using System.Web;
 using System.Linq;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Linq.SqlClient;
-using bravator.Extensions;
-using System.Linq.Expressions;
 
 namespace bravator.Models {
     /// <summary>
@@ -395,5 +390,13 @@ namespace bravator.Models {
 
         #endregion
 
+    }
+
+    /// <summary>
+    /// The metadata type that [MetadataType] on vw_Type names; its validation attributes sit on
+    /// the mapped properties themselves.
+    /// </summary>
+    public class vw_Type_MetaData
+    {
     }
 }
