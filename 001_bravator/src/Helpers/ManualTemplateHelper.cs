@@ -5,7 +5,6 @@ using bravator.Models;
 using t_RowType = bravator.Models.ManualTemplateRow.t_RowType;
 
 using System.Globalization;
-using Fluke.Calibration.MigrationFunctions;
 
 namespace bravator.Helpers
 {
@@ -1164,7 +1163,7 @@ namespace bravator.Helpers
             if (numberString == null)
                 return 14;
 
-            int scale = MetTeam.GetScaleFromNumberString(numberString, ".");
+            int scale = UnitHelper.GetScaleFromNumberString(numberString, ".");
             if (scale == -1)
                 return 14;
 

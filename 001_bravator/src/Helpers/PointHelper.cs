@@ -1,4 +1,3 @@
-using Fluke.Calibration.MigrationFunctions;
 using bravator.Models;
 using System;
 using System.Collections.Generic;
@@ -784,7 +783,7 @@ namespace bravator.Helpers
                 return string.Empty;
             }
 
-            int scale = MetTeam.GetScaleFromNumberString(valueUnit[0], ".");
+            int scale = UnitHelper.GetScaleFromNumberString(valueUnit[0], ".");
             nReadingFormatUID = GetFormatUID(con, scale);
 
             if (valueUnit.GetUpperBound(0) == 1)

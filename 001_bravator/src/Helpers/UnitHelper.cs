@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using bravator.Models;
-using Selmetra.Calibration.MigrationFunctions;
 
 namespace bravator.Helpers
 {
@@ -89,7 +88,7 @@ namespace bravator.Helpers
                 cBaseUnit = baseUnit,
                 cUnitSymbol = prefix + baseUnit,
                 nCode = baseUnit[0],
-                nConversionFactor = (decimal)MetTeam.GetConversionFactorExponentFromPrefix(prefix),
+                nConversionFactor = (decimal)GetConversionFactorExponentFromPrefix(prefix),
                 nUnitType = 0,
                 nScale = null,
                 cAtTemperature = null,
@@ -97,14 +96,47 @@ namespace bravator.Helpers
             };
         }
 
+        /// <summary>
+        /// The power of ten an SI prefix stands for, e.g. "k" gives 3 and "m" gives -3. No prefix
+        /// or an unknown one gives 0.
+        /// </summary>
         public static int GetConversionFactorExponentFromPrefix(string prefix)
         {
-            return MetTeam.GetConversionFactorExponentFromPrefix(prefix);
+            switch (prefix ?? "")
+            {
+                case "Y": return 24; case "Z": return 21; case "E": return 18; case "P": return 15;
+                case "T": return 12; case "G": return 9; case "M": return 6; case "k": return 3;
+                case "h": return 2; case "da": return 1; case "d": return -1; case "c": return -2;
+                case "m": return -3; case "u": case "\u00b5": case "\u03bc": return -6; case "n": return -9;
+                case "p": return -12; case "f": return -15; case "a": return -18; case "z": return -21;
+                case "y": return -24;
+                default: return 0;
+            }
         }
 
+        /// <summary>
+        /// The code of a unit is the char value of its first letter, as FindUnit and PopulateUnit
+        /// store it ("V" gives 86); an empty unit gives 0.
+        /// </summary>
         public static int GetUnitCode(string unit)
         {
-            return MetTeam.GetUnitCode(unit);
+            return string.IsNullOrEmpty(unit) ? 0 : unit[0];
+        }
+
+        /// <summary>
+        /// The number of decimals written in a number string, e.g. "1.250" gives 3 and "12" gives
+        /// 0; -1 when the string is not a plain number. An exponent part is not counted.
+        /// </summary>
+        public static int GetScaleFromNumberString(string numberString, string decimalSeparator)
+        {
+            string s = (numberString ?? "").Trim();
+            int e = s.IndexOfAny(new[] { 'e', 'E' });
+            string mantissa = e >= 0 ? s.Substring(0, e) : s;
+            decimal d;
+            if (mantissa.Length == 0 || !decimal.TryParse(mantissa.Replace(decimalSeparator, "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d))
+                return -1;
+            int i = mantissa.IndexOf(decimalSeparator, StringComparison.Ordinal);
+            return i < 0 ? 0 : mantissa.Length - i - decimalSeparator.Length;
         }
     }
 }
