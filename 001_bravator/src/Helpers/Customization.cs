@@ -54,7 +54,7 @@ namespace bravator.Helpers
             var texts = AvailableComboData.GetList().ToDictionary(w => w.nAvailableComboDataUID, w => w.cText);
             var sb = new StringBuilder("<TheRecord>");
             string text;
-            foreach (var d in ComboData.GetList(w => w.cModel == table && w.cField == column && w.nFacilityUID == facilityUID).OrderBy(w => w.nOrder))
+            foreach (var d in ComboData.GetList(w => w.cModel == table && w.cField == column && Equals(w.nFacilityUID, facilityUID)).OrderBy(w => w.nOrder))
                 Row(sb, "nAvailableComboDataUID", d.nAvailableComboDataUID, "cText", texts.TryGetValue(d.nAvailableComboDataUID ?? 0, out text) ? text : "", "nOrder", d.nOrder);
             return sb.Append("</TheRecord>").ToString();
         }

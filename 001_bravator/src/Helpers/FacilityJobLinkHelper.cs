@@ -11,7 +11,7 @@ namespace bravator.Helpers
     {
         public static bool FacilityJobLinkAlreadyExists(FacilityJobLink model)
         {
-            return FacilityJobLink.GetList(w => w.nFacilityJobLinkUID != model.nFacilityJobLinkUID && w.nFacilityUID == model.nFacilityUID
+            return FacilityJobLink.GetList(w => w.nFacilityJobLinkUID != model.nFacilityJobLinkUID && Equals(w.nFacilityUID, model.nFacilityUID)
                 && w.nJobNumberUID == model.nJobNumberUID && w.nWorkingFacilityUID == model.nWorkingFacilityUID).Any();
         }
 
@@ -38,7 +38,7 @@ namespace bravator.Helpers
 
         private static System.Collections.Generic.List<FacilityJobLink> OtherDefaults(FacilityJobLink model)
         {
-            return FacilityJobLink.GetList(w => w.nFacilityJobLinkUID != model.nFacilityJobLinkUID && w.nFacilityUID == model.nFacilityUID && w.lDefault != 0).ToList();
+            return FacilityJobLink.GetList(w => w.nFacilityJobLinkUID != model.nFacilityJobLinkUID && Equals(w.nFacilityUID, model.nFacilityUID) && w.lDefault != 0).ToList();
         }
     }
 }
