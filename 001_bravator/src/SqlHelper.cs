@@ -139,7 +139,7 @@ namespace bravator
             return command;
         }
 
-        public static Type ToCLRType(System.Data.DbType Type)
+        public static System.Type ToCLRType(System.Data.DbType Type)
         {
             switch(Type)
             {
@@ -187,7 +187,7 @@ namespace bravator
                     throw (new Exception(string.Format(L.__("UNKNOWN_TYPE_MSG"),Type.ToString())));
             }
         }
-        public static Type ToCLRType(SqlDbType Type)
+        public static System.Type ToCLRType(SqlDbType Type)
         {
             switch(Type)
             {

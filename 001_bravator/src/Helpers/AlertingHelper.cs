@@ -5,7 +5,6 @@ using System.IO;
 using System.Text;
 using System.Web;
 using Newtonsoft.Json;
-using Jurassic;
 using bravator.Json;
 using bravator.Models;
 

@@ -1,7 +1,6 @@
 using System.Web;
 using System.Web.Mvc;
 using System.Data.SqlClient;
-using CrystalDecisions.Shared;
 
 namespace bravator.Helpers
 {

@@ -41,13 +41,13 @@ namespace bravator.Helpers
 
             if ( value != null )
             {
-                Type t = pi.PropertyType;
+                System.Type t = pi.PropertyType;
                 // Convert.ChangeType cannot target Nullable<>, so the value is converted to the
                 // underlying type instead.
                 if ( t.IsGenericType && t.GetGenericTypeDefinition() == typeof( Nullable<> ) )
                     t = t.GetGenericArguments()[ 0 ];
 
-                Type valuetype = value.GetType();
+                System.Type valuetype = value.GetType();
                 // Only IConvertible values are converted. Any other value goes to the setter
                 // unchanged.
                 if ( !valuetype.IsAssignableFrom( t ) && value is IConvertible )

@@ -212,7 +212,7 @@ namespace bravator.Helpers
             var doc = MetTeamShared.ReportHelper.LoadCrystalReport(location, Localization.LocalizationService.GetUserCulture(), null, Licensing.GetCurrentUserBaseOffsetMins(), Licensing.GetCurrentUserBaseOffsetMins(true));
             doc.SetLocaleEngine(localizeEngine);
             // The connection string is always set, whatever loadConnectionString holds.
-            doc.SetConnectionString(bravator.Helpers.SqlHelper.ConnectionString);
+            doc.SetConnectionString(bravator.SqlHelper.ConnectionString);
             return doc;
         }
 

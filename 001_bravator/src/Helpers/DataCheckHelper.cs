@@ -210,7 +210,7 @@ namespace bravator.Helpers
 		public static bool ExecuteRunnable(string code, ref bool validDataCheck, string model = "{}", decimal nAlertUID = -1, bool isValidationOnly = false)
 		{
 			ScriptEngine engine = new ScriptEngine();
-			engine.CompatibilityMode = CompatibilityMode.ECMAScript5;
+			engine.CompatibilityMode = CompatibilityMode.Latest;
 			// This needs a live HttpContext to map the script path, so the method cannot run
 			// outside a web request.
 			engine.ExecuteFile(System.Web.HttpContext.Current.Request.MapPath("~/Scripts/NorbetraWeb.DataCheck.js"));
@@ -458,7 +458,7 @@ namespace bravator.Helpers
 			{
 				// An unknown type gives null, which makes CreateInstance throw. The catch returns
 				// null and caches nothing, so the lookup is tried again on every call.
-				Type t = Type.GetType("bravator.Models." + singularize(model), false);
+				System.Type t = System.Type.GetType("bravator.Models." + singularize(model), false);
 				returnObj = Activator.CreateInstance(t) as MetTrackModel;
 				// The dictionary is static and not locked, so concurrent requests share it; a
 				// second Add of the same name throws and that caller gets null while the first

@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Linq.SqlClient;
 using System.Linq;
-using TeamShared;
-using TeamShared.Helpers;
 
 namespace bravator.Helpers
 {

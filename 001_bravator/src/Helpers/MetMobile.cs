@@ -6,6 +6,7 @@ using System.Web.Hosting;
 using System.Reflection;
 using System.Configuration;
 using System.IO;
+using File = System.IO.File;
 using System.Runtime.InteropServices;
 using System.Linq;
 using System.Collections.Generic;
@@ -31,7 +32,6 @@ using System.Globalization;
 
 using Newtonsoft.Json;
 using Microsoft.CSharp;
-using Microsoft.VisualBasic;
 using System.Data.Linq.SqlClient;
 using System.Windows.Forms.VisualStyles;
 
@@ -78,6 +78,7 @@ namespace bravator.Helpers
                 using System.Windows.Forms;
                 using System.Reflection;
                 using System.IO;
+using File = System.IO.File;
                 namespace MetMobile_Shell {
                     static class Program {
                         [STAThread]
@@ -573,7 +574,7 @@ namespace bravator.Helpers
                     else if (className.EndsWith("s"))
                         className = pt.cTableName.Substring(0, pt.cTableName.Length - 1);
 
-                    Type type = Type.GetType("bravator.Models." + className, false);
+                    System.Type type = System.Type.GetType("bravator.Models." + className, false);
                     if (type == null)
                         continue;
 

@@ -5,11 +5,9 @@ using System.Web.Mvc;
 using bravator.Models;
 using bravator.Helpers;
 using bravator.Json;
-using bravator.Utility;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Web.UI.WebControls;
-using System.Linq.Dynamic;
 
 namespace bravator.Helpers
 {

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using bravator.Models;
-using bravator.Extensions;
 using bravator.Localization;
 
 #endregion

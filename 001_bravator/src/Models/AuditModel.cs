@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using bravator.Helpers;
 
 namespace bravator.Models
 {
