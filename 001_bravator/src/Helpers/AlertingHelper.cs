@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using System.Web;
 using Newtonsoft.Json;
 using bravator.Json;
 using bravator.Models;

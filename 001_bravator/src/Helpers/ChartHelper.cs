@@ -1,6 +1,3 @@
-using System.Web;
-using System.Web.Mvc;
-using System.Data.SqlClient;
 
 namespace bravator.Helpers
 {

@@ -1,24 +1,8 @@
 using System;
 using System.IO;
-using System.Configuration;
 using System.Linq;
-using System.Security.Cryptography;
-using System.Data;
-using System.Configuration.Assemblies;
-using System.Net.Mail;
-using System.Data.Linq;
-using System.Web;
-using System.Web.Security;
-using System.Web.Mail;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Web.UI.HtmlControls;
-using System.Web.Mvc;
 
-using System.Security;
 using System.Xml.Linq;
-using System.Net.Mime;
 
 namespace bravator.Helpers
 {

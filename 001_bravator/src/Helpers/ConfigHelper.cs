@@ -6,13 +6,7 @@ using System.Data.Linq;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Web;
-using System.Web.Mvc;
 using bravator.Localization;
-using System.Data.Services.Client;
-using Newtonsoft.Json;
-using bravator.Json;
-using bravator.Models;
 
 #endregion
 

@@ -5,10 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using MetTeamShared;
-using bravator.Helpers;
 using System.Text;
-using bravator.Localization;
 
 namespace bravator.Helpers
 {

@@ -1,7 +1,6 @@
 using bravator.Models;
 using System;
 using System.Collections.Generic;
-using System.Data.Linq.SqlClient;
 using System.Linq;
 
 namespace bravator.Helpers

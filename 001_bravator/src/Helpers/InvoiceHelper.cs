@@ -1,4 +1,3 @@
-using System.Linq;
 using bravator.Models;
 
 namespace bravator.Helpers

@@ -1,39 +1,23 @@
 using System;
 using System.Text;
-using System.Web;
 using System.Web.Configuration;
 using System.Web.Hosting;
-using System.Reflection;
 using System.Configuration;
 using System.IO;
 using File = System.IO.File;
-using System.Runtime.InteropServices;
 using System.Linq;
 using System.Collections.Generic;
 using System.CodeDom.Compiler;
-using System.Data.SqlTypes;
-using System.Xml.Serialization;
 using System.Data.SqlClient;
 using bravator.Models;
 using bravator.Util;
-using System.Windows.Forms;
-using System.Xml;
-using System.Xml.XPath;
-using System.Xml.Xsl;
-using System.Collections;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using Ionic.Zip;
-using System.Web.UI;
-using System.Runtime.Remoting.Messaging;
-using System.Net.Mail;
 using System.Data;
 using System.Globalization;
 
-using Newtonsoft.Json;
 using Microsoft.CSharp;
-using System.Data.Linq.SqlClient;
-using System.Windows.Forms.VisualStyles;
 
 /// <summary>
 /// This class is to utilize MetMobile

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Web;
 
 namespace bravator.Helpers {
 	public class MimeTypes {

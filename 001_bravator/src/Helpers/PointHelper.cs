@@ -2,11 +2,9 @@ using bravator.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Linq;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Text;
 
 namespace bravator.Helpers

@@ -1,11 +1,7 @@
 using System;
 using System.Linq;
 using System.Data.SqlClient;
-using System.Data;
-using System.Data.Linq;
-using System.Data.Linq.Mapping;
 using bravator.Models;
-using System.Web.Mvc;
 
 namespace bravator.Helpers
 {

@@ -1,13 +1,4 @@
 using System;
-using System.Web;
-using System.Data.Linq;
-using System.Web.Mvc;
-using bravator.Models;
-using bravator.Helpers;
-using bravator.Json;
-using System.Data.Common;
-using System.Data.SqlClient;
-using System.Web.UI.WebControls;
 
 namespace bravator.Helpers
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using System.Web;
-using System.Web.Mvc;
 
 namespace bravator.Helpers {
 	public static class ScriptHelper {

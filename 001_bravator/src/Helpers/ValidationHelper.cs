@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Text.RegularExpressions;

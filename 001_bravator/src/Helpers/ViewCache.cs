@@ -1,14 +1,11 @@
 #region
 
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.Linq;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using bravator.Models;
-using bravator.Localization;
 
 #endregion
 
