@@ -285,7 +285,7 @@ namespace bravator.Helpers
                     .Where(f => !string.IsNullOrEmpty(f) && f.Trim().Length > 0).Select(f => f.Trim()).ToArray();
                 string directory;
                 using (var dc = new NorbetraWebDataContext()) directory = FindDataDirectory(dc) ?? "";
-                string[] lines = File.ReadAllLines(Path.Combine(directory, import.cFileName)).Where(l => l.Trim().Length > 0).Skip(import.nSkipHeaderRows).ToArray();
+                string[] lines = System.IO.File.ReadAllLines(Path.Combine(directory, import.cFileName)).Where(l => l.Trim().Length > 0).Skip(import.nSkipHeaderRows).ToArray();
                 log.AppendLine(string.Format(L.__("IMPORT_STARTED_MSG"), import.cFileName, lines.Length));
 
                 for (int i = 0; i < lines.Length; i++)
