@@ -57,7 +57,7 @@ namespace bravator.Helpers
         /// <summary>
         /// "Facilities" gives "Facility", "Assets" "Asset", as RollBack names the models.
         /// </summary>
-        private static string Singular(string table)
+        internal static string Singular(string table)
         {
             if (table.EndsWith("ies")) return table.Substring(0, table.Length - 3) + "y";
             return table.EndsWith("s") ? table.Substring(0, table.Length - 1) : table;
