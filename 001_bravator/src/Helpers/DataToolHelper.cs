@@ -185,6 +185,5 @@ namespace bravator.Helpers
             }
             Finish(context, "Duplicates", log, failed, out msg);
         }
-
     }
 }
