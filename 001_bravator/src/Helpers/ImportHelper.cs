@@ -220,38 +220,39 @@ namespace bravator.Helpers
         }
 
         /// <summary>
-        /// Checks a definition ("Table.Field|…") and, when a data line is given, that line against
-        /// it. header gets the outcome to show, sample the line's values by field. lineNumber
-        /// and columnCount only label the messages and check the line's width.
+        /// Checks a definition ("Table.Field|…") and, when a data line and its setup are given,
+        /// that line against it. header gets the outcome to show, sample the line's values by
+        /// field. lineNumber and columnCount label the messages and check the line's width;
+        /// tableFields, when given, saves reading the tables' columns again.
         /// </summary>
         public static bool ValidateImportDefinition(decimal nImportDefinitionUID, string fieldList, int lineNumber, int columnCount, string line,
-            ref StringBuilder errors, ImportSetup setup, string[] dateFormats, out string header, out string sample, HttpContext context)
+            ref StringBuilder errors, ImportSetup setup, Dictionary<string, List<string>> tableFields, out string header, out string sample, HttpContext context)
         {
             int before = errors.Length;
             var fields = (fieldList ?? "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
             var tables = fields.Select(GetTableFromDef).Where(t => t.Length > 0).Distinct().ToList();
-            var known = GetTableFields(nImportDefinitionUID, tables);
+            var known = tableFields ?? GetTableFields(nImportDefinitionUID, tables);
             foreach (var f in fields.Where(f => GetTableFromDef(f).Length > 0))
             {
                 string table = GetTableFromDef(f), field = GetFieldFromDef(f);
                 if (!mappingTables.Split(',').Contains(table) || !known[table].Contains(field) || blacklistFields.Contains(field) || blacklistTableSpecificFields.Contains(f))
-                    errors.AppendLine(string.Format(L.__("IMPORT_FIELD_CANNOT_BE_IMPORTED_MSG"), f));
+                    errors.AppendLine(string.Format("Field {0} cannot be imported.", f));
                 else if (fields.Count(x => x == f) > 1)
-                    errors.AppendLine(string.Format(L.__("IMPORT_FIELD_ASSIGNED_TWICE_MSG"), f));
+                    errors.AppendLine(string.Format("Field {0} is assigned to more than one column.", f));
             }
-            if (tables.Count == 0) errors.AppendLine(L.__("IMPORT_DEFINITION_HAS_NO_FIELDS_MSG"));
+            if (tables.Count == 0) errors.AppendLine("No column is assigned to a field.");
 
             sample = string.Empty;
             if (!string.IsNullOrEmpty(line) && setup != null)
             {
                 var values = line.Split(Separator(setup));
                 if (columnCount > 0 && values.Length < columnCount)
-                    errors.AppendLine(string.Format(L.__("IMPORT_LINE_HAS_TOO_FEW_COLUMNS_MSG"), lineNumber, values.Length, columnCount));
+                    errors.AppendLine(string.Format("Line {0} has {1} columns, {2} expected.", lineNumber, values.Length, columnCount));
                 sample = string.Join(", ", fields.Select((f, i) => f + "=" + (i < values.Length ? values[i] : "")));
             }
 
             bool valid = errors.Length == before;
-            header = valid ? L.__("IMPORT_DEFINITION_IS_VALID_MSG") : errors.ToString(before, errors.Length - before);
+            header = valid ? L.__("OK", context) : errors.ToString(before, errors.Length - before);
             return valid;
         }
 
@@ -286,16 +287,16 @@ namespace bravator.Helpers
                 string directory;
                 using (var dc = new NorbetraWebDataContext()) directory = FindDataDirectory(dc) ?? "";
                 string[] lines = System.IO.File.ReadAllLines(Path.Combine(directory, import.cFileName)).Where(l => l.Trim().Length > 0).Skip(import.nSkipHeaderRows).ToArray();
-                log.AppendLine(string.Format(L.__("IMPORT_STARTED_MSG"), import.cFileName, lines.Length));
+                log.AppendLine(string.Format("Importing {0}: {1} lines.", import.cFileName, lines.Length));
 
                 for (int i = 0; i < lines.Length; i++)
                 {
                     if (cancelled)
                     {
-                        log.AppendLine(L.__("IMPORT_CANCELLED_MSG"));
+                        log.AppendLine("Import cancelled.");
                         break;
                     }
-                    context.Application[stateKey] = new ImportState(string.Format(L.__("IMPORTING_LINE_N_OF_M_MSG"), i + 1, lines.Length), (short)(i * 100 / lines.Length), false);
+                    context.Application[stateKey] = new ImportState(string.Format("Importing line {0} of {1}", i + 1, lines.Length), (short)(i * 100 / lines.Length), false);
                     try
                     {
                         ImportLine(lines[i].Split(Separator(setup)), fields, defaults, setup.lConvertToCaps != 0, formats, nImportUID, lDoUpdate, ref added, ref changed);
@@ -303,7 +304,7 @@ namespace bravator.Helpers
                     catch (Exception ex)
                     {
                         failed++;
-                        log.AppendLine(string.Format(L.__("IMPORT_LINE_FAILED_MSG"), i + 1 + import.nSkipHeaderRows, ex.InnerException != null ? ex.InnerException.Message : ex.Message));
+                        log.AppendLine(string.Format("Line {0} failed: {1}", i + 1 + import.nSkipHeaderRows, ex.InnerException != null ? ex.InnerException.Message : ex.Message));
                     }
                 }
             }
@@ -313,7 +314,7 @@ namespace bravator.Helpers
                 log.AppendLine(ex.Message);
                 SimpleLogger.Log(ex);
             }
-            log.AppendLine(string.Format(L.__("IMPORT_FINISHED_MSG"), added, changed, failed));
+            log.AppendLine(string.Format("Import finished: {0} added, {1} updated, {2} failed.", added, changed, failed));
             if (writeLog)
                 new ImportLog { nImportUID = nImportUID, cLog = log.ToString() }.Insert();
             context.Application[stateKey] = new ImportState(log.ToString(), 100, aborted || failed > 0) { finished = true };
