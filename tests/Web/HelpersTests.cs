@@ -13,7 +13,7 @@ namespace Tests.Web
             var unit = UnitHelper.PopulateUnit("k", "V");
             Assert.Equal("kV", unit.cUnitSymbol);
             Assert.Equal(3m, unit.nConversionFactor);
-            Assert.Equal(86, (int)unit.nCode);
+            Assert.Equal(86, unit.nCode);
             Assert.Equal(-6m, UnitHelper.PopulateUnit("u", "A").nConversionFactor);
         }
 
