@@ -3,9 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using System.Web;
 using Newtonsoft.Json;
-using Jurassic;
 using bravator.Json;
 using bravator.Models;
 

@@ -6,13 +6,7 @@ using System.Data.Linq;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Web;
-using System.Web.Mvc;
 using bravator.Localization;
-using System.Data.Services.Client;
-using Newtonsoft.Json;
-using bravator.Json;
-using bravator.Models;
 
 #endregion
 
@@ -41,13 +35,13 @@ namespace bravator.Helpers
 
             if ( value != null )
             {
-                Type t = pi.PropertyType;
+                System.Type t = pi.PropertyType;
                 // Convert.ChangeType cannot target Nullable<>, so the value is converted to the
                 // underlying type instead.
                 if ( t.IsGenericType && t.GetGenericTypeDefinition() == typeof( Nullable<> ) )
                     t = t.GetGenericArguments()[ 0 ];
 
-                Type valuetype = value.GetType();
+                System.Type valuetype = value.GetType();
                 // Only IConvertible values are converted. Any other value goes to the setter
                 // unchanged.
                 if ( !valuetype.IsAssignableFrom( t ) && value is IConvertible )

@@ -5,10 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using MetTeamShared;
-using bravator.Helpers;
 using System.Text;
-using bravator.Localization;
 
 namespace bravator.Helpers
 {
@@ -212,7 +209,7 @@ namespace bravator.Helpers
             var doc = MetTeamShared.ReportHelper.LoadCrystalReport(location, Localization.LocalizationService.GetUserCulture(), null, Licensing.GetCurrentUserBaseOffsetMins(), Licensing.GetCurrentUserBaseOffsetMins(true));
             doc.SetLocaleEngine(localizeEngine);
             // The connection string is always set, whatever loadConnectionString holds.
-            doc.SetConnectionString(bravator.Helpers.SqlHelper.ConnectionString);
+            doc.SetConnectionString(bravator.SqlHelper.ConnectionString);
             return doc;
         }
 

@@ -1,10 +1,7 @@
 using bravator.Models;
 using System;
 using System.Collections.Generic;
-using System.Data.Linq.SqlClient;
 using System.Linq;
-using TeamShared;
-using TeamShared.Helpers;
 
 namespace bravator.Helpers
 {

@@ -1,39 +1,23 @@
 using System;
 using System.Text;
-using System.Web;
 using System.Web.Configuration;
 using System.Web.Hosting;
-using System.Reflection;
 using System.Configuration;
 using System.IO;
-using System.Runtime.InteropServices;
+using File = System.IO.File;
 using System.Linq;
 using System.Collections.Generic;
 using System.CodeDom.Compiler;
-using System.Data.SqlTypes;
-using System.Xml.Serialization;
 using System.Data.SqlClient;
 using bravator.Models;
 using bravator.Util;
-using System.Windows.Forms;
-using System.Xml;
-using System.Xml.XPath;
-using System.Xml.Xsl;
-using System.Collections;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using Ionic.Zip;
-using System.Web.UI;
-using System.Runtime.Remoting.Messaging;
-using System.Net.Mail;
 using System.Data;
 using System.Globalization;
 
-using Newtonsoft.Json;
 using Microsoft.CSharp;
-using Microsoft.VisualBasic;
-using System.Data.Linq.SqlClient;
-using System.Windows.Forms.VisualStyles;
 
 /// <summary>
 /// This class is to utilize MetMobile
@@ -78,6 +62,7 @@ namespace bravator.Helpers
                 using System.Windows.Forms;
                 using System.Reflection;
                 using System.IO;
+using File = System.IO.File;
                 namespace MetMobile_Shell {
                     static class Program {
                         [STAThread]
@@ -573,7 +558,7 @@ namespace bravator.Helpers
                     else if (className.EndsWith("s"))
                         className = pt.cTableName.Substring(0, pt.cTableName.Length - 1);
 
-                    Type type = Type.GetType("bravator.Models." + className, false);
+                    System.Type type = System.Type.GetType("bravator.Models." + className, false);
                     if (type == null)
                         continue;
 

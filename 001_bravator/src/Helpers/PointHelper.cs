@@ -1,15 +1,11 @@
-using Fluke.Calibration.MigrationFunctions;
 using bravator.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Linq;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Text;
-using Trace;
 
 namespace bravator.Helpers
 {
@@ -784,7 +780,7 @@ namespace bravator.Helpers
                 return string.Empty;
             }
 
-            int scale = MetTeam.GetScaleFromNumberString(valueUnit[0], ".");
+            int scale = UnitHelper.GetScaleFromNumberString(valueUnit[0], ".");
             nReadingFormatUID = GetFormatUID(con, scale);
 
             if (valueUnit.GetUpperBound(0) == 1)
