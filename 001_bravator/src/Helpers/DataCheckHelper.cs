@@ -46,7 +46,7 @@ namespace bravator.Helpers
 	/// <summary>
 	/// Class that contains helper methods to manage data checks on the server side.
 	/// </summary>
-	public class DataCheckHelper
+	public static class DataCheckHelper
 	{
 		/// <summary>
 		/// All Schema Objects that are in scope for this particular DataCheck
@@ -405,7 +405,7 @@ namespace bravator.Helpers
 		/// "Addresse"; "Pricing" has no trailing s and is only normalized in case. "Companies"
 		/// becomes "Company" and "Sites" becomes "Site".
 		/// </summary>
-		public static string singularize(string input)
+		public static string singularize(this string input)
 		{
 			if(input.ToLower() == "addresses")
 			{

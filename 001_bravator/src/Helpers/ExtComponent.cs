@@ -1,10 +1,8 @@
 #region
 
 using System.ComponentModel;
-using System.DirectoryServices.ActiveDirectory;
 using System.Linq;
 using Newtonsoft.Json;
-using bravator.Extensions;
 using bravator.Models;
 using bravator.Json;
 

@@ -132,7 +132,7 @@ namespace bravator.Helpers
 				// controller and read by the DisplayField property name. With no value no lookup
 				// is made and fkDisplay stays empty.
 				var lookupObject = NorbetraWebDataContext.Retrieve( controller, value.Value );
-				fkDisplay = ConfigHelper.GetPropertyValueByName<string>( lookupObject, DisplayField );
+				fkDisplay = ConfigHelper.GetPropertyValueByName<string>( lookupObject, DisplayField, "" );
 			}
 			else
 			{

@@ -195,7 +195,7 @@ namespace bravator.Helpers
 			
 			// Type lookup ignores case and returns null rather than throwing. Only MetTrackModel
 			// types are accepted, so the name cannot reach other types.
-			Type type = System.Type.GetType("bravator.Models." + tableName.AsDbIdentifier(), false, true);
+			System.Type type = System.Type.GetType("bravator.Models." + tableName.AsDbIdentifier(), false, true);
 			if(type == null || !typeof(MetTrackModel).IsAssignableFrom(type)) {
 				throw new ArgumentException();
 			}

@@ -9,6 +9,20 @@ namespace bravator.Helpers
 	internal static class GridMethods
 	{
 		/// <summary>
+		/// Style codes ParseStyle knows (the nStyle of a context element): Integer is a number
+		/// column, DATE a date, DATETIME (IntegerToDateTime) millisecond ticks shown as date and
+		/// time, Type the mixed values of audit history.
+		/// </summary>
+		public enum RenderStyle
+		{
+			Integer = 2,
+			DATE = 8,
+			DATETIME = 10,
+			IntegerToDateTime = 10,
+			Type = 12,
+		}
+
+		/// <summary>
 		/// Codes not listed leave both ref arguments unchanged, so callers must preset defaults;
 		/// codes 1 and 2 set only xtype and keep whatever renderer was passed in.
 		/// </summary>

@@ -6,6 +6,8 @@ using System.Text;
 
 using Newtonsoft.Json;
 
+using bravator.Json;
+
 namespace bravator.Helpers {
 	/// <summary>
 	/// Paged grid result: totalCount is the full row count, records holds only the current page.

@@ -23,7 +23,6 @@ using System.Web.Hosting;
 using System.Xml.Linq;
 using System.Resources;
 using System.Web.UI.HtmlControls;
-using MetTeam;
 using bravator.Json;
 using System.Globalization;
 using bravator.Localization;
@@ -34,7 +33,6 @@ using System.Reflection;
 using System.Web.SessionState;
 using System.Web.UI.WebControls;
 using System.ComponentModel.DataAnnotations;
-using bravator.Scheduler;
 using System.Security.Principal;
 using System.IO.Compression;
 using System.Web.Helpers;
@@ -60,7 +58,7 @@ namespace bravator.Helpers
 
     public static class StringExtensions
     {
-        public static string Format( this string value, params object[] args )
+        public static string Frmt( this string value, params object[] args )
         {
 
             return string.Format( value, args );
@@ -214,7 +212,7 @@ namespace bravator.Helpers
                 // empty or whitespace.
                 if( appVersion == null || appVersion.Trim().Length==0 )
                 {
-                    System.Version appVer = System.Reflection.Assembly.GetAssembly(typeof(MetTeam.MvcApplication)).GetName().Version;
+                    System.Version appVer = System.Reflection.Assembly.GetAssembly(typeof(MvcApplication)).GetName().Version;
                     appVersion = appVer.ToString();
                 }
                 return appVersion;
@@ -316,6 +314,11 @@ namespace bravator.Helpers
             }
         }
 
+        public static SimpleAjaxResult ProcessDeleteResult( this byte returnValue )
+        {
+            return ProcessDeleteResult( (int)returnValue );
+        }
+
         public static SimpleAjaxResult ProcessDeleteResult( int returnValue )
         {
             // Maps a delete return code to a result: 0 is success, 1 means the record cannot be
@@ -349,6 +352,11 @@ namespace bravator.Helpers
             return result;
         }
 
+        public static DateTime ParseTicksUTC( this double ticks )
+        {
+            return ParseTicksUTC( (double?)ticks );
+        }
+
         public static DateTime ParseTicksUTC( double? ticks )
         {
             if( ! ticks.HasValue ) return DateTime.MinValue;
@@ -361,14 +369,14 @@ namespace bravator.Helpers
             return result;
         }
 
-        public static double GetJavaScriptTicks( DateTime? date )
+        public static double GetJavaScriptTicks( this DateTime? date )
         {
             if( date.HasValue )
                 return GetJavaScriptTicks( date.Value );
             else
                 return -1;
         }
-        public static double GetJavaScriptTicks( DateTime date )
+        public static double GetJavaScriptTicks( this DateTime date )
         {
             // Local values are converted first because the subtraction below ignores Kind.
             // Unspecified and Utc values are taken as UTC. One day after the epoch gives
@@ -385,7 +393,7 @@ namespace bravator.Helpers
         /// <summary>
         /// obj must not be null, because GetType is called on it.
         /// </summary>
-        public static string ToEnString(object obj)
+        public static string ToEnString(this object obj)
         {
             string result = "";
             CultureInfo ci = Thread.CurrentThread.CurrentCulture;
@@ -407,7 +415,7 @@ namespace bravator.Helpers
             return result;
         }
 
-        public static string ToEnShortDateString(DateTime date)
+        public static string ToEnShortDateString(this DateTime date)
         {
             string result = "";
             CultureInfo ci = Thread.CurrentThread.CurrentCulture;
@@ -418,7 +426,7 @@ namespace bravator.Helpers
         }
 
         
-        public static string ToEnShortDateTimeString(DateTime date)
+        public static string ToEnShortDateTimeString(this DateTime date)
         {
             string result = "";
             CultureInfo ci = Thread.CurrentThread.CurrentCulture;

@@ -68,7 +68,7 @@ namespace bravator.Helpers {
                     var translateData = ConfigHelper.GetPropertyValueByName<bool>(config, "TranslateData", true);
 
                     //get the column model ------------------------------------------------------
-                    var cols = GridHelper.GetColumns(context, out sortField, nCustomerUID).Where(w => w.Header != null).ToList();
+                    var cols = GridHelper.GetColumns(context, ref sortField, nCustomerUID).Where(w => w.Header != null).ToList();
                     foreach (var col in cols) {
                         if (disableSorting) { col.Sortable = false; }
                         if (col.DataIndex.Contains(".")) {

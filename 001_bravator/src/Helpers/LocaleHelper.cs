@@ -247,7 +247,7 @@ namespace bravator.Helpers
             return rtn;
         }
 
-        public static string __(string key)
+        public static string __(this string key)
         {
             return __(key, LocaleHelper.getUserLocale().Name);
         }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Web.Mvc;
+
 namespace bravator.Json
 {
     /// <summary>
@@ -16,6 +19,29 @@ namespace bravator.Json
         public ExtValidationSuccess()
         {
             success = true;
+        }
+    }
+
+    /// <summary>
+    /// Failed validation: one field error per model state error, keyed by the field name, in the
+    /// errors list the form library marks its fields from; msg carries a message for the whole form.
+    /// </summary>
+    public class ExtValidationError : ExtValidationResult
+    {
+        public List<ExtValidationFieldError> errors { get; set; }
+        public string msg { get; set; }
+
+        public ExtValidationError()
+        {
+            success = false;
+            errors = new List<ExtValidationFieldError>();
+        }
+
+        public ExtValidationError(ModelStateDictionary modelState) : this()
+        {
+            foreach (var state in modelState)
+                foreach (var error in state.Value.Errors)
+                    errors.Add(new ExtValidationFieldError { id = state.Key, msg = string.IsNullOrEmpty(error.ErrorMessage) && error.Exception != null ? error.Exception.Message : error.ErrorMessage });
         }
     }
 

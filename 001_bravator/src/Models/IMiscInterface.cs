@@ -11,9 +11,4 @@ namespace bravator.Models {
     public interface IHasColumnMappings {
 		ViewColumnSource MapToSource(string ColumnName);
     }
-    
-    public enum StampType {
-        AddStamp,
-        UpdateStamp,
-    }
 }

@@ -22,6 +22,11 @@ namespace bravator.Models
     /// </summary>
     public abstract class MetTrackModel : INotifyPropertyChanging, INotifyPropertyChanged
     {
+        public enum StampType {
+            AddStamp,
+            UpdateStamp,
+        }
+
         // A shared instance to something that has nothing
         static System.ComponentModel.PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 
