@@ -1,8 +1,5 @@
-using System;
 using System.ComponentModel;
-using System.Web.UI;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
 using bravator.Json;
 
 using bravator.Helpers;

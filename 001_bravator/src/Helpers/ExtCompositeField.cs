@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Web;
 using System.ComponentModel;
 using Newtonsoft.Json;
 

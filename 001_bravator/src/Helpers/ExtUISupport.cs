@@ -1,16 +1,13 @@
 namespace bravator.Helpers
 {
-	using System;
 	using System.Collections;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Data;
 	using System.Linq;
 	using System.Text;
-	using System.Web;
 	using System.Web.Mvc;
 	using Newtonsoft.Json;
-	using Json;
 	using bravator.Models;
 
 	/// <summary>

@@ -1,14 +1,10 @@
 using System;
-using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Web.Mvc;
-using System.Web.Mvc.Html;
-using System.Dynamic;
 using System.Linq.Dynamic;
 using System.Linq.Expressions;
-using Newtonsoft.Json.Linq;
 
 
 using bravator.Models;

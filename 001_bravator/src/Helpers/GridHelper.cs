@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Data;
-using System.Data.Linq;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using Newtonsoft.Json;
 using bravator.Models;
-using System.Linq.Expressions;
 
 namespace bravator.Helpers
 {

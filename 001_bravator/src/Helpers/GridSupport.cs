@@ -2,10 +2,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
-using System.Data.Linq.Mapping;
 using Newtonsoft.Json;
-using bravator.Json;
-using System.Web.Mvc;
 
 namespace bravator.Helpers
 {

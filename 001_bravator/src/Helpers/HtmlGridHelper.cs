@@ -4,11 +4,7 @@ using System.Linq;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
 using bravator.Models;
-using System.Data;
 using System.Web;
-using System.Security.Cryptography;
-using System.Data.Linq;
-using Newtonsoft.Json;
 
 namespace bravator.Helpers {
     public static class HtmlGridHelper {

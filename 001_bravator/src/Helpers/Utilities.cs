@@ -1,10 +1,7 @@
 using System;
-using System.Data;
 using System.Text;
 using System.Web;
-using System.DirectoryServices;
 using System.Security.Principal;
-using System.Data.Linq;
 using System.Runtime.InteropServices;
 using bravator.Models;
 using System.Globalization;
