@@ -87,7 +87,7 @@ namespace bravator.Helpers
             }
 
             if (Column == null || !columnName.IsMatch(Column))
-                throw new System.ArgumentException(L.__("INVALID_IDENTIFIER"));
+                throw new System.ArgumentException(Column);
 
             string op = (Operation ?? "").Trim().ToUpper();
             switch (op)
@@ -101,7 +101,7 @@ namespace bravator.Helpers
                     // dbo.IsRelated(12, nFacilityUID, 0): numbers and column names only.
                     var args = (Value ?? "").Split(',').Select(a => a.Trim()).ToList();
                     if (args.Any(a => !columnName.IsMatch(a)))
-                        throw new System.ArgumentException(L.__("INVALID_IDENTIFIER"));
+                        throw new System.ArgumentException(Value);
                     return Column + "(" + string.Join(",", args) + ") <> 0";
                 case "IN":
                     return Column + " IN (" + (Quoted ? FormatValueIn(Value) : FormatValue(Value, false)) + ")";

@@ -35,21 +35,20 @@ namespace bravator.Json
 
     /// <summary>
     /// Writes a config object (listeners, plugins, validator): text is script and goes out
-    /// unquoted (as does a JsonLiteral), an object becomes an object literal whose members are
-    /// written by the same rule,
-    /// and any other value is serialized as usual.
+    /// unquoted, an object becomes an object literal whose members are written by the same rule,
+    /// and any other value (a JsonLiteral through its own converter) is serialized as usual.
     /// </summary>
     public class JsonConfigConverter : JsonUnquotedStringConverter
     {
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            if (value is string || value is JsonLiteral)
+            if (value is string)
             {
-                writer.WriteRawValue(value.ToString());
+                writer.WriteRawValue((string)value);
                 return;
             }
             Type type = value.GetType();
-            if (type.IsPrimitive || type.IsEnum || value is decimal || value is DateTime)
+            if (type.IsPrimitive || type.IsEnum || value is decimal || value is DateTime || type.IsDefined(typeof(JsonConverterAttribute), true))
             {
                 serializer.Serialize(writer, value);
                 return;
