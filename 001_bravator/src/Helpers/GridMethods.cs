@@ -7,16 +7,17 @@ namespace bravator.Helpers
 	internal static class GridMethods
 	{
 		/// <summary>
-		/// Style codes ParseStyle knows (the nStyle of a context element): Integer is a number
-		/// column, DATE a date, DATETIME (IntegerToDateTime) millisecond ticks shown as date and
-		/// time, Type the mixed values of audit history.
+		/// Style codes ParseStyle knows (the nStyle of a context element), as RenderGrid infers
+		/// them from column names: Integer is a number column, DATE (IntegerToDateTime) a date
+		/// read from text or millisecond ticks, DATETIME ticks shown as date and time, Type the
+		/// mixed values of audit history.
 		/// </summary>
 		public enum RenderStyle
 		{
 			Integer = 2,
 			DATE = 8,
+			IntegerToDateTime = 8,
 			DATETIME = 10,
-			IntegerToDateTime = 10,
 			Type = 12,
 		}
 

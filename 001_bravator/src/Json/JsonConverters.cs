@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Reflection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -35,13 +36,19 @@ namespace bravator.Json
 
     /// <summary>
     /// Writes a config object (listeners, plugins, validator): text is script and goes out
-    /// unquoted, an object becomes an object literal whose members are written by the same rule,
-    /// and any other value (a JsonLiteral through its own converter) is serialized as usual.
+    /// unquoted, an object or dictionary becomes an object literal and a list an array whose
+    /// members are written by the same rule, and any other value (a JsonLiteral through its own
+    /// converter) is serialized as usual.
     /// </summary>
     public class JsonConfigConverter : JsonUnquotedStringConverter
     {
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
+            if (value == null)
+            {
+                writer.WriteNull();
+                return;
+            }
             if (value is string)
             {
                 writer.WriteRawValue((string)value);
@@ -51,6 +58,25 @@ namespace bravator.Json
             if (type.IsPrimitive || type.IsEnum || value is decimal || value is DateTime || type.IsDefined(typeof(JsonConverterAttribute), true))
             {
                 serializer.Serialize(writer, value);
+                return;
+            }
+            if (value is IDictionary)
+            {
+                writer.WriteStartObject();
+                foreach (DictionaryEntry entry in (IDictionary)value)
+                {
+                    writer.WritePropertyName(entry.Key.ToString());
+                    WriteJson(writer, entry.Value, serializer);
+                }
+                writer.WriteEndObject();
+                return;
+            }
+            if (value is IEnumerable)
+            {
+                writer.WriteStartArray();
+                foreach (object item in (IEnumerable)value)
+                    WriteJson(writer, item, serializer);
+                writer.WriteEndArray();
                 return;
             }
             writer.WriteStartObject();
@@ -82,7 +108,7 @@ namespace bravator.Json
     {
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            writer.WriteValue(((DateTime)value).GetJavaScriptTicks());
+            writer.WriteValue((long)((DateTime)value).GetJavaScriptTicks());
         }
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
