@@ -93,14 +93,6 @@ namespace bravator.Json
     }
 
     /// <summary>
-    /// Dates as the ExtJS client decodes them: "new Date(milliseconds since 1970 UTC)", which the
-    /// client's script-evaluating decoder turns into a Date object for the grid and form.
-    /// </summary>
-    public class ExtJsonDateConverter : JavaScriptDateTimeConverter
-    {
-    }
-
-    /// <summary>
     /// Dates as plain JSON numbers of milliseconds since 1970 UTC, the ticks the grid renderers and
     /// Helper.ParseTicksUTC read.
     /// </summary>
@@ -118,6 +110,18 @@ namespace bravator.Json
             if (reader.TokenType == JsonToken.Date)
                 return (DateTime)reader.Value;
             return Convert.ToDouble(reader.Value).ParseTicksUTC();
+        }
+    }
+
+    /// <summary>
+    /// Dates as the ExtJS client decodes them: "new Date(ticks)", which the client's
+    /// script-evaluating decoder turns into a Date object for the grid and form.
+    /// </summary>
+    public class ExtJsonDateConverter : JsonDateConverter
+    {
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+            writer.WriteRawValue("new Date(" + (long)((DateTime)value).GetJavaScriptTicks() + ")");
         }
     }
 }
