@@ -2,7 +2,6 @@ using System.ComponentModel;
 using Newtonsoft.Json;
 using bravator.Json;
 
-using bravator.Helpers;
 using bravator.Models;
 
 namespace bravator.Helpers

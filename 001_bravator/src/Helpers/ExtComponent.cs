@@ -1,9 +1,7 @@
 #region
 
 using System.ComponentModel;
-using System.Linq;
 using Newtonsoft.Json;
-using bravator.Models;
 using bravator.Json;
 
 #endregion

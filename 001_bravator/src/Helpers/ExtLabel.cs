@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using bravator.Helpers;
 using bravator.Models;
 
 using Newtonsoft.Json;
