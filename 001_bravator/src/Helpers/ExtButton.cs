@@ -1,11 +1,7 @@
-using System;
 using System.ComponentModel;
-using System.Web.UI;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
 using bravator.Json;
 
-using bravator.Helpers;
 using bravator.Models;
 
 namespace bravator.Helpers

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Web;
 
-using bravator.Helpers;
 using bravator.Models;
 
 using Newtonsoft.Json;

@@ -1,16 +1,13 @@
 namespace bravator.Helpers
 {
-	using System;
 	using System.Collections;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Data;
 	using System.Linq;
 	using System.Text;
-	using System.Web;
 	using System.Web.Mvc;
 	using Newtonsoft.Json;
-	using Json;
 	using bravator.Models;
 
 	/// <summary>
@@ -132,7 +129,7 @@ namespace bravator.Helpers
 				// controller and read by the DisplayField property name. With no value no lookup
 				// is made and fkDisplay stays empty.
 				var lookupObject = NorbetraWebDataContext.Retrieve( controller, value.Value );
-				fkDisplay = ConfigHelper.GetPropertyValueByName<string>( lookupObject, DisplayField );
+				fkDisplay = ConfigHelper.GetPropertyValueByName<string>( lookupObject, DisplayField, "" );
 			}
 			else
 			{

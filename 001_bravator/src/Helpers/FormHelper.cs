@@ -1,14 +1,10 @@
 using System;
-using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Web.Mvc;
-using System.Web.Mvc.Html;
-using System.Dynamic;
 using System.Linq.Dynamic;
 using System.Linq.Expressions;
-using Newtonsoft.Json.Linq;
 
 
 using bravator.Models;
@@ -195,7 +191,7 @@ namespace bravator.Helpers
 			
 			// Type lookup ignores case and returns null rather than throwing. Only MetTrackModel
 			// types are accepted, so the name cannot reach other types.
-			Type type = System.Type.GetType("bravator.Models." + tableName.AsDbIdentifier(), false, true);
+			System.Type type = System.Type.GetType("bravator.Models." + tableName.AsDbIdentifier(), false, true);
 			if(type == null || !typeof(MetTrackModel).IsAssignableFrom(type)) {
 				throw new ArgumentException();
 			}

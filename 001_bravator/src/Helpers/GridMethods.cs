@@ -1,5 +1,3 @@
-using System;
-
 namespace bravator.Helpers
 {
 	/// <summary>
@@ -8,6 +6,21 @@ namespace bravator.Helpers
 	/// </summary>
 	internal static class GridMethods
 	{
+		/// <summary>
+		/// Style codes ParseStyle knows (the nStyle of a context element), as RenderGrid infers
+		/// them from column names: Integer is a number column, DATE (IntegerToDateTime) a date
+		/// read from text or millisecond ticks, DATETIME ticks shown as date and time, Type the
+		/// mixed values of audit history.
+		/// </summary>
+		public enum RenderStyle
+		{
+			Integer = 2,
+			DATE = 8,
+			IntegerToDateTime = 8,
+			DATETIME = 10,
+			Type = 12,
+		}
+
 		/// <summary>
 		/// Codes not listed leave both ref arguments unchanged, so callers must preset defaults;
 		/// codes 1 and 2 set only xtype and keep whatever renderer was passed in.

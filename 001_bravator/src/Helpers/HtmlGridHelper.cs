@@ -4,11 +4,7 @@ using System.Linq;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
 using bravator.Models;
-using System.Data;
 using System.Web;
-using System.Security.Cryptography;
-using System.Data.Linq;
-using Newtonsoft.Json;
 
 namespace bravator.Helpers {
     public static class HtmlGridHelper {
@@ -68,7 +64,7 @@ namespace bravator.Helpers {
                     var translateData = ConfigHelper.GetPropertyValueByName<bool>(config, "TranslateData", true);
 
                     //get the column model ------------------------------------------------------
-                    var cols = GridHelper.GetColumns(context, out sortField, nCustomerUID).Where(w => w.Header != null).ToList();
+                    var cols = GridHelper.GetColumns(context, ref sortField, nCustomerUID).Where(w => w.Header != null).ToList();
                     foreach (var col in cols) {
                         if (disableSorting) { col.Sortable = false; }
                         if (col.DataIndex.Contains(".")) {
