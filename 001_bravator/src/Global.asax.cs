@@ -21,12 +21,8 @@ namespace bravator
 	using System.Threading;
 	using System.Web.Configuration;
 	using System.IO;
-	using Resources;
 	using bravator.Helpers;
 	using bravator.Models;
-	using TagMap;
-	using COMPASS;
-	using COMPASSTestData;
 	using System.Transactions;
 	using System.Data.SqlClient;
 	using System.Xml.Serialization;
@@ -34,20 +30,7 @@ namespace bravator
 	using System.Drawing.Printing;
 	using System.Drawing.Imaging;
 	using System.DirectoryServices;
-
-	// Scheduler
-	using bravator.Scheduler;
-	using bravator.Scheduler.ViewModel;
-	using bravator.Repository.SchedulerRepository;
-	using bravator.Repository.SchedulerRepository.ConcreteSchedulerRepository;
-	using bravator.Repository.AgreementRepository;
-	using bravator.Repository.AgreementRepository.ConcreteAgreementRepository;
-	using bravator.Repository.v2;
-	using bravator.Repository.v2.ConcreteRepository;
-	using bravator.Repository.SchedulerRepository.ConcreteSchedulerRepository.SchedulerRepositoryBaseEntityFramework;
-	using bravator.Interface.Scheduling;
     using Newtonsoft.Json;
-    using MigrationFunctions.IMTHyperlinks;
 	#endregion
 
 	// Note: For instructions on enabling IIS6 or IIS7 classic mode,
@@ -100,7 +83,7 @@ namespace bravator
 
             if (authenticationRequired && logOffId )
             {
-                Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"]);  // release previous license
+                Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"], false);  // release previous license
                 Licensing.CleanupExpiredLicenses();
 
                 // Logoff and redirect to login page.
@@ -140,7 +123,7 @@ namespace bravator
 
                 if (Session["auth_token"] != null)
                 {
-                    Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"]);  // release license
+                    Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"], false);  // release license
                 }
             }
             catch (Exception ex)

@@ -7,8 +7,6 @@ using System.Web.Mvc;
 using System.Text.RegularExpressions;
 using bravator.Models;
 using bravator.Utility;
-using bravator.Extensions;
-using bravator.Templates;
 using bravator.Controllers;
 using bravator.Json;
 using bravator.Helpers;

@@ -12,12 +12,10 @@ using System.Web.Mvc;
 using bravator.Models;
 using System.Web.Configuration;
 using System.IO;
-using Trace;
 using bravator.Helpers;
 using System.Linq.Dynamic;
 using System.Reflection;
 using bravator.Json;
-using MetTeamShared;
 using System.Data.Linq;
 using bravator.Utility;
 using System.Diagnostics;
@@ -294,7 +292,7 @@ namespace bravator.Controllers
             else
                 dataSheetFileUID = p.nAttTemplateUID ?? 0;
 
-            File file = File.Retrieve(dataSheetFileUID);
+            File file = Models.File.Retrieve(dataSheetFileUID);
 
             if (file == null) return 4;
 
@@ -725,7 +723,7 @@ namespace bravator.Controllers
             if (work_order == null)
                 return Json(new SimpleAjaxResult(false, L.__("WORK_ORDER_DOES_NOT_EXIST_MSG")));
 
-            File file = File.Retrieve(FileID);
+            File file = Models.File.Retrieve(FileID);
             if (file == null)
                 return Json(new SimpleAjaxResult(false, L.__("FILE_DOES_NOT_EXIST_MSG")));
 
@@ -1088,10 +1086,10 @@ namespace bravator.Controllers
                 //notes
                 "mCallSheetNotes", "mAccuracyNotes", "mUncertaintyNotes", "mSubContractorNotes", "mOOTNotes", "mStickerNotes"};
 
-            ExtLabel lblAsset = new ExtLabel("Asset", "cBarcode");
+            ExtLabel lblAsset = new ExtLabel("Asset", "cBarcode", null);
             string sAssetBarcode = lblAsset.Text;
 
-            ExtLabel lblCallSheet = new ExtLabel("CallSheet", "cCallSheetNumber");
+            ExtLabel lblCallSheet = new ExtLabel("CallSheet", "cCallSheetNumber", null);
             string sCallSheetNo = lblCallSheet.Text;
 
             if (ids.Count == 0)
@@ -1550,7 +1548,7 @@ namespace bravator.Controllers
                 if(pro.nProcedureFileUID == null)
                     return pro.cProcedureName;
 
-                File f = File.Retrieve(pro.nProcedureFileUID.Value, ctx);
+                File f = Models.File.Retrieve(pro.nProcedureFileUID.Value, ctx);
                 try
                 {
                     //we have to create a temp directory and put the file in it
@@ -1587,7 +1585,7 @@ namespace bravator.Controllers
                     else if (p.nAttTemplateUID != null)
                         result = p.nAttTemplateUID.Value;
                 }
-                if (File.Retrieve(result) != null)
+                if (Models.File.Retrieve(result) != null)
                     return result;
 
             }
@@ -1609,7 +1607,7 @@ namespace bravator.Controllers
                 if (pro.nAttTemplateUID == null)
                     return null;
 
-                var f = File.Retrieve(pro.nAttTemplateUID.Value, ctx);
+                var f = Models.File.Retrieve(pro.nAttTemplateUID.Value, ctx);
 
                 return f.iFile != null;
 
@@ -1633,7 +1631,7 @@ namespace bravator.Controllers
                 if (pro.nAttTemplateUID == null)
                     return null;
 
-                var f = File.Retrieve(pro.nAttTemplateUID.Value, ctx);
+                var f = Models.File.Retrieve(pro.nAttTemplateUID.Value, ctx);
 
                 return (f.cFilePath ?? "").ToLower() == "templates";
 
@@ -1682,7 +1680,7 @@ namespace bravator.Controllers
 
             if (tpd.nAttTemplateUID != null)
             {
-                File f = File.Retrieve(tpd.nAttTemplateUID.Value);
+                File f = Models.File.Retrieve(tpd.nAttTemplateUID.Value);
                 if (f != null)
                     return Json(f);
             }
@@ -1694,7 +1692,7 @@ namespace bravator.Controllers
             if (p.nAttTemplateUID == null)
                 return null;
 
-            var file = File.Retrieve(p.nAttTemplateUID.Value);
+            var file = Models.File.Retrieve(p.nAttTemplateUID.Value);
             if (file == null)
                 return null;
 

@@ -423,7 +423,7 @@ namespace bravator.Controllers
             if (context.IndexOf('-') > 0) { xsdName = reportName.Replace(".rpt", (context.Substring(context.LastIndexOf("-")))) + ".xsd"; }
             else { xsdName = reportName.Replace(".rpt", ".xsd"); }
 
-            if (File.Exists(itmDir + xsdName))
+            if (System.IO.File.Exists(itmDir + xsdName))
             {
                 rs.ReadXmlSchema(itmDir + xsdName);
             }
@@ -451,7 +451,7 @@ namespace bravator.Controllers
             string itmDir = "";
             GenerateXSDName(reportName, out xsdName, out itmDir, newName);
 
-            if (!File.Exists(itmDir + xsdName))
+            if (!System.IO.File.Exists(itmDir + xsdName))
             {
                     var writer = new StreamWriter(itmDir + xsdName, false);
                     rs.DataSetName = xsdName.Replace(".xsd","");

@@ -12,7 +12,6 @@ namespace bravator.Controllers
     using System.DirectoryServices;
     using bravator.Utility;
 	using System.Data.Linq.Mapping;
-    using bravator.Rules;
 	
     
     [Table(Name="FacilityContactLinks")]

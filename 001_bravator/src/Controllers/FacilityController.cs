@@ -13,7 +13,6 @@ namespace bravator.Controllers
     using System.DirectoryServices;
     using bravator.Utility;
 	using System.Data.Linq.Mapping;
-    using bravator.Rules;
 	
     
     [Table(Name="Facilities")]

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Linq.Dynamic;
 using bravator.Json;
 using bravator.Models;
-using bravator.Resources;
 using bravator.Utility;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;

@@ -8,7 +8,6 @@ using bravator.Models;
 using bravator.Utility;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using bravator.Resources;
 using bravator.Helpers;
 
 namespace bravator.Controllers

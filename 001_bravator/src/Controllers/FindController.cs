@@ -10,8 +10,6 @@ using System.Web.Mvc;
 using System.Web.UI.WebControls;
 using System.Xml.XPath;
 using Jurassic.Compiler;
-using MetTeamShared;
-using TagMap.Helpers;
 using bravator;
 using bravator.Models;
 using bravator.Helpers;

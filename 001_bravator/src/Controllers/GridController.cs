@@ -11,7 +11,6 @@ using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Schema;
 using System.Data.SqlClient;
-using SharpLibrary;
 using System.Data;
 
 namespace bravator.Controllers

@@ -7,7 +7,6 @@ using bravator.Models;
 using bravator.Json;
 using bravator.Helpers;
 using bravator.Localization;
-using bravator.AutoCompleters;
 
 using System.Threading;
 

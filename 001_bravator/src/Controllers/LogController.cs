@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
 
-using METWebService;
 
 namespace bravator.Controllers
 {

@@ -1,7 +1,6 @@
 using System.Web;
 using System.Web.Mvc;
 
-using METWebService;
 
 namespace bravator.Controllers
 {

@@ -61,7 +61,7 @@ namespace bravator.Controllers
 		{
 			using( NorbetraWebDataContext context = new NorbetraWebDataContext() )
 			{
-				Server opFound = Server.Retrieve();
+				Server opFound = Models.Server.Retrieve();
 
 				PackageHistory recMobileHistory = new PackageHistory
 				{
@@ -213,7 +213,7 @@ namespace bravator.Controllers
 			}
 			else
 			{
-				var objUser = new NorbetraUser( User.Retrieve( NorbetraUser.CurrentUser.nUserUID ) );
+				var objUser = new NorbetraUser( Models.User.Retrieve( NorbetraUser.CurrentUser.nUserUID ) );
 				lstSettings.Add( new MetMobileSetting( "encusr_uid", objUser.nUserUID.ToString() ) );
 				lstSettings.Add( new MetMobileSetting( "encusr_key", objUser.GetAccessToken() ) );
 				lstSettings.Add( new MetMobileSetting( "metcal_key", "" ) );
@@ -249,7 +249,7 @@ namespace bravator.Controllers
 
 
 			// grab all settings from the mobile Lang class file
-			Type typeLangFile = typeof( MetTeam_Mobile.Lang );
+			System.Type typeLangFile = typeof( MetTeam_Mobile.Lang );
 			System.Reflection.PropertyInfo[] listOfProps = typeLangFile.GetProperties();
 			foreach( System.Reflection.PropertyInfo prop in listOfProps )
 			{

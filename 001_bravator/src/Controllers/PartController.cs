@@ -18,8 +18,6 @@ using bravator.Json;
 using bravator.Models;
 using bravator.Utility;
 using Newtonsoft.Json;
-using COMPASS;
-using MetTeam.Shared;
 
 namespace bravator.Controllers
 {
@@ -207,7 +205,7 @@ namespace bravator.Controllers
             }
             else
             {
-                File file = File.Retrieve(FileID);
+                Models.File file = Models.File.Retrieve(FileID);
                 if (file == null)
                 {
                     return Json(new SimpleAjaxResult(false, L.__("FILE_DOES_NOT_EXIST_MSG")));
@@ -258,7 +256,7 @@ namespace bravator.Controllers
             if (nResult == 0)
             {
                 decimal nFileUID = _PartFile.nFileUID;
-                File tmpFile = File.Retrieve(nFileUID);
+                Models.File tmpFile = Models.File.Retrieve(nFileUID);
                 if (tmpFile.Delete() == 0)
                 {
                     jsonResult = Json(new SimpleAjaxResult(true, L.__("FILE_REMOVED_AND_DELETED")));

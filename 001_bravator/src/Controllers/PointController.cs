@@ -14,8 +14,6 @@ using bravator.Json;
 using bravator.Models;
 using bravator.Utility;
 using Newtonsoft.Json;
-using COMPASS;
-using MetTeam.Shared;
 
 namespace bravator.Controllers
 {

@@ -17,8 +17,6 @@ using bravator.Json;
 using bravator.Utility;
 using bravator.Helpers;
 using Newtonsoft.Json;
-using COMPASS;
-using MetTeam.Shared;
 
 namespace bravator.Controllers
 {

@@ -3,9 +3,6 @@ namespace bravator.Controllers
 	using bravator.Helpers;
 	using bravator.Json;
 	using bravator.Models;
-	using bravator.Params;
-	using bravator.Resources;
-	using bravator.Rules;
 	using bravator.Utility;
 	using System;
 	using System.Collections.Generic;
@@ -171,7 +168,7 @@ namespace bravator.Controllers
 			if (pr == null)
 				return Json(new SimpleAjaxResult(false, L.__("RECORD_DOES_NOT_EXIST_MSG")));
 
-			var f = File.Retrieve(FileID);
+			var f = Models.File.Retrieve(FileID);
 			if (f == null)
 				return Json(new SimpleAjaxResult(false, L.__("FILE_DOES_NOT_EXIST_MSG")));
 
@@ -211,7 +208,7 @@ namespace bravator.Controllers
 			if (d == 0)
 			{
 				var fileID = t.nFileUID;
-				var f = File.Retrieve(fileID);
+				var f = Models.File.Retrieve(fileID);
 				var fd = f.Delete();
 				if (fd == 0)
 					r = Json(new SimpleAjaxResult(true, L.__("FILE_REMOVED_AND_DELETED")));

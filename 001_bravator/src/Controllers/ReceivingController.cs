@@ -11,7 +11,6 @@ using System.Threading;
 using System.Web.Mvc;
 using bravator.Helpers;
 using bravator.Json;
-using CrystalDecisions.Shared;
 using bravator.Localization;
 using System.IO;
 using System.Web;

@@ -5,10 +5,8 @@ using System.Linq.Dynamic;
 using System.Web;
 using System.Web.Mvc;
 using bravator.Models;
-using SAF35JFASF;
 using bravator.Helpers;
 using System.Web.Security;
-using bravator.Filters;
 using System.Data.SqlClient;
 using System.ComponentModel;
 	using System.Diagnostics.CodeAnalysis;
@@ -24,9 +22,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Dynamic;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using bravator.Helpers.WebClientAbstractions;
 using Jurassic;
 
 
@@ -78,7 +73,7 @@ namespace bravator.Controllers
 				{
 					licType = ModuleType.METCal;
 				}
-				Licensing.ReleaseLicense( licType, encKey );
+				Licensing.ReleaseLicense( licType, encKey, false );
 			}
 
 			[AcceptVerbs( HttpVerbs.Get | HttpVerbs.Post )]
@@ -132,13 +127,13 @@ namespace bravator.Controllers
 							// 4D - Successfully imported and cleaned.
 							SimpleLogger.Log("Clean up check-in...");
 							Cleanup(outPackageUid, package.nPackageHistoryUID);
-							Licensing.ReleaseLicense(ModuleType.METTeamMobile, encKey);
+							Licensing.ReleaseLicense(ModuleType.METTeamMobile, encKey, false);
 
 							if (!string.IsNullOrEmpty(metCalKey))
 							{
 								try
 								{
-									Licensing.ReleaseLicense( ModuleType.METCal, metCalKey );
+									Licensing.ReleaseLicense( ModuleType.METCal, metCalKey, false );
 								}
 								catch
 								{
@@ -262,7 +257,7 @@ namespace bravator.Controllers
 
 			Cleanup( nCheckOutPackageUID );
 
-			Licensing.ReleaseLicense( ModuleType.METTeamMobile, authToken );
+			Licensing.ReleaseLicense( ModuleType.METTeamMobile, authToken, true );
 		}
 
 
@@ -339,7 +334,7 @@ namespace bravator.Controllers
 			[AcceptVerbs( HttpVerbs.Get | HttpVerbs.Post )]
 			public JsonResult Insert( string Type, FormCollection Data )
 			{
-				Type t = System.Type.GetType( "bravator.Models." + Type, false );
+				System.Type t = System.Type.GetType( "bravator.Models." + Type, false );
 				if ( t == null )
 					return Json( new { lSuccess = false, msg = "Invalid Type" } );
 
@@ -387,7 +382,7 @@ namespace bravator.Controllers
 				{
 					if ( EmptyIfNotFound )
 					{
-						Type t = System.Type.GetType( "bravator.Models." + Type );
+						System.Type t = System.Type.GetType( "bravator.Models." + Type );
 						return Json( new { lSuccess = true, data = Activator.CreateInstance( t ) }, JsonRequestBehavior.AllowGet );
 					}
 					return Json( new { lSuccess = false, msg = "Data not found"}, JsonRequestBehavior.AllowGet );
@@ -400,7 +395,7 @@ namespace bravator.Controllers
 			[AcceptVerbs( HttpVerbs.Get | HttpVerbs.Post )]
 			public ActionResult List( string type, int startRecord = 0, int pageSize = 25, string sortColumn = "", string sortDirection = "", bool includeInactive = false )
 			{
-				Type t = Type.GetType( "bravator.Models." + type, false );
+				System.Type t = System.Type.GetType( "bravator.Models." + type, false );
 				if ( t == null )
 				{
 					return Json( new { lSuccess = false, msg = "Invalid Type" }, JsonRequestBehavior.AllowGet );

@@ -9,7 +9,6 @@ using MetTeamShared;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using CrystalDecisions.Shared;
-using bravator.Views.Turns;
 using System.IO;
 
 namespace bravator.Controllers

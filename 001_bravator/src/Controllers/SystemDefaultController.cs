@@ -6,10 +6,8 @@ using System.Web;
 using System.Web.Mvc;
 using System.Data.Linq.Mapping;
 using bravator.Models;
-using nts;
 using System.Linq.Dynamic;
 using bravator.Utility;
-using bravator.Utility.Dynamic;
 using System.DirectoryServices.ActiveDirectory;
 using bravator.Helpers;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web.Mvc;
 using bravator.Models;
 using bravator.Helpers;
-using bravator.Models.Shared;
 using bravator.Utility;
 using System.Linq.Dynamic;
 using bravator.Json;
@@ -415,7 +414,7 @@ namespace bravator.Controllers
             if (toolAssignment == null)
                 return Json(new SimpleAjaxResult(false, L.__("RECORD_DOES_NOT_EXIST_MSG")));
 
-            File file = File.Retrieve(fileID);
+            File file = Models.File.Retrieve(fileID);
             if (file == null)
                 return Json(new SimpleAjaxResult(false, L.__("FILE_DOES_NOT_EXIST_MSG")));
 
@@ -479,7 +478,7 @@ namespace bravator.Controllers
             if (option == 0)
             {
                 decimal fileId = taFile.nFileUID;
-                File file = File.Retrieve(fileId);
+                File file = Models.File.Retrieve(fileId);
                 if (file.Delete() == 0)
                 {
                     response = Json(new bravator.Json.SimpleAjaxResult(true, L.__("FILE_REMOVED_AND_DELETED")));
