@@ -136,11 +136,11 @@ namespace bravator.Controllers {
 
             switch( result )
             {
-                case ( byte )Address.ExceptionReturns.ExceptionReturnSuccess:
+                case ( byte )DDT.ExceptionReturns.ExceptionReturnSuccess:
                     return Json( new SimpleAjaxResult( true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG") ) );
-                case ( byte )Address.ExceptionReturns.ExceptionReturnCannotDelete:
+                case ( byte )DDT.ExceptionReturns.ExceptionReturnCannotDelete:
                     return Json( new SimpleAjaxResult( false, L.__("RECORD_CANNOT_BE_DELETED_USE_BY_OTHER_RECORDS_MSG") ) );
-                case ( byte )Address.ExceptionReturns.ExceptionReturnNotFound:
+                case ( byte )DDT.ExceptionReturns.ExceptionReturnNotFound:
                     return Json( new SimpleAjaxResult( false, L.__("RECORD_NOT_LOCATED_MSG") ) );
                 default:
                     return Json( new SimpleAjaxResult( false, L.__("AN_ERROR_OCCURED_MSG") ) );

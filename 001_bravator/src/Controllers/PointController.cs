@@ -41,7 +41,7 @@ namespace bravator.Controllers
             {
                 orderBy = null;
             }
-            var myGrid = HtmlGridHelper.RenderGridEd(cContext, null, null, new[] { nPointUID.ToString() }, false, editor: editor, orderBy: orderBy);
+            var myGrid = HtmlGridHelper.RenderGridEd(cContext, null, null, new[] { nPointUID.ToString() }, false, editor: editor, sortField: orderBy);
             if (myGrid == null)
             {
                 return null;

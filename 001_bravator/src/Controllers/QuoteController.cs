@@ -41,7 +41,7 @@ namespace bravator.Controllers
 
             using (NorbetraWebDataContext dataContext = new NorbetraWebDataContext())
             {
-                var query = EstimateItem.GetList(dataContext: dataContext).Where(w => w.nEstimateUID == nEstimateUID && w.lDeleted == 0 && w.lActive != 0);
+                var query = EstimateItem.GetList(false, dataContext).Where(w => w.nEstimateUID == nEstimateUID && w.lDeleted == 0 && w.lActive != 0);
 
                 foreach (EstimateItem currentRecord in query.ToList())
                 {

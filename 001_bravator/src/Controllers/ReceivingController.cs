@@ -42,7 +42,7 @@ namespace bravator.Controllers
             DateTime dateAdd = new DateTime(1970, 1, 1, 0, 0, 0);
             dateAdd = dateAdd.AddMilliseconds(openDate);
 
-            if (CallSheet.CalculatePriorityOffset(priority, dateAdd, out output))
+            if (CallSheet.CalculatePriorityOffset(priority, dateAdd, ref output))
             {
                 success = true;
             }

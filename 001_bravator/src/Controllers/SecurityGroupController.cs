@@ -548,7 +548,7 @@ namespace bravator.Controllers
 
             if (store != null)
             {
-                var d = store.Data;
+                dynamic d = store.Data;
                 if (d != null)
                 {
                     try

@@ -111,7 +111,7 @@ namespace bravator.Controllers
             var store = grid.Store;
             if (store != null)
             {
-                var gridData = store.Data;
+                dynamic gridData = store.Data;
                 if (gridData != null)
                 {
                     // Localize string values

@@ -26,7 +26,7 @@ namespace bravator.Controllers
         {
             using (var context = new NorbetraWebDataContext())
             {
-                foreach (var callSheet in CallSheet.GetList<CallSheet>(w => w.nAssignedTechUID == nUseruID && w.lActive != 0 && w.lDeleted == 0))
+                foreach (var callSheet in CallSheet.GetList(w => w.nAssignedTechUID == nUseruID && w.lActive != 0 && w.lDeleted == 0))
                 {
                     if (ids == null || !ids.Contains(callSheet.nCallSheetUID))
                     {
@@ -37,7 +37,7 @@ namespace bravator.Controllers
                 }
                 if (ids != null)
                 foreach (
-                    var callSheet in CallSheet.GetList<CallSheet>(w => ids.Contains(w.nCallSheetUID) && w.lDeleted == 0 && w.lActive != 0))
+                    var callSheet in CallSheet.GetList(w => ids.Contains(w.nCallSheetUID) && w.lDeleted == 0 && w.lActive != 0))
                 {
                     callSheet.nAssignedTechUID = nUseruID;
                     callSheet.Update();
@@ -67,7 +67,7 @@ namespace bravator.Controllers
                 limit = 1500000,
                 paging = false
             };
-            var cmr = HtmlGridHelper.RenderGrid(sSpQuery, sDefaultWhereClause: obj, saFilterParameters: new string[] { nUserUID.ToString(), "" });
+            var cmr = HtmlGridHelper.RenderGrid(sSpQuery, config: obj, strReplace: new string[] { nUserUID.ToString(), "" });
             if (cmr == null)
                 return null;
             return cmr.Store.Data.ToJSON();
@@ -81,7 +81,7 @@ namespace bravator.Controllers
                 limit = 1500000,
                 paging = false
             };
-            var cmr = HtmlGridHelper.RenderGrid(sSpQuery, sDefaultWhereClause: obj, saFilterParameters: new string[] { "" });
+            var cmr = HtmlGridHelper.RenderGrid(sSpQuery, config: obj, strReplace: new string[] { "" });
             if (cmr == null)
                 return null;
             return cmr.Store.Data.ToJSON();

@@ -162,7 +162,7 @@ namespace bravator.Controllers
             if (user.cUsername.ToLower() == "admin")
             {
                 string log = L.__("ATTEMPT_DELETE_ADMINISTRATOR_ACCOUNT_OCCURED_MSG");
-                Logger.Log(Logger.Severity.Critical, Logger.LogType.Conditional,_RouteData:RouteData, _Message:log);
+                Logger.Log(Logger.Severity.Critical, Logger.LogType.Conditional, System.Web.HttpContext.Current, RouteData, log);
 
                 return null;
             }
