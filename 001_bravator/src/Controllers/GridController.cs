@@ -169,7 +169,7 @@ namespace bravator.Controllers
                 {
                     foreach (ExtGridColumn col in cols)
                     {
-                        if (col.RenderStyle == RenderStyle.DATE || col.RenderStyle == RenderStyle.DATETIME)
+                        if (col.RenderStyle == (int)GridMethods.RenderStyle.DATE || col.RenderStyle == (int)GridMethods.RenderStyle.DATETIME)
                         {
                             StringBuilder s = new StringBuilder();
                             s.Append(item[col.Header]);

@@ -9,6 +9,19 @@ namespace bravator.Helpers
 	internal static class GridMethods
 	{
 		/// <summary>
+		/// The style codes that ParseStyle reads: n-columns are numbers, t-columns tick dates with
+		/// time, and audit old/new values (whose type varies) are mixed.
+		/// </summary>
+		public enum RenderStyle
+		{
+			Integer = 2,
+			DATE = 8,
+			DATETIME = 10,
+			IntegerToDateTime = 10,
+			Type = 12
+		}
+
+		/// <summary>
 		/// Codes not listed leave both ref arguments unchanged, so callers must preset defaults;
 		/// codes 1 and 2 set only xtype and keep whatever renderer was passed in.
 		/// </summary>
