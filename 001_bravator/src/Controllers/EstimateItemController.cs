@@ -172,7 +172,7 @@ namespace bravator.Controllers
                 else
                 {
                     rate = Funding.GetCallSheetRate( null, nFacilityUID, NorbetraUser.CurrentUser.ActiveFacility );
-                    Funding.GetEstimate( nTypeUID, nFacilityUID, NorbetraUser.CurrentUser.ActiveFacility, "Calibration", rate, out callSheetCost, out laborRate, EstimateDate, out nPricingUID, true, nTypeProcedureDefaultUID,  ISOCert);
+                    Funding.GetEstimate( nTypeUID, nFacilityUID, NorbetraUser.CurrentUser.ActiveFacility, "Calibration", rate, ref callSheetCost, ref laborRate, EstimateDate, ref nPricingUID, true, nTypeProcedureDefaultUID,  ISOCert);
                 }
             }
             totalCost = callSheetCost * nQuantity;
