@@ -11,7 +11,6 @@ using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Schema;
 using System.Data.SqlClient;
-using SharpLibrary;
 using System.Data;
 
 namespace bravator.Controllers
@@ -170,7 +169,7 @@ namespace bravator.Controllers
                 {
                     foreach (ExtGridColumn col in cols)
                     {
-                        if (col.RenderStyle == RenderStyle.DATE || col.RenderStyle == RenderStyle.DATETIME)
+                        if (col.RenderStyle == (int)GridMethods.RenderStyle.DATE || col.RenderStyle == (int)GridMethods.RenderStyle.DATETIME)
                         {
                             StringBuilder s = new StringBuilder();
                             s.Append(item[col.Header]);

@@ -14,8 +14,6 @@ using bravator.Json;
 using bravator.Models;
 using bravator.Utility;
 using Newtonsoft.Json;
-using COMPASS;
-using MetTeam.Shared;
 
 namespace bravator.Controllers
 {
@@ -43,7 +41,7 @@ namespace bravator.Controllers
             {
                 orderBy = null;
             }
-            var myGrid = HtmlGridHelper.RenderGridEd(cContext, null, null, new[] { nPointUID.ToString() }, false, editor: editor, orderBy: orderBy);
+            var myGrid = HtmlGridHelper.RenderGridEd(cContext, null, null, new[] { nPointUID.ToString() }, false, editor: editor, sortField: orderBy);
             if (myGrid == null)
             {
                 return null;

@@ -11,7 +11,6 @@ using System.Threading;
 using System.Web.Mvc;
 using bravator.Helpers;
 using bravator.Json;
-using CrystalDecisions.Shared;
 using bravator.Localization;
 using System.IO;
 using System.Web;
@@ -43,7 +42,7 @@ namespace bravator.Controllers
             DateTime dateAdd = new DateTime(1970, 1, 1, 0, 0, 0);
             dateAdd = dateAdd.AddMilliseconds(openDate);
 
-            if (CallSheet.CalculatePriorityOffset(priority, dateAdd, out output))
+            if (CallSheet.CalculatePriorityOffset(priority, dateAdd, ref output))
             {
                 success = true;
             }

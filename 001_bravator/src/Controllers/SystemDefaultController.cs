@@ -6,10 +6,8 @@ using System.Web;
 using System.Web.Mvc;
 using System.Data.Linq.Mapping;
 using bravator.Models;
-using nts;
 using System.Linq.Dynamic;
 using bravator.Utility;
-using bravator.Utility.Dynamic;
 using System.DirectoryServices.ActiveDirectory;
 using bravator.Helpers;
 
@@ -113,7 +111,7 @@ namespace bravator.Controllers
             var store = grid.Store;
             if (store != null)
             {
-                var gridData = store.Data;
+                dynamic gridData = store.Data;
                 if (gridData != null)
                 {
                     // Localize string values
