@@ -93,11 +93,13 @@ namespace bravator.Models
 		public System.Data.Linq.Table<Server> Servers { get { return this.GetTable<Server>(); } }
 		public System.Data.Linq.Table<ServiceType> ServiceTypes { get { return this.GetTable<ServiceType>(); } }
 		public System.Data.Linq.Table<ShipmentItem> ShipmentItems { get { return this.GetTable<ShipmentItem>(); } }
+		public System.Data.Linq.Table<Shipment> Shipments { get { return this.GetTable<Shipment>(); } }
 		public System.Data.Linq.Table<SubCategory> SubCategory { get { return this.GetTable<SubCategory>(); } }
 		public System.Data.Linq.Table<SystemCounter> SystemCounters { get { return this.GetTable<SystemCounter>(); } }
 		public System.Data.Linq.Table<SystemDefault> SystemDefaults { get { return this.GetTable<SystemDefault>(); } }
 		public System.Data.Linq.Table<TemplateItem> TemplateItems { get { return this.GetTable<TemplateItem>(); } }
 		public System.Data.Linq.Table<ToolAssignmentFile> ToolAssignmentFiles { get { return this.GetTable<ToolAssignmentFile>(); } }
+		public System.Data.Linq.Table<ToolAssignmentEx> ToolAssignmentEx { get { return this.GetTable<ToolAssignmentEx>(); } }
 		public System.Data.Linq.Table<ToolAssignment> ToolAssignments { get { return this.GetTable<ToolAssignment>(); } }
 		public System.Data.Linq.Table<Translation> Translations { get { return this.GetTable<Translation>(); } }
 		public System.Data.Linq.Table<TypeFile> TypeFiles { get { return this.GetTable<TypeFile>(); } }
