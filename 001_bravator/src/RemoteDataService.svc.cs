@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using bravator.Models;
-using SharedLibraries;
 using System;
 using System.Data;
 using System.Data.Services;

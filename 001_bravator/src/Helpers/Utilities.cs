@@ -6,7 +6,6 @@ using System.DirectoryServices;
 using System.Security.Principal;
 using System.Data.Linq;
 using System.Runtime.InteropServices;
-using MetaTrackEmailer.Controllers;
 using bravator.Models;
 using System.Globalization;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
+using PagedList;
 namespace bravator.Utility
 {
 	/// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.IO;
 using MetTeam_Mobile.Helpers;
 using System.Data.SqlClient;

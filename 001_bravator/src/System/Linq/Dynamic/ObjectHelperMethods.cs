@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Data.Linq;
 using System.Linq.Expressions;
-using TagMap;
 using System.Data.Linq.Mapping;
 
 namespace System.Linq.Dynamic
