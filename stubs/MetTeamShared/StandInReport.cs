@@ -1,6 +1,6 @@
-// Stands in for Crystal Reports' renderer, which these machines lack. It takes a report's
-// parameters and data as the real one would, and renders a one-page PDF (or a line of text for
-// Excel) saying that the report was not rendered on this host.
+// Stands in for Crystal Reports' renderer, which these machines lack. It accepts a report's
+// parameters, data and settings, and renders a one-page PDF (or a line of text for Excel) saying
+// that the report was not rendered on this host.
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -13,8 +13,6 @@ namespace MetTeamShared
     public class StandInReport : IReportDocument
     {
         private readonly string path;
-        public Dictionary<string, object> Parameters { get; } = new Dictionary<string, object>();
-        public DataSet[] Data { get; private set; }
 
         public StandInReport(string path)
         {
@@ -23,7 +21,8 @@ namespace MetTeamShared
 
         public string GetReportName()
         {
-            return Path.GetFileNameWithoutExtension(path);
+            // The callers build report paths with '\\' also under Mono.
+            return Path.GetFileNameWithoutExtension(path.Substring(path.LastIndexOfAny(new[] { '\\', '/' }) + 1));
         }
 
         /// <summary>Reading a report file's parameters needs Crystal Reports: none are listed.</summary>
@@ -32,9 +31,9 @@ namespace MetTeamShared
             return new List<IReportParameter>();
         }
 
-        public void SetParameter(string key, object value) { Parameters[key] = value; }
-        public void SetData(DataSet data) { Data = new[] { data }; }
-        public void SetDataArray(DataSet[] data) { Data = data; }
+        public void SetParameter(string key, object value) { }
+        public void SetData(DataSet data) { }
+        public void SetDataArray(DataSet[] data) { }
         public void SetConnectionString(string connectionString) { }
         public void SetLocaleEngine(ILocaleEngine engine) { }
 
