@@ -31,5 +31,19 @@ namespace System.Linq.Dynamic
         {
             return DQ.Select(source, selector, values);
         }
+        public static int Count(this IQueryable source)
+        {
+            return DQ.Count(source);
+        }
+
+        public static IQueryable Skip(this IQueryable source, int count)
+        {
+            return DQ.Skip(source, count);
+        }
+
+        public static IQueryable Take(this IQueryable source, int count)
+        {
+            return DQ.Take(source, count);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Linq.Dynamic;
 using System.Data.Linq.Mapping;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Dynamic;
 using bravator.Helpers;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;

@@ -116,6 +116,7 @@ namespace bravator.Models
 		public System.Data.Linq.Table<vw_CallSheetReading> vw_CallSheetReadings { get { return this.GetTable<vw_CallSheetReading>(); } }
 		public System.Data.Linq.Table<vw_CallSheet> vw_CallSheets { get { return this.GetTable<vw_CallSheet>(); } }
 		public System.Data.Linq.Table<vw_ConfigTableColumn> vw_ConfigTableColumns { get { return this.GetTable<vw_ConfigTableColumn>(); } }
+		public System.Data.Linq.Table<vw_DataToolDelWIP> vw_DataToolDelWIP { get { return this.GetTable<vw_DataToolDelWIP>(); } }
 		public System.Data.Linq.Table<vw_DataToolDupsWIP> vw_DataToolDupsWIP { get { return this.GetTable<vw_DataToolDupsWIP>(); } }
 		public System.Data.Linq.Table<vw_ToolAssignment> vw_ToolAssignments { get { return this.GetTable<vw_ToolAssignment>(); } }
 		public System.Data.Linq.Table<vw_Type> vw_Types { get { return this.GetTable<vw_Type>(); } }
