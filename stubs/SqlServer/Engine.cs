@@ -1,0 +1,358 @@
+// Part of the SQL Server stand-in (see Tds.cs): runs what the client sends on an in-memory SQLite database,
+// rewriting T-SQL only as far as the statements the web application sends need, and runs the spl_… procedures.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
+
+namespace SqlServerStandIn
+{
+    class Column { public string Name; public ColType Type; }
+    class Result { public List<Column> Columns; public List<object[]> Rows = new List<object[]>(); public long Count; }
+
+    class Engine
+    {
+        readonly SqliteConnection con = new SqliteConnection("Data Source=:memory:");
+        readonly object gate = new object();
+        readonly Dictionary<string, decimal> lastUid = new Dictionary<string, decimal>(StringComparer.OrdinalIgnoreCase);
+        const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
+        static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+
+        public Engine(string schema)
+        {
+            con.Open();
+            // Batches are separated by GO lines, as SQL Server's tools take them.
+            foreach (var batch in Regex.Split(schema, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                if (batch.Trim().Length > 0) Execute(batch, new List<Param>(), out _);
+        }
+
+        public static DateTime ToDate(object v) => v is DateTime d ? d : DateTime.Parse(v.ToString(), Inv);
+        public static string ToText(object v) => v is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv) : Convert.ToString(v, Inv);
+
+        static object ToSqlite(object v)
+        {
+            switch (v)
+            {
+                case null: return DBNull.Value;
+                case bool b: return b ? 1L : 0L;
+                case DateTime d: return ToText(d);
+                case Guid g: return g.ToString().ToUpperInvariant();
+                case decimal m: return m == decimal.Truncate(m) && Math.Abs(m) < long.MaxValue ? (object)(long)m : (double)m;
+                case float f: return (double)f;
+                case byte _: case short _: case int _: return Convert.ToInt64(v);
+                default: return v;
+            }
+        }
+
+        // ---- T-SQL to SQLite ----
+
+        /// <summary>Rewrites a T-SQL batch for SQLite. String literals are set aside first so that only code is touched.</summary>
+        public static string Rewrite(string sql)
+        {
+            var lits = new List<string>();
+            sql = Regex.Replace(sql, @"(\bN)?'(?:[^']|'')*'", m => { lits.Add(m.Value.StartsWith("N") ? m.Value.Substring(1) : m.Value); return "\u0001" + (lits.Count - 1) + "\u0002"; });
+            sql = Regex.Replace(sql, @"--[^\n]*", "");
+            sql = Regex.Replace(sql, @"(\[dbo\]|\bdbo)\.", "", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"(^|;)\s*SET\s+(NOCOUNT|ANSI_\w+|QUOTED_IDENTIFIER|ARITHABORT|CONCAT_NULL_YIELDS_NULL|XACT_ABORT|DATEFORMAT|DATEFIRST|LANGUAGE|TRANSACTION\s+ISOLATION|TEXTSIZE|LOCK_TIMEOUT|IMPLICIT_TRANSACTIONS|NUMERIC_ROUNDABORT|DEADLOCK_PRIORITY)\b[^;\n]*", "$1", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bWITH\s*\(\s*NOLOCK\s*\)", "", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bGETDATE\s*\(\s*\)", Now, RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bGETUTCDATE\s*\(\s*\)", "strftime('%Y-%m-%d %H:%M:%f','now')", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "last_insert_rowid()", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bNEWID\s*\(\s*\)", "upper(hex(randomblob(16)))", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bISNULL\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bLEN\s*\(", "LENGTH(", RegexOptions.IgnoreCase);
+            sql = Functions(sql, "CHARINDEX", a => $"INSTR({a[1]}, {a[0]})");
+            sql = Functions(sql, "CONVERT", a => $"CAST({a[1]} AS {a[0]})");
+            sql = Functions(sql, "DATEADD", a => $"strftime('%Y-%m-%d %H:%M:%f', {a[2]}, ({a[1]}) || ' {DatePart(a[0])}')");
+            if (Regex.IsMatch(sql, @"^\s*CREATE\s+TABLE", RegexOptions.IgnoreCase))
+            {
+                // Text columns compare without case, as under the default collation; SQLite takes no (max).
+                sql = Regex.Replace(sql, @"\b(n?varchar|n?char|n?text)\b(\s*\(\s*(\d+|max)\s*\))?", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
+                sql = Regex.Replace(sql, @"\(\s*max\s*\)", "", RegexOptions.IgnoreCase);
+                sql = Regex.Replace(sql, @"\b(NON)?CLUSTERED\b", "", RegexOptions.IgnoreCase);
+            }
+            sql = Top(sql);
+            return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => lits[int.Parse(m.Groups[1].Value)]);
+        }
+
+        static string DatePart(string p)
+        {
+            switch (p.Trim().ToLowerInvariant())
+            {
+                case "year": case "yy": case "yyyy": return "years";
+                case "month": case "mm": case "m": return "months";
+                case "hour": case "hh": return "hours";
+                case "minute": case "mi": case "n": return "minutes";
+                case "second": case "ss": case "s": return "seconds";
+                default: return "days";
+            }
+        }
+
+        /// <summary>Replaces each call NAME(a, b, …) by what make gives for its arguments.</summary>
+        static string Functions(string sql, string name, Func<string[], string> make)
+        {
+            for (var m = Regex.Match(sql, @"\b" + name + @"\s*\(", RegexOptions.IgnoreCase); m.Success; m = Regex.Match(sql, @"\b" + name + @"\s*\(", RegexOptions.IgnoreCase))
+            {
+                int i = m.Index + m.Length, depth = 0, start = i; var args = new List<string>();
+                for (; i < sql.Length; i++)
+                {
+                    char c = sql[i];
+                    if (c == '(') depth++;
+                    else if (c == ')' && depth-- == 0) break;
+                    else if (c == ',' && depth == 0) { args.Add(sql.Substring(start, i - start).Trim()); start = i + 1; }
+                }
+                args.Add(sql.Substring(start, i - start).Trim());
+                sql = sql.Substring(0, m.Index) + make(args.ToArray()) + sql.Substring(Math.Min(i + 1, sql.Length));
+            }
+            return sql;
+        }
+
+        /// <summary>SELECT [DISTINCT] TOP (n) … becomes SELECT [DISTINCT] … LIMIT n at the end of that select.</summary>
+        static string Top(string sql)
+        {
+            for (var m = Regex.Match(sql, @"\bTOP\s*(\(\s*([^)]+?)\s*\)|(\d+))", RegexOptions.IgnoreCase); m.Success; m = Regex.Match(sql, @"\bTOP\s*(\(\s*([^)]+?)\s*\)|(\d+))", RegexOptions.IgnoreCase))
+            {
+                string n = m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value;
+                int i = m.Index + m.Length, depth = 0;
+                for (; i < sql.Length; i++)
+                {
+                    if (sql[i] == '(') depth++;
+                    else if (sql[i] == ')' && depth-- == 0) break;
+                    else if (sql[i] == ';' && depth == 0) break;
+                }
+                sql = sql.Substring(0, m.Index) + sql.Substring(m.Index + m.Length, i - m.Index - m.Length) + " LIMIT " + n + sql.Substring(i);
+            }
+            return sql;
+        }
+
+        // ---- running statements ----
+
+        /// <summary>Runs a batch (or sp_executesql's statement) with its parameters; an EXEC of a procedure is handed to CallProc.</summary>
+        public List<Result> Execute(string sql, List<Param> ps, out int status)
+        {
+            status = 0;
+            var exec = Regex.Match(sql, @"^\s*EXEC(?:UTE)?\s+(?:(@\w+)\s*=\s*)?([\[\]\w.]+)\s*(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (exec.Success) return Exec(exec, ps, out status);
+            lock (gate)
+            {
+                var results = new List<Result>();
+                string text = Rewrite(sql);
+                if (text.Trim().Trim(';').Trim().Length == 0) return results;
+                using (var cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = text;
+                    foreach (var p in ps) if (text.IndexOf(p.Name, StringComparison.OrdinalIgnoreCase) >= 0) cmd.Parameters.AddWithValue(p.Name, ToSqlite(p.Value));
+                    using (var rd = cmd.ExecuteReader())
+                    {
+                        do
+                        {
+                            if (rd.FieldCount > 0) results.Add(Read(rd));
+                        } while (rd.NextResult());
+                        long affected = rd.RecordsAffected;
+                        if (results.Count == 0 || affected > 0) results.Add(new Result { Count = Math.Max(affected, 0) });
+                    }
+                }
+                return results;
+            }
+        }
+
+        List<Result> Exec(Match exec, List<Param> outer, out int status)
+        {
+            var lits = new List<string>();
+            string argText = Regex.Replace(exec.Groups[3].Value, @"(\bN)?'(?:[^']|'')*'", m => { lits.Add(m.Value); return "\u0001" + (lits.Count - 1) + "\u0002"; });
+            var args = new List<Param>(); var bound = new Dictionary<Param, Param>();
+            foreach (var a in argText.Split(',').Select(x => x.Trim()).Where(x => x.Length > 0))
+            {
+                var m = Regex.Match(a, @"^(?:(@\w+)\s*=\s*)?(.+?)(\s+OUT(?:PUT)?)?$", RegexOptions.IgnoreCase);
+                string v = Regex.Replace(m.Groups[2].Value, "\u0001(\\d+)\u0002", x => lits[int.Parse(x.Groups[1].Value)]);
+                var p = new Param { Name = m.Groups[1].Value, Output = m.Groups[3].Success };
+                var o = outer.FirstOrDefault(x => x.Name.Equals(v, StringComparison.OrdinalIgnoreCase));
+                if (o != null) { p.Value = o.Value; p.Type = o.Type; if (p.Output) bound[p] = o; }
+                else if (v.Equals("NULL", StringComparison.OrdinalIgnoreCase)) p.Value = null;
+                else if (v.EndsWith("'")) p.Value = v.Substring(v.IndexOf('\'') + 1, v.Length - v.IndexOf('\'') - 2).Replace("''", "'");
+                else p.Value = decimal.Parse(v, Inv);
+                args.Add(p);
+            }
+            var results = CallProc(exec.Groups[2].Value.Replace("[", "").Replace("]", "").Replace("dbo.", ""), args, out status);
+            foreach (var kv in bound) kv.Value.Value = kv.Key.Value;
+            var ret = outer.FirstOrDefault(x => x.Name.Equals(exec.Groups[1].Value, StringComparison.OrdinalIgnoreCase));
+            if (ret != null) ret.Value = status;
+            return results;
+        }
+
+        Result Read(SqliteDataReader rd)
+        {
+            var res = new Result { Columns = new List<Column>() };
+            var decl = new string[rd.FieldCount];
+            System.Data.DataTable schema = null;
+            for (int i = 0; i < rd.FieldCount; i++)
+            {
+                decl[i] = rd.GetDataTypeName(i);
+                if (!Regex.IsMatch(decl[i], "^(decimal|numeric)$", RegexOptions.IgnoreCase)) continue;
+                // The reader drops a type's (precision, scale): take it from the column's table.
+                schema = schema ?? rd.GetSchemaTable();
+                var row = schema.Rows[i];
+                if (row["BaseTableName"] is string t && row["BaseColumnName"] is string c)
+                    decl[i] = TableInfo(t).FirstOrDefault(x => x[0].Equals(c, StringComparison.OrdinalIgnoreCase))?[2] ?? decl[i];
+            }
+            while (rd.Read())
+            {
+                var row = new object[rd.FieldCount];
+                for (int i = 0; i < row.Length; i++) row[i] = rd.IsDBNull(i) ? null : rd.GetValue(i);
+                res.Rows.Add(row);
+            }
+            for (int i = 0; i < rd.FieldCount; i++)
+                res.Columns.Add(new Column { Name = rd.GetName(i), Type = TypeOf(decl[i], res.Rows.Select(r => r[i]).Where(v => v != null).ToList()) });
+            res.Count = res.Rows.Count;
+            return res;
+        }
+
+        /// <summary>The wire type for a column: from its declared type, else from the values it holds.</summary>
+        static ColType TypeOf(string decl, List<object> values)
+        {
+            string d = decl.ToLowerInvariant();
+            var dec = Regex.Match(d, @"^(decimal|numeric|money)\s*(\(\s*(\d+)\s*(,\s*(\d+))?\s*\))?");
+            if (dec.Success) return d.StartsWith("money") ? ColType.Decimal(19, 4) : ColType.Decimal(dec.Groups[3].Success ? int.Parse(dec.Groups[3].Value) : 18, dec.Groups[5].Success ? int.Parse(dec.Groups[5].Value) : 0);
+            if (d == "bigint") return ColType.BigInt;
+            if (d == "int") return ColType.Int;
+            if (d == "smallint") return new ColType { Tds = 0x26, Len = 2 };
+            if (d == "tinyint") return new ColType { Tds = 0x26, Len = 1 };
+            if (d == "bit") return ColType.Bit;
+            if (d == "float" || d == "double") return ColType.Float;
+            if (d == "real") return new ColType { Tds = 0x6D, Len = 4 };
+            if (d.Contains("date")) return ColType.DateTime;
+            if (d == "uniqueidentifier") return ColType.Guid;
+            if (d.Contains("binary") || d == "image" || d == "timestamp" || d == "rowversion") return ColType.VarBinaryMax;
+            if (d.Contains("char") || d.Contains("text") && decl != "TEXT") return ColType.NVarCharMax;
+            // An expression: judge by its values.
+            if (values.Count == 0) return decl == "TEXT" ? ColType.NVarCharMax : ColType.Int;
+            if (values.All(v => v is long)) return values.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? ColType.Int : ColType.BigInt;
+            if (values.All(v => v is long || v is double)) return ColType.Float;
+            if (values.All(v => v is byte[])) return ColType.VarBinaryMax;
+            return ColType.NVarCharMax;
+        }
+
+        // ---- procedures ----
+
+        List<string[]> TableInfo(string table)
+        {
+            var cols = new List<string[]>();
+            using (var cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name, pk, type FROM pragma_table_info($t)";
+                cmd.Parameters.AddWithValue("$t", table);
+                using (var rd = cmd.ExecuteReader()) while (rd.Read()) cols.Add(new[] { rd.GetString(0), rd.GetInt64(1).ToString(), rd.GetString(2) });
+            }
+            return cols;
+        }
+
+        List<Result> Query(string sql, params (string, object)[] ps)
+        {
+            using (var cmd = con.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                foreach (var (n, v) in ps) cmd.Parameters.AddWithValue(n, ToSqlite(v));
+                using (var rd = cmd.ExecuteReader())
+                {
+                    var res = rd.FieldCount > 0 ? Read(rd) : new Result { Count = rd.RecordsAffected };
+                    return new List<Result> { res };
+                }
+            }
+        }
+
+        /// <summary>The next key of a table, as spl_NextUID gives it: one past the last given (or the largest stored).</summary>
+        decimal NextUid(string table, string location)
+        {
+            string key = table + "|" + location;
+            if (!lastUid.TryGetValue(key, out decimal last))
+            {
+                var cols = TableInfo(table);
+                var pk = cols.FirstOrDefault(c => c[1] == "1");
+                if (pk != null) last = Convert.ToDecimal(Query($"SELECT IFNULL(MAX([{pk[0]}]), 0) FROM [{table}]")[0].Rows[0][0] ?? 0m);
+            }
+            lastUid[key] = ++last;
+            return last;
+        }
+
+        public List<Result> CallProc(string name, List<Param> ps, out int status)
+        {
+            status = 0;
+            lock (gate)
+            {
+                var arg = ps.ToDictionary(p => p.Name.TrimStart('@'), p => p, StringComparer.OrdinalIgnoreCase);
+                object Val(string n) => arg.TryGetValue(n, out Param p) ? p.Value : null;
+                void SetOut(string n, object v) { var p = ps.FirstOrDefault(x => x.Output && x.Name.TrimStart('@').Equals(n, StringComparison.OrdinalIgnoreCase)) ?? ps.LastOrDefault(x => x.Output); if (p != null) p.Value = v; }
+
+                if (name.Equals("spl_NextUID", StringComparison.OrdinalIgnoreCase))
+                {
+                    SetOut("RetUID", NextUid((string)Val("TableName"), (string)Val("LocationID") ?? "").ToString(Inv));
+                    return new List<Result>();
+                }
+                var m = Regex.Match(name, @"^spl_(\w+)_(INSERT|UPDATE|DELETE|LIST|RETRIEVE)$", RegexOptions.IgnoreCase);
+                if (!m.Success) throw new Exception($"Could not find stored procedure '{name}'.");
+                string table = m.Groups[1].Value;
+                var cols = TableInfo(table);
+                if (cols.Count == 0) throw new Exception($"Invalid object name '{table}'.");
+                string pk = (cols.FirstOrDefault(c => c[1] == "1") ?? cols[0])[0];
+                bool Has(string c) => cols.Any(x => x[0].Equals(c, StringComparison.OrdinalIgnoreCase));
+                var given = cols.Select(c => c[0]).Where(c => !c.Equals(pk, StringComparison.OrdinalIgnoreCase) && arg.ContainsKey(c)).ToList();
+                var values = given.Select(c => ("@" + c, Val(c))).ToList();
+                switch (m.Groups[2].Value.ToUpperInvariant())
+                {
+                    case "INSERT":
+                    {
+                        decimal key = NextUid(table, "");
+                        var names = new List<string>(given) { pk };
+                        values.Add(("@" + pk, key));
+                        // The update stamps start as the add stamps.
+                        foreach (var (u, a) in new[] { ("nUpdateUserUID", "nAddUserUID"), ("nUpdateFacilityUID", "nAddFacilityUID") })
+                            if (Has(u) && !arg.ContainsKey(u) && arg.ContainsKey(a)) { names.Add(u); values.Add(("@" + u, Val(a))); }
+                        Query($"INSERT INTO [{table}] ({string.Join(", ", names.Select(c => "[" + c + "]"))}) VALUES ({string.Join(", ", values.Select(v => v.Item1))})", values.ToArray());
+                        SetOut(pk, key);
+                        return new List<Result>();
+                    }
+                    case "UPDATE":
+                    {
+                        var sets = given.Select(c => $"[{c}] = @{c}").ToList();
+                        if (Has("tUpdateTime") && !arg.ContainsKey("tUpdateTime")) sets.Add("[tUpdateTime] = " + Now);
+                        values.Add(("@key", Val(pk)));
+                        return Query($"UPDATE [{table}] SET {string.Join(", ", sets)} WHERE [{pk}] = @key", values.ToArray());
+                    }
+                    case "DELETE":
+                    {
+                        // Rows of other tables that still point at this one (by a column of the key's name) keep it.
+                        foreach (var other in Query("SELECT name FROM sqlite_master WHERE type = 'table' AND name <> $t COLLATE NOCASE", ("$t", table))[0].Rows.Select(r => (string)r[0]))
+                        {
+                            var oc = TableInfo(other);
+                            if (!oc.Any(c => c[0].Equals(pk, StringComparison.OrdinalIgnoreCase))) continue;
+                            string live = oc.Any(c => c[0].Equals("lDeleted", StringComparison.OrdinalIgnoreCase)) ? " AND [lDeleted] = 0" : "";
+                            if (Convert.ToInt64(Query($"SELECT COUNT(*) FROM [{other}] WHERE [{pk}] = @key{live}", ("@key", Val(pk)))[0].Rows[0][0]) > 0)
+                            {
+                                SetOut("retMsg", (byte)1);
+                                return new List<Result>();
+                            }
+                        }
+                        var sets = new List<string> { "[lDeleted] = 1" };
+                        if (Has("tUpdateTime")) sets.Add("[tUpdateTime] = " + Now);
+                        Query($"UPDATE [{table}] SET {string.Join(", ", sets.Concat(given.Select(c => $"[{c}] = @{c}")))} WHERE [{pk}] = @key", values.Append(("@key", Val(pk))).ToArray());
+                        SetOut("retMsg", (byte)0);
+                        return new List<Result>();
+                    }
+                    case "LIST":
+                    {
+                        var where = new List<string>();
+                        if (Has("lDeleted")) where.Add("[lDeleted] = 0");
+                        bool all = ps.Any(p => p.Value != null && !(p.Value is string) && Convert.ToDecimal(p.Value) != 0);
+                        if (Has("lActive") && !all) where.Add("[lActive] <> 0");
+                        return Query($"SELECT * FROM [{table}]" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : ""));
+                    }
+                    default:
+                        return Query($"SELECT * FROM [{table}] WHERE [{pk}] = @key", ("@key", Val(pk)));
+                }
+            }
+        }
+    }
+}
