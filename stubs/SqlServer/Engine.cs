@@ -24,9 +24,21 @@ namespace SqlServerStandIn
         public Engine(string schema)
         {
             con.Open();
+            // The catalog views the licence code reads (sys.databases, sys.database_files), and HASHBYTES.
+            con.CreateFunction("HashBytes", (string alg, string v) => v == null ? null : System.Security.Cryptography.MD5.HashData(Encoding.Unicode.GetBytes(v)));
+            Query("ATTACH DATABASE ':memory:' AS sys; CREATE TABLE sys.databases (name nvarchar(128) COLLATE NOCASE, service_broker_guid uniqueidentifier); CREATE TABLE sys.database_files (physical_name nvarchar(260), type tinyint)");
             // Batches are separated by GO lines, as SQL Server's tools take them.
             foreach (var batch in Regex.Split(schema, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-                if (batch.Trim().Length > 0) Execute(batch, new List<Param>(), out _);
+                try { Execute(batch, new List<Param>(), out _); }
+                catch (SqliteException e) { throw new Exception(e.Message + " in:\n" + batch); }
+        }
+
+        /// <summary>Registers a database the client names at login, with its own service broker id and data file.</summary>
+        public void AddDatabase(string name)
+        {
+            lock (gate)
+                if (Convert.ToInt64(Query("SELECT COUNT(*) FROM sys.databases WHERE name = $n", ("$n", name))[0].Rows[0][0]) == 0)
+                    Query("INSERT INTO sys.databases VALUES ($n, $g); INSERT INTO sys.database_files VALUES ($f, 0)", ("$n", name), ("$g", Guid.NewGuid()), ("$f", name + ".mdf"));
         }
 
         public static DateTime ToDate(object v) => v is DateTime d ? d : DateTime.Parse(v.ToString(), Inv);
@@ -53,8 +65,12 @@ namespace SqlServerStandIn
         public static string Rewrite(string sql)
         {
             var lits = new List<string>();
-            sql = Regex.Replace(sql, @"(\bN)?'(?:[^']|'')*'", m => { lits.Add(m.Value.StartsWith("N") ? m.Value.Substring(1) : m.Value); return "\u0001" + (lits.Count - 1) + "\u0002"; });
-            sql = Regex.Replace(sql, @"--[^\n]*", "");
+            sql = Regex.Replace(sql, @"--[^\n]*|(\bN)?'(?:[^']|'')*'", m =>
+            {
+                if (m.Value.StartsWith("--")) return "";
+                lits.Add(m.Value.StartsWith("N") ? m.Value.Substring(1) : m.Value);
+                return "\u0001" + (lits.Count - 1) + "\u0002";
+            });
             sql = Regex.Replace(sql, @"(\[dbo\]|\bdbo)\.", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"(^|;)\s*SET\s+(NOCOUNT|ANSI_\w+|QUOTED_IDENTIFIER|ARITHABORT|CONCAT_NULL_YIELDS_NULL|XACT_ABORT|DATEFORMAT|DATEFIRST|LANGUAGE|TRANSACTION\s+ISOLATION|TEXTSIZE|LOCK_TIMEOUT|IMPLICIT_TRANSACTIONS|NUMERIC_ROUNDABORT|DEADLOCK_PRIORITY)\b[^;\n]*", "$1", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bWITH\s*\(\s*NOLOCK\s*\)", "", RegexOptions.IgnoreCase);
@@ -65,15 +81,24 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\bISNULL\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bLEN\s*\(", "LENGTH(", RegexOptions.IgnoreCase);
             sql = Functions(sql, "CHARINDEX", a => $"INSTR({a[1]}, {a[0]})");
-            sql = Functions(sql, "CONVERT", a => $"CAST({a[1]} AS {a[0]})");
+            sql = Functions(sql, "CONVERT", a => a.Length > 2 && a[2] == "2" ? $"hex({a[1]})" : $"CAST({a[1]} AS {a[0]})");
             sql = Functions(sql, "DATEADD", a => $"strftime('%Y-%m-%d %H:%M:%f', {a[2]}, ({a[1]}) || ' {DatePart(a[0])}')");
             if (Regex.IsMatch(sql, @"^\s*CREATE\s+TABLE", RegexOptions.IgnoreCase))
             {
                 // Text columns compare without case, as under the default collation; SQLite takes no (max).
                 sql = Regex.Replace(sql, @"\b(n?varchar|n?char|n?text)\b(\s*\(\s*(\d+|max)\s*\))?", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
-                sql = Regex.Replace(sql, @"\(\s*max\s*\)", "", RegexOptions.IgnoreCase);
                 sql = Regex.Replace(sql, @"\b(NON)?CLUSTERED\b", "", RegexOptions.IgnoreCase);
+                // An IDENTITY column takes the row's rowid, so last_insert_rowid() gives it.
+                string table = Regex.Match(sql, @"CREATE\s+TABLE\s+\[?(\w+)", RegexOptions.IgnoreCase).Groups[1].Value, ident = null;
+                sql = Regex.Replace(sql, @"\[?(\w+)\]?(\s+\w+(\s*\([^)]*\))?)\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?", m => { ident = m.Groups[1].Value; return $"[{ident}]{m.Groups[2].Value} NULL"; }, RegexOptions.IgnoreCase);
+                if (ident != null) sql += $";\nCREATE TRIGGER [{table}_identity] AFTER INSERT ON [{table}] WHEN NEW.[{ident}] IS NULL BEGIN UPDATE [{table}] SET [{ident}] = NEW.rowid WHERE rowid = NEW.rowid; END";
             }
+            sql = Regex.Replace(sql, @"\(\s*max\s*\)", "", RegexOptions.IgnoreCase);
+            // Statements on their own lines need no semicolon in T-SQL (LINQ to SQL's INSERT … SELECT SCOPE_IDENTITY()).
+            sql = Regex.Replace(sql, @"\)(\s*\n\s*)(SELECT|INSERT|UPDATE|DELETE)\b", ");$1$2", RegexOptions.IgnoreCase);
+            // + joins strings where one side is plainly a string.
+            sql = Regex.Replace(sql, @"(\u0001\d+\u0002|AS\s+n?varchar\s*(\(\s*\d+\s*\))?\))\s*\+", "$1 ||", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\+(\s*\u0001\d+\u0002)", "||$1");
             sql = Top(sql);
             return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => lits[int.Parse(m.Groups[1].Value)]);
         }
@@ -149,7 +174,7 @@ namespace SqlServerStandIn
                     {
                         do
                         {
-                            if (rd.FieldCount > 0) results.Add(Read(rd));
+                            if (rd.FieldCount > 0) results.Add(Read(rd, Casts(text)));
                         } while (rd.NextResult());
                         long affected = rd.RecordsAffected;
                         if (results.Count == 0 || affected > 0) results.Add(new Result { Count = Math.Max(affected, 0) });
@@ -183,7 +208,15 @@ namespace SqlServerStandIn
             return results;
         }
 
-        Result Read(SqliteDataReader rd)
+        /// <summary>Result columns that are a CAST(… AS type) AS [alias], by alias: SQLite gives such columns no declared type.</summary>
+        static Dictionary<string, string> Casts(string sql)
+        {
+            var d = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (Match m in Regex.Matches(sql, @"\bAS\s+(\w+(\s*\(\s*\d+\s*(,\s*\d+\s*)?\))?)\s*\)\s+AS\s+\[?(\w+)", RegexOptions.IgnoreCase)) d[m.Groups[4].Value] = m.Groups[1].Value;
+            return d;
+        }
+
+        Result Read(SqliteDataReader rd, Dictionary<string, string> casts = null)
         {
             var res = new Result { Columns = new List<Column>() };
             var decl = new string[rd.FieldCount];
@@ -191,6 +224,7 @@ namespace SqlServerStandIn
             for (int i = 0; i < rd.FieldCount; i++)
             {
                 decl[i] = rd.GetDataTypeName(i);
+                if (casts != null && casts.TryGetValue(rd.GetName(i), out string castType) && Regex.IsMatch(decl[i], "^(INTEGER|REAL|TEXT|BLOB)$")) { decl[i] = castType; continue; }
                 if (!Regex.IsMatch(decl[i], "^(decimal|numeric)$", RegexOptions.IgnoreCase)) continue;
                 // The reader drops a type's (precision, scale): take it from the column's table.
                 schema = schema ?? rd.GetSchemaTable();

@@ -280,6 +280,7 @@ namespace SqlServerStandIn
             int size = BitConverter.ToInt32(d, 8);
             string dbName = Encoding.Unicode.GetString(d, BitConverter.ToUInt16(d, 68), BitConverter.ToUInt16(d, 70) * 2);
             if (dbName == "") dbName = "master";
+            db.AddDatabase(dbName);
             EnvChange(1, dbName, "master");
             EnvChange(2, "us_english", "");
             // collation
