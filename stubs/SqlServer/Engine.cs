@@ -26,6 +26,12 @@ namespace SqlServerStandIn
             con.Open();
             // The catalog views the licence code reads (sys.databases, sys.database_files), and HASHBYTES.
             con.CreateFunction("HashBytes", (string alg, string v) => v == null ? null : System.Security.Cryptography.MD5.HashData(Encoding.Unicode.GetBytes(v)));
+            con.CreateFunction<object, object, object>("tsql_add", Add, true);
+            con.CreateFunction<object, object>("DATALENGTH", v => v is string t ? t.Length * 2 : v is byte[] b ? b.Length : (object)null, true);
+            con.CreateFunction<string, object, object>("DATEPART", (part, d) => Null(d) ? null : (object)DatePart(part, ToDate(d)), true);
+            con.CreateFunction<string, object, object, object>("DATEADD", (part, n, d) => Null(n) || Null(d) ? null : ToText(DateAdd(part, Convert.ToInt32(n), ToDate(d))), true);
+            con.CreateFunction<string, object, object, object>("DATEDIFF", (part, a, b) => Null(a) || Null(b) ? null : (object)DateDiff(part, ToDate(a), ToDate(b)), true);
+            foreach (var part in new[] { "YEAR", "MONTH", "DAY" }) con.CreateFunction<object, object>(part, d => Null(d) ? null : (object)DatePart(part, ToDate(d)), true);
             Query("ATTACH DATABASE ':memory:' AS sys; CREATE TABLE sys.databases (name nvarchar(128) COLLATE NOCASE, service_broker_guid uniqueidentifier); CREATE TABLE sys.database_files (physical_name nvarchar(260), type tinyint)");
             // Batches are separated by GO lines, as SQL Server's tools take them.
             foreach (var batch in Regex.Split(schema, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
@@ -40,6 +46,86 @@ namespace SqlServerStandIn
                 if (Convert.ToInt64(Query("SELECT COUNT(*) FROM sys.databases WHERE name = $n", ("$n", name))[0].Rows[0][0]) == 0)
                     Query("INSERT INTO sys.databases VALUES ($n, $g); INSERT INTO sys.database_files VALUES ($f, 0)", ("$n", name), ("$g", Guid.NewGuid()), ("$f", name + ".mdf"));
         }
+
+        static bool Null(object v) => v == null || v is DBNull;
+
+        /// <summary>T-SQL's +: joins two strings, else adds numbers.</summary>
+        static object Add(object a, object b)
+        {
+            if (Null(a) || Null(b)) return null;
+            if (a is string sa && b is string sb) return sa + sb;
+            if (a is long la && b is long lb) return la + lb;
+            if ((a is string || b is string) && !(double.TryParse(a.ToString(), NumberStyles.Float, Inv, out _) && double.TryParse(b.ToString(), NumberStyles.Float, Inv, out _)))
+                return ToText(a) + ToText(b);
+            return Convert.ToDouble(a, Inv) + Convert.ToDouble(b, Inv);
+        }
+
+        static string Part(string p)
+        {
+            switch (p.Trim('\'', ' ').ToLowerInvariant())
+            {
+                case "year": case "yy": case "yyyy": return "year";
+                case "month": case "mm": case "m": return "month";
+                case "dayofyear": case "dy": case "y": return "dayofyear";
+                case "week": case "wk": case "ww": return "week";
+                case "weekday": case "dw": return "weekday";
+                case "hour": case "hh": return "hour";
+                case "minute": case "mi": case "n": return "minute";
+                case "second": case "ss": case "s": return "second";
+                case "millisecond": case "ms": return "millisecond";
+                default: return "day";
+            }
+        }
+
+        static int DatePart(string part, DateTime d)
+        {
+            switch (Part(part))
+            {
+                case "year": return d.Year;
+                case "month": return d.Month;
+                case "dayofyear": return d.DayOfYear;
+                case "week": return (d.DayOfYear + (int)new DateTime(d.Year, 1, 1).DayOfWeek - 1) / 7 + 1;
+                case "weekday": return (int)d.DayOfWeek + 1;
+                case "hour": return d.Hour;
+                case "minute": return d.Minute;
+                case "second": return d.Second;
+                case "millisecond": return d.Millisecond;
+                default: return d.Day;
+            }
+        }
+
+        static DateTime DateAdd(string part, int n, DateTime d)
+        {
+            switch (Part(part))
+            {
+                case "year": return d.AddYears(n);
+                case "month": return d.AddMonths(n);
+                case "week": return d.AddDays(7 * n);
+                case "hour": return d.AddHours(n);
+                case "minute": return d.AddMinutes(n);
+                case "second": return d.AddSeconds(n);
+                case "millisecond": return d.AddMilliseconds(n);
+                default: return d.AddDays(n);
+            }
+        }
+
+        /// <summary>DATEDIFF counts the boundaries of the part crossed between a and b.</summary>
+        static long DateDiff(string part, DateTime a, DateTime b)
+        {
+            switch (Part(part))
+            {
+                case "year": return b.Year - a.Year;
+                case "month": return (b.Year - a.Year) * 12 + b.Month - a.Month;
+                case "week": return ((b.Date - a.Date).Days + (int)a.DayOfWeek - (int)b.DayOfWeek) / 7;
+                case "hour": return (long)(Trunc(b, TimeSpan.TicksPerHour) - Trunc(a, TimeSpan.TicksPerHour)) / TimeSpan.TicksPerHour;
+                case "minute": return (long)(Trunc(b, TimeSpan.TicksPerMinute) - Trunc(a, TimeSpan.TicksPerMinute)) / TimeSpan.TicksPerMinute;
+                case "second": return (long)(Trunc(b, TimeSpan.TicksPerSecond) - Trunc(a, TimeSpan.TicksPerSecond)) / TimeSpan.TicksPerSecond;
+                case "millisecond": return (long)(Trunc(b, TimeSpan.TicksPerMillisecond) - Trunc(a, TimeSpan.TicksPerMillisecond)) / TimeSpan.TicksPerMillisecond;
+                default: return (b.Date - a.Date).Days;
+            }
+        }
+
+        static long Trunc(DateTime d, long unit) => d.Ticks - d.Ticks % unit;
 
         public static DateTime ToDate(object v) => v is DateTime d ? d : DateTime.Parse(v.ToString(), Inv);
         public static string ToText(object v) => v is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv) : Convert.ToString(v, Inv);
@@ -76,13 +162,14 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\bWITH\s*\(\s*NOLOCK\s*\)", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bGETDATE\s*\(\s*\)", Now, RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bGETUTCDATE\s*\(\s*\)", "strftime('%Y-%m-%d %H:%M:%f','now')", RegexOptions.IgnoreCase);
-            sql = Regex.Replace(sql, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "last_insert_rowid()", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "CAST(last_insert_rowid() AS decimal(38,0))", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bNEWID\s*\(\s*\)", "upper(hex(randomblob(16)))", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bISNULL\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bLEN\s*\(", "LENGTH(", RegexOptions.IgnoreCase);
             sql = Functions(sql, "CHARINDEX", a => $"INSTR({a[1]}, {a[0]})");
             sql = Functions(sql, "CONVERT", a => a.Length > 2 && a[2] == "2" ? $"hex({a[1]})" : $"CAST({a[1]} AS {a[0]})");
-            sql = Functions(sql, "DATEADD", a => $"strftime('%Y-%m-%d %H:%M:%f', {a[2]}, ({a[1]}) || ' {DatePart(a[0])}')");
+            foreach (var f in new[] { "DATEADD", "DATEDIFF", "DATEPART" }) sql = Functions(sql, f, a => $"{f}_('{a[0]}', {string.Join(", ", a.Skip(1))})");
+            sql = sql.Replace("DATEADD_(", "DATEADD(").Replace("DATEDIFF_(", "DATEDIFF(").Replace("DATEPART_(", "DATEPART(");
             if (Regex.IsMatch(sql, @"^\s*CREATE\s+TABLE", RegexOptions.IgnoreCase))
             {
                 // Text columns compare without case, as under the default collation; SQLite takes no (max).
@@ -96,24 +183,9 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\(\s*max\s*\)", "", RegexOptions.IgnoreCase);
             // Statements on their own lines need no semicolon in T-SQL (LINQ to SQL's INSERT … SELECT SCOPE_IDENTITY()).
             sql = Regex.Replace(sql, @"\)(\s*\n\s*)(SELECT|INSERT|UPDATE|DELETE)\b", ");$1$2", RegexOptions.IgnoreCase);
-            // + joins strings where one side is plainly a string.
-            sql = Regex.Replace(sql, @"(\u0001\d+\u0002|AS\s+n?varchar\s*(\(\s*\d+\s*\))?\))\s*\+", "$1 ||", RegexOptions.IgnoreCase);
-            sql = Regex.Replace(sql, @"\+(\s*\u0001\d+\u0002)", "||$1");
+            sql = Plus(sql);
             sql = Top(sql);
             return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => lits[int.Parse(m.Groups[1].Value)]);
-        }
-
-        static string DatePart(string p)
-        {
-            switch (p.Trim().ToLowerInvariant())
-            {
-                case "year": case "yy": case "yyyy": return "years";
-                case "month": case "mm": case "m": return "months";
-                case "hour": case "hh": return "hours";
-                case "minute": case "mi": case "n": return "minutes";
-                case "second": case "ss": case "s": return "seconds";
-                default: return "days";
-            }
         }
 
         /// <summary>Replaces each call NAME(a, b, …) by what make gives for its arguments.</summary>
@@ -133,6 +205,59 @@ namespace SqlServerStandIn
                 sql = sql.Substring(0, m.Index) + make(args.ToArray()) + sql.Substring(Math.Min(i + 1, sql.Length));
             }
             return sql;
+        }
+
+        /// <summary>a + b becomes tsql_add(a, b), which joins strings as T-SQL does and adds numbers.</summary>
+        static string Plus(string sql)
+        {
+            for (int p = 0; (p = sql.IndexOf('+', p)) >= 0;)
+            {
+                int start = Operand(sql, p - 1, -1), end = Operand(sql, p + 1, 1);
+                if (start < 0 || end < 0) { p++; continue; }
+                string add = $"tsql_add({sql.Substring(start, p - start).Trim()}, {sql.Substring(p + 1, end - p - 1).Trim()})";
+                sql = sql.Substring(0, start) + add + sql.Substring(end);
+                p = start + add.Length;
+            }
+            return sql;
+        }
+
+        /// <summary>Where the operand next to a + begins (dir -1) or ends (dir 1), taking in *, / and % (and - on the left); -1 for a unary +.</summary>
+        static int Operand(string sql, int i, int dir)
+        {
+            bool Word(char c) => char.IsLetterOrDigit(c) || c == '_' || c == '@' || c == '.' || c == '$' || c == '\u0001' || c == '\u0002';
+            while (true)
+            {
+                while (i >= 0 && i < sql.Length && char.IsWhiteSpace(sql[i])) i += dir;
+                if (i < 0 || i >= sql.Length) return -1;
+                int begin = i;
+                if (dir > 0 && sql[i] == '-') i++;
+                for (bool more = true; more && i >= 0 && i < sql.Length;)
+                {
+                    char c = sql[i];
+                    char open = dir > 0 ? '(' : ')', close = dir > 0 ? ')' : '(';
+                    char bopen = dir > 0 ? '[' : ']', bclose = dir > 0 ? ']' : '[';
+                    if (c == open || c == bopen)
+                    {
+                        int depth = 0;
+                        for (; i >= 0 && i < sql.Length; i += dir)
+                        {
+                            if (sql[i] == c) depth++;
+                            else if (sql[i] == (c == open ? close : bclose) && --depth == 0) break;
+                        }
+                        i += dir;
+                        // a function's name before its arguments, or its arguments after its name
+                        if (dir > 0 || c != open) continue;
+                    }
+                    else if (Word(c)) { while (i >= 0 && i < sql.Length && Word(sql[i])) i += dir; }
+                    else more = false;
+                    if (i >= 0 && i < sql.Length && !(Word(sql[i]) || sql[i] == open || sql[i] == bopen || (dir < 0 && sql[i] == close))) more = false;
+                }
+                if (i == begin) return -1;
+                int after = i;
+                while (after >= 0 && after < sql.Length && char.IsWhiteSpace(sql[after])) after += dir;
+                if (after >= 0 && after < sql.Length && "*/%".IndexOf(sql[after]) >= 0 || dir < 0 && after >= 0 && sql[after] == '-') { i = after + dir; continue; }
+                return dir < 0 ? i + 1 : i;
+            }
         }
 
         /// <summary>SELECT [DISTINCT] TOP (n) … becomes SELECT [DISTINCT] … LIMIT n at the end of that select.</summary>
@@ -209,11 +334,22 @@ namespace SqlServerStandIn
         }
 
         /// <summary>Result columns that are a CAST(… AS type) AS [alias], by alias: SQLite gives such columns no declared type.</summary>
-        static Dictionary<string, string> Casts(string sql)
+        Dictionary<string, string> Casts(string sql)
         {
             var d = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             foreach (Match m in Regex.Matches(sql, @"\bAS\s+(\w+(\s*\(\s*\d+\s*(,\s*\d+\s*)?\))?)\s*\)\s+AS\s+\[?(\w+)", RegexOptions.IgnoreCase)) d[m.Groups[4].Value] = m.Groups[1].Value;
+            // SUM, MIN, MAX and AVG of a column keep the column's type.
+            foreach (Match m in Regex.Matches(sql, @"\b(SUM|MIN|MAX|AVG)\s*\(\s*(\[?\w+\]?\.)?\[?(\w+)\]?\s*\)\s+AS\s+\[?(\w+)", RegexOptions.IgnoreCase))
+                if (ColumnType(m.Groups[3].Value) is string t) d[m.Groups[4].Value] = t;
             return d;
+        }
+
+        /// <summary>The declared type of a column of that name in any table.</summary>
+        string ColumnType(string column)
+        {
+            foreach (var table in Query("SELECT name FROM sqlite_master WHERE type = 'table'")[0].Rows)
+                if (TableInfo((string)table[0]).FirstOrDefault(c => c[0].Equals(column, StringComparison.OrdinalIgnoreCase)) is string[] col) return col[2];
+            return null;
         }
 
         Result Read(SqliteDataReader rd, Dictionary<string, string> casts = null)
