@@ -1,7 +1,7 @@
 -- Schema of the tables the web application's start, sign-in and first jobs use, with their seed rows.
 -- Written so that SQL Server and the SQL Server stand-in (stubs/SqlServer) both take it: batches are
 -- separated by GO lines; column names and types follow the models' [Table]/[Column] mappings.
--- Seed sign-in: user "admin", password "admin" (cPassword is User.HashPassword("admin", 1)).
+-- Seed sign-in (in facility 1, group Administrators): user "admin", password "admin" (cPassword is User.HashPassword("admin", 1)).
 
 CREATE TABLE [Category] (
   [nCategoryUID] decimal(18,0) NOT NULL,
@@ -314,8 +314,142 @@ CREATE TABLE [Assets] (
   PRIMARY KEY ([nAssetUID])
 )
 GO
+CREATE TABLE [Facilities] (
+  [nFacilityUID] decimal(18,0) NOT NULL,
+  [nCategoryUID] decimal(18,0) NULL,
+  [nSubCategoryUID] decimal(18,0) NULL,
+  [nParentFacilityUID] decimal(18,0) NULL,
+  [nRate1] decimal(18,4) NULL,
+  [nRate2] decimal(18,4) NULL,
+  [nRate3] decimal(18,4) NULL,
+  [nTaxRate] decimal(12,3) NULL,
+  [cFacilityName] nvarchar(100) NULL,
+  [cFacilityType] nvarchar(50) NULL,
+  [cFacilityNumber] nvarchar(50) NULL,
+  [cFacilityWebSite] nvarchar(50) NULL,
+  [cTaxNumber] nvarchar(50) NULL,
+  [cIndustryCode] nvarchar(50) NULL,
+  [cCompanyCode] nvarchar(50) NULL,
+  [cDivision] nvarchar(50) NULL,
+  [cDistrict] nvarchar(50) NULL,
+  [cAccountNumber] nvarchar(50) NULL,
+  [cFedNumber] nvarchar(50) NULL,
+  [lManufacturer] int NULL,
+  [lCustomer] int NULL,
+  [lSubContractor] int NULL,
+  [lLab] int NULL,
+  [lHandHeldUse] int NULL,
+  [lNoRecall] int NULL,
+  [lNoTax] int NULL,
+  [lInspectionRate] int NULL,
+  [mNotes] nvarchar(max) NULL,
+  [lActive] int NOT NULL DEFAULT (1),
+  [lDeleted] int NOT NULL DEFAULT (0),
+  [lApproved] int NOT NULL DEFAULT (0),
+  [lAdded] int NOT NULL DEFAULT (0),
+  [nAddFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nAddUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tAddTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nUpdateUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tUpdateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tMobileTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tSystemUpdateTime] datetime NULL,
+  [nImportUID] decimal(18,0) NULL,
+  PRIMARY KEY ([nFacilityUID])
+)
+GO
+CREATE TABLE [FacilityUserLink] (
+  [nFacilityUserLinkUID] decimal(18,0) NOT NULL,
+  [nFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [lDefault] int NOT NULL DEFAULT (0),
+  [lActive] int NOT NULL DEFAULT (1),
+  [lDeleted] int NOT NULL DEFAULT (0),
+  [lApproved] int NOT NULL DEFAULT (0),
+  [lAdded] int NOT NULL DEFAULT (0),
+  [nAddFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nAddUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tAddTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nUpdateUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tUpdateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tMobileTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tSystemUpdateTime] datetime NULL,
+  [nImportUID] decimal(18,0) NULL,
+  PRIMARY KEY ([nFacilityUserLinkUID])
+)
+GO
+CREATE TABLE [SecurityGroups] (
+  [nSecurityGroupUID] decimal(18,0) NOT NULL,
+  [cGroupName] nvarchar(50) NULL,
+  [lSystemGroup] int NOT NULL DEFAULT (0),
+  [lActive] int NOT NULL DEFAULT (1),
+  [lDeleted] int NOT NULL DEFAULT (0),
+  [lApproved] int NOT NULL DEFAULT (0),
+  [lAdded] int NOT NULL DEFAULT (0),
+  [nAddFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nAddUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tAddTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nUpdateUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tUpdateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tMobileTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tSystemUpdateTime] datetime NULL,
+  [nImportUID] decimal(18,0) NULL,
+  PRIMARY KEY ([nSecurityGroupUID])
+)
+GO
+CREATE TABLE [SecurityGroupMembers] (
+  [nSecurityGroupMemberUID] decimal NOT NULL,
+  [nSecurityGroupUID] decimal NOT NULL DEFAULT (0),
+  [nUserUID] decimal NOT NULL DEFAULT (0),
+  [lActive] int NOT NULL DEFAULT (1),
+  [lDeleted] int NOT NULL DEFAULT (0),
+  [lApproved] int NOT NULL DEFAULT (0),
+  [lAdded] int NOT NULL DEFAULT (0),
+  [nAddFacilityUID] decimal NOT NULL DEFAULT (0),
+  [nAddUserUID] decimal NOT NULL DEFAULT (0),
+  [tAddTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateFacilityUID] decimal NOT NULL DEFAULT (0),
+  [nUpdateUserUID] decimal NOT NULL DEFAULT (0),
+  [tUpdateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tMobileTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tSystemUpdateTime] datetime NULL,
+  [nImportUID] decimal(18,0) NULL,
+  PRIMARY KEY ([nSecurityGroupMemberUID])
+)
+GO
+CREATE TABLE [SecurityGroupFieldLinks] (
+  [nSecurityGroupFieldLinkUID] decimal NOT NULL,
+  [nSecurityGroupUID] decimal NOT NULL DEFAULT (0),
+  [nUCIDataUID] decimal NOT NULL DEFAULT (0),
+  [lActive] int NOT NULL DEFAULT (1),
+  [lDeleted] int NOT NULL DEFAULT (0),
+  [lApproved] int NOT NULL DEFAULT (0),
+  [lAdded] int NOT NULL DEFAULT (0),
+  [nAddFacilityUID] decimal NOT NULL DEFAULT (0),
+  [nAddUserUID] decimal NOT NULL DEFAULT (0),
+  [tAddTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateFacilityUID] decimal NOT NULL DEFAULT (0),
+  [nUpdateUserUID] decimal NOT NULL DEFAULT (0),
+  [tUpdateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tMobileTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tSystemUpdateTime] datetime NULL,
+  [nImportUID] decimal(18,0) NULL,
+  PRIMARY KEY ([nSecurityGroupFieldLinkUID])
+)
+GO
 INSERT INTO [Users] ([nUserUID], [cFirstName], [cLastName], [cUsername], [cPassword], [lActive])
 VALUES (1, N'System', N'Administrator', N'admin', N'3C8225217129303B3ECBE24330B0AAF3454BB022', 1)
+GO
+INSERT INTO [Facilities] ([nFacilityUID], [cFacilityName], [lActive]) VALUES (1, N'Main Facility', 1)
+GO
+INSERT INTO [FacilityUserLink] ([nFacilityUserLinkUID], [nFacilityUID], [nUserUID], [lDefault], [lActive]) VALUES (1, 1, 1, 1, 1)
+GO
+INSERT INTO [SecurityGroups] ([nSecurityGroupUID], [cGroupName], [lSystemGroup], [lActive]) VALUES (1, N'Administrators', 1, 1)
+GO
+INSERT INTO [SecurityGroupMembers] ([nSecurityGroupMemberUID], [nSecurityGroupUID], [nUserUID], [lActive]) VALUES (1, 1, 1, 1)
 GO
 INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrder], [lActive])
 VALUES (1, N'Login - Use Windows Authentication', N'False', 0, 0)

@@ -427,7 +427,7 @@ namespace SqlServerStandIn
                 foreach (var (n, v) in ps) cmd.Parameters.AddWithValue(n, ToSqlite(v));
                 using (var rd = cmd.ExecuteReader())
                 {
-                    var res = rd.FieldCount > 0 ? Read(rd) : new Result { Count = rd.RecordsAffected };
+                    var res = rd.FieldCount > 0 ? Read(rd, Casts(sql)) : new Result { Count = rd.RecordsAffected };
                     return new List<Result> { res };
                 }
             }
@@ -456,10 +456,22 @@ namespace SqlServerStandIn
                 object Val(string n) => arg.TryGetValue(n, out Param p) ? p.Value : null;
                 void SetOut(string n, object v) { var p = ps.FirstOrDefault(x => x.Output && x.Name.TrimStart('@').Equals(n, StringComparison.OrdinalIgnoreCase)) ?? ps.LastOrDefault(x => x.Output); if (p != null) p.Value = v; }
 
-                if (name.Equals("spl_NextUID", StringComparison.OrdinalIgnoreCase))
+                switch (name.ToLowerInvariant())
                 {
-                    SetOut("RetUID", NextUid((string)Val("TableName"), (string)Val("LocationID") ?? "").ToString(Inv));
-                    return new List<Result>();
+                    case "spl_nextuid":
+                        SetOut("RetUID", NextUid((string)Val("TableName"), (string)Val("LocationID") ?? "").ToString(Inv));
+                        return new List<Result>();
+                    case "spl_facilities_getfacilitiesforuser":
+                        // The facilities the user is linked to, with the link's default flag.
+                        return Query("SELECT f.*, l.[lDefault] FROM [Facilities] f JOIN [FacilityUserLink] l ON l.[nFacilityUID] = f.[nFacilityUID] " +
+                            "WHERE l.[nUserUID] = @u AND l.[lDeleted] = 0 AND l.[lActive] <> 0 AND f.[lDeleted] = 0 ORDER BY l.[lDefault] DESC", ("@u", Val("nUserUID")));
+                    case "spl_getfieldsecurityconfig":
+                        // Per security group: whether it is linked to the field's Visible and Enabled properties.
+                        string linked = "EXISTS (SELECT 1 FROM [SecurityGroupFieldLinks] l JOIN [UCIData] u ON u.[nUCIDataUID] = l.[nUCIDataUID] WHERE l.[nSecurityGroupUID] = g.[nSecurityGroupUID] " +
+                            "AND l.[lDeleted] = 0 AND u.[lDeleted] = 0 AND u.[cModel] = @m AND u.[cField] = @f AND u.[cProperty] = ";
+                        return Query($"SELECT CAST(ROW_NUMBER() OVER (ORDER BY g.[cGroupName]) AS int) AS rowIndex, g.[nSecurityGroupUID], g.[cGroupName], g.[lSystemGroup], " +
+                            $"CAST({linked}'Visible') AS bit) AS lVisible, CAST({linked}'Enabled') AS bit) AS lEnabled FROM [SecurityGroups] g WHERE g.[lDeleted] = 0",
+                            ("@m", Val("Model")), ("@f", Val("Field")));
                 }
                 var m = Regex.Match(name, @"^spl_(\w+)_(INSERT|UPDATE|DELETE|LIST|RETRIEVE)$", RegexOptions.IgnoreCase);
                 if (!m.Success) throw new Exception($"Could not find stored procedure '{name}'.");
@@ -515,7 +527,7 @@ namespace SqlServerStandIn
                     {
                         var where = new List<string>();
                         if (Has("lDeleted")) where.Add("[lDeleted] = 0");
-                        bool all = ps.Any(p => p.Value != null && !(p.Value is string) && Convert.ToDecimal(p.Value) != 0);
+                        bool all = ps.Any(p => decimal.TryParse(Convert.ToString(ToSqlite(p.Value), Inv), NumberStyles.Float, Inv, out decimal n) && n != 0);
                         if (Has("lActive") && !all) where.Add("[lActive] <> 0");
                         return Query($"SELECT * FROM [{table}]" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : ""));
                     }
