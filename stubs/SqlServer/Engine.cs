@@ -383,7 +383,8 @@ namespace SqlServerStandIn
         /// <summary>The wire type for a column: from its declared type, else from the values it holds.</summary>
         static ColType TypeOf(string decl, List<object> values)
         {
-            string d = decl.ToLowerInvariant();
+            // INTEGER, REAL, TEXT and BLOB are what the reader names an expression's value by.
+            string d = Regex.IsMatch(decl, "^(INTEGER|REAL|TEXT|BLOB)$") ? "" : decl.ToLowerInvariant();
             var dec = Regex.Match(d, @"^(decimal|numeric|money)\s*(\(\s*(\d+)\s*(,\s*(\d+))?\s*\))?");
             if (dec.Success) return d.StartsWith("money") ? ColType.Decimal(19, 4) : ColType.Decimal(dec.Groups[3].Success ? int.Parse(dec.Groups[3].Value) : 18, dec.Groups[5].Success ? int.Parse(dec.Groups[5].Value) : 0);
             if (d == "bigint") return ColType.BigInt;
@@ -396,7 +397,7 @@ namespace SqlServerStandIn
             if (d.Contains("date")) return ColType.DateTime;
             if (d == "uniqueidentifier") return ColType.Guid;
             if (d.Contains("binary") || d == "image" || d == "timestamp" || d == "rowversion") return ColType.VarBinaryMax;
-            if (d.Contains("char") || d.Contains("text") && decl != "TEXT") return ColType.NVarCharMax;
+            if (d.Contains("char") || d.Contains("text")) return ColType.NVarCharMax;
             // An expression: judge by its values.
             if (values.Count == 0) return decl == "TEXT" ? ColType.NVarCharMax : ColType.Int;
             if (values.All(v => v is long)) return values.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? ColType.Int : ColType.BigInt;

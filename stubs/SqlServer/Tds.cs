@@ -229,7 +229,7 @@ namespace SqlServerStandIn
 
         void Flush(byte type = 4)
         {
-            var data = outBuf.ToArray(); outBuf.SetLength(0); if (Environment.GetEnvironmentVariable("TDSDBG") != null) Console.Error.WriteLine("OUT " + Convert.ToHexString(data));
+            var data = outBuf.ToArray(); outBuf.SetLength(0);
             int max = packetSize - 8, o = 0; byte id = 1;
             do
             {
@@ -244,7 +244,7 @@ namespace SqlServerStandIn
         {
             while (ReadMessage(out byte type, out byte[] data))
             {
-                var r = new BinaryReader(new MemoryStream(data), Encoding.Unicode); if (Environment.GetEnvironmentVariable("TDSDBG") != null) Console.Error.WriteLine("IN " + type + " " + Convert.ToHexString(data));
+                var r = new BinaryReader(new MemoryStream(data), Encoding.Unicode);
                 switch (type)
                 {
                     case 0x12: PreLogin(); break;
@@ -327,13 +327,14 @@ namespace SqlServerStandIn
 
         void Batch(string sql)
         {
+            long mark = outBuf.Length;
             try
             {
                 var results = db.Execute(sql, new List<Param>(), out _);
                 for (int i = 0; i < results.Count; i++) { WriteResult(results[i]); Done(0xFD, (ushort)((i < results.Count - 1 ? 1 : 0) | 0x10), (ushort)(results[i].Columns != null ? 0xC1 : 0), results[i].Count); }
                 if (results.Count == 0) Done(0xFD, 0, 0, 0);
             }
-            catch (Exception e) { Error(e.Message); Done(0xFD, 2, 0, 0); }
+            catch (Exception e) { outBuf.SetLength(mark); Error(e.Message); Done(0xFD, 2, 0, 0); }
         }
 
         void Rpc(BinaryReader r)
@@ -354,6 +355,7 @@ namespace SqlServerStandIn
                 p.Value = p.Type.ReadValue(r);
                 ps.Add(p);
             }
+            long mark = outBuf.Length;
             try
             {
                 List<Result> results; int status;
@@ -375,7 +377,7 @@ namespace SqlServerStandIn
                 }
                 Done(0xFE, 0, 0xE0, 0);
             }
-            catch (Exception e) { Error(e.Message); Done(0xFE, 2, 0xE0, 0); }
+            catch (Exception e) { outBuf.SetLength(mark); Error(e.Message); Done(0xFE, 2, 0xE0, 0); }
         }
 
         void WriteResult(Result res)
