@@ -17,7 +17,6 @@ namespace SqlServerStandIn
     {
         readonly SqliteConnection con = new SqliteConnection("Data Source=:memory:");
         readonly object gate = new object();
-        readonly Dictionary<string, decimal> lastUid = new Dictionary<string, decimal>(StringComparer.OrdinalIgnoreCase);
         const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
@@ -55,6 +54,8 @@ namespace SqlServerStandIn
             if (Null(a) || Null(b)) return null;
             if (a is string sa && b is string sb) return sa + sb;
             if (a is long la && b is long lb) return la + lb;
+            // a date plus a number of days
+            if (a is string sd && !(b is string) && Regex.IsMatch(sd, @"^\d{4}-\d\d-\d\d")) return ToText(ToDate(sd).AddDays(Convert.ToDouble(b, Inv)));
             if ((a is string || b is string) && !(double.TryParse(a.ToString(), NumberStyles.Float, Inv, out _) && double.TryParse(b.ToString(), NumberStyles.Float, Inv, out _)))
                 return ToText(a) + ToText(b);
             return Convert.ToDouble(a, Inv) + Convert.ToDouble(b, Inv);
@@ -434,17 +435,17 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>The next key of a table, as spl_NextUID gives it: one past the last given (or the largest stored).</summary>
+        /// <summary>The next key of a table (at a location), as spl_NextUID gives it: its SystemCounters row counts on, past the keys the table holds.</summary>
         decimal NextUid(string table, string location)
         {
-            string key = table + "|" + location;
-            if (!lastUid.TryGetValue(key, out decimal last))
-            {
-                var cols = TableInfo(table);
-                var pk = cols.FirstOrDefault(c => c[1] == "1");
-                if (pk != null) last = Convert.ToDecimal(Query($"SELECT IFNULL(MAX([{pk[0]}]), 0) FROM [{table}]")[0].Rows[0][0] ?? 0m);
-            }
-            lastUid[key] = ++last;
+            var row = Query("SELECT nSystemCounterUID, cCurrentCount FROM SystemCounters WHERE cTableName = @t AND IFNULL(cLocationID, '') = @l AND lDeleted = 0", ("@t", table), ("@l", location))[0].Rows.FirstOrDefault();
+            decimal last = 0;
+            if (row != null) decimal.TryParse(Convert.ToString(row[1], Inv), NumberStyles.Float, Inv, out last);
+            var pk = TableInfo(table).FirstOrDefault(c => c[1] == "1");
+            if (pk != null) last = Math.Max(last, Convert.ToDecimal(Query($"SELECT IFNULL(MAX([{pk[0]}]), 0) FROM [{table}]")[0].Rows[0][0]));
+            last++;
+            if (row == null) Query("INSERT INTO SystemCounters (cLocationID, cTableName, cCurrentCount) VALUES (@l, @t, @c)", ("@l", location), ("@t", table), ("@c", last.ToString(Inv)));
+            else Query("UPDATE SystemCounters SET cCurrentCount = @c WHERE nSystemCounterUID = @k", ("@c", last.ToString(Inv)), ("@k", row[0]));
             return last;
         }
 
