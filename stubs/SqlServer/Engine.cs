@@ -467,6 +467,15 @@ namespace SqlServerStandIn
                         // The facilities the user is linked to, with the link's default flag.
                         return Query("SELECT f.*, l.[lDefault] FROM [Facilities] f JOIN [FacilityUserLink] l ON l.[nFacilityUID] = f.[nFacilityUID] " +
                             "WHERE l.[nUserUID] = @u AND l.[lDeleted] = 0 AND l.[lActive] <> 0 AND f.[lDeleted] = 0 ORDER BY l.[lDefault] DESC", ("@u", Val("nUserUID")));
+                    case "spl_getscreenconfig":
+                    {
+                        // One row per field of the model, from the field's UCIData properties (customer, lab and mode are not told apart).
+                        string Prop(string p) => $"MAX(CASE WHEN [cProperty] = '{p}' THEN [cValue] END)";
+                        string Flag(string p) => $"CAST(CASE WHEN lower({Prop(p)}) IN ('1', '-1', 'true') THEN 1 WHEN {Prop(p)} IS NOT NULL THEN 0 END AS bit)";
+                        return Query($"SELECT CAST(ROW_NUMBER() OVER (ORDER BY [cField]) AS int) AS rowIndex, [cField] AS fieldName, {Prop("Label")} AS fieldLabel, {Prop("Tooltip")} AS fieldTooltip, " +
+                            $"{Flag("Visible")} AS isVisible, {Flag("Enabled")} AS isEnabled, {Prop("ControlType")} AS renderType FROM [UCIData] " +
+                            "WHERE [cModel] = @m AND [lDeleted] = 0 AND [lActive] <> 0 GROUP BY [cField]", ("@m", Val("Model")));
+                    }
                     case "spl_getfieldsecurityconfig":
                         // Per security group: whether it is linked to the field's Visible and Enabled properties.
                         string linked = "EXISTS (SELECT 1 FROM [SecurityGroupFieldLinks] l JOIN [UCIData] u ON u.[nUCIDataUID] = l.[nUCIDataUID] WHERE l.[nSecurityGroupUID] = g.[nSecurityGroupUID] " +
