@@ -440,6 +440,56 @@ CREATE TABLE [SecurityGroupFieldLinks] (
   PRIMARY KEY ([nSecurityGroupFieldLinkUID])
 )
 GO
+CREATE TABLE [UserPreferences] (
+  [nUserPreferenceUID] decimal(18,0) NOT NULL,
+  [nUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nContextElementUID] decimal(18,0) NULL,
+  [cForm] nvarchar(50) NOT NULL DEFAULT (''),
+  [cControl] nvarchar(50) NOT NULL DEFAULT (''),
+  [cProperty] nvarchar(50) NOT NULL DEFAULT (''),
+  [cValue] nvarchar(150) NOT NULL DEFAULT (''),
+  [cValue2] nvarchar(50) NULL,
+  [nValue1] int NULL,
+  [nValue2] int NULL,
+  [cContext] nvarchar(50) NULL,
+  [nOrder] int NULL,
+  [lActive] int NOT NULL DEFAULT (1),
+  [lDeleted] int NOT NULL DEFAULT (0),
+  [lApproved] int NOT NULL DEFAULT (0),
+  [lAdded] int NOT NULL DEFAULT (0),
+  [nAddFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nAddUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tAddTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nUpdateUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tUpdateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tMobileTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tSystemUpdateTime] datetime NULL,
+  [nImportUID] decimal(18,0) NULL,
+  PRIMARY KEY ([nUserPreferenceUID])
+)
+GO
+CREATE TABLE [Translations] (
+  [nTranslationUID] decimal(18,0) NOT NULL,
+  [cLocale] nvarchar(20) NULL,
+  [cKey] nvarchar(100) NOT NULL DEFAULT (''),
+  [mValue] ntext NOT NULL DEFAULT (''),
+  [lActive] int NOT NULL DEFAULT (1),
+  [lDeleted] int NOT NULL DEFAULT (0),
+  [lApproved] int NOT NULL DEFAULT (0),
+  [lAdded] int NOT NULL DEFAULT (0),
+  [nAddFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nAddUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tAddTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateFacilityUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [nUpdateUserUID] decimal(18,0) NOT NULL DEFAULT (0),
+  [tUpdateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tMobileTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [tSystemUpdateTime] datetime NULL,
+  [nImportUID] decimal(18,0) NULL,
+  PRIMARY KEY ([nTranslationUID])
+)
+GO
 INSERT INTO [Users] ([nUserUID], [cFirstName], [cLastName], [cUsername], [cPassword], [lActive])
 VALUES (1, N'System', N'Administrator', N'admin', N'3C8225217129303B3ECBE24330B0AAF3454BB022', 1)
 GO
