@@ -11,6 +11,7 @@ namespace Tests.Web
     // Licensing keeps one licence per module; sign-in (AuthenticationController.LogOn) asks it
     // CheckLicenseAvailability. Reading stored licences needs the SQL Server stand-in; these tests
     // keep to what does not.
+    [Collection("SqlServer")]
     public class LicensingTests
     {
         static Dictionary<ModuleType, NorbetraLicense> Modules
