@@ -490,6 +490,15 @@ CREATE TABLE [Translations] (
   PRIMARY KEY ([nTranslationUID])
 )
 GO
+-- The database version sign-in compares with the application's assembly version (Helper.GetDatabaseVersion).
+CREATE TABLE [Version] (
+  [nVersionUID] decimal(18,0) NOT NULL,
+  [cVersion] nvarchar(50) NULL,
+  [lActive] int NOT NULL DEFAULT (1),
+  [tUpdateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  PRIMARY KEY ([nVersionUID])
+)
+GO
 INSERT INTO [Users] ([nUserUID], [cFirstName], [cLastName], [cUsername], [cPassword], [lActive])
 VALUES (1, N'System', N'Administrator', N'admin', N'3C8225217129303B3ECBE24330B0AAF3454BB022', 1)
 GO
@@ -504,3 +513,4 @@ GO
 INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrder], [lActive])
 VALUES (1, N'Login - Use Windows Authentication', N'False', 0, 0)
 GO
+INSERT INTO [Version] ([nVersionUID], [cVersion], [lActive]) VALUES (1, N'0.0.0.0', -1)
