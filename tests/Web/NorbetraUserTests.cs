@@ -9,7 +9,7 @@ namespace Tests.Web
 {
     // AuthenticationController.LogOn keeps the NorbetraUser in Session["user"] and reserves the
     // licence seat under its access token; LogOff releases the seat under Session["auth_token"].
-    [Trait("Host", "AspNet")] // sets HttpContext.Current: run apart, see .ci/test
+    [Collection("SqlServer"), Trait("Host", "AspNet")] // sets HttpContext.Current: run apart, see .ci/test
     public class NorbetraUserTests
     {
         [Fact]

@@ -20,8 +20,12 @@ namespace Tests.Web
 
         public SqlServerStandIn()
         {
+            // Under Mono, once a test sets HttpContext.Current, configuration is read through
+            // ASP.NET's host, which needs the domain to name an application.
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
             string port = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["MetTrack_Dev"].ConnectionString).DataSource.Split(',')[1];
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", ".."));
+            string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(SqlServerStandIn).Assembly.Location), "..", ".."));
             server = Process.Start(new ProcessStartInfo("dotnet", string.Format("\"{0}/stubs/SqlServer/bin/SqlServer.dll\" {1} \"{0}/001_bravator/App_Data/schema.sql\"", root, port))
             { UseShellExecute = false, RedirectStandardOutput = true });
             server.StandardOutput.ReadLine(); // it says it listens once the schema is built

@@ -1,0 +1,56 @@
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.SessionState;
+using bravator.Controllers;
+using bravator.Helpers;
+using bravator.Models;
+using Xunit;
+
+namespace Tests.Web
+{
+    // The sign-in page's job: the password goes RSA-encrypted under the public key the page gets
+    // from Encryption, and LogOn answers Success, or ErrMsg, against the seeded database.
+    [Collection("SqlServer"), Trait("Host", "AspNet")] // sets HttpContext.Current: run apart, see .ci/test
+    public class AuthenticationControllerTests
+    {
+        static object Reply(string userName, string password)
+        {
+            var context = new HttpContext(new HttpRequest("", "http://localhost/Authentication/LogOn", ""), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = context;
+            try
+            {
+                string key = Encryption.GetClientRSAKey();
+                string sent;
+                using (var rsa = new RSACryptoServiceProvider())
+                {
+                    rsa.ImportParameters(new RSAParameters { Modulus = Enumerable.Range(0, key.Length / 2).Select(i => System.Convert.ToByte(key.Substring(i * 2, 2), 16)).ToArray(), Exponent = new byte[] { 1, 0, 1 } });
+                    sent = string.Concat(rsa.Encrypt(Encoding.ASCII.GetBytes(password), false).Select(b => b.ToString("X2")));
+                }
+                var controller = new AuthenticationController();
+                controller.ControllerContext = new ControllerContext(new HttpContextWrapper(context), new RouteData(), controller);
+                object data = ((JsonResult)controller.LogOn(new LogOnModel { UserName = userName, Password = sent })).Data;
+                return data.GetType().GetProperty((bool)data.GetType().GetProperty("Success").GetValue(data) ? "UserName" : "ErrMsg").GetValue(data);
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        [Fact]
+        public void SeededAdministratorSignsInUnderTheTrialAndAWrongPasswordIsRefused()
+        {
+            // Application_Start stores the server record, whose date starts the trial, before any sign-in.
+            Server.Retrieve();
+            Assert.Equal("admin", Reply("admin", "admin"));
+            Assert.Equal("INVALID_USER_NAME_OR_PASSWORD_MSG", Reply("admin", "wrong"));
+        }
+    }
+}
