@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Xml.Serialization;
 using bravator.Helpers;
+using bravator.Models;
 using Xunit;
 
 namespace Tests.Web
@@ -40,6 +42,30 @@ namespace Tests.Web
             Assert.False(read.ValidateAuthenticity());
             // Trials are unsigned, so one cannot be stored and read back as a licence.
             Assert.False(Import(NorbetraLicense.GenerateTrialLicense(ModuleType.METTeam, true)).ValidateAuthenticity());
+        }
+
+        [Fact]
+        public void StoredLicenceThatFailsItsSignatureIsDroppedAndTheTrialIsGenerated()
+        {
+            var user = new NorbetraUser(new bravator.Models.User { nUserUID = 1, cUsername = "admin" });
+            user.SetActiveFacility(1);
+            Thread.CurrentPrincipal = new PrincipalWrapper(user);
+            try
+            {
+                var forged = new NorbetraLicense { Module = ModuleType.METTeam, MaxUsers = -1, METTEAMVersion = "1.0.0.0", LicenseAdded = DateTime.Today, Expiration = DateTime.Today.AddYears(5), Signature = new byte[256] };
+                forged.Save();
+                var error = new object[] { "" };
+                typeof(Licensing).GetMethod("refreshLicenses", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, error);
+                Assert.Equal("", error[0]);
+                NorbetraLicense held = Modules[ModuleType.METTeam];
+                Assert.Null(held.Signature);
+                Assert.NotEqual(-1, held.MaxUsers);
+                Assert.True(held.Expiration < DateTime.Today.AddYears(1));
+            }
+            finally
+            {
+                Thread.CurrentPrincipal = null;
+            }
         }
 
         [Fact]
