@@ -83,7 +83,7 @@ namespace bravator
 
             if (authenticationRequired && logOffId )
             {
-                Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"], false);  // release previous license
+                Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"]);  // release previous license
                 Licensing.CleanupExpiredLicenses();
 
                 // Logoff and redirect to login page.
@@ -123,7 +123,7 @@ namespace bravator
 
                 if (Session["auth_token"] != null)
                 {
-                    Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"], false);  // release license
+                    Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"]);  // release license
                 }
             }
             catch (Exception ex)

@@ -62,7 +62,7 @@ namespace bravator.Controllers
 			{
 				throw new Exception(L.__("INVALID_AUTHENTICATION"));
 			}
-			Licensing.ReleaseLicense( ModuleType.METCal, access_token, false );
+			Licensing.ReleaseLicense( ModuleType.METCal, access_token );
 			Session.Abandon();
 			return View();
 		}

@@ -73,7 +73,7 @@ namespace bravator.Controllers
 				{
 					licType = ModuleType.METCal;
 				}
-				Licensing.ReleaseLicense( licType, encKey, false );
+				Licensing.ReleaseLicense( licType, encKey );
 			}
 
 			[AcceptVerbs( HttpVerbs.Get | HttpVerbs.Post )]
@@ -127,13 +127,13 @@ namespace bravator.Controllers
 							// 4D - Successfully imported and cleaned.
 							SimpleLogger.Log("Clean up check-in...");
 							Cleanup(outPackageUid, package.nPackageHistoryUID);
-							Licensing.ReleaseLicense(ModuleType.METTeamMobile, encKey, false);
+							Licensing.ReleaseLicense(ModuleType.METTeamMobile, encKey);
 
 							if (!string.IsNullOrEmpty(metCalKey))
 							{
 								try
 								{
-									Licensing.ReleaseLicense( ModuleType.METCal, metCalKey, false );
+									Licensing.ReleaseLicense( ModuleType.METCal, metCalKey );
 								}
 								catch
 								{
