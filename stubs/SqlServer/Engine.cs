@@ -13,7 +13,7 @@ namespace SqlServerStandIn
     class Column { public string Name; public ColType Type; }
     class Result { public List<Column> Columns; public List<object[]> Rows = new List<object[]>(); public long Count; }
 
-    class Engine
+    partial class Engine
     {
         readonly SqliteConnection con = new SqliteConnection("Data Source=:memory:");
         readonly object gate = new object();
@@ -34,7 +34,7 @@ namespace SqlServerStandIn
             Query("ATTACH DATABASE ':memory:' AS sys; CREATE TABLE sys.databases (name nvarchar(128) COLLATE NOCASE, service_broker_guid uniqueidentifier); CREATE TABLE sys.database_files (physical_name nvarchar(260), type tinyint)");
             // Batches are separated by GO lines, as SQL Server's tools take them.
             foreach (var batch in Regex.Split(schema, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-                try { Execute(batch, new List<Param>(), out _); }
+                try { if (!Define(batch)) Execute(batch, new List<Param>(), out _); }
                 catch (SqliteException e) { throw new Exception(e.Message + " in:\n" + batch); }
         }
 
@@ -151,6 +151,7 @@ namespace SqlServerStandIn
         /// <summary>Rewrites a T-SQL batch for SQLite. String literals are set aside first so that only code is touched.</summary>
         public static string Rewrite(string sql)
         {
+            sql = Expand(sql);
             var lits = new List<string>();
             sql = Regex.Replace(sql, @"--[^\n]*|(\bN)?'(?:[^']|'')*'", m =>
             {
@@ -458,6 +459,8 @@ namespace SqlServerStandIn
                 object Val(string n) => arg.TryGetValue(n, out Param p) ? p.Value : null;
                 void SetOut(string n, object v) { var p = ps.FirstOrDefault(x => x.Output && x.Name.TrimStart('@').Equals(n, StringComparison.OrdinalIgnoreCase)) ?? ps.LastOrDefault(x => x.Output); if (p != null) p.Value = v; }
 
+                if (procs.TryGetValue(name, out Routine proc)) return Run(proc, ps, out status);
+                if (written != null && written.TryGetValue(name.ToLowerInvariant(), out var run)) return run(this, ps);
                 switch (name.ToLowerInvariant())
                 {
                     case "spl_nextuid":
