@@ -3887,6 +3887,56 @@ INSERT INTO [Version] ([nVersionUID], [cVersion], [lActive]) VALUES (1, N'0.0.0.
 GO
 
 -- ==== Screens: master page, menu and shared views ====
+-- The main menu (Views/Shared/Site.Master): the label of each area and of each list screen, as the "Label"
+-- property of model MainMenu. An area adds its own entries with its own rows (and an Item(...) in Site.Master).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) SELECT
+  (SELECT ISNULL(MAX([nUCIDataUID]), 0) FROM [UCIData]) + m.n, N'MainMenu', m.f, N'Label', m.l FROM (
+  SELECT 1 AS n, N'mnuAssets' AS f, N'Assets' AS l UNION ALL
+  SELECT 2, N'mnuAsset', N'Assets' UNION ALL
+  SELECT 3, N'mnuAssetService', N'Asset Services' UNION ALL
+  SELECT 4, N'mnuAccreditation', N'Accreditations' UNION ALL
+  SELECT 5, N'mnuFacilities', N'Facilities' UNION ALL
+  SELECT 6, N'mnuFacility', N'Facilities' UNION ALL
+  SELECT 7, N'mnuContact', N'Contacts' UNION ALL
+  SELECT 8, N'mnuAddress', N'Addresses' UNION ALL
+  SELECT 9, N'mnuFacilityContactLink', N'Facility Contacts' UNION ALL
+  SELECT 10, N'mnuFacilityJobLink', N'Facility Job Numbers' UNION ALL
+  SELECT 11, N'mnuFacilityUserLink', N'Facility Users' UNION ALL
+  SELECT 12, N'mnuUser', N'Users' UNION ALL
+  SELECT 13, N'mnuUCI', N'Screen Configuration' UNION ALL
+  SELECT 14, N'mnuReference', N'Reference Data' UNION ALL
+  SELECT 15, N'mnuType', N'Types' UNION ALL
+  SELECT 16, N'mnuCategory', N'Categories' UNION ALL
+  SELECT 17, N'mnuSubCategory', N'Sub Categories' UNION ALL
+  SELECT 18, N'mnuUnit', N'Units' UNION ALL
+  SELECT 19, N'mnuServiceType', N'Service Types' UNION ALL
+  SELECT 20, N'mnuTypeProcedureDefault', N'Type Procedure Defaults' UNION ALL
+  SELECT 21, N'mnuAvailableComboData', N'Combo Data' UNION ALL
+  SELECT 22, N'mnuSystemDefault', N'System Defaults' UNION ALL
+  SELECT 23, N'mnuValidation', N'Validations' UNION ALL
+  SELECT 24, N'mnuWork', N'Work Orders' UNION ALL
+  SELECT 25, N'mnuCallSheet', N'Work Orders' UNION ALL
+  SELECT 26, N'mnuCallSheetLog', N'Work Order Log' UNION ALL
+  SELECT 27, N'mnuJobNumber', N'Job Numbers' UNION ALL
+  SELECT 28, N'mnuToolAssignment', N'Tool Assignments' UNION ALL
+  SELECT 29, N'mnuCalendar', N'Calendar' UNION ALL
+  SELECT 30, N'mnuEscalation', N'Escalations' UNION ALL
+  SELECT 31, N'mnuProcedures', N'Procedures' UNION ALL
+  SELECT 32, N'mnuProcedure', N'Procedures' UNION ALL
+  SELECT 33, N'mnuCommerce', N'Shipping and Commerce' UNION ALL
+  SELECT 34, N'mnuShipment', N'Shipments' UNION ALL
+  SELECT 35, N'mnuShipmentItem', N'Shipment Items' UNION ALL
+  SELECT 36, N'mnuQuote', N'Quotes' UNION ALL
+  SELECT 37, N'mnuEstimateItem', N'Estimate Items' UNION ALL
+  SELECT 38, N'mnuPricing', N'Pricing' UNION ALL
+  SELECT 39, N'mnuPart', N'Parts' UNION ALL
+  SELECT 40, N'mnuReports', N'Reports and Files' UNION ALL
+  SELECT 41, N'mnuProblemReport', N'Problem Reports' UNION ALL
+  SELECT 42, N'mnuProblemReportFile', N'Problem Report Files' UNION ALL
+  SELECT 43, N'mnuHelp', N'Help' UNION ALL
+  SELECT 44, N'mnuAbout', N'About'
+) AS m
+GO
 -- ==== end of Screens ====
 
 -- ==== Grid and screen configuration ====

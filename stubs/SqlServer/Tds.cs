@@ -111,6 +111,7 @@ namespace SqlServerStandIn
             {
                 case 0x30: case 0x32: case 0x34: case 0x38: case 0x7F: case 0x28: break;
                 case 0x2A: case 0x29: case 0x2B: c.Scale = r.ReadByte(); break;
+                case 0xEF: case 0xAF: c.Tds = (byte)(c.Tds == 0xEF ? 0xE7 : 0xA7); c.Len = r.ReadUInt16(); r.ReadBytes(5); break; // (n)char as its varying kin
                 case 0xE7: case 0xA7: c.Len = r.ReadUInt16(); r.ReadBytes(5); break;
                 case 0xA5: case 0xAD: c.Len = r.ReadUInt16(); break;
                 case 0x63: case 0x23: c.Len = r.ReadInt32(); r.ReadBytes(5); break;

@@ -116,7 +116,7 @@ namespace bravator.Helpers
 
 			ExtMenu menu = new ExtMenu(Table, ID, config, items);
 			// Applies the "hidden" value from the menu's ClientConfig to the menu itself.
-			if ((bool)ConfigHelper.GetPropertyValueByName(menu.ClientConfig, "hidden"))
+			if ((bool)ConfigHelper.GetPropertyValueByName(menu.ClientConfig, "Hidden"))
 			{
 				menu.Hidden = true;
 			}

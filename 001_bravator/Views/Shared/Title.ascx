@@ -1,0 +1,6 @@
+<%@ Control Language="C#" Inherits="System.Web.Mvc.ViewUserControl" %>
+<%-- A screen's title: its main menu label ("mnu" + controller), else the controller's name in words. --%>
+<%
+    var controller = ViewContext.RouteData.GetRequiredString("controller");
+    var label = bravator.Helpers.ViewCache.GetScreenConfig("MainMenu").FirstOrDefault(r => r.fieldName == "mnu" + controller && r.fieldLabel != null);
+%><%: label != null ? bravator.Helpers.L.__(label.fieldLabel) : System.Text.RegularExpressions.Regex.Replace(controller, "(?<=[a-z])(?=[A-Z])", " ") %>
