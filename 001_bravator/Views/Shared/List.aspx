@@ -4,7 +4,8 @@
     The list screen of any controller: a grid of its records, opened (double-click or Open) with its Edit action,
     added with Create, deleted with Delete, each button shown when the controller has that action.
     Rows come from Grid/LoadData with the grid context ViewData["Context"] (or one named after the controller's
-    [Table]) when that context is configured, else from the controller's ListData action with the table's columns.
+    [Table]) when that context is configured, else from the controller's ListData action (or the action that
+    ViewData["ListData"] names) with the table's columns.
 --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><% Html.RenderPartial("Title"); %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -17,8 +18,9 @@
     var mapped = model == null ? own : (System.Data.Linq.Mapping.TableAttribute)Attribute.GetCustomAttribute(model, typeof(System.Data.Linq.Mapping.TableAttribute)) ?? own;
     var table = mapped != null ? mapped.Name.Replace("dbo.", "") : name;
     var context = ViewData["Context"] as string ?? (own != null ? own.Name : table);
+    var listData = ViewData["ListData"] as string;
     bool contextGrid;
-    try { contextGrid = GridHelper.GetUCIGridByContext(context).Any(r => "Field".Equals(r.cProperty, StringComparison.OrdinalIgnoreCase)); }
+    try { contextGrid = listData == null && GridHelper.GetUCIGridByContext(context).Any(r => "Field".Equals(r.cProperty, StringComparison.OrdinalIgnoreCase)); }
     catch (Exception) { contextGrid = false; }
 %>
     <h2 id="list-title"><% Html.RenderPartial("Title"); %></h2>
@@ -54,7 +56,7 @@
                 })),
                 remoteSort: true, pageSize: 25, autoLoad: true,
                 proxy: {
-                    type: 'ajax', url: '<%= Url.Action("ListData") %>', actionMethods: { read: 'POST' }, extraParams: { includeInactive: false },
+                    type: 'ajax', url: '<%= Url.Action(listData ?? "ListData") %>', actionMethods: { read: 'POST' }, extraParams: { includeInactive: false },
                     startParam: 'recordStart', limitParam: 'recordCount', pageParam: false,
                     sortParam: 'sortColumn', directionParam: 'sortDirection', simpleSortMode: true,
                     reader: {

@@ -511,9 +511,15 @@ namespace bravator.Controllers
         }
 
         [AlternateView(Mode = ModuleType.METTeamCustomerPortal, AlternateView = "CustomerList")]
-        [AllowedModes(ModuleType.METTeamCustomerPortal)]
         public ActionResult List()
         {
+            return View("List");
+        }
+
+        [AllowedModes(ModuleType.METTeamCustomerPortal)]
+        public ActionResult CustomerList()
+        {
+            ViewData["ListData"] = "ListCustomerData";
             return View("List");
         }
 
