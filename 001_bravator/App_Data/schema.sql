@@ -3890,6 +3890,76 @@ GO
 -- ==== end of Screens ====
 
 -- ==== Grid and screen configuration ====
+-- A grid context is one [Context] row (cContext is the name the code asks for), its [ContextElements] and one
+-- [ContextElementLink] row per element (nOrder gives the column order). The element with cProperty 'SQL' holds the
+-- grid's query in cValue: its result columns are named by the labels of the 'Field' elements, and [UID] is the row's
+-- key (GridHelper pages on it and adds the UID column itself). Each 'Field' element is one column: cValue the column as the query writes it (a
+-- table alias of two letters or more, so that GridHelper takes the column name as the field's name), cDefaultLabel
+-- its header, nWidth its width (0 hides it). Links with lHidden -1 are left out of the Find screen's field list.
+-- UIDs: a context's elements and links are numbered <context UID> * 100 + n; contexts 1-99 are this block's,
+-- area N takes N00-N99.
+CREATE FUNCTION [dbo].[udf_GetUCIGridByContext] (@cContext nvarchar(500), @nCustomerUID decimal(18,0), @nLabUID decimal(18,0), @cLabType nvarchar(50), @cMode nvarchar(50))
+RETURNS TABLE
+AS
+RETURN (
+  -- The query row first (GridHelper.GetContextQuery takes the first row), then the columns in their order.
+  -- A context of the same name for the application mode is taken with those for every mode (cMode empty);
+  -- no table ties a context to a customer or lab, so those parameters narrow nothing.
+  SELECT TOP (2147483647) e.[nContextElementUID], e.[cProperty], e.[cValue], e.[cDefaultLabel], e.[nWidth], e.[cForm], e.[cControl],
+    e.[cFormat], e.[nStyle], e.[nTextAlign], e.[nUCIDataUID], c.[nContextUID], c.[cContext], c.[cMode], l.[nContextElementLinkUID],
+    l.[cOperator], l.[nOrder], l.[lHidden], l.[nActivation], l.[lDefault]
+  FROM [Context] c
+  JOIN [ContextElementLink] l ON l.[nContextUID] = c.[nContextUID] AND l.[lDeleted] = 0 AND l.[lActive] <> 0
+  JOIN [ContextElements] e ON e.[nContextElementUID] = l.[nContextElementUID] AND e.[lDeleted] = 0 AND e.[lActive] <> 0
+  WHERE c.[cContext] = @cContext AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND (ISNULL(c.[cMode], '') = '' OR c.[cMode] = @cMode)
+  ORDER BY CASE WHEN e.[cProperty] = 'SQL' THEN 0 ELSE 1 END, l.[nOrder]
+)
+GO
+CREATE PROCEDURE [dbo].[spl_GetRawGridSQLByContext] @cContext nvarchar(500)
+AS
+SELECT TOP (1) [cValue] AS [SQL] FROM [dbo].[udf_GetUCIGridByContext](@cContext, NULL, NULL, NULL, NULL) WHERE [cProperty] = 'SQL'
+GO
+CREATE PROCEDURE [dbo].[spl_GetActiveContextElementsForContext] @cContext nvarchar(50)
+AS
+SELECT e.[nContextElementUID], e.[cProperty], e.[cValue], e.[cFormat], e.[nStyle], e.[nTextAlign], l.[nContextElementLinkUID], l.[lDefault], l.[nOrder]
+FROM [Context] c
+JOIN [ContextElementLink] l ON l.[nContextUID] = c.[nContextUID] AND l.[lDeleted] = 0 AND l.[lActive] <> 0
+JOIN [ContextElements] e ON e.[nContextElementUID] = l.[nContextElementUID] AND e.[lDeleted] = 0 AND e.[lActive] <> 0
+WHERE c.[cContext] = @cContext AND c.[lDeleted] = 0 AND c.[lActive] <> 0
+ORDER BY l.[nOrder]
+GO
+-- FindUnits: the units of measure (Unit/List, Unit/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (1, N'FindUnits')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (100, N'SQL', N'SELECT un.nUnitUID AS [UID], un.cUnitSymbol AS [Symbol], un.cPrefix AS [Prefix], un.cBaseUnit AS [Base Unit], un.nCode AS [Code], un.nConversionFactor AS [Conversion Factor], un.lActive AS [Active] FROM Units un WHERE un.lDeleted = 0 ORDER BY un.cUnitSymbol', NULL, NULL),
+  (101, N'Field', N'un.cUnitSymbol', N'Symbol', 100),
+  (102, N'Field', N'un.cPrefix', N'Prefix', 60),
+  (103, N'Field', N'un.cBaseUnit', N'Base Unit', 100),
+  (104, N'Field', N'un.nCode', N'Code', 60),
+  (105, N'Field', N'un.nConversionFactor', N'Conversion Factor', 100),
+  (106, N'Field', N'un.lActive', N'Active', 0),
+  (107, N'Active', N'un.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (100, 1, 100, 0, -1), (101, 1, 101, 1, 0), (102, 1, 102, 2, 0), (103, 1, 103, 3, 0), (104, 1, 104, 4, 0),
+  (105, 1, 105, 5, 0), (106, 1, 106, 6, -1), (107, 1, 107, 7, -1)
+GO
+-- FindAsset: the assets, with their facility (Asset/List, Asset/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (2, N'FindAsset')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (200, N'SQL', N'SELECT ast.nAssetUID AS [UID], ast.cID AS [Asset ID], ast.cBarcode AS [Barcode], ast.cDescription AS [Description], ast.cSerialNumber AS [Serial Number], ast.cModelNumber AS [Model Number], fac.cFacilityName AS [Facility], ast.cStatus AS [Status], ast.lActive AS [Active] FROM Assets ast LEFT JOIN Facilities fac ON fac.nFacilityUID = ast.nFacilityUID WHERE ast.lDeleted = 0 ORDER BY ast.cID', NULL, NULL),
+  (201, N'Field', N'ast.cID', N'Asset ID', 100),
+  (202, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (203, N'Field', N'ast.cDescription', N'Description', 200),
+  (204, N'Field', N'ast.cSerialNumber', N'Serial Number', 100),
+  (205, N'Field', N'ast.cModelNumber', N'Model Number', 100),
+  (206, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (207, N'Field', N'ast.cStatus', N'Status', 80),
+  (208, N'Field', N'ast.lActive', N'Active', 0),
+  (209, N'Active', N'ast.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (200, 2, 200, 0, -1), (201, 2, 201, 1, 0), (202, 2, 202, 2, 0), (203, 2, 203, 3, 0), (204, 2, 204, 4, 0), (205, 2, 205, 5, 0),
+  (206, 2, 206, 6, 0), (207, 2, 207, 7, 0), (208, 2, 208, 8, -1), (209, 2, 209, 9, -1)
+GO
 -- ==== end of Grid and screen configuration ====
 
 -- ==== Area 1: Assets ====

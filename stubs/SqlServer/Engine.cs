@@ -30,6 +30,7 @@ namespace SqlServerStandIn
             con.CreateFunction<string, object, object>("DATEPART", (part, d) => Null(d) ? null : (object)DatePart(part, ToDate(d)), true);
             con.CreateFunction<string, object, object, object>("DATEADD", (part, n, d) => Null(n) || Null(d) ? null : ToText(DateAdd(part, Convert.ToInt32(n), ToDate(d))), true);
             con.CreateFunction<string, object, object, object>("DATEDIFF", (part, a, b) => Null(a) || Null(b) ? null : (object)DateDiff(part, ToDate(a), ToDate(b)), true);
+            con.CreateFunction<string, string>("tsql_object", n => n == null ? null : Regex.Replace(n, @"^.*\.", "").Trim('[', ']'), true);
             foreach (var part in new[] { "YEAR", "MONTH", "DAY" }) con.CreateFunction<object, object>(part, d => Null(d) ? null : (object)DatePart(part, ToDate(d)), true);
             Query("ATTACH DATABASE ':memory:' AS sys; CREATE TABLE sys.databases (name nvarchar(128) COLLATE NOCASE, service_broker_guid uniqueidentifier); CREATE TABLE sys.database_files (physical_name nvarchar(260), type tinyint)");
             // Batches are separated by GO lines, as SQL Server's tools take them.
@@ -183,6 +184,10 @@ namespace SqlServerStandIn
                 if (ident != null) sql += $";\nCREATE TRIGGER [{table}_identity] AFTER INSERT ON [{table}] WHEN NEW.[{ident}] IS NULL BEGIN UPDATE [{table}] SET [{ident}] = NEW.rowid WHERE rowid = NEW.rowid; END";
             }
             sql = Regex.Replace(sql, @"\(\s*max\s*\)", "", RegexOptions.IgnoreCase);
+            // #name is a temporary table; OBJECT_ID('tempdb..#name') or OBJECT_ID('name') tells whether the table is there.
+            sql = Regex.Replace(sql, @"\bCREATE\s+TABLE\s+(?=#)", "CREATE TEMP TABLE ", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"(?<![\w\[\]@#])#(\w+)", "[#$1]");
+            sql = Functions(sql, "OBJECT_ID", a => $"(SELECT 1 FROM sqlite_temp_master WHERE name = tsql_object({a[0]}) COLLATE NOCASE UNION ALL SELECT 1 FROM sqlite_master WHERE name = tsql_object({a[0]}) COLLATE NOCASE)");
             // Statements on their own lines need no semicolon in T-SQL (LINQ to SQL's INSERT … SELECT SCOPE_IDENTITY()).
             sql = Regex.Replace(sql, @"\)(\s*\n\s*)(SELECT|INSERT|UPDATE|DELETE)\b", ");$1$2", RegexOptions.IgnoreCase);
             sql = Plus(sql);
@@ -282,8 +287,20 @@ namespace SqlServerStandIn
 
         // ---- running statements ----
 
-        /// <summary>Runs a batch (or sp_executesql's statement) with its parameters; an EXEC of a procedure is handed to CallProc.</summary>
+        /// <summary>Runs a batch (or sp_executesql's statement) with its parameters: one that declares, sets, branches or loops
+        /// statement by statement (Routines.cs), else as one.</summary>
         public List<Result> Execute(string sql, List<Param> ps, out int status)
+        {
+            status = 0;
+            var statements = Statements(sql);
+            if (!IsFlow(statements)) return Plain(sql, ps, out status);
+            var b = new Flow { Vars = new List<Param>(ps) };
+            lock (gate) Steps(statements, b);
+            return b.Results;
+        }
+
+        /// <summary>Runs statements that need no flow with their parameters; an EXEC of a procedure is handed to CallProc.</summary>
+        List<Result> Plain(string sql, List<Param> ps, out int status)
         {
             status = 0;
             var exec = Regex.Match(sql, @"^\s*EXEC(?:UTE)?\s+(?:(@\w+)\s*=\s*)?([\[\]\w.]+)\s*(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);

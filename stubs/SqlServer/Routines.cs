@@ -1,7 +1,10 @@
 // Part of the SQL Server stand-in (see Tds.cs): the procedures and functions that schema.sql writes in T-SQL
 // (CREATE PROCEDURE, CREATE FUNCTION), kept as text and run here, and those written in C# (Procedures.*.cs).
-// A procedure's body is a list of statements separated by semicolons: DECLARE @x type [= expr], SET @x = expr,
-// RETURN [expr], and any statement SQLite takes after Rewrite, with the parameters and variables bound.
+// A procedure's body, like a batch that declares variables or steers its flow, is a list of statements, separated
+// by semicolons or where the next statement's keyword begins: DECLARE @x type [= expr], @y …, SET @x = expr,
+// IF cond stmt [ELSE stmt], WHILE cond stmt, BEGIN … END, cursors (DECLARE c CURSOR … FOR select, OPEN c,
+// FETCH NEXT FROM c INTO @x, …, @@FETCH_STATUS, CLOSE c, DEALLOCATE c), RETURN [expr], and any statement SQLite
+// takes after Rewrite, with the parameters and variables bound.
 // A function's call is replaced by its body, with the arguments put in for the parameters.
 using System;
 using System.Collections.Generic;
@@ -29,7 +32,7 @@ namespace SqlServerStandIn
         /// <summary>Keeps a CREATE PROCEDURE or CREATE FUNCTION batch; false for any other batch.</summary>
         bool Define(string batch)
         {
-            var m = Regex.Match(batch, @"^\s*CREATE\s+(PROC|PROCEDURE|FUNCTION)\s+(\[?dbo\]?\.)?\[?(\w+)\]?\s*(.*?)\s+AS\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            var m = Regex.Match(batch, @"^(?:\s*--[^\n]*\n)*\s*CREATE\s+(PROC|PROCEDURE|FUNCTION)\s+(\[?dbo\]?\.)?\[?(\w+)\]?\s*(.*?)\s+AS\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (!m.Success) return false;
             var r = new Routine { Name = m.Groups[3].Value };
             string head = m.Groups[4].Value.Trim(), body = Unwrap(m.Groups[5].Value);
@@ -111,37 +114,192 @@ namespace SqlServerStandIn
         /// <summary>Runs a kept procedure: its parameters and variables are bound by name, its output parameters handed back.</summary>
         List<Result> Run(Routine proc, List<Param> ps, out int status)
         {
-            status = 0;
-            var vars = new List<Param>();
+            var b = new Flow { ResultSetsOnly = true };
             for (int i = 0; i < proc.Params.Count; i++)
             {
                 var (n, def) = proc.Params[i];
                 // By name, else by position for unnamed arguments.
                 var given = ps.FirstOrDefault(p => p.Name.Equals(n, StringComparison.OrdinalIgnoreCase)) ?? (i < ps.Count && ps[i].Name == "" ? ps[i] : null);
-                vars.Add(new Param { Name = n, Value = given != null ? given.Value : def == null ? null : Scalar(def, vars) });
+                b.Vars.Add(new Param { Name = n, Value = given != null ? given.Value : def == null ? null : Scalar(def, b.Vars) });
             }
-            var results = new List<Result>();
-            foreach (var st in Split(proc.Body, ';'))
-            {
-                var decl = Regex.Match(st, @"^DECLARE\s+(@\w+)\s+[^=]*?(=\s*(.*))?$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                var set = Regex.Match(st, @"^SET\s+(@\w+)\s*=\s*(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                var ret = Regex.Match(st, @"^RETURN\b\s*(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                if (decl.Success) vars.Add(new Param { Name = decl.Groups[1].Value, Value = decl.Groups[2].Success ? Scalar(decl.Groups[3].Value, vars) : null });
-                else if (set.Success) vars.First(v => v.Name.Equals(set.Groups[1].Value, StringComparison.OrdinalIgnoreCase)).Value = Scalar(set.Groups[2].Value, vars);
-                else if (ret.Success) { if (ret.Groups[1].Value.Trim().Length > 0) status = Convert.ToInt32(Scalar(ret.Groups[1].Value, vars)); break; }
-                else results.AddRange(Execute(st, vars, out _).Where(r => r.Columns != null));
-            }
+            lock (gate) Steps(Statements(proc.Body), b);
             foreach (var p in ps.Where(p => p.Output))
             {
-                var v = vars.FirstOrDefault(x => x.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                var v = b.Vars.FirstOrDefault(x => x.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
                 if (v != null) p.Value = v.Value;
             }
-            return results;
+            status = b.Status ?? 0;
+            return b.Results;
         }
+
+        /// <summary>The state of a running procedure or batch.</summary>
+        class Flow
+        {
+            public List<Param> Vars = new List<Param>();
+            public Dictionary<string, string> CursorQueries = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            public Dictionary<string, Queue<object[]>> Cursors = new Dictionary<string, Queue<object[]>>(StringComparer.OrdinalIgnoreCase);
+            public int FetchStatus = -1;
+            public int? Status;
+            public bool Returned, ResultSetsOnly;
+            public List<Result> Results = new List<Result>();
+        }
+
+        static readonly string[] StatementWords = { "IF", "ELSE", "WHILE", "BEGIN", "END", "DECLARE", "SET", "OPEN", "FETCH", "CLOSE", "DEALLOCATE", "RETURN",
+            "PRINT", "COMMIT", "ROLLBACK", "DROP", "CREATE", "ALTER", "TRUNCATE", "INSERT", "UPDATE", "DELETE", "SELECT", "EXEC", "EXECUTE" };
+        static readonly string[] FlowWords = { "IF", "ELSE", "WHILE", "BEGIN", "END", "DECLARE", "SET", "OPEN", "FETCH", "CLOSE", "DEALLOCATE", "RETURN", "PRINT" };
+
+        static string FirstWord(string st) => Regex.Match(st, @"^\w+").Value.ToUpperInvariant();
+
+        /// <summary>Whether a batch needs running statement by statement: it declares, sets, branches or loops.</summary>
+        static bool IsFlow(List<string> statements) => statements.Any(st => FlowWords.Contains(FirstWord(st)) && !Regex.IsMatch(st, @"^(BEGIN|COMMIT|ROLLBACK)\s+TRAN", RegexOptions.IgnoreCase));
+
+        /// <summary>Splits T-SQL into statements: at semicolons, and where a statement's keyword begins outside parentheses,
+        /// a CASE, an INSERT's SELECT, an UPDATE's SET and a cursor's query.</summary>
+        static List<string> Statements(string sql)
+        {
+            var list = new List<string>();
+            int start = 0, depth = 0, cases = 0;
+            string first = null, prev = null;
+            bool seen = false; // the INSERT's SELECT/VALUES or the UPDATE's SET has come
+            void Cut(int at) { string st = sql.Substring(start, at - start).Trim(); if (st.Length > 0) list.Add(st); start = at; first = null; seen = false; }
+            for (int i = 0; i < sql.Length; i++)
+            {
+                char c = sql[i];
+                if (c == '\'') { int q = i; do q = sql.IndexOf('\'', q + 1); while (q >= 0 && q + 1 < sql.Length && sql[q + 1] == '\'' && ++q > 0); i = q < 0 ? sql.Length : q; continue; }
+                if (c == '[') { int q = sql.IndexOf(']', i); i = q < 0 ? sql.Length : q; continue; }
+                if (c == '-' && i + 1 < sql.Length && sql[i + 1] == '-') { int e = sql.IndexOf('\n', i); i = e < 0 ? sql.Length : e; continue; }
+                if (c == '/' && i + 1 < sql.Length && sql[i + 1] == '*') { int e = sql.IndexOf("*/", i + 2); i = e < 0 ? sql.Length : e + 1; continue; }
+                if (c == '(') { depth++; continue; }
+                if (c == ')') { depth--; continue; }
+                if (c == ';' && depth == 0) { Cut(i); start = i + 1; continue; }
+                if (!(char.IsLetter(c) || c == '_' || c == '@' || c == '#') || i > 0 && (char.IsLetterOrDigit(sql[i - 1]) || sql[i - 1] == '_' || sql[i - 1] == '@' || sql[i - 1] == '#' || sql[i - 1] == '.')) continue;
+                int j = i;
+                while (j < sql.Length && (char.IsLetterOrDigit(sql[j]) || sql[j] == '_' || sql[j] == '@' || sql[j] == '#' || sql[j] == '$')) j++;
+                string word = sql.Substring(i, j - i).ToUpperInvariant();
+                i = j - 1;
+                if (depth > 0) continue;
+                bool starts = StatementWords.Contains(word);
+                if (word == "CASE") cases++;
+                else if (word == "END" && cases > 0) { cases--; starts = false; }
+                else if (word == "ELSE" && cases > 0) starts = false;
+                else if (word == "SELECT" && (first == "INSERT" && !seen || prev == "UNION" || prev == "ALL" || prev == "EXCEPT" || prev == "INTERSECT" || prev == "FOR")) { starts = false; seen = true; }
+                else if (word == "VALUES" && first == "INSERT") seen = true;
+                else if (word == "SET" && first == "UPDATE" && !seen) { starts = false; seen = true; }
+                else if (word == "FETCH" && (prev == "ROWS" || prev == "ROW")) starts = false;
+                else if ((word == "DELETE" || word == "UPDATE" || word == "INSERT") && (prev == "ON" || prev == "OF" || prev == "FOR" || prev == "AFTER")) starts = false;
+                else if (first == "ALTER" || first == "DROP" && word == "IF") starts = false;
+                if (starts && first != null) Cut(i - word.Length + 1);
+                if (first == null) first = word;
+                // BEGIN, END and ELSE stand alone (BEGIN TRAN keeps its word), as does an IF's or WHILE's condition.
+                if (starts && (word == "END" || word == "ELSE" || word == "BEGIN" && !Regex.IsMatch(sql.Substring(j), @"^\s*TRAN", RegexOptions.IgnoreCase))) Cut(j);
+                prev = word;
+            }
+            Cut(sql.Length);
+            return list;
+        }
+
+        /// <summary>Runs the statements in turn.</summary>
+        void Steps(List<string> st, Flow b)
+        {
+            for (int i = 0; i < st.Count && !b.Returned;) i = Step(st, i, b);
+        }
+
+        /// <summary>Runs the statement at i (a block, an IF or a WHILE with what they govern); gives the index after it.</summary>
+        int Step(List<string> st, int i, Flow b)
+        {
+            if (b.Returned) return Skip(st, i);
+            string s = st[i], word = FirstWord(s);
+            Match m;
+            switch (word)
+            {
+                case "BEGIN" when s.Length == 5:
+                    for (i++; i < st.Count && !st[i].Equals("END", StringComparison.OrdinalIgnoreCase);) i = Step(st, i, b);
+                    return i + 1;
+                case "IF":
+                {
+                    bool yes = Truth(s.Substring(2), b);
+                    i = yes ? Step(st, i + 1, b) : Skip(st, i + 1);
+                    if (i < st.Count && st[i].Equals("ELSE", StringComparison.OrdinalIgnoreCase)) i = yes ? Skip(st, i + 1) : Step(st, i + 1, b);
+                    return i;
+                }
+                case "WHILE":
+                    while (!b.Returned && Truth(s.Substring(5), b)) Step(st, i + 1, b);
+                    return Skip(st, i + 1);
+                case "DECLARE" when (m = Regex.Match(s, @"^DECLARE\s+(\w+)\s+(INSENSITIVE\s+|SCROLL\s+)?CURSOR\b.*?\bFOR\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success:
+                    b.CursorQueries[m.Groups[1].Value] = m.Groups[3].Value;
+                    break;
+                case "DECLARE":
+                    foreach (var d in Split(s.Substring(7), ','))
+                    {
+                        var dm = Regex.Match(d, @"^(@\w+)\s+[^=]*?(=\s*(.*))?$", RegexOptions.Singleline);
+                        b.Vars.Add(new Param { Name = dm.Groups[1].Value, Value = dm.Groups[2].Success ? Scalar(Bind(dm.Groups[3].Value, b), b.Vars) : null });
+                    }
+                    break;
+                case "SET" when (m = Regex.Match(s, @"^SET\s+(@\w+)\s*=\s*(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success:
+                    b.Vars.First(v => v.Name.Equals(m.Groups[1].Value, StringComparison.OrdinalIgnoreCase)).Value = Scalar(Bind(m.Groups[2].Value, b), b.Vars);
+                    break;
+                case "OPEN":
+                {
+                    string name = s.Substring(4).Trim();
+                    var res = Plain(Bind(b.CursorQueries[name], b), b.Vars, out _).FirstOrDefault(r => r.Columns != null);
+                    b.Cursors[name] = new Queue<object[]>(res?.Rows ?? new List<object[]>());
+                    break;
+                }
+                case "FETCH":
+                {
+                    m = Regex.Match(s, @"^FETCH\s+(NEXT\s+)?(FROM\s+)?(\w+)\s+INTO\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    var rows = b.Cursors[m.Groups[3].Value];
+                    b.FetchStatus = rows.Count > 0 ? 0 : -1;
+                    var row = rows.Count > 0 ? rows.Dequeue() : null;
+                    var into = Split(m.Groups[4].Value, ',');
+                    for (int k = 0; row != null && k < into.Count; k++)
+                        b.Vars.First(v => v.Name.Equals(into[k], StringComparison.OrdinalIgnoreCase)).Value = row[k];
+                    break;
+                }
+                case "CLOSE": case "DEALLOCATE":
+                    b.Cursors.Remove(Regex.Replace(s, @"^\w+\s+", "").Trim());
+                    break;
+                case "RETURN":
+                    if (s.Length > 6) b.Status = Convert.ToInt32(Scalar(Bind(s.Substring(6), b), b.Vars));
+                    b.Returned = true;
+                    break;
+                case "PRINT": case "COMMIT": case "ROLLBACK":
+                    break;
+                case "BEGIN": // BEGIN TRAN: the stand-in runs each statement on its own
+                    break;
+                default:
+                    b.Results.AddRange(Plain(Bind(s, b), b.Vars, out _).Where(r => r.Columns != null || !b.ResultSetsOnly));
+                    break;
+            }
+            return i + 1;
+        }
+
+        /// <summary>The index after the statement at i, without running it.</summary>
+        static int Skip(List<string> st, int i)
+        {
+            if (i >= st.Count) return i;
+            string s = st[i], word = FirstWord(s);
+            if (word == "BEGIN" && s.Length == 5)
+            {
+                for (i++; i < st.Count && !st[i].Equals("END", StringComparison.OrdinalIgnoreCase);) i = Skip(st, i);
+                return i + 1;
+            }
+            if (word == "WHILE") return Skip(st, i + 1);
+            if (word == "IF")
+            {
+                i = Skip(st, i + 1);
+                return i < st.Count && st[i].Equals("ELSE", StringComparison.OrdinalIgnoreCase) ? Skip(st, i + 1) : i;
+            }
+            return i + 1;
+        }
+
+        static string Bind(string st, Flow b) => Regex.Replace(st, @"@@FETCH_STATUS\b", b.FetchStatus.ToString(), RegexOptions.IgnoreCase);
+
+        bool Truth(string condition, Flow b) => Convert.ToInt64(Scalar("CASE WHEN " + Bind(condition, b) + " THEN 1 ELSE 0 END", b.Vars) ?? 0L) != 0;
 
         object Scalar(string expr, List<Param> vars)
         {
-            var rows = Execute("SELECT " + expr, vars, out _).FirstOrDefault(r => r.Columns != null)?.Rows;
+            var rows = Plain("SELECT " + expr, vars, out _).FirstOrDefault(r => r.Columns != null)?.Rows;
             return rows != null && rows.Count > 0 ? rows[0][0] : null;
         }
     }
