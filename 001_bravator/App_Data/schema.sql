@@ -3896,8 +3896,8 @@ GO
 -- key (GridHelper pages on it and adds the UID column itself). Each 'Field' element is one column: cValue the column as the query writes it (a
 -- table alias of two letters or more, so that GridHelper takes the column name as the field's name), cDefaultLabel
 -- its header, nWidth its width (0 hides it). Links with lHidden -1 are left out of the Find screen's field list.
--- UIDs: a context's elements and links are numbered <context UID> * 100 + n; contexts 1-99 are this block's,
--- area N takes N00-N99.
+-- UIDs: a context's elements and links are numbered <context UID> * 100 + n. Contexts and other numbered
+-- configuration rows (UCIData …) 1-99 are this block's; area N takes N00-N99.
 CREATE FUNCTION [dbo].[udf_GetUCIGridByContext] (@cContext nvarchar(500), @nCustomerUID decimal(18,0), @nLabUID decimal(18,0), @cLabType nvarchar(50), @cMode nvarchar(50))
 RETURNS TABLE
 AS
@@ -3959,6 +3959,18 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (200, 2, 200, 0, -1), (201, 2, 201, 1, 0), (202, 2, 202, 2, 0), (203, 2, 203, 3, 0), (204, 2, 204, 4, 0), (205, 2, 205, 5, 0),
   (206, 2, 206, 6, 0), (207, 2, 207, 7, 0), (208, 2, 208, 8, -1), (209, 2, 209, 9, -1)
+GO
+-- Screen configuration: [UCIData] rows by model (the model class's name, as the edit screens' fields name their table)
+-- and field; spl_GetScreenConfig reads Label, Tooltip, Visible, Enabled and ControlType, and a field without rows
+-- takes its label and control from its name. 'Required' marks the fields the model's saving needs.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (1, N'Unit', N'cUnitSymbol', N'Required', N'True'),
+  (2, N'Unit', N'cBaseUnit', N'Required', N'True'),
+  (3, N'Unit', N'nCode', N'Required', N'True'),
+  (4, N'Unit', N'nConversionFactor', N'Required', N'True'),
+  (5, N'Asset', N'cBarcode', N'Required', N'True'),
+  (6, N'Asset', N'nTypeUID', N'Required', N'True'),
+  (7, N'Asset', N'nFacilityUID', N'Required', N'True')
 GO
 -- ==== end of Grid and screen configuration ====
 
