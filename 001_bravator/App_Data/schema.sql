@@ -3888,9 +3888,9 @@ GO
 
 -- ==== Screens: master page, menu and shared views ====
 -- The main menu (Views/Shared/Site.Master): the label of each area and of each list screen, as the "Label"
--- property of model MainMenu. An area adds its own entries with its own rows (and an Item(...) in Site.Master).
-INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) SELECT
-  (SELECT ISNULL(MAX([nUCIDataUID]), 0) FROM [UCIData]) + m.n, N'MainMenu', m.f, N'Label', m.l FROM (
+-- property of model MainMenu. An area adds its own entries with its own rows (and an item(...) in Site.Master).
+-- Numbered configuration rows (UCIData …) 900-999 are this block's.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) SELECT 900 + m.n, N'MainMenu', m.f, N'Label', m.l FROM (
   SELECT 1 AS n, N'mnuAssets' AS f, N'Assets' AS l UNION ALL
   SELECT 2, N'mnuAsset', N'Assets' UNION ALL
   SELECT 3, N'mnuAssetService', N'Asset Services' UNION ALL
@@ -3936,6 +3936,11 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   SELECT 43, N'mnuHelp', N'Help' UNION ALL
   SELECT 44, N'mnuAbout', N'About'
 ) AS m
+GO
+-- The list screens' paging bar (HtmlGridHelper.RenderGrid), in English.
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
+  (901, N'en', N'SHOWING_OF', N'Displaying {0} - {1} of {2}'),
+  (902, N'en', N'NO_RECORDS_TO_DISPLAY', N'No records to display')
 GO
 -- ==== end of Screens ====
 

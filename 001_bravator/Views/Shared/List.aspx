@@ -3,9 +3,10 @@
 <%--
     The list screen of any controller: a grid of its records, opened (double-click or Open) with its Edit action,
     added with Create, deleted with Delete, each button shown when the controller has that action.
-    Rows come from Grid/LoadData with the grid context ViewData["Context"] (or one named after the controller's
-    [Table]) when that context is configured, else from the controller's ListData action (or the action that
-    ViewData["ListData"] names) with the table's columns.
+    Rows come from Grid/LoadData with the controller's grid context when one is configured: ViewData["Context"],
+    else the Find screen's context when named "Find" + the controller's [Table] or "Find" + the controller
+    (FindUnits, FindAsset). Else they come from the controller's ListData action (or the action ViewData["ListData"]
+    names) with the columns of the model's table.
 --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><% Html.RenderPartial("Title"); %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -17,11 +18,10 @@
     var own = (System.Data.Linq.Mapping.TableAttribute)Attribute.GetCustomAttribute(controller, typeof(System.Data.Linq.Mapping.TableAttribute));
     var mapped = model == null ? own : (System.Data.Linq.Mapping.TableAttribute)Attribute.GetCustomAttribute(model, typeof(System.Data.Linq.Mapping.TableAttribute)) ?? own;
     var table = mapped != null ? mapped.Name.Replace("dbo.", "") : name;
-    var context = ViewData["Context"] as string ?? (own != null ? own.Name : table);
     var listData = ViewData["ListData"] as string;
-    bool contextGrid;
-    try { contextGrid = listData == null && GridHelper.GetUCIGridByContext(context).Any(r => "Field".Equals(r.cProperty, StringComparison.OrdinalIgnoreCase)); }
-    catch (Exception) { contextGrid = false; }
+    var context = listData != null ? null : new[] { ViewData["Context"] as string, own != null ? "Find" + own.Name : null, "Find" + name }
+        .FirstOrDefault(c => c != null && GridHelper.GetUCIGridByContext(c).Any(r => "Field".Equals(r.cProperty, StringComparison.OrdinalIgnoreCase)));
+    bool contextGrid = context != null;
 %>
     <h2 id="list-title"><% Html.RenderPartial("Title"); %></h2>
     <div id="list"></div>
