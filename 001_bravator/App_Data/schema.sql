@@ -3942,6 +3942,38 @@ INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALU
   (901, N'en', N'SHOWING_OF', N'Displaying {0} - {1} of {2}'),
   (902, N'en', N'NO_RECORDS_TO_DISPLAY', N'No records to display')
 GO
+-- The find screen (Views/Shared/Find.aspx). Its search rows and toolbar settings are the user's UserPreferences of
+-- form frmFind for the context (saved by Find/UpdateUserPreferences): a search row names its context element and
+-- holds the searched text in cValue and its flags in nValue1 (1 exact, 2 between, 4 starts with); a toolbar
+-- setting is cControl ID_Barcode, ID_Remember or ID_ShowInactive with cValue 0 or 1.
+CREATE PROCEDURE [dbo].[spl_FindScreens_GetSearchCriteria] @cContext nvarchar(max), @nUserUID decimal(18,0), @nCustomerUID decimal(18,0),
+  @nLabUID decimal(18,0), @cLabType nvarchar(50), @cMode nvarchar(50)
+AS
+SELECT e.[nContextElementUID], e.[cValue], e.[cDefaultLabel], e.[cForm] AS [cForm_ContextElement], e.[cControl] AS [cControl_ContextElement],
+  e.[cFormat], e.[nStyle], e.[nTextAlign], p.[cForm] AS [cForm_UserPreference], p.[cControl] AS [cControl_UserPreference],
+  p.[cValue] AS [SearchValue], CAST(CASE WHEN ISNULL(p.[nValue1], 0) & 4 <> 0 THEN 1 ELSE 0 END AS int) AS [StartsWith],
+  CAST(ISNULL(p.[nValue1], 0) & 3 AS int) AS [Exact], p.[nOrder]
+FROM [UserPreferences] p
+JOIN [ContextElements] e ON e.[nContextElementUID] = p.[nContextElementUID] AND e.[lDeleted] = 0 AND e.[lActive] <> 0
+WHERE p.[cForm] = 'frmFind' AND p.[cContext] = @cContext AND p.[nUserUID] = @nUserUID AND p.[lDeleted] = 0 AND p.[lActive] <> 0
+ORDER BY p.[nOrder]
+GO
+CREATE PROCEDURE [dbo].[spl_GetFindScreenSettings] @nUserUID decimal(18,1), @cContext nvarchar(200)
+AS
+SELECT [cControl], [cValue] FROM [UserPreferences]
+WHERE [cForm] = 'frmFind' AND [cContext] = @cContext AND [nUserUID] = @nUserUID AND [cControl] IN ('ID_Barcode', 'ID_Remember', 'ID_ShowInactive')
+  AND [lDeleted] = 0 AND [lActive] <> 0
+GO
+-- A context's default search rows: the fields whose links are marked default (Find/SetDefaultRows).
+CREATE PROCEDURE [dbo].[spl_FindScreens_GetDefaultSearchCriteria] @cContext nvarchar(1000), @nCustomerUID decimal(18,0), @nLabUID decimal(18,0),
+  @cLabType nvarchar(50), @cMode nvarchar(50)
+AS
+SELECT e.* FROM [Context] c
+JOIN [ContextElementLink] l ON l.[nContextUID] = c.[nContextUID] AND l.[lDeleted] = 0 AND l.[lActive] <> 0 AND l.[lDefault] <> 0
+JOIN [ContextElements] e ON e.[nContextElementUID] = l.[nContextElementUID] AND e.[lDeleted] = 0 AND e.[lActive] <> 0 AND e.[cProperty] = 'Field'
+WHERE c.[cContext] = @cContext AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND (ISNULL(c.[cMode], '') = '' OR c.[cMode] = @cMode)
+ORDER BY l.[nOrder]
+GO
 -- ==== end of Screens ====
 
 -- ==== Grid and screen configuration ====

@@ -232,7 +232,7 @@ namespace bravator.Controllers
         {
             ExtGridPanel extGridPanel = GenerateGrid(context, filters, fieldList, showInactive, nCustomerUID);
             
-            return PartialView("~/views/Grid/AjaxContextGrid.ascx", extGridPanel.ToString());
+            return PartialView("~/Views/Grid/AjaxContextGrid.ascx", extGridPanel.ToString());
         }
 
         public PartialViewResult RenderGridPlugin(string Context, string PluginID, string Listener, string ParentLinkID, string ChildLinkID,string DataFilter="")

@@ -584,7 +584,7 @@ namespace bravator.Controllers
                 }
             }
 
-            return PartialView("~/views/Grid/AjaxContextGrid.ascx", CustomerGrid.ToString());
+            return PartialView("~/Views/Grid/AjaxContextGrid.ascx", CustomerGrid.ToString());
         }
         [global::bravator.Helpers.ConfigurationPermissionRequired]
         [AcceptVerbs(HttpVerbs.Get | HttpVerbs.Post)]

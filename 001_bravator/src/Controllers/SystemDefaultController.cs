@@ -145,7 +145,7 @@ namespace bravator.Controllers
                 }
             }
 
-            return PartialView("~/views/Grid/AjaxContextGrid.ascx", grid.ToString());
+            return PartialView("~/Views/Grid/AjaxContextGrid.ascx", grid.ToString());
         }
         public ActionResult Create()
         {
