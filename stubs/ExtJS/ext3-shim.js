@@ -130,7 +130,8 @@
         uncheckedValue: '0'
     });
 
-    // Ext 3.3's CompositeField: fields side by side; hidden members written with ID/Name/Value.
+    // Ext 3.3's CompositeField: fields side by side under its one label; a hidden member's Name and Value (its ID is
+    // the composite's own).
     Ext.define('Ext.ux.form.CompositeField', {
         extend: 'Ext.form.FieldContainer',
         alias: 'widget.compositefield',
@@ -138,8 +139,9 @@
         constructor: function (config) {
             var c = copy(config);
             c.items = Ext.Array.map(c.items || [], function (item) {
-                item = copy(item);
-                Ext.each(['ID', 'Name', 'Value'], function (k) { if (k in item) { item[k.toLowerCase()] = item[k]; delete item[k]; } });
+                item = Ext.apply(copy(item), { hideLabel: true });
+                Ext.each(['Name', 'Value'], function (k) { if (k in item) { item[k.toLowerCase()] = item[k]; delete item[k]; } });
+                delete item.ID;
                 return item;
             });
             this.callParent([c]);

@@ -9,6 +9,8 @@
     }
 
     var app = {
+        root: '<%= Url.Content("~/") %>',
+
         // Posts a form panel's values to url; the controller answers with a SimpleAjaxResult { success, message }
         // or an ExtValidationError { success: false, errors: [{ id, msg }], msg }, whose errors mark the fields.
         // onSuccess(reply) runs on success; a reply that is not JSON (a redirect's page) is followed.
@@ -40,6 +42,37 @@
                 return Ext.String.htmlEncode((field && (field.fieldLabel || field.boxLabel) ? (field.fieldLabel || field.boxLabel) + ': ' : '') + e.msg);
             });
             Ext.Msg.alert('Validation', (msg ? Ext.String.htmlEncode(msg) + '<br/>' : '') + lines.join('<br/>'));
+        },
+
+        // Opens url (a find or select screen) in a window over this one; that screen hands its choice back with
+        // parent.app.picked(records), which closes the window and calls onPicked(records).
+        pick: function (url, title, onPicked) {
+            var win = Ext.create('Ext.window.Window', {
+                title: title, width: 900, height: 560, modal: true, layout: 'fit',
+                html: '<iframe src="' + url + '" style="border: 0; width: 100%; height: 100%"></iframe>',
+                listeners: { close: function () { app.onPicked = null; } }
+            });
+            app.onPicked = function (records) { app.onPicked = null; win.close(); onPicked(records); };
+            win.show();
+        },
+        picked: function (records) {
+            if (app.onPicked) app.onPicked(records);
+        },
+
+        // The Lookup helper's field (a hidden key and its display text): its search trigger picks a record on the
+        // find screen of the foreign key's controller; its edit button opens the chosen record.
+        doLookupInit: function (container, controller, column) {
+            container.fkController = controller;
+        },
+        doLookup: function (container, controller, displayField) {
+            app.pick(app.root + controller + '/Find', 'Find', function (records) {
+                var r = records[0], display = r.get(displayField);
+                container.down('hiddenfield').setValue(r.get('UID'));
+                Ext.getCmp(container.getId() + '_display').setValue(display !== undefined ? display : r.get('UID'));
+            });
+        },
+        doLookupEdit: function (container, controller) {
+            window.location = app.root + controller + '/Edit/' + container.down('hiddenfield').getValue();
         },
 
         // Posts to a controller action that answers with a SimpleAjaxResult, then calls done(reply).

@@ -5,7 +5,7 @@
 <%--
     The edit form of any model mapped with [Table]/[Column] (the Edit and Create views render it): one Html.Field per
     mapped column but the record-keeping ones, each labelled, shown, enabled and typed by the screen configuration
-    (ViewCache.GetScreenConfig), the key as a hidden field. Save posts the form to the action that showed it;
+    (ViewCache.GetScreenConfig), the key as a hidden field, a [ForeignKey] as an Html.Lookup. Save posts the form to the action that showed it;
     a reply's validation errors mark the fields, and a saved record goes back to the list.
 --%>
 <%
@@ -13,6 +13,7 @@
     var stamps = new[] { "lDeleted", "lApproved", "lAdded", "nAddFacilityUID", "nAddUserUID", "tAddTime", "nUpdateFacilityUID",
         "nUpdateUserUID", "tUpdateTime", "tMobileTime", "tSystemUpdateTime", "nImportUID" };
     var field = typeof(FormHelper).GetMethods().First(m => m.Name == "Field" && m.IsGenericMethodDefinition);
+    var lookup = typeof(FormHelper).GetMethod("Lookup");
     var fields = new List<string>();
     if (model != null)
     {
@@ -23,7 +24,14 @@
             // Html.Field(m => ((Model)m).Column), built for this model's column.
             var m = Expression.Parameter(typeof(object), "m");
             var lambda = Expression.Lambda(typeof(Func<,>).MakeGenericType(typeof(object), p.PropertyType), Expression.Property(Expression.Convert(m, p.DeclaringType), p), m);
-            fields.Add((string)field.MakeGenericMethod(typeof(object), p.PropertyType).Invoke(null, new object[] { Html, lambda, column.IsPrimaryKey ? new { XType = "hidden" } : null }));
+            // A foreign key is a lookup (Html.Lookup) showing the first text column of its controller's model.
+            var fk = (ForeignKeyAttribute)Attribute.GetCustomAttribute(p, typeof(ForeignKeyAttribute));
+            var fkModel = fk == null ? null : p.DeclaringType.Assembly.GetType("bravator.Models." + fk.Controller);
+            var display = fkModel == null || Nullable.GetUnderlyingType(p.PropertyType) != typeof(decimal) && p.PropertyType != typeof(decimal) ? null
+                : fkModel.GetProperties().FirstOrDefault(d => d.PropertyType == typeof(string) && Attribute.IsDefined(d, typeof(ColumnAttribute)));
+            fields.Add(display != null
+                ? (string)lookup.MakeGenericMethod(typeof(object), p.PropertyType).Invoke(null, new object[] { Html, lambda, display.Name, null })
+                : (string)field.MakeGenericMethod(typeof(object), p.PropertyType).Invoke(null, new object[] { Html, lambda, column.IsPrimaryKey ? new { XType = "hidden" } : null }));
         }
     }
     var controller = ViewContext.Controller.GetType();
