@@ -52,7 +52,10 @@
     });
 
     function column(c, cm, plugins) {
-        if (c && Ext.isFunction(c.init)) { plugins.push(c); return null; }     // a plugin given as a column (row expander)
+        if (c && Ext.isFunction(c.init)) {                                     // a plugin given as a column (row expander)
+            if (plugins.indexOf(c) < 0) plugins.push(c);
+            return null;
+        }
         var col = Ext.apply(copy(cm.defaults), c);
         if ('header' in col) { col.text = col.header; delete col.header; }
         if (col.id) { col.itemId = col.id; delete col.id; }                    // Ext 6 ids are page-wide

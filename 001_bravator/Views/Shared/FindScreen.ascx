@@ -97,7 +97,12 @@
                     inactive, '-',
                     { text: <%= multi ? "'Select'" : "'Open'" %>, itemId: 'open', handler: function () { choose(selected()); } },
                     { text: 'Add', itemId: 'add', hidden: <%= (!canAdd).ToString().ToLower() %>, handler: function () { window.location = root + controller + '/Create'; } },
-                    { text: 'Fields', itemId: 'fields', handler: function () { app.pick(root + 'Find/ListFields?context=' + encodeURIComponent(context), 'Fields', function () { }); } }
+                    { text: 'Fields', itemId: 'fields', handler: function () {
+                        app.pick(root + 'Find/ListFields?context=' + encodeURIComponent(context), 'Fields', function (picked) {
+                            rows.removeAll();
+                            Ext.each(picked, function (f) { addRow({ contextElementUID: f.get('nContextElementUID') }); });
+                        });
+                    } }
                 ],
                 items: [rows, results]
             });
