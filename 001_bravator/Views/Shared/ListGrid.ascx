@@ -23,7 +23,10 @@
         .FirstOrDefault(c => c != null && GridHelper.GetUCIGridByContext(c).Any(r => "Field".Equals(r.cProperty, StringComparison.OrdinalIgnoreCase)));
     bool contextGrid = context != null, select = ViewData["Select"] != null;
     var query = Request.QueryString.AllKeys.Where(k => k != null).ToDictionary(k => k, k => Request.QueryString[k]);
+    if (!contextGrid && controller.GetMethods().All(m => m.Name != (listData ?? "ListData"))) {
 %>
+    <p id="list">No list is configured for this screen.</p>
+<%  return; } %>
     <div id="list"></div>
     <script>
         Ext.onReady(function () {
