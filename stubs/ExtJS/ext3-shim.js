@@ -8,7 +8,7 @@
  *   new Ext.grid.EditorGridPanel({ store, colModel, selModel, bbar: { xtype: 'paging' }, autoExpandColumn })
  *   new Ext.grid.ColumnModel({ columns: [{ header, dataIndex, id, ... }] }), new Ext.grid.RowSelectionModel({ singleSelect })
  *   fields: a field's id is its submitted name; hidden fields stay hidden; xtypes numericfield, xcheckbox,
- *   compositefield; a combo's mode;
+ *   compositefield; a combo's mode and list template;
  *   datefield values as JavaScript ticks (milliseconds since 1970 UTC), which the server reads and writes;
  *   label forID; tabpanel activeItem.
  */
@@ -40,7 +40,7 @@
     // Grids ---------------------------------------------------------------------------------------------------
     Ext.define('Ext.grid.ColumnModel', {
         constructor: function (config) {
-            this.config = Ext.isArray(config) ? { columns: config } : (config || {});
+            this.columnModelConfig = Ext.isArray(config) ? { columns: config } : (config || {});
         }
     });
 
@@ -72,7 +72,7 @@
         constructor: function (config) {
             var c = copy(config), plugins = [].concat(c.plugins || []), editing = false;
             if (c.colModel) {
-                var cm = c.colModel.config || c.colModel;
+                var cm = c.colModel.columnModelConfig || c.colModel;
                 c.columns = Ext.Array.filter(Ext.Array.map(cm.columns || [], function (col) { return column(col, cm, plugins); }), Ext.identityFn);
                 delete c.colModel;
             }
@@ -156,7 +156,7 @@
         constructor: function (config) {
             var c = copy(config);
             if (c.mode) { c.queryMode = c.mode; delete c.mode; }
-            delete c.tpl; delete c.itemSelector;                               // Ext 6 lists the displayField itself
+            if (c.itemSelector) { delete c.tpl; delete c.itemSelector; }       // Ext 3's list template: Ext 6 lists the displayField
             this.callParent([c]);
         }
     });

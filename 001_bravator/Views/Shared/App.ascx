@@ -35,6 +35,17 @@
             });
         },
 
+        // Makes required the fields of a form that the screen configuration requires of the given models (their
+        // UCIData "Required" rows, UCI/GetBulkIsRequired).
+        required: function (form, models) {
+            app.post(app.root + 'UCI/GetBulkIsRequired', { table: models }, function (list) {
+                Ext.each(list, function (entry) {
+                    var field = form.getForm().findField(entry.split(':')[0]);
+                    if (field) { field.allowBlank = false; field.systemRequired = true; }
+                });
+            });
+        },
+
         // Lists validation messages, each with the label of the field it belongs to.
         showErrors: function (errors, msg) {
             var lines = Ext.Array.map(errors, function (e) {

@@ -5,7 +5,8 @@
 <%--
     The edit form of any model mapped with [Table]/[Column] (the Edit and Create views render it): one Html.Field per
     mapped column but the record-keeping ones, each labelled, shown, enabled and typed by the screen configuration
-    (ViewCache.GetScreenConfig), the key as a hidden field, a [ForeignKey] as an Html.Lookup. Save posts the form to the action that showed it;
+    (ViewCache.GetScreenConfig) and required as the model or its "Required" rows say, the key as a hidden field, a
+    [ForeignKey] as an Html.Lookup. Save posts the form to the action that showed it;
     a reply's validation errors mark the fields, and a saved record goes back to the list.
 --%>
 <%
@@ -50,5 +51,6 @@
                     { text: 'Cancel', itemId: 'cancel', handler: back }
                 ]
             });
+            app.required(form, [<%= (model == null ? "" : model.GetType().Name).ToJSON() %>]);
         });
     </script>
