@@ -10,7 +10,7 @@
  *   fields: a field's id is its submitted name; hidden fields stay hidden; xtypes numericfield, xcheckbox,
  *   compositefield; a combo's mode and list template;
  *   datefield values as JavaScript ticks (milliseconds since 1970 UTC), which the server reads and writes;
- *   label forID; tabpanel activeItem.
+ *   label forID; LayoutHelpers' tab panels (activeItem, a column layout in a tab).
  */
 (function () {
     var copy = function (o) { return Ext.apply({}, o); };
@@ -179,6 +179,18 @@
             var c = copy(config);
             if (c.forID) { c.forId = c.forID; delete c.forID; }
             this.callParent([c]);
+        }
+    });
+
+    // LayoutHelpers' tabs make textfield their default type; a column layout in a tab (a config with items and no
+    // xtype) is a container all the same.
+    Ext.define(null, {
+        override: 'Ext.container.Container',
+        lookupComponent: function (comp) {
+            var type = this.defaultType && Ext.ClassManager.getByAlias('widget.' + this.defaultType);
+            if (comp && typeof comp === 'object' && !comp.isComponent && !comp.xtype && !comp.xclass && comp.items && type && !type.prototype.isContainer)
+                comp = Ext.apply({ xtype: 'container' }, comp);
+            return this.callParent([comp]);
         }
     });
 
