@@ -10,7 +10,7 @@
     <div id="fields"></div>
     <script>
         Ext.onReady(function () {
-            var context = <%= bravator.Helpers.ObjectExtensions.ToJSON((string)ViewBag.cContext ?? "") %>, root = app.root;
+            var context = '<%= HttpUtility.JavaScriptStringEncode((string)ViewBag.cContext) %>', root = app.root;
             var store = Ext.create('Ext.data.Store', { fields: ['cValue', 'cDefaultLabel', 'nContextElementUID'] });
             var grid = Ext.create('Ext.grid.Panel', {
                 renderTo: 'fields', store: store, height: Math.max(300, Ext.Element.getViewportHeight() - (window.parent !== window ? 20 : 170)),

@@ -47,7 +47,7 @@
                 defaults: { anchor: '100%', labelWidth: 160 },
                 items: [<%= string.Join(",\n", fields) %>],
                 buttons: [
-                    { text: 'Save', itemId: 'save', handler: function () { app.submit(form, '<%= Request.Path %>', back); } },
+                    { text: 'Save', itemId: 'save', handler: function () { app.submit(form, '<%= HttpUtility.JavaScriptStringEncode(Request.Path) %>', back); } },
                     { text: 'Cancel', itemId: 'cancel', handler: back }
                 ]
             });

@@ -20,7 +20,7 @@
     <div id="find-custom"></div>
     <script>
         Ext.onReady(function () {
-            var context = <%= (context ?? "").ToJSON() %>, root = '<%= Url.Content("~/") %>', controller = <%= controllerName.ToJSON() %>;
+            var context = '<%= HttpUtility.JavaScriptStringEncode(context) %>', root = app.root, controller = '<%= HttpUtility.JavaScriptStringEncode(controllerName) %>';
             var picking = window.parent !== window && window.parent.app && window.parent.app.onPicked;
             var fields = Ext.create('Ext.data.Store', { fields: ['cValue', 'cDefaultLabel', 'nContextElementUID'] });
             var matches = [['Contains', 'Contains'], ['StartsWith', 'Starts with'], ['=', 'Exact'], ['Between', 'Between']];

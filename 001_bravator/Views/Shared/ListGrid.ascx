@@ -22,7 +22,7 @@
     var context = listData != null ? null : new[] { ViewData["Context"] as string, own != null ? "Find" + own.Name : null, "Find" + name }
         .FirstOrDefault(c => c != null && GridHelper.GetUCIGridByContext(c).Any(r => "Field".Equals(r.cProperty, StringComparison.OrdinalIgnoreCase)));
     bool contextGrid = context != null, select = ViewData["Select"] != null;
-    var query = Request.QueryString.AllKeys.Where(k => k != null).ToDictionary(k => k, k => Request.QueryString[k]);
+    var query = Request.QueryString.AllKeys.Where(k => k != null).ToDictionary(k => k, k => Request.QueryString[k] ?? "");
     if (!contextGrid && controller.GetMethods().All(m => m.Name != (listData ?? "ListData"))) {
 %>
     <p id="list">No list is configured for this screen.</p>
@@ -60,7 +60,7 @@
                 })),
                 remoteSort: true, pageSize: 25, autoLoad: true,
                 proxy: {
-                    type: 'ajax', url: '<%= Url.Action(listData ?? "ListData") %>', actionMethods: { read: 'POST' }, extraParams: Ext.apply({ includeInactive: false }, <%= query.ToJSON() %>),
+                    type: 'ajax', url: '<%= Url.Action(listData ?? "ListData") %>', actionMethods: { read: 'POST' }, extraParams: Ext.apply({ includeInactive: false }, { <%= string.Join(", ", query.Select(q => "'" + HttpUtility.JavaScriptStringEncode(q.Key) + "': '" + HttpUtility.JavaScriptStringEncode(q.Value) + "'")) %> }),
                     startParam: 'recordStart', limitParam: 'recordCount', pageParam: false,
                     sortParam: 'sortColumn', directionParam: 'sortDirection', simpleSortMode: true,
                     reader: {
