@@ -23,7 +23,11 @@
         .FirstOrDefault(c => c != null && GridHelper.GetUCIGridByContext(c).Any(r => "Field".Equals(r.cProperty, StringComparison.OrdinalIgnoreCase)));
     bool contextGrid = context != null, select = ViewData["Select"] != null;
     var query = Request.QueryString.AllKeys.Where(k => k != null).ToDictionary(k => k, k => Request.QueryString[k] ?? "");
-    if (!contextGrid && controller.GetMethods().All(m => m.Name != (listData ?? "ListData"))) {
+    // The data action is read the way it accepts (a few take GET only).
+    var dataAction = controller.GetMethods().FirstOrDefault(m => m.Name == (listData ?? "ListData"));
+    var verbs = dataAction == null ? null : (AcceptVerbsAttribute)Attribute.GetCustomAttribute(dataAction, typeof(AcceptVerbsAttribute));
+    bool readByGet = dataAction != null && (Attribute.IsDefined(dataAction, typeof(HttpGetAttribute)) || verbs != null && !verbs.Verbs.Contains("POST"));
+    if (!contextGrid && dataAction == null) {
 %>
     <p id="list">No list is configured for this screen.</p>
 <%  return; } %>
@@ -60,7 +64,7 @@
                 })),
                 remoteSort: true, pageSize: 25, autoLoad: true,
                 proxy: {
-                    type: 'ajax', url: '<%= Url.Action(listData ?? "ListData") %>', actionMethods: { read: 'POST' }, extraParams: Ext.apply({ includeInactive: false }, { <%= string.Join(", ", query.Select(q => "'" + HttpUtility.JavaScriptStringEncode(q.Key) + "': '" + HttpUtility.JavaScriptStringEncode(q.Value) + "'")) %> }),
+                    type: 'ajax', url: '<%= Url.Action(listData ?? "ListData") %>', actionMethods: { read: '<%= readByGet ? "GET" : "POST" %>' }, extraParams: Ext.apply({ includeInactive: false }, { <%= string.Join(", ", query.Select(q => "'" + HttpUtility.JavaScriptStringEncode(q.Key) + "': '" + HttpUtility.JavaScriptStringEncode(q.Value) + "'")) %> }),
                     startParam: 'recordStart', limitParam: 'recordCount', pageParam: false,
                     sortParam: 'sortColumn', directionParam: 'sortDirection', simpleSortMode: true,
                     reader: {
