@@ -3887,6 +3887,93 @@ INSERT INTO [Version] ([nVersionUID], [cVersion], [lActive]) VALUES (1, N'0.0.0.
 GO
 
 -- ==== Screens: master page, menu and shared views ====
+-- The main menu (Views/Shared/Site.Master): the label of each area and of each list screen, as the "Label"
+-- property of model MainMenu. An area adds its own entries with its own rows (and an item(...) in Site.Master).
+-- Numbered configuration rows (UCIData …) 900-999 are this block's.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) SELECT 900 + m.n, N'MainMenu', m.f, N'Label', m.l FROM (
+  SELECT 1 AS n, N'mnuAssets' AS f, N'Assets' AS l UNION ALL
+  SELECT 2, N'mnuAsset', N'Assets' UNION ALL
+  SELECT 3, N'mnuAssetService', N'Asset Services' UNION ALL
+  SELECT 4, N'mnuAccreditation', N'Accreditations' UNION ALL
+  SELECT 5, N'mnuFacilities', N'Facilities' UNION ALL
+  SELECT 6, N'mnuFacility', N'Facilities' UNION ALL
+  SELECT 7, N'mnuContact', N'Contacts' UNION ALL
+  SELECT 8, N'mnuAddress', N'Addresses' UNION ALL
+  SELECT 9, N'mnuFacilityContactLink', N'Facility Contacts' UNION ALL
+  SELECT 10, N'mnuFacilityJobLink', N'Facility Job Numbers' UNION ALL
+  SELECT 11, N'mnuFacilityUserLink', N'Facility Users' UNION ALL
+  SELECT 12, N'mnuUser', N'Users' UNION ALL
+  SELECT 13, N'mnuUCI', N'Screen Configuration' UNION ALL
+  SELECT 14, N'mnuReference', N'Reference Data' UNION ALL
+  SELECT 15, N'mnuType', N'Types' UNION ALL
+  SELECT 16, N'mnuCategory', N'Categories' UNION ALL
+  SELECT 17, N'mnuSubCategory', N'Sub Categories' UNION ALL
+  SELECT 18, N'mnuUnit', N'Units' UNION ALL
+  SELECT 19, N'mnuServiceType', N'Service Types' UNION ALL
+  SELECT 20, N'mnuTypeProcedureDefault', N'Type Procedure Defaults' UNION ALL
+  SELECT 21, N'mnuAvailableComboData', N'Combo Data' UNION ALL
+  SELECT 22, N'mnuSystemDefault', N'System Defaults' UNION ALL
+  SELECT 23, N'mnuValidation', N'Validations' UNION ALL
+  SELECT 24, N'mnuWork', N'Work Orders' UNION ALL
+  SELECT 25, N'mnuCallSheet', N'Work Orders' UNION ALL
+  SELECT 26, N'mnuCallSheetLog', N'Work Order Log' UNION ALL
+  SELECT 27, N'mnuJobNumber', N'Job Numbers' UNION ALL
+  SELECT 28, N'mnuToolAssignment', N'Tool Assignments' UNION ALL
+  SELECT 29, N'mnuCalendar', N'Calendar' UNION ALL
+  SELECT 30, N'mnuEscalation', N'Escalations' UNION ALL
+  SELECT 31, N'mnuProcedures', N'Procedures' UNION ALL
+  SELECT 32, N'mnuProcedure', N'Procedures' UNION ALL
+  SELECT 33, N'mnuCommerce', N'Shipping and Commerce' UNION ALL
+  SELECT 34, N'mnuShipment', N'Shipments' UNION ALL
+  SELECT 35, N'mnuShipmentItem', N'Shipment Items' UNION ALL
+  SELECT 36, N'mnuQuote', N'Quotes' UNION ALL
+  SELECT 37, N'mnuEstimateItem', N'Estimate Items' UNION ALL
+  SELECT 38, N'mnuPricing', N'Pricing' UNION ALL
+  SELECT 39, N'mnuPart', N'Parts' UNION ALL
+  SELECT 40, N'mnuReports', N'Reports and Files' UNION ALL
+  SELECT 41, N'mnuProblemReport', N'Problem Reports' UNION ALL
+  SELECT 42, N'mnuProblemReportFile', N'Problem Report Files' UNION ALL
+  SELECT 43, N'mnuHelp', N'Help' UNION ALL
+  SELECT 44, N'mnuAbout', N'About'
+) AS m
+GO
+-- The list screens' paging bar (HtmlGridHelper.RenderGrid), in English.
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
+  (901, N'en', N'SHOWING_OF', N'Displaying {0} - {1} of {2}'),
+  (902, N'en', N'NO_RECORDS_TO_DISPLAY', N'No records to display')
+GO
+-- The find screen (Views/Shared/Find.aspx). Its search rows and toolbar settings are the user's UserPreferences of
+-- form frmFind for the context (saved by Find/UpdateUserPreferences): a search row names its context element and
+-- holds the searched text in cValue and its flags in nValue1 (1 exact, 2 between, 4 starts with); a toolbar
+-- setting is cControl ID_Barcode, ID_Remember or ID_ShowInactive with cValue 0 or 1.
+CREATE PROCEDURE [dbo].[spl_FindScreens_GetSearchCriteria] @cContext nvarchar(max), @nUserUID decimal(18,0), @nCustomerUID decimal(18,0),
+  @nLabUID decimal(18,0), @cLabType nvarchar(50), @cMode nvarchar(50)
+AS
+SELECT e.[nContextElementUID], e.[cValue], e.[cDefaultLabel], e.[cForm] AS [cForm_ContextElement], e.[cControl] AS [cControl_ContextElement],
+  e.[cFormat], e.[nStyle], e.[nTextAlign], p.[cForm] AS [cForm_UserPreference], p.[cControl] AS [cControl_UserPreference],
+  p.[cValue] AS [SearchValue], CAST(CASE WHEN ISNULL(p.[nValue1], 0) & 4 <> 0 THEN 1 ELSE 0 END AS int) AS [StartsWith],
+  CAST(ISNULL(p.[nValue1], 0) & 3 AS int) AS [Exact], p.[nOrder]
+FROM [UserPreferences] p
+JOIN [ContextElements] e ON e.[nContextElementUID] = p.[nContextElementUID] AND e.[lDeleted] = 0 AND e.[lActive] <> 0
+WHERE p.[cForm] = 'frmFind' AND p.[cContext] = @cContext AND p.[nUserUID] = @nUserUID AND p.[lDeleted] = 0 AND p.[lActive] <> 0
+ORDER BY p.[nOrder]
+GO
+CREATE PROCEDURE [dbo].[spl_GetFindScreenSettings] @nUserUID decimal(18,1), @cContext nvarchar(200)
+AS
+SELECT [cControl], [cValue] FROM [UserPreferences]
+WHERE [cForm] = 'frmFind' AND [cContext] = @cContext AND [nUserUID] = @nUserUID AND [cControl] IN ('ID_Barcode', 'ID_Remember', 'ID_ShowInactive')
+  AND [lDeleted] = 0 AND [lActive] <> 0
+GO
+-- A context's default search rows: the fields whose links are marked default (Find/SetDefaultRows).
+CREATE PROCEDURE [dbo].[spl_FindScreens_GetDefaultSearchCriteria] @cContext nvarchar(1000), @nCustomerUID decimal(18,0), @nLabUID decimal(18,0),
+  @cLabType nvarchar(50), @cMode nvarchar(50)
+AS
+SELECT e.* FROM [Context] c
+JOIN [ContextElementLink] l ON l.[nContextUID] = c.[nContextUID] AND l.[lDeleted] = 0 AND l.[lActive] <> 0 AND l.[lDefault] <> 0
+JOIN [ContextElements] e ON e.[nContextElementUID] = l.[nContextElementUID] AND e.[lDeleted] = 0 AND e.[lActive] <> 0 AND e.[cProperty] = 'Field'
+WHERE c.[cContext] = @cContext AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND (ISNULL(c.[cMode], '') = '' OR c.[cMode] = @cMode)
+ORDER BY l.[nOrder]
+GO
 -- ==== end of Screens ====
 
 -- ==== Grid and screen configuration ====
