@@ -15,6 +15,8 @@ stop() {
 }
 stop
 [ "$1" = stop ] && exit 0
+# The report folders the report browser lists when no other is set (Reporting/Reports, System, Customer Portal).
+mkdir -p "$here/Reporting/Reports" "$here/Reporting/System" "$here/Reporting/Customer Portal"
 stand_in="$here/../stubs/SqlServer/bin/SqlServer.dll"
 if [ -f "$stand_in" ]; then
   nohup dotnet "$stand_in" 14330 "$here/App_Data/schema.sql" > "$tmp/bravator-sqlserver.log" 2>&1 &

@@ -4080,6 +4080,360 @@ GO
 -- ==== end of Area 6 ====
 
 -- ==== Area 7: Reports, import, data tools, files and licences ====
+-- Numbered configuration rows of this area (contexts, UCIData, ConfigTables, SystemDefaults): 700-799, elements and
+-- links 70000-79999.
+-- Main menu entries of this area's screens (Site.Master, area mnuReports).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (700, N'MainMenu', N'mnuReportBrowser', N'Label', N'Report Browser'),
+  (701, N'MainMenu', N'mnuBusinessStatus', N'Label', N'Business Status'),
+  (702, N'MainMenu', N'mnuImport', N'Label', N'Import'),
+  (703, N'MainMenu', N'mnuDataTool', N'Label', N'Data Tool'),
+  (704, N'MainMenu', N'mnuDataToolConfig', N'Label', N'Data Tool Configuration'),
+  (705, N'MainMenu', N'mnuDataCheckSQL', N'Label', N'Data Check SQL'),
+  (706, N'MainMenu', N'mnuFile', N'Label', N'Files'),
+  (707, N'MainMenu', N'mnuLicense', N'Label', N'Licences'),
+  (708, N'MainMenu', N'mnuLicenseRegister', N'Label', N'Register'),
+  (709, N'MainMenu', N'mnuLoggedInUsers', N'Label', N'Users Signed In')
+GO
+-- Screen configuration: the fields each screen's saving needs.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (720, N'ProblemReport', N'cProblemNumber', N'Required', N'True'),
+  (721, N'ProblemReport', N'mProblem', N'Required', N'True'),
+  (722, N'File', N'cFileName', N'Required', N'True'),
+  (723, N'DataCheckSQL', N'cFunctionName', N'Required', N'True'),
+  (724, N'DataCheckSQL', N'mSQL', N'Required', N'True'),
+  (725, N'ImportSetup', N'cDescription', N'Required', N'True'),
+  (726, N'ImportDefinition', N'cDescription', N'Required', N'True'),
+  (727, N'DataCheckSQL', N'mSQL', N'ControlType', N'Memo'),
+  (728, N'ProblemReport', N'mProblem', N'ControlType', N'Memo'),
+  (729, N'ProblemReport', N'mLocalResponse', N'ControlType', N'Memo'),
+  (730, N'ProblemReport', N'mTechnicalResponse', N'ControlType', N'Memo')
+GO
+-- The folders imports read their data files from and keep their files in (absolute paths, set by the administrator).
+INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrder]) VALUES
+  (700, N'Import - Data Directory', N'', 0),
+  (701, N'Import - Files Directory', N'', 0)
+GO
+IF OBJECT_ID('AuditTables') IS NULL
+CREATE TABLE [AuditTables] ([TableID] int NOT NULL PRIMARY KEY, [TableName] nvarchar(128) NOT NULL)
+IF OBJECT_ID('AuditLog') IS NULL
+CREATE TABLE [AuditLog] ([AuditLogID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [TableID] int NOT NULL, [PostedDateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateUserUID] decimal(18,0) NULL, [Reason] nvarchar(max) NULL)
+IF OBJECT_ID('AuditColumns') IS NULL
+CREATE TABLE [AuditColumns] ([ColumnID] int NOT NULL PRIMARY KEY, [TableID] int NOT NULL, [ColumnName] nvarchar(128) NOT NULL)
+IF OBJECT_ID('AuditLogDetail') IS NULL
+CREATE TABLE [AuditLogDetail] ([AuditLogDetailID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [AuditLogID] int NOT NULL, [RowKey] nvarchar(512) NOT NULL,
+  [ColumnID] int NOT NULL, [OldValue] nvarchar(max) NULL, [NewValue] nvarchar(max) NULL)
+-- Above, unless already there: the audit trail's tables (filled by the database's audit triggers; no model maps them):
+-- a logged change (AuditLog) of a table (AuditTables) and its changed columns (AuditColumns) in AuditLogDetail.
+GO
+-- One logged change (AuditLog) holds a detail row per changed column of a record; RowKey names the record as
+-- "<key column>=<key>" (AuditingController.ViewLog).
+CREATE VIEW [AuditHistory2] AS SELECT DISTINCT d.[AuditLogID], d.[RowKey] FROM [AuditLogDetail] d
+GO
+CREATE VIEW [AuditHistory] AS
+SELECT d.[AuditLogDetailID], d.[AuditLogID], d.[RowKey], c.[ColumnName], d.[OldValue], d.[NewValue], d.[ColumnID]
+FROM [AuditLogDetail] d JOIN [AuditColumns] c ON c.[ColumnID] = d.[ColumnID]
+GO
+-- AuditHistory-Band0: the changes of the records of Auditing/ViewLog (tokens: tables | row keys, each comma separated).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (717, N'AuditHistory-Band0')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (71700, N'SQL', N'SELECT ah.AuditLogDetailID AS [UID], al.PostedDateTime AS [Date], us.cUsername AS [User], aut.TableName AS [Table], ah.ColumnName AS [Column], ah.OldValue AS [Old Value], ah.NewValue AS [New Value], al.Reason AS [Reason] FROM AuditHistory ah JOIN AuditLog al ON al.AuditLogID = ah.AuditLogID JOIN AuditTables aut ON aut.TableID = al.TableID LEFT JOIN Users us ON us.nUserUID = al.nUpdateUserUID WHERE aut.TableName IN (strReplaceIn1) AND ah.RowKey IN (strReplaceIn2) ORDER BY al.PostedDateTime DESC', NULL, NULL),
+  (71701, N'Field', N'al.PostedDateTime', N'Date', 140),
+  (71702, N'Field', N'us.cUsername', N'User', 100),
+  (71703, N'Field', N'aut.TableName', N'Table', 100),
+  (71704, N'Field', N'ah.ColumnName', N'Column', 120),
+  (71705, N'Field', N'ah.OldValue', N'Old Value', 150),
+  (71706, N'Field', N'ah.NewValue', N'New Value', 150),
+  (71707, N'Field', N'al.Reason', N'Reason', 200)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (71700, 717, 71700, 0, -1), (71701, 717, 71701, 1, 0), (71702, 717, 71702, 2, 0), (71703, 717, 71703, 3, 0), (71704, 717, 71704, 4, 0),
+  (71705, 717, 71705, 5, 0), (71706, 717, 71706, 6, 0), (71707, 717, 71707, 7, 0)
+GO
+
+-- ---- Problem reports and files ----
+-- FindProblemReport: the problem reports (ProblemReport/List, ProblemReport/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (700, N'FindProblemReport')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70000, N'SQL', N'SELECT prr.nProblemReportsUID AS [UID], prr.cProblemNumber AS [Problem Number], prr.cStatus AS [Status], prr.cCategory AS [Category], prr.cProblemType AS [Problem Type], prr.tIssueDate AS [Issue Date], fac.cFacilityName AS [Facility], prr.lActive AS [Active] FROM ProblemReports prr LEFT JOIN Facilities fac ON fac.nFacilityUID = prr.nFacilityUID WHERE prr.lDeleted = 0 ORDER BY prr.cProblemNumber', NULL, NULL),
+  (70001, N'Field', N'prr.cProblemNumber', N'Problem Number', 120),
+  (70002, N'Field', N'prr.cStatus', N'Status', 100),
+  (70003, N'Field', N'prr.cCategory', N'Category', 100),
+  (70004, N'Field', N'prr.cProblemType', N'Problem Type', 100),
+  (70005, N'Field', N'prr.tIssueDate', N'Issue Date', 100),
+  (70006, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (70007, N'Field', N'prr.lActive', N'Active', 0),
+  (70008, N'Active', N'prr.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70000, 700, 70000, 0, -1), (70001, 700, 70001, 1, 0), (70002, 700, 70002, 2, 0), (70003, 700, 70003, 3, 0), (70004, 700, 70004, 4, 0),
+  (70005, 700, 70005, 5, 0), (70006, 700, 70006, 6, 0), (70007, 700, 70007, 7, -1), (70008, 700, 70008, 8, -1)
+GO
+-- FindProblemReportFiles: the files attached to problem reports (ProblemReportFile/List, ProblemReportFile/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (701, N'FindProblemReportFiles')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70100, N'SQL', N'SELECT prf.nProblemReportFileUID AS [UID], prr.cProblemNumber AS [Problem Number], fil.cFileName AS [File Name], fil.cFileType AS [File Type], prf.lPrivate AS [Private], prf.lActive AS [Active] FROM ProblemReportFiles prf LEFT JOIN ProblemReports prr ON prr.nProblemReportsUID = prf.nProblemReportsUID LEFT JOIN Files fil ON fil.nFileUID = prf.nFileUID WHERE prf.lDeleted = 0 ORDER BY prr.cProblemNumber', NULL, NULL),
+  (70101, N'Field', N'prr.cProblemNumber', N'Problem Number', 120),
+  (70102, N'Field', N'fil.cFileName', N'File Name', 200),
+  (70103, N'Field', N'fil.cFileType', N'File Type', 100),
+  (70104, N'Field', N'prf.lPrivate', N'Private', 60),
+  (70105, N'Field', N'prf.lActive', N'Active', 0),
+  (70106, N'Active', N'prf.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70100, 701, 70100, 0, -1), (70101, 701, 70101, 1, 0), (70102, 701, 70102, 2, 0), (70103, 701, 70103, 3, 0), (70104, 701, 70104, 4, 0),
+  (70105, 701, 70105, 5, -1), (70106, 701, 70106, 6, -1)
+GO
+-- ProblemReportFileList: the files of one problem report (strReplace1, its key) on its edit screen.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (704, N'ProblemReportFileList')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70400, N'SQL', N'SELECT prf.nProblemReportFileUID AS [UID], fil.cFileName AS [File Name], fil.cFileType AS [File Type], prf.lPrivate AS [Private], prf.nFileUID AS [File] FROM ProblemReportFiles prf JOIN Files fil ON fil.nFileUID = prf.nFileUID WHERE prf.lDeleted = 0 AND prf.lActive <> 0 AND prf.nProblemReportsUID = strReplace1 ORDER BY fil.cFileName', NULL, NULL),
+  (70401, N'Field', N'fil.cFileName', N'File Name', 250),
+  (70402, N'Field', N'fil.cFileType', N'File Type', 120),
+  (70403, N'Field', N'prf.lPrivate', N'Private', 60),
+  (70404, N'Field', N'prf.nFileUID', N'File', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70400, 704, 70400, 0, -1), (70401, 704, 70401, 1, 0), (70402, 704, 70402, 2, 0), (70403, 704, 70403, 3, 0), (70404, 704, 70404, 4, -1)
+GO
+-- FindFiles: the stored files (File/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (702, N'FindFiles')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70200, N'SQL', N'SELECT fil.nFileUID AS [UID], fil.cFileName AS [File Name], fil.cFileType AS [File Type], fil.cFilePath AS [Path], fil.cAuthority AS [Authority], fil.lActive AS [Active] FROM Files fil WHERE fil.lDeleted = 0 ORDER BY fil.cFileName', NULL, NULL),
+  (70201, N'Field', N'fil.cFileName', N'File Name', 200),
+  (70202, N'Field', N'fil.cFileType', N'File Type', 120),
+  (70203, N'Field', N'fil.cFilePath', N'Path', 200),
+  (70204, N'Field', N'fil.cAuthority', N'Authority', 100),
+  (70205, N'Field', N'fil.lActive', N'Active', 0),
+  (70206, N'Active', N'fil.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70200, 702, 70200, 0, -1), (70201, 702, 70201, 1, 0), (70202, 702, 70202, 2, 0), (70203, 702, 70203, 3, 0), (70204, 702, 70204, 4, 0),
+  (70205, 702, 70205, 5, -1), (70206, 702, 70206, 6, -1)
+GO
+-- FindDataCheckSQLs: the named SQL statements data checks run (DataCheckSQL/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (703, N'FindDataCheckSQLs')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70300, N'SQL', N'SELECT dcs.nDataCheckSQLUID AS [UID], dcs.cFunctionName AS [Function Name], dcs.mNotes AS [Notes], dcs.lActive AS [Active] FROM DataCheckSQL dcs WHERE dcs.lDeleted = 0 ORDER BY dcs.cFunctionName', NULL, NULL),
+  (70301, N'Field', N'dcs.cFunctionName', N'Function Name', 200),
+  (70302, N'Field', N'dcs.mNotes', N'Notes', 300),
+  (70303, N'Field', N'dcs.lActive', N'Active', 0),
+  (70304, N'Active', N'dcs.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70300, 703, 70300, 0, -1), (70301, 703, 70301, 1, 0), (70302, 703, 70302, 2, 0), (70303, 703, 70303, 3, -1), (70304, 703, 70304, 4, -1)
+GO
+-- ImportHistory: the imports run, newest first (Import/EditImport).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (718, N'ImportHistory')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (71800, N'SQL', N'SELECT imp.nImportUID AS [UID], imp.cFileName AS [File], ims.cDescription AS [Setup], imp.tAddTime AS [Run], us.cUsername AS [User], imp.lActive AS [Active] FROM Imports imp LEFT JOIN ImportSetups ims ON ims.nImportSetupUID = imp.nImportSetupUID LEFT JOIN Users us ON us.nUserUID = imp.nAddUserUID WHERE imp.lDeleted = 0 ORDER BY imp.nImportUID DESC', NULL, NULL),
+  (71801, N'Field', N'imp.cFileName', N'File', 200),
+  (71802, N'Field', N'ims.cDescription', N'Setup', 150),
+  (71803, N'Field', N'imp.tAddTime', N'Run', 140),
+  (71804, N'Field', N'us.cUsername', N'User', 100),
+  (71805, N'Field', N'imp.lActive', N'Active', 60)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (71800, 718, 71800, 0, -1), (71801, 718, 71801, 1, 0), (71802, 718, 71802, 2, 0), (71803, 718, 71803, 3, 0), (71804, 718, 71804, 4, 0), (71805, 718, 71805, 5, 0)
+GO
+
+-- ---- Business status (BusinessStatus/Edit, GenerateGridData, PrintCombinedReport) ----
+-- The work orders of the screen's filter (a DataFilter on the cs columns, put into the first WHERE clause): open ones
+-- by type and listed, open ones by the month they are due, closed ones by the month they closed, and closed ones by
+-- technician.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (705, N'CallSheetTypes')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70500, N'SQL', N'SELECT ISNULL(cs.cCallSheetType, N''None'') AS [UID], ISNULL(cs.cCallSheetType, N''None'') AS [Type], COUNT(*) AS [Count] FROM CallSheets cs WHERE cs.lDeleted = 0 AND ISNULL(cs.lClosed, 0) = 0 AND ISNULL(cs.lCancelled, 0) = 0 GROUP BY cs.cCallSheetType ORDER BY 2', NULL, NULL),
+  (70501, N'Field', N'cs.cCallSheetType', N'Type', 150),
+  (70502, N'Field', N'cst.nCount', N'Count', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70500, 705, 70500, 0, -1), (70501, 705, 70501, 1, 0), (70502, 705, 70502, 2, 0)
+GO
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (706, N'FillgrdWIP-Band0')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70600, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.tOpenDate AS [Open Date], cs.tRequiredDate AS [Required Date], fac.cFacilityName AS [Lab] FROM CallSheets cs LEFT JOIN Facilities fac ON fac.nFacilityUID = cs.nWorkingFacilityUID WHERE cs.lDeleted = 0 AND ISNULL(cs.lClosed, 0) = 0 AND ISNULL(cs.lCancelled, 0) = 0 ORDER BY cs.cCallSheetNumber', NULL, NULL),
+  (70601, N'Field', N'cs.cCallSheetNumber', N'Work Order', 120),
+  (70602, N'Field', N'cs.cCallSheetType', N'Type', 100),
+  (70603, N'Field', N'cs.cCallSheetStatus', N'Status', 100),
+  (70604, N'Field', N'cs.tOpenDate', N'Open Date', 100),
+  (70605, N'Field', N'cs.tRequiredDate', N'Required Date', 100),
+  (70606, N'Field', N'fac.cFacilityName', N'Lab', 150)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70600, 706, 70600, 0, -1), (70601, 706, 70601, 1, 0), (70602, 706, 70602, 2, 0), (70603, 706, 70603, 3, 0), (70604, 706, 70604, 4, 0),
+  (70605, 706, 70605, 5, 0), (70606, 706, 70606, 6, 0)
+GO
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (707, N'FillgrdForecast-Band0')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70700, N'SQL', N'SELECT SUBSTRING(CONVERT(nvarchar(30), cs.tRequiredDate, 120), 1, 7) AS [UID], SUBSTRING(CONVERT(nvarchar(30), cs.tRequiredDate, 120), 1, 7) AS [Month], COUNT(*) AS [Due] FROM CallSheets cs WHERE cs.lDeleted = 0 AND ISNULL(cs.lClosed, 0) = 0 AND ISNULL(cs.lCancelled, 0) = 0 AND cs.tRequiredDate IS NOT NULL GROUP BY SUBSTRING(CONVERT(nvarchar(30), cs.tRequiredDate, 120), 1, 7) ORDER BY 1', NULL, NULL),
+  (70701, N'Field', N'fc.cMonth', N'Month', 100),
+  (70702, N'Field', N'fc.nDue', N'Due', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70700, 707, 70700, 0, -1), (70701, 707, 70701, 1, 0), (70702, 707, 70702, 2, 0)
+GO
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (708, N'FillgrdCompleted-Band0')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70800, N'SQL', N'SELECT SUBSTRING(CONVERT(nvarchar(30), cs.tClosedDate, 120), 1, 7) AS [UID], SUBSTRING(CONVERT(nvarchar(30), cs.tClosedDate, 120), 1, 7) AS [Month], COUNT(*) AS [Completed] FROM CallSheets cs WHERE cs.lDeleted = 0 AND ISNULL(cs.lClosed, 0) <> 0 AND cs.tClosedDate IS NOT NULL GROUP BY SUBSTRING(CONVERT(nvarchar(30), cs.tClosedDate, 120), 1, 7) ORDER BY 1', NULL, NULL),
+  (70801, N'Field', N'cp.cMonth', N'Month', 100),
+  (70802, N'Field', N'cp.nCompleted', N'Completed', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70800, 708, 70800, 0, -1), (70801, 708, 70801, 1, 0), (70802, 708, 70802, 2, 0)
+GO
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (709, N'FillgrdTechProd-Band0')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (70900, N'SQL', N'SELECT tec.nUserUID AS [UID], tec.cUsername AS [Technician], COUNT(*) AS [Completed] FROM CallSheets cs JOIN Users tec ON tec.nUserUID = cs.nTechnicianUID WHERE cs.lDeleted = 0 AND ISNULL(cs.lClosed, 0) <> 0 GROUP BY tec.nUserUID, tec.cUsername ORDER BY 2', NULL, NULL),
+  (70901, N'Field', N'tec.cUsername', N'Technician', 150),
+  (70902, N'Field', N'tp.nCompleted', N'Completed', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (70900, 709, 70900, 0, -1), (70901, 709, 70901, 1, 0), (70902, 709, 70902, 2, 0)
+GO
+-- The technician productivity report's second band: each technician's closed work orders.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (710, N'FillgrdTechProd-Band1')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (71000, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], tec.cUsername AS [Technician], cs.cCallSheetNumber AS [Work Order], cs.tClosedDate AS [Closed] FROM CallSheets cs JOIN Users tec ON tec.nUserUID = cs.nTechnicianUID WHERE cs.lDeleted = 0 AND ISNULL(cs.lClosed, 0) <> 0 ORDER BY tec.cUsername, cs.tClosedDate', NULL, NULL),
+  (71001, N'Field', N'tec.cUsername', N'Technician', 150),
+  (71002, N'Field', N'cs.cCallSheetNumber', N'Work Order', 120),
+  (71003, N'Field', N'cs.tClosedDate', N'Closed', 100)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (71000, 710, 71000, 0, -1), (71001, 710, 71001, 1, 0), (71002, 710, 71002, 2, 0), (71003, 710, 71003, 3, 0)
+GO
+-- The labs' productivity report (strReplace1 is the screen's filter as arguments of udf_LabProductivity).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (711, N'FillgrdLabProductivity')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (71100, N'SQL', N'SELECT lp.* FROM dbo.udf_LabProductivity(strReplace1) lp', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (71100, 711, 71100, 0, -1)
+GO
+-- The work orders each lab closed between @tStart and @tEnd (dates; empty for no bound), of a working lab, a
+-- customer department and an area (NULL or empty for any). No table ties a work order to a type or a customer facility
+-- of its own, so @nFacilityUID, @lIncludeChildren and @nTypeUID narrow nothing.
+CREATE FUNCTION [dbo].[udf_LabProductivity] (@tStart nvarchar(50), @tEnd nvarchar(50), @nFacilityUID decimal(18,0), @lIncludeChildren int,
+  @nDepartmentUID decimal(18,0), @cArea nvarchar(50), @nTypeUID decimal(18,0), @nWorkingFacilityUID decimal(18,0))
+RETURNS TABLE
+AS
+RETURN (
+  SELECT fac.[nFacilityUID], fac.[cFacilityName] AS [Lab], COUNT(cs.[nCallSheetUID]) AS [Completed], MIN(cs.[tClosedDate]) AS [First], MAX(cs.[tClosedDate]) AS [Last]
+  FROM [CallSheets] cs JOIN [Facilities] fac ON fac.[nFacilityUID] = cs.[nWorkingFacilityUID]
+  WHERE cs.[lDeleted] = 0 AND ISNULL(cs.[lClosed], 0) <> 0
+    AND (ISNULL(@tStart, '') = '' OR cs.[tClosedDate] >= @tStart) AND (ISNULL(@tEnd, '') = '' OR cs.[tClosedDate] <= @tEnd)
+    AND (@nWorkingFacilityUID IS NULL OR cs.[nWorkingFacilityUID] = @nWorkingFacilityUID)
+    AND (@nDepartmentUID IS NULL OR cs.[nDepartmentUID] = @nDepartmentUID) AND (ISNULL(@cArea, '') = '' OR cs.[cArea] = @cArea)
+  GROUP BY fac.[nFacilityUID], fac.[cFacilityName]
+)
+GO
+
+-- ---- Data tool (DataTool/Edit, RecordSelection, Config) ----
+-- The tables whose duplicates the tool looks for, with their key, and the columns each offers for comparing (the
+-- Config screen adds them to ConfigTableColumns). cFromClause and cWhereClause, when set, join and narrow the rows.
+INSERT INTO [ConfigTables] ([nConfigTableUID], [cTableName], [cUIDColumn]) VALUES
+  (700, N'Assets', N'nAssetUID'), (701, N'Facilities', N'nFacilityUID'), (702, N'Contacts', N'nContactUID'), (703, N'Types', N'nTypeUID'), (704, N'Users', N'nUserUID')
+INSERT INTO [AvailableConfigTableColumns] ([nAvailableConfigTableColumnUID], [nConfigTableUID], [cTableColumnName]) VALUES
+  (70000, 700, N'cBarcode'), (70001, 700, N'cID'), (70002, 700, N'cSerialNumber'), (70003, 700, N'cModelNumber'), (70004, 700, N'cDescription'),
+  (70100, 701, N'cFacilityName'), (70101, 701, N'cFacilityType'), (70102, 701, N'cFacilityNumber'), (70103, 701, N'cAccountNumber'),
+  (70200, 702, N'cFirstName'), (70201, 702, N'cLastName'), (70202, 702, N'cEmail1'), (70203, 702, N'cPhone1'),
+  (70300, 703, N'cModelNumber'), (70301, 703, N'cDescription'), (70302, 703, N'cPartNumber'),
+  (70400, 704, N'cFirstName'), (70401, 704, N'cLastName'), (70402, 704, N'cEmail1'), (70403, 704, N'cEmployeeNumber')
+GO
+-- The configured columns with their table and label (the column's UCIData value, else its name).
+CREATE VIEW [vw_ConfigTableColumns] AS
+SELECT c.[nConfigTableColumnUID], c.[nAvailableConfigTableColumnUID], c.[nOrder], c.[lActive], c.[lDeleted], c.[lApproved], c.[lAdded],
+  c.[nAddFacilityUID], c.[nAddUserUID], c.[tAddTime], c.[nUpdateFacilityUID], c.[nUpdateUserUID], c.[tUpdateTime], c.[tMobileTime],
+  c.[tSystemUpdateTime], c.[nImportUID], a.[nConfigTableUID], a.[nUCIDataUID], a.[cTableColumnName], u.[cModel], u.[cField], u.[cProperty],
+  ISNULL(u.[cValue], a.[cTableColumnName]) AS [cValue]
+FROM [ConfigTableColumns] c
+JOIN [AvailableConfigTableColumns] a ON a.[nAvailableConfigTableColumnUID] = c.[nAvailableConfigTableColumnUID] AND a.[lDeleted] = 0
+LEFT JOIN [UCIData] u ON u.[nUCIDataUID] = a.[nUCIDataUID]
+GO
+-- The tool's work, found by spl_Find_Duplicates and spl_Find_Deleted (Procedures.ReportsTools.cs) and
+-- spl_Find_DataToolLogs: the groups of records of a table whose configured columns hold the same values (MD5 of the
+-- values, the first five values, the records' keys, the chosen winner), each group's records field by field, the
+-- deleted records of each table, and the logs shown.
+CREATE TABLE [DataToolDupsWIP] ([TableName] nvarchar(128) NOT NULL, [MD5] nvarchar(32) NOT NULL, [nCount] int NULL, [Labels] nvarchar(max) NULL,
+  [UIDs] nvarchar(max) NULL, [Winner] decimal(18,0) NULL, [Col1] nvarchar(128) NULL, [Col2] nvarchar(128) NULL, [Col3] nvarchar(128) NULL,
+  [Col4] nvarchar(128) NULL, [Col5] nvarchar(128) NULL)
+GO
+CREATE TABLE [DataToolDupsRecords] ([TableName] nvarchar(128) NOT NULL, [MD5] nvarchar(32) NOT NULL, [nField] int NOT NULL, [cLabel] nvarchar(128) NULL,
+  [nRecord] int NOT NULL, [cValue] nvarchar(max) NULL)
+GO
+CREATE TABLE [DataToolDelWIP] ([TableName] nvarchar(128) NOT NULL, [UIDColumn] nvarchar(128) NOT NULL, [nCount] int NULL, [UIDs] nvarchar(max) NULL, [nOrder] int NOT NULL)
+GO
+CREATE TABLE [DataToolLogWIP] ([nDataToolLogUID] decimal(18,0) NOT NULL)
+GO
+CREATE VIEW [vw_DataToolDupsWIP] AS
+SELECT d.[TableName], d.[MD5], d.[nCount], d.[Labels], d.[UIDs], d.[Winner], d.[Col1], d.[Col2], d.[Col3], d.[Col4], d.[Col5], d.[TableName] AS [TableNameDisplay]
+FROM [DataToolDupsWIP] d
+GO
+CREATE VIEW [vw_DataToolDelWIP] AS
+SELECT d.[TableName], d.[UIDColumn], d.[nCount], d.[UIDs], d.[nOrder], d.[TableName] AS [TableNameDisplay] FROM [DataToolDelWIP] d
+GO
+CREATE PROCEDURE [dbo].[spl_DataToolDeleteTempData]
+AS
+DELETE FROM [DataToolDupsWIP]
+DELETE FROM [DataToolDupsRecords]
+DELETE FROM [DataToolDelWIP]
+DELETE FROM [DataToolLogWIP]
+GO
+-- The logs written since @StartDate (all when NULL).
+CREATE PROCEDURE [dbo].[spl_Find_DataToolLogs] @StartDate datetime
+AS
+DELETE FROM [DataToolLogWIP]
+INSERT INTO [DataToolLogWIP] ([nDataToolLogUID])
+SELECT [nDataToolLogUID] FROM [DataToolLogs] WHERE [lDeleted] = 0 AND (@StartDate IS NULL OR [tAddTime] >= @StartDate)
+GO
+-- The winner of a duplicate group: the record the others are merged into (one of the group's records).
+CREATE PROCEDURE [dbo].[spl_DataTool_SetSelected] @tableName nvarchar(128), @md5 nvarchar(32), @uid decimal(18,0)
+AS
+IF NOT EXISTS (SELECT 1 FROM [DataToolDupsRecords] WHERE [TableName] = @tableName AND [MD5] = @md5 AND [nField] = 0 AND [cValue] = CAST(@uid AS nvarchar(50)))
+  RETURN 1
+UPDATE [DataToolDupsWIP] SET [Winner] = @uid WHERE [TableName] = @tableName AND [MD5] = @md5
+RETURN 0
+GO
+-- DupsWIP-Band0: the tables with duplicates; DupsWIP-Band1 (nested, by TableName): a table's groups with their values
+-- (cValue1…, as many as the table's configured columns: the FieldList row, set by DataToolHelper.UpdateContext).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (712, N'DupsWIP-Band0')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (71200, N'SQL', N'SELECT dw.TableName AS [UID], dw.TableName AS [TableName], dw.TableNameDisplay AS [Table], COUNT(*) AS [Groups], SUM(dw.nCount) AS [Records] FROM vw_DataToolDupsWIP dw WHERE 1 = 1 GROUP BY dw.TableName, dw.TableNameDisplay ORDER BY dw.TableName', NULL, NULL),
+  (71201, N'Field', N'dw.TableName', N'TableName', 0),
+  (71202, N'Field', N'dw.TableNameDisplay', N'Table', 200),
+  (71203, N'Field', N'dw.nGroups', N'Groups', 80),
+  (71204, N'Field', N'dw.nRecords', N'Records', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (71200, 712, 71200, 0, -1), (71201, 712, 71201, 1, -1), (71202, 712, 71202, 2, 0), (71203, 712, 71203, 3, 0), (71204, 712, 71204, 4, 0)
+GO
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (713, N'DupsWIP-Band1')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (71300, N'SQL', N'SELECT dw.MD5 AS [UID], dw.TableName AS [TableName], dw.MD5 AS [MD5], dw.nCount AS [Count], dw.Winner AS [Winner], dw.Col1 AS [Record 1], dw.Col2 AS [Record 2], dw.Col3 AS [Record 3], dw.Col4 AS [Record 4], dw.Col5 AS [Record 5] FROM vw_DataToolDupsWIP dw WHERE 1 = 1 ORDER BY dw.Col1', NULL, NULL),
+  (71301, N'Field', N'dw.TableName', N'TableName', 0),
+  (71302, N'Field', N'dw.MD5', N'MD5', 0),
+  (71303, N'Field', N'dw.nCount', N'Count', 60),
+  (71304, N'Field', N'dw.nWinner', N'Winner', 80),
+  (71305, N'FieldList', N'0', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (71300, 713, 71300, 0, -1), (71301, 713, 71301, 1, -1), (71302, 713, 71302, 2, -1), (71303, 713, 71303, 3, 0), (71304, 713, 71304, 4, 0), (71305, 713, 71305, 5, -1)
+GO
+-- DupsSelection-Band1: one duplicate group (strReplace2 its table, strReplace3 its MD5) field by field, a column per
+-- record (the FieldList row, set by DataToolHelper.UpdateSelectContext); field 0 is the records' keys.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (714, N'DupsSelection-Band1')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (71400, N'SQL', N'SELECT dr.nField AS [UID], dr.TableName AS [TableName], MAX(dr.cLabel) AS [Field], MAX(CASE WHEN dr.nRecord = 1 THEN dr.cValue END) AS [Record 1], MAX(CASE WHEN dr.nRecord = 2 THEN dr.cValue END) AS [Record 2], MAX(CASE WHEN dr.nRecord = 3 THEN dr.cValue END) AS [Record 3], MAX(CASE WHEN dr.nRecord = 4 THEN dr.cValue END) AS [Record 4], MAX(CASE WHEN dr.nRecord = 5 THEN dr.cValue END) AS [Record 5], MAX(CASE WHEN dr.nRecord = 6 THEN dr.cValue END) AS [Record 6], MAX(CASE WHEN dr.nRecord = 7 THEN dr.cValue END) AS [Record 7], MAX(CASE WHEN dr.nRecord = 8 THEN dr.cValue END) AS [Record 8], MAX(CASE WHEN dr.nRecord = 9 THEN dr.cValue END) AS [Record 9], MAX(CASE WHEN dr.nRecord = 10 THEN dr.cValue END) AS [Record 10] FROM DataToolDupsRecords dr WHERE dr.TableName = N''strReplace2'' AND dr.MD5 = N''strReplace3'' GROUP BY dr.nField, dr.TableName ORDER BY dr.nField', NULL, NULL),
+  (71401, N'Field', N'dr.TableName', N'TableName', 0),
+  (71402, N'Field', N'dr.cLabel', N'Field', 150),
+  (71403, N'FieldList', N'0', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (71400, 714, 71400, 0, -1), (71401, 714, 71401, 1, -1), (71402, 714, 71402, 2, 0), (71403, 714, 71403, 3, -1)
+GO
+-- DataToolDelWIP: the deleted records of each table (spl_Find_Deleted); DataToolLogs: the logs of earlier runs.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (715, N'DataToolDelWIP')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (71500, N'SQL', N'SELECT dd.TableName AS [UID], dd.TableNameDisplay AS [Table], dd.UIDColumn AS [Key], dd.nCount AS [Deleted Records] FROM vw_DataToolDelWIP dd WHERE 1 = 1 ORDER BY dd.nOrder', NULL, NULL),
+  (71501, N'Field', N'dd.TableNameDisplay', N'Table', 200),
+  (71502, N'Field', N'dd.UIDColumn', N'Key', 150),
+  (71503, N'Field', N'dd.nCount', N'Deleted Records', 100)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (71500, 715, 71500, 0, -1), (71501, 715, 71501, 1, 0), (71502, 715, 71502, 2, 0), (71503, 715, 71503, 3, 0)
+GO
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (716, N'DataToolLogs')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (71600, N'SQL', N'SELECT dtl.nDataToolLogUID AS [UID], dtl.cType AS [Type], dtl.tAddTime AS [Date], us.cUsername AS [User] FROM DataToolLogs dtl JOIN DataToolLogWIP lw ON lw.nDataToolLogUID = dtl.nDataToolLogUID LEFT JOIN Users us ON us.nUserUID = dtl.nAddUserUID WHERE dtl.lDeleted = 0 ORDER BY dtl.tAddTime DESC', NULL, NULL),
+  (71601, N'Field', N'dtl.cType', N'Type', 120),
+  (71602, N'Field', N'dtl.tAddTime', N'Date', 140),
+  (71603, N'Field', N'us.cUsername', N'User', 120)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (71600, 716, 71600, 0, -1), (71601, 716, 71601, 1, 0), (71602, 716, 71602, 2, 0), (71603, 716, 71603, 3, 0)
+GO
 -- ==== end of Area 7 ====
 
 -- ==== Area 8: Mobile ====

@@ -37,6 +37,9 @@ namespace SqlServerStandIn
             foreach (var batch in Regex.Split(schema, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
                 try { if (!Define(batch)) Execute(batch, new List<Param>(), out _); }
                 catch (SqliteException e) { throw new Exception(e.Message + " in:\n" + batch); }
+            // The catalog views sys.tables and sys.columns, of the tables schema.sql made; a table's object_id is what OBJECT_ID gives.
+            Query("CREATE TABLE sys.tables AS SELECT rowid AS object_id, name FROM main.sqlite_master WHERE type = 'table'; " +
+                "CREATE TABLE sys.columns AS SELECT m.rowid AS object_id, p.name AS name, p.cid + 1 AS column_id FROM main.sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table'");
         }
 
         /// <summary>Registers a database the client names at login, with its own service broker id and data file.</summary>
@@ -184,10 +187,10 @@ namespace SqlServerStandIn
                 if (ident != null) sql += $";\nCREATE TRIGGER [{table}_identity] AFTER INSERT ON [{table}] WHEN NEW.[{ident}] IS NULL BEGIN UPDATE [{table}] SET [{ident}] = NEW.rowid WHERE rowid = NEW.rowid; END";
             }
             sql = Regex.Replace(sql, @"\(\s*max\s*\)", "", RegexOptions.IgnoreCase);
-            // #name is a temporary table; OBJECT_ID('tempdb..#name') or OBJECT_ID('name') tells whether the table is there.
+            // #name is a temporary table; OBJECT_ID('tempdb..#name') or OBJECT_ID('name') tells whether the table is there (its catalog id).
             sql = Regex.Replace(sql, @"\bCREATE\s+TABLE\s+(?=#)", "CREATE TEMP TABLE ", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"(?<![\w\[\]@#])#(\w+)", "[#$1]");
-            sql = Functions(sql, "OBJECT_ID", a => $"(SELECT 1 FROM sqlite_temp_master WHERE name = tsql_object({a[0]}) COLLATE NOCASE UNION ALL SELECT 1 FROM sqlite_master WHERE name = tsql_object({a[0]}) COLLATE NOCASE)");
+            sql = Functions(sql, "OBJECT_ID", a => $"(SELECT rowid FROM sqlite_temp_master WHERE name = tsql_object({a[0]}) COLLATE NOCASE UNION ALL SELECT rowid FROM sqlite_master WHERE name = tsql_object({a[0]}) COLLATE NOCASE)");
             // Statements on their own lines need no semicolon in T-SQL (LINQ to SQL's INSERT … SELECT SCOPE_IDENTITY()).
             sql = Regex.Replace(sql, @"\)(\s*\n\s*)(SELECT|INSERT|UPDATE|DELETE)\b", ");$1$2", RegexOptions.IgnoreCase);
             sql = Plus(sql);

@@ -155,18 +155,18 @@ namespace bravator.Controllers
                 if (file.ToLower().Contains(".xsd"))
                 {
 
-                    validsubreport += file.Substring(file.LastIndexOf('\\') + 1) + ";";
+                    validsubreport += file.Substring(file.LastIndexOfAny(new[] { '\\', '/' }) + 1) + ";";
                 }
             }
             string tempfilename = "";
             foreach (var file in files)
             {
-                tempfilename = file.Substring(file.LastIndexOf('\\') + 1);
+                tempfilename = file.Substring(file.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                 tempfilename = tempfilename.ToLower().Replace(".rpt", "");
                 if (!validsubreport.ToLower().Contains(tempfilename))
                 {
                     json.Append("{ \"leaf\": true, \"text\": \"");
-                    json.Append(file.Substring(file.LastIndexOf('\\') + 1));
+                    json.Append(file.Substring(file.LastIndexOfAny(new[] { '\\', '/' }) + 1));
                     json.Append("\"},");
                 }
             }
@@ -212,7 +212,7 @@ namespace bravator.Controllers
             for (var index = 0; index < comboItems.Count; index++)
             {
                 var comboItem = comboItems[index];
-                comboItem.value = comboItem.value.Substring(comboItem.value.LastIndexOf("\\") + 1);
+                comboItem.value = comboItem.value.Substring(comboItem.value.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                 comboItems[index] = comboItem;
             }
 

@@ -151,9 +151,9 @@ namespace bravator.Helpers
             // wins the FirstOrDefault below.
             if (Directory.Exists(customDir))        files.AddRange(Directory.GetFiles(customDir, "*.*", SearchOption.AllDirectories));            
             if (Directory.Exists(systemDir))        files.AddRange(Directory.GetFiles(systemDir, "*.*", SearchOption.AllDirectories));            
-            // Matching is on the file name only and ignores case, so the first match in any
-            // subfolder is taken; an empty string means no match.
-            string reportfile = files.Where(w => w.Substring(w.LastIndexOf('\\') + 1).ToLower() == reportName.ToLower()).FirstOrDefault() ?? "";
+            // Matching is on the file name only (after the last slash or backslash) and ignores case, so the
+            // first match in any subfolder is taken; an empty string means no match.
+            string reportfile = files.Where(w => w.Substring(w.LastIndexOfAny(new[] { '\\', '/' }) + 1).ToLower() == reportName.ToLower()).FirstOrDefault() ?? "";
             
             return reportfile;
             
