@@ -4091,9 +4091,7 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   (704, N'MainMenu', N'mnuDataToolConfig', N'Label', N'Data Tool Configuration'),
   (705, N'MainMenu', N'mnuDataCheckSQL', N'Label', N'Data Check SQL'),
   (706, N'MainMenu', N'mnuFile', N'Label', N'Files'),
-  (707, N'MainMenu', N'mnuLicense', N'Label', N'Licences'),
-  (708, N'MainMenu', N'mnuLicenseRegister', N'Label', N'Register'),
-  (709, N'MainMenu', N'mnuLoggedInUsers', N'Label', N'Users Signed In')
+  (707, N'MainMenu', N'mnuLicense', N'Label', N'Licences')
 GO
 -- Screen configuration: the fields each screen's saving needs.
 INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
@@ -4109,10 +4107,13 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   (729, N'ProblemReport', N'mLocalResponse', N'ControlType', N'Memo'),
   (730, N'ProblemReport', N'mTechnicalResponse', N'ControlType', N'Memo')
 GO
--- The folders imports read their data files from and keep their files in (absolute paths, set by the administrator).
+-- The folders imports read their data files from and keep their files in (absolute paths), and the report files of
+-- the business status's printout (the labs' and the technicians' productivity): set by the administrator.
 INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrder]) VALUES
   (700, N'Import - Data Directory', N'', 0),
-  (701, N'Import - Files Directory', N'', 0)
+  (701, N'Import - Files Directory', N'', 0),
+  (702, N'BusinessFacilityProd', N'', 0),
+  (703, N'BusinessTechProd', N'', 0)
 GO
 IF OBJECT_ID('AuditTables') IS NULL
 CREATE TABLE [AuditTables] ([TableID] int NOT NULL PRIMARY KEY, [TableName] nvarchar(128) NOT NULL)
@@ -4297,9 +4298,8 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (71100, 711, 71100, 0, -1)
 GO
--- The work orders each lab closed between @tStart and @tEnd (dates; empty for no bound), of a working lab, a
--- customer department and an area (NULL or empty for any). No table ties a work order to a type or a customer facility
--- of its own, so @nFacilityUID, @lIncludeChildren and @nTypeUID narrow nothing.
+-- The work orders each lab closed between @tStart and @tEnd (dates; empty for no bound), of a customer (with its child
+-- facilities when @lIncludeChildren is set), a department, an area, a type and a working lab (NULL or empty for any).
 CREATE FUNCTION [dbo].[udf_LabProductivity] (@tStart nvarchar(50), @tEnd nvarchar(50), @nFacilityUID decimal(18,0), @lIncludeChildren int,
   @nDepartmentUID decimal(18,0), @cArea nvarchar(50), @nTypeUID decimal(18,0), @nWorkingFacilityUID decimal(18,0))
 RETURNS TABLE
@@ -4311,6 +4311,9 @@ RETURN (
     AND (ISNULL(@tStart, '') = '' OR cs.[tClosedDate] >= @tStart) AND (ISNULL(@tEnd, '') = '' OR cs.[tClosedDate] <= @tEnd)
     AND (@nWorkingFacilityUID IS NULL OR cs.[nWorkingFacilityUID] = @nWorkingFacilityUID)
     AND (@nDepartmentUID IS NULL OR cs.[nDepartmentUID] = @nDepartmentUID) AND (ISNULL(@cArea, '') = '' OR cs.[cArea] = @cArea)
+    AND (@nTypeUID IS NULL OR cs.[nTypeUID] = @nTypeUID)
+    AND (@nFacilityUID IS NULL OR cs.[nFacilityUID] = @nFacilityUID
+      OR @lIncludeChildren <> 0 AND cs.[nFacilityUID] IN (SELECT ch.[nFacilityUID] FROM [Facilities] ch WHERE ch.[nParentFacilityUID] = @nFacilityUID))
   GROUP BY fac.[nFacilityUID], fac.[cFacilityName]
 )
 GO
@@ -4433,6 +4436,15 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
   (71603, N'Field', N'us.cUsername', N'User', 120)
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (71600, 716, 71600, 0, -1), (71601, 716, 71601, 1, 0), (71602, 716, 71602, 2, 0), (71603, 716, 71603, 3, 0)
+GO
+-- (Until area 3's block, which declares it, is on main: the combo entries' keys and texts, LocaleHelper.GetDropdownKey.)
+CREATE PROCEDURE [dbo].[GetTranslatedComboData] @Table nvarchar(128), @Column nvarchar(128), @Locale nvarchar(20) AS
+BEGIN
+  SELECT a.[cText] AS cKey, IFNULL((SELECT MAX(t.[mValue]) FROM [Translations] t WHERE t.[cKey] = a.[cText] AND t.[cLocale] = @Locale AND t.[lDeleted] = 0), a.[cText]) AS cValue, @Locale AS cLocale
+  FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
+  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND a.[lDeleted] = 0 AND c.[nFacilityUID] IS NULL
+  ORDER BY c.[nOrder]
+END
 GO
 -- ==== end of Area 7 ====
 

@@ -484,7 +484,8 @@ namespace SqlServerStandIn
                 switch (name.ToLowerInvariant())
                 {
                     case "spl_nextuid":
-                        SetOut("RetUID", NextUid((string)Val("TableName"), (string)Val("LocationID") ?? "").ToString(Inv));
+                        // The long number is the location followed by the count in nine digits (ShortNumber is never set).
+                        SetOut("RetUID", (string)Val("LocationID") + NextUid((string)Val("TableName"), (string)Val("LocationID") ?? "").ToString("000000000", Inv));
                         return new List<Result>();
                     case "spl_facilities_getfacilitiesforuser":
                         // The facilities the user is linked to, with the link's default flag.

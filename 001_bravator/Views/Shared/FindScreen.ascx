@@ -14,7 +14,7 @@
     var own = controller == null ? null : (System.Data.Linq.Mapping.TableAttribute)Attribute.GetCustomAttribute(controller, typeof(System.Data.Linq.Mapping.TableAttribute));
     var context = ViewData["Context"] as string ?? new[] { own != null ? "Find" + own.Name : null, "Find" + controllerName }
         .FirstOrDefault(c => c != null && GridHelper.GetUCIGridByContext(c).Any(r => "Field".Equals(r.cProperty, StringComparison.OrdinalIgnoreCase)));
-    bool multi = ViewData["Multi"] != null, canAdd = ViewData["DisableAddButton"] == null && controller != null && controller.GetMethod("Create", Type.EmptyTypes) != null;
+    bool multi = ViewData["Multi"] != null, canAdd = ViewData["DisableAddButton"] == null && controller != null && controller.GetMethods().Any(m => m.Name == "Create" && m.GetParameters().All(a => a.IsOptional));
 %>
     <div id="find"></div>
     <div id="find-custom"></div>

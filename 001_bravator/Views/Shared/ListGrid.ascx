@@ -96,7 +96,7 @@
                     { text: 'Select', itemId: 'select', handler: function () { choose(grid.getSelectionModel().getSelection()); } },
                     '-', filterColumn, filterValue, { text: 'Search', handler: search }
                 ]<% } else { %>[
-                    { text: 'Add', itemId: 'add', hidden: <%= (controller.GetMethod("Create", Type.EmptyTypes) == null).ToString().ToLower() %>, handler: function () { window.location = urls.create; } },
+                    { text: 'Add', itemId: 'add', hidden: <%= (!controller.GetMethods().Any(m => m.Name == "Create" && m.GetParameters().All(a => a.IsOptional))).ToString().ToLower() %>, handler: function () { window.location = urls.create; } },
                     { text: 'Open', itemId: 'open', handler: function () { open(selected()); } },
                     { text: 'Delete', itemId: 'delete', hidden: <%= (controller.GetMethods().All(m => m.Name != "Delete")).ToString().ToLower() %>, handler: function () {
                         var id = selected();

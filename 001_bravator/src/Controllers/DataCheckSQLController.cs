@@ -30,6 +30,14 @@ namespace bravator.Controllers
         }
 
         /// <summary>
+        /// GET: /DataCheckSQL/List (the FindDataCheckSQLs grid)
+        /// </summary>
+        public ActionResult List()
+        {
+            return View();
+        }
+
+        /// <summary>
         /// GET: /DataCheckSQL/Create
         /// </summary>
         public ActionResult Create(decimal? nDataCheckUID = null)
