@@ -4109,11 +4109,11 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
 GO
 -- The folders imports read their data files from and keep their files in (absolute paths), and the report files of
 -- the business status's printout (the labs' and the technicians' productivity): set by the administrator.
-INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrder]) VALUES
-  (700, N'Import - Data Directory', N'', 0),
-  (701, N'Import - Files Directory', N'', 0),
-  (702, N'BusinessFacilityProd', N'', 0),
-  (703, N'BusinessTechProd', N'', 0)
+INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrder], [lActive]) VALUES
+  (700, N'Import - Data Directory', N'', 0, -1),
+  (701, N'Import - Files Directory', N'', 0, -1),
+  (702, N'BusinessFacilityProd', N'', 0, -1),
+  (703, N'BusinessTechProd', N'', 0, -1)
 GO
 IF OBJECT_ID('AuditTables') IS NULL
 CREATE TABLE [AuditTables] ([TableID] int NOT NULL PRIMARY KEY, [TableName] nvarchar(128) NOT NULL)

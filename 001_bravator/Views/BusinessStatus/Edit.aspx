@@ -34,7 +34,7 @@
                     combo('nDepartmentUID', 'Department', <%= facilityList.ToJSON() %>),
                     { xtype: 'textfield', name: 'cArea', fieldLabel: 'Area' },
                     combo('nTypeUID', 'Type', <%= typeList.ToJSON() %>),
-                    combo('nWorkingFacilityUID', 'Lab', <%= facilityList.ToJSON() %>, <%= (Model.nWorkingFacilityUID.HasValue ? Model.nWorkingFacilityUID.Value.ToEnString() : null).ToJSON() %>),
+                    combo('nWorkingFacilityUID', 'Lab', <%= facilityList.ToJSON() %>, <%= Model.nWorkingFacilityUID.HasValue ? Model.nWorkingFacilityUID.Value.ToEnString().ToJSON() : "null" %>),
                     { xtype: 'datefield', name: 'tStartDate', fieldLabel: 'From', format: 'Y-m-d' },
                     { xtype: 'datefield', name: 'tEndDate', fieldLabel: 'To', format: 'Y-m-d' }
                 ],
