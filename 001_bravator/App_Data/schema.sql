@@ -4373,8 +4373,7 @@ GO
 CREATE PROCEDURE [dbo].[spl_Find_DataToolLogs] @StartDate datetime
 AS
 DELETE FROM [DataToolLogWIP]
-INSERT INTO [DataToolLogWIP] ([nDataToolLogUID])
-SELECT [nDataToolLogUID] FROM [DataToolLogs] WHERE [lDeleted] = 0 AND (@StartDate IS NULL OR [tAddTime] >= @StartDate)
+INSERT INTO [DataToolLogWIP] ([nDataToolLogUID]) SELECT [nDataToolLogUID] FROM [DataToolLogs] WHERE [lDeleted] = 0 AND (@StartDate IS NULL OR [tAddTime] >= @StartDate)
 GO
 -- The winner of a duplicate group: the record the others are merged into (one of the group's records).
 CREATE PROCEDURE [dbo].[spl_DataTool_SetSelected] @tableName nvarchar(128), @md5 nvarchar(32), @uid decimal(18,0)
