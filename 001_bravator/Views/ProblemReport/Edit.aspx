@@ -2,12 +2,13 @@
 <%@ Import Namespace="bravator.Helpers" %>
 <%-- ProblemReportController.Create and Edit: the problem report's fields (the shared edit form, posted to the action
      that showed it) and, once saved, its files: attached from the files (File/Find) or a new one (File/Create), opened
-     (OpenFile), marked private or public (MarkFilePrivate) and taken off (RemoveProblemReportFile). --%>
+     (OpenFile), marked private or public (MarkFilePrivate) and taken off (RemoveProblemReportFile); its history (Auditing/ViewLog). --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><% Html.RenderPartial("Title"); %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h2 id="edit-title"><% Html.RenderPartial("Title"); %></h2>
     <% Html.RenderPartial("EditForm"); %>
     <% if (Model != null && Model.nProblemReportsUID > 0) { %>
+    <p><%: Html.ActionLink("History", "ViewLog", "Auditing", new { table = "ProblemReports", uid = Model.nProblemReportsUID }, new { id = "history-link" }) %></p>
     <h3>Files</h3>
     <div id="files"></div>
     <script>
