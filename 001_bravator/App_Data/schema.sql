@@ -3893,6 +3893,34 @@ GO
 -- ==== end of Grid and screen configuration ====
 
 -- ==== Area 1: Assets ====
+-- A field's drop-down entries (ComboData rows of the table and column) with their text in the locale, else the key
+-- itself (LocaleHelper.GetDropdownKey turns a chosen text back into its key).
+CREATE PROCEDURE [GetTranslatedComboData] @Table nvarchar(128), @Column nvarchar(128), @Locale nvarchar(20)
+AS
+SELECT a.[cText] AS cKey,
+  ISNULL((SELECT TOP 1 t.[mValue] FROM [Translations] t WHERE t.[cKey] = a.[cText] AND t.[cLocale] = @Locale AND t.[lDeleted] = 0), a.[cText]) AS cValue,
+  @Locale AS cLocale
+FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
+WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND a.[lDeleted] = 0
+ORDER BY c.[nOrder]
+GO
+-- The family tree an asset belongs to (AssetController.GetRelationshipTree): its top ancestor first, then each level of
+-- children below it (nParentUID), level by level; at most 100 levels, so a loop of parents ends.
+CREATE PROCEDURE [spl_Asset_Relationship_List] @nAssetUID decimal(18,0)
+AS
+WITH [up] ([nAssetUID], [nParentUID], [Level]) AS (
+  SELECT a.[nAssetUID], a.[nParentUID], 0 FROM [Assets] a WHERE a.[nAssetUID] = @nAssetUID
+  UNION ALL
+  SELECT p.[nAssetUID], p.[nParentUID], u.[Level] + 1 FROM [Assets] p JOIN [up] u ON p.[nAssetUID] = u.[nParentUID]
+  WHERE p.[lDeleted] = 0 AND u.[Level] < 100
+), [tree] ([nAssetUID], [cBarcode], [Level], [nParentUID], [lActive]) AS (
+  SELECT a.[nAssetUID], a.[cBarcode], 0, a.[nParentUID], a.[lActive] FROM [Assets] a
+  WHERE a.[nAssetUID] = (SELECT TOP 1 [nAssetUID] FROM [up] ORDER BY [Level] DESC)
+  UNION ALL
+  SELECT c.[nAssetUID], c.[cBarcode], t.[Level] + 1, c.[nParentUID], c.[lActive] FROM [Assets] c JOIN [tree] t ON c.[nParentUID] = t.[nAssetUID]
+  WHERE c.[lDeleted] = 0 AND t.[Level] < 100
+) SELECT [nAssetUID], [cBarcode], [Level], [nParentUID], [lActive] FROM [tree] ORDER BY [Level], [cBarcode]
+GO
 -- ==== end of Area 1 ====
 
 -- ==== Area 2: Facilities, contacts, users and security ====
