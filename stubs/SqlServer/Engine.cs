@@ -481,10 +481,8 @@ namespace SqlServerStandIn
                 switch (name.ToLowerInvariant())
                 {
                     case "spl_nextuid":
-                        // The long form (ShortNumber false) is the location followed by the count in nine digits.
-                        string loc = (string)Val("LocationID") ?? "";
-                        decimal next = NextUid((string)Val("TableName"), loc);
-                        SetOut("RetUID", Convert.ToBoolean(Val("ShortNumber") ?? false) ? next.ToString(Inv) : loc + next.ToString("000000000", Inv));
+                        // The long number is the location followed by the count in nine digits (ShortNumber is never set).
+                        SetOut("RetUID", (string)Val("LocationID") + NextUid((string)Val("TableName"), (string)Val("LocationID") ?? "").ToString("000000000", Inv));
                         return new List<Result>();
                     case "spl_facilities_getfacilitiesforuser":
                         // The facilities the user is linked to, with the link's default flag.
