@@ -4101,6 +4101,95 @@ LEFT JOIN [Facilities] tm ON tm.[nFacilityUID] = t.[nManufacturerUID]
 LEFT JOIN [AssetServices] asv ON asv.[nAssetUID] = a.[nAssetUID] AND asv.[lDeleted] = 0
 LEFT JOIN [ServiceTypes] st ON st.[nServiceTypeUID] = asv.[nServiceTypeUID]
 GO
+-- Grid contexts (UIDs 100-199; elements and links <context UID> * 100 + n, as the grid block describes).
+-- FindAssetServices: the asset services, with their asset and service type (AssetService/List, AssetService/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (100, N'FindAssetServices')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10000, N'SQL', N'SELECT asv.nAssetServiceUID AS [UID], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], st.cServiceName AS [Service], st.cServiceType AS [Service Type], asv.cInterval AS [Interval], asv.cIntervalUOM AS [Interval Unit], asv.tMaintDate AS [Last Service], asv.tNextMaintDate AS [Next Service], asv.lActive AS [Active] FROM AssetServices asv JOIN Assets ast ON ast.nAssetUID = asv.nAssetUID LEFT JOIN ServiceTypes st ON st.nServiceTypeUID = asv.nServiceTypeUID WHERE asv.lDeleted = 0 ORDER BY ast.cBarcode, st.cServiceName', NULL, NULL),
+  (10001, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (10002, N'Field', N'ast.cDescription', N'Asset', 160),
+  (10003, N'Field', N'st.cServiceName', N'Service', 120),
+  (10004, N'Field', N'st.cServiceType', N'Service Type', 100),
+  (10005, N'Field', N'asv.cInterval', N'Interval', 60),
+  (10006, N'Field', N'asv.cIntervalUOM', N'Interval Unit', 80),
+  (10007, N'Field', N'asv.tMaintDate', N'Last Service', 90),
+  (10008, N'Field', N'asv.tNextMaintDate', N'Next Service', 90),
+  (10009, N'Field', N'asv.lActive', N'Active', 0),
+  (10010, N'Active', N'asv.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10000, 100, 10000, 0, -1), (10001, 100, 10001, 1, 0), (10002, 100, 10002, 2, 0), (10003, 100, 10003, 3, 0), (10004, 100, 10004, 4, 0), (10005, 100, 10005, 5, 0), (10006, 100, 10006, 6, 0), (10007, 100, 10007, 7, 0), (10008, 100, 10008, 8, 0), (10009, 100, 10009, 9, -1), (10010, 100, 10010, 10, -1)
+GO
+-- FindAccreditations: the accreditations (Accreditation/List, Accreditation/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (101, N'FindAccreditations')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10100, N'SQL', N'SELECT acc.nAccreditationUID AS [UID], acc.cCode AS [Code], acc.cDescription AS [Description], acc.cType AS [Type], acc.tStartDate AS [Start Date], acc.tEndDate AS [End Date], acc.lActive AS [Active] FROM Accreditations acc WHERE acc.lDeleted = 0 ORDER BY acc.cCode', NULL, NULL),
+  (10101, N'Field', N'acc.cCode', N'Code', 100),
+  (10102, N'Field', N'acc.cDescription', N'Description', 220),
+  (10103, N'Field', N'acc.cType', N'Type', 100),
+  (10104, N'Field', N'acc.tStartDate', N'Start Date', 90),
+  (10105, N'Field', N'acc.tEndDate', N'End Date', 90),
+  (10106, N'Field', N'acc.lActive', N'Active', 0),
+  (10107, N'Active', N'acc.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10100, 101, 10100, 0, -1), (10101, 101, 10101, 1, 0), (10102, 101, 10102, 2, 0), (10103, 101, 10103, 3, 0), (10104, 101, 10104, 4, 0), (10105, 101, 10105, 5, 0), (10106, 101, 10106, 6, -1), (10107, 101, 10107, 7, -1)
+GO
+-- AssetLog: one asset's log, newest first (AssetLog/ViewLog; strReplace1 is the asset).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (102, N'AssetLog')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10200, N'SQL', N'SELECT lg.nAssetLogUID AS [UID], lg.tLogDate AS [Date], lg.cChangedBy AS [Changed By], lg.cChangeNotes AS [Notes], lg.cPhysicalLocation AS [Location], lg.cDisposition AS [Disposition], lg.tNextMaintDate AS [Next Service] FROM AssetLog lg WHERE lg.lDeleted = 0 AND lg.nAssetUID = ''strReplace1'' ORDER BY lg.tLogDate DESC', NULL, NULL),
+  (10201, N'Field', N'lg.tLogDate', N'Date', 90),
+  (10202, N'Field', N'lg.cChangedBy', N'Changed By', 100),
+  (10203, N'Field', N'lg.cChangeNotes', N'Notes', 240),
+  (10204, N'Field', N'lg.cPhysicalLocation', N'Location', 100),
+  (10205, N'Field', N'lg.cDisposition', N'Disposition', 100),
+  (10206, N'Field', N'lg.tNextMaintDate', N'Next Service', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10200, 102, 10200, 0, -1), (10201, 102, 10201, 1, 0), (10202, 102, 10202, 2, 0), (10203, 102, 10203, 3, 0), (10204, 102, 10204, 4, 0), (10205, 102, 10205, 5, 0), (10206, 102, 10206, 6, 0)
+GO
+-- AssetServicesOfAsset: one asset's services (the asset's edit screen; strReplace1 is the asset).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (103, N'AssetServicesOfAsset')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10300, N'SQL', N'SELECT asv.nAssetServiceUID AS [UID], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], st.cServiceName AS [Service], st.cServiceType AS [Service Type], asv.cInterval AS [Interval], asv.cIntervalUOM AS [Interval Unit], asv.tMaintDate AS [Last Service], asv.tNextMaintDate AS [Next Service], asv.lActive AS [Active] FROM AssetServices asv JOIN Assets ast ON ast.nAssetUID = asv.nAssetUID LEFT JOIN ServiceTypes st ON st.nServiceTypeUID = asv.nServiceTypeUID WHERE asv.lDeleted = 0 AND asv.nAssetUID = ''strReplace1'' ORDER BY ast.cBarcode, st.cServiceName', NULL, NULL),
+  (10301, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (10302, N'Field', N'ast.cDescription', N'Asset', 160),
+  (10303, N'Field', N'st.cServiceName', N'Service', 120),
+  (10304, N'Field', N'st.cServiceType', N'Service Type', 100),
+  (10305, N'Field', N'asv.cInterval', N'Interval', 60),
+  (10306, N'Field', N'asv.cIntervalUOM', N'Interval Unit', 80),
+  (10307, N'Field', N'asv.tMaintDate', N'Last Service', 90),
+  (10308, N'Field', N'asv.tNextMaintDate', N'Next Service', 90),
+  (10309, N'Field', N'asv.lActive', N'Active', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10300, 103, 10300, 0, -1), (10301, 103, 10301, 1, 0), (10302, 103, 10302, 2, 0), (10303, 103, 10303, 3, 0), (10304, 103, 10304, 4, 0), (10305, 103, 10305, 5, 0), (10306, 103, 10306, 6, 0), (10307, 103, 10307, 7, 0), (10308, 103, 10308, 8, 0), (10309, 103, 10309, 9, -1)
+GO
+-- CustomerRecall: the recall services of the portal user's assets due from strReplace1 up to strReplace2 (Asset/CustomerRecall and CustomerDelinquent).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (104, N'CustomerRecall')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10400, N'SQL', N'SELECT ast.nAssetUID AS [UID], ast.cBarcode AS [Barcode], ast.cID AS [Asset ID], ast.cDescription AS [Description], ast.cSerialNumber AS [Serial Number], fac.cFacilityName AS [Facility], st.cServiceName AS [Service], asv.tMaintDate AS [Last Service], asv.tNextMaintDate AS [Due] FROM AssetServices asv JOIN Assets ast ON ast.nAssetUID = asv.nAssetUID JOIN ServiceTypes st ON st.nServiceTypeUID = asv.nServiceTypeUID LEFT JOIN Facilities fac ON fac.nFacilityUID = ast.nFacilityUID WHERE asv.lDeleted = 0 AND asv.lActive <> 0 AND ast.lDeleted = 0 AND ast.lActive <> 0 AND st.lRecalled <> 0 AND ast.nFacilityUID IN (strFacilityList) AND asv.tNextMaintDate >= ''strReplace1'' AND asv.tNextMaintDate < ''strReplace2'' ORDER BY asv.tNextMaintDate', NULL, NULL),
+  (10401, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (10402, N'Field', N'ast.cID', N'Asset ID', 100),
+  (10403, N'Field', N'ast.cDescription', N'Description', 180),
+  (10404, N'Field', N'ast.cSerialNumber', N'Serial Number', 100),
+  (10405, N'Field', N'fac.cFacilityName', N'Facility', 140),
+  (10406, N'Field', N'st.cServiceName', N'Service', 120),
+  (10407, N'Field', N'asv.tMaintDate', N'Last Service', 90),
+  (10408, N'Field', N'asv.tNextMaintDate', N'Due', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10400, 104, 10400, 0, -1), (10401, 104, 10401, 1, 0), (10402, 104, 10402, 2, 0), (10403, 104, 10403, 3, 0), (10404, 104, 10404, 4, 0), (10405, 104, 10405, 5, 0), (10406, 104, 10406, 6, 0), (10407, 104, 10407, 7, 0), (10408, 104, 10408, 8, 0)
+GO
+-- AssetWorkOrders: one asset's work orders, to pick those to combine (Asset/CombineWorkOrders; strReplace1 is the asset).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (105, N'AssetWorkOrders')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10500, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.tOpenDate AS [Opened], cs.tMaintDate AS [Service Date], cs.lClosed AS [Closed] FROM CallSheets cs WHERE cs.lDeleted = 0 AND cs.nAssetUID = ''strReplace1'' ORDER BY cs.nCallSheetUID', NULL, NULL),
+  (10501, N'Field', N'cs.cCallSheetNumber', N'Work Order', 120),
+  (10502, N'Field', N'cs.cCallSheetType', N'Type', 100),
+  (10503, N'Field', N'cs.cCallSheetStatus', N'Status', 100),
+  (10504, N'Field', N'cs.tOpenDate', N'Opened', 90),
+  (10505, N'Field', N'cs.tMaintDate', N'Service Date', 90),
+  (10506, N'Field', N'cs.lClosed', N'Closed', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10500, 105, 10500, 0, -1), (10501, 105, 10501, 1, 0), (10502, 105, 10502, 2, 0), (10503, 105, 10503, 3, 0), (10504, 105, 10504, 4, 0), (10505, 105, 10505, 5, 0), (10506, 105, 10506, 6, -1)
+GO
 -- ==== end of Area 1 ====
 
 -- ==== Area 2: Facilities, contacts, users and security ====
