@@ -4165,7 +4165,7 @@ GO
 -- CustomerRecall: the recall services of the portal user's assets due from strReplace1 up to strReplace2 (Asset/CustomerRecall and CustomerDelinquent).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (104, N'CustomerRecall')
 INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
-  (10400, N'SQL', N'SELECT ast.nAssetUID AS [UID], ast.cBarcode AS [Barcode], ast.cID AS [Asset ID], ast.cDescription AS [Description], ast.cSerialNumber AS [Serial Number], fac.cFacilityName AS [Facility], st.cServiceName AS [Service], asv.tMaintDate AS [Last Service], asv.tNextMaintDate AS [Due] FROM AssetServices asv JOIN Assets ast ON ast.nAssetUID = asv.nAssetUID JOIN ServiceTypes st ON st.nServiceTypeUID = asv.nServiceTypeUID LEFT JOIN Facilities fac ON fac.nFacilityUID = ast.nFacilityUID WHERE asv.lDeleted = 0 AND asv.lActive <> 0 AND ast.lDeleted = 0 AND ast.lActive <> 0 AND st.lRecalled <> 0 AND ast.nFacilityUID IN (strFacilityList) AND asv.tNextMaintDate >= ''strReplace1'' AND asv.tNextMaintDate < ''strReplace2'' ORDER BY asv.tNextMaintDate', NULL, NULL),
+  (10400, N'SQL', N'SELECT asv.nAssetServiceUID AS [UID], ast.nAssetUID AS [Asset], ast.cBarcode AS [Barcode], ast.cID AS [Asset ID], ast.cDescription AS [Description], ast.cSerialNumber AS [Serial Number], fac.cFacilityName AS [Facility], st.cServiceName AS [Service], asv.tMaintDate AS [Last Service], asv.tNextMaintDate AS [Due] FROM AssetServices asv JOIN Assets ast ON ast.nAssetUID = asv.nAssetUID JOIN ServiceTypes st ON st.nServiceTypeUID = asv.nServiceTypeUID LEFT JOIN Facilities fac ON fac.nFacilityUID = ast.nFacilityUID WHERE asv.lDeleted = 0 AND asv.lActive <> 0 AND ast.lDeleted = 0 AND ast.lActive <> 0 AND st.lRecalled <> 0 AND ast.nFacilityUID IN (strFacilityList) AND asv.tNextMaintDate >= ''strReplace1'' AND asv.tNextMaintDate < ''strReplace2'' ORDER BY asv.tNextMaintDate', NULL, NULL),
   (10401, N'Field', N'ast.cBarcode', N'Barcode', 100),
   (10402, N'Field', N'ast.cID', N'Asset ID', 100),
   (10403, N'Field', N'ast.cDescription', N'Description', 180),
@@ -4173,9 +4173,10 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
   (10405, N'Field', N'fac.cFacilityName', N'Facility', 140),
   (10406, N'Field', N'st.cServiceName', N'Service', 120),
   (10407, N'Field', N'asv.tMaintDate', N'Last Service', 90),
-  (10408, N'Field', N'asv.tNextMaintDate', N'Due', 90)
+  (10408, N'Field', N'asv.tNextMaintDate', N'Due', 90),
+  (10409, N'Field', N'ast.nAssetUID', N'Asset', 0)
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
-  (10400, 104, 10400, 0, -1), (10401, 104, 10401, 1, 0), (10402, 104, 10402, 2, 0), (10403, 104, 10403, 3, 0), (10404, 104, 10404, 4, 0), (10405, 104, 10405, 5, 0), (10406, 104, 10406, 6, 0), (10407, 104, 10407, 7, 0), (10408, 104, 10408, 8, 0)
+  (10400, 104, 10400, 0, -1), (10401, 104, 10401, 1, 0), (10402, 104, 10402, 2, 0), (10403, 104, 10403, 3, 0), (10404, 104, 10404, 4, 0), (10405, 104, 10405, 5, 0), (10406, 104, 10406, 6, 0), (10407, 104, 10407, 7, 0), (10408, 104, 10408, 8, 0), (10409, 104, 10409, 9, -1)
 GO
 -- AssetWorkOrders: one asset's work orders, to pick those to combine (Asset/CombineWorkOrders; strReplace1 is the asset).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (105, N'AssetWorkOrders')

@@ -159,17 +159,15 @@ namespace bravator.Controllers
         public ActionResult Clone(decimal id, double utcOffset)
         {
             Asset m = new Asset();
+
+            string asset, assetEx, services, typeInfo;
+            if (AssetHelper.GetCloneInfo(id, utcOffset, out asset, out assetEx, out services, out typeInfo))
+            {
+                m = Newtonsoft.Json.JsonConvert.DeserializeObject<Asset>(asset, new ExtJsonDateConverter());
+                ViewData["AssetServicesToClone"] = services;
+            }
             m.nAssetUID = -1;
             m.cID = m.cBarcode = Asset.GetNextBarcode();
-
-            string notes, uncertaintyNotes, warranty, accuracy;
-            if (AssetHelper.GetCloneInfo(id, utcOffset, out notes, out uncertaintyNotes, out warranty, out accuracy))
-            {
-                m.mNotes = notes;
-                m.mUncertaintyNotes = uncertaintyNotes;
-                m.mWarrantyInfo = warranty;
-                m.mAccuracy = accuracy;
-            }
 
             var model = new AssetEditModel { Asset = m, Type = null };
 

@@ -123,5 +123,18 @@ namespace bravator.Json
         {
             writer.WriteRawValue("new Date(" + (long)((DateTime)value).GetJavaScriptTicks() + ")");
         }
+
+        /// <summary>
+        /// Reads back what WriteJson writes (AssetHelper clones an asset's services through it).
+        /// </summary>
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType != JsonToken.StartConstructor)
+                return base.ReadJson(reader, objectType, existingValue, serializer);
+            reader.Read();
+            double ticks = Convert.ToDouble(reader.Value);
+            reader.Read();
+            return ticks.ParseTicksUTC();
+        }
     }
 }

@@ -1,0 +1,37 @@
+<%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<bravator.Models.AssetEditModel>" %>
+<%@ Import Namespace="bravator.Helpers" %>
+<%-- The customer portal's asset (the screen is locked): what the lab holds of it, with its services; the customer keeps its
+     location and notes, posted to CustomerEdit. --%>
+<% var a = Model.Asset; %>
+<asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Asset") %> <%: a.cBarcode %></asp:Content>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <h2 id="asset-title"><%: L.__("Asset") %> <%: a.cBarcode %></h2>
+    <div id="asset"></div>
+    <script>
+        Ext.onReady(function () {
+            var list = '<%= Url.Action("List") %>';
+            var services = <%= Html.RenderGrid("AssetServicesOfAsset", null, a.nAssetUID) %>;
+            var form = Ext.create('Ext.form.Panel', {
+                renderTo: 'asset', itemId: 'assetForm', width: 760, bodyPadding: 10, defaults: { anchor: '100%', labelWidth: 160 },
+                items: [
+                    <%= Html.Field(m => m.Asset.nAssetUID, new { XType = "hidden" }) %>,
+                    <%= Html.Field(m => m.Asset.cBarcode) %>,
+                    <%= Html.Field(m => m.Asset.cID) %>,
+                    <%= Html.Lookup(m => m.Asset.nFacilityUID, "cFacilityName") %>,
+                    <%= Html.Lookup(m => m.Asset.nTypeUID, "cDescription") %>,
+                    <%= Html.Field(m => m.Asset.cDescription) %>,
+                    <%= Html.Field(m => m.Asset.cSerialNumber) %>,
+                    <%= Html.Field(m => m.Asset.cModelNumber) %>,
+                    <%= Html.Field(m => m.Asset.cStatus) %>,
+                    <%= Html.Field(m => m.Asset.cPhysicalLocation, new { ReadOnly = false }) %>,
+                    <%= Html.Field(m => m.Asset.mNotes, new { ReadOnly = false }) %>,
+                    { xtype: 'panel', title: '<%= L.__("Services") %>', layout: 'fit', height: 200, items: [services] }
+                ],
+                buttons: [
+                    { text: 'Save', itemId: 'save', handler: function () { app.submit(form, '<%= Request.Path %>', function (reply) { Ext.Msg.alert('Saved', reply.message); }); } },
+                    { text: 'Back to the list', itemId: 'back', handler: function () { window.location = list; } }
+                ]
+            });
+        });
+    </script>
+</asp:Content>
