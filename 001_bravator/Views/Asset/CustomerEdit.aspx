@@ -2,9 +2,9 @@
 <%@ Import Namespace="bravator.Helpers" %>
 <%-- The customer portal's asset (the screen is locked): what the lab holds of it, with its services; the customer keeps its
      location and notes, posted to CustomerEdit. --%>
-<% var a = Model.Asset; %>
-<asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Asset") %> <%: a.cBarcode %></asp:Content>
+<asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Asset") %> <%: Model.Asset.cBarcode %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<% var a = Model.Asset; %>
     <h2 id="asset-title"><%: L.__("Asset") %> <%: a.cBarcode %></h2>
     <div id="asset"></div>
     <script>

@@ -2,12 +2,12 @@
 <%@ Import Namespace="bravator.Helpers" %>
 <%-- The customer portal's recall list (Mode "Recall": due this month) or delinquent list (Mode "Delinquent": due before
      today): the recall services of the customer's assets due between the two dates (grid context CustomerRecall). --%>
+<asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: Model.Mode == "Delinquent" ? L.__("Delinquent Assets") : L.__("Assets Due for Recall") %></asp:Content>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <%
     Func<DateTime, string> day = d => d.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
     string title = Model.Mode == "Delinquent" ? L.__("Delinquent Assets") : L.__("Assets Due for Recall");
 %>
-<asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: title %></asp:Content>
-<asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h2 id="recall-title"><%: title %></h2>
     <div id="recall"></div>
     <script>

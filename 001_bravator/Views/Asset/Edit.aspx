@@ -5,12 +5,12 @@
     new asset opens as itself. A stored asset also shows its services (grid context AssetServicesOfAsset) and leads
     to its relationships, its log, its work orders (open the latest, receive, combine), a clone of it and Delete.
 --%>
+<asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Asset") %> <%: Model.Asset.cBarcode %></asp:Content>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <%
     var a = Model.Asset;
     bool stored = a.nAssetUID > 0;
 %>
-<asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Asset") %> <%: a.cBarcode %></asp:Content>
-<asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h2 id="asset-title"><%: L.__("Asset") %> <%: a.cBarcode %></h2>
     <div id="asset"></div>
     <script>

@@ -1,9 +1,9 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<System.Decimal>" %>
 <%@ Import Namespace="bravator.Helpers" %>
 <%-- An asset's log (the asset's id is the model): its AssetLog rows, newest first, through the grid context AssetLog. --%>
-<% var asset = bravator.Models.Asset.Retrieve(Model); %>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Asset Log") %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<% var asset = bravator.Models.Asset.Retrieve(Model); %>
     <h2 id="log-title"><%: L.__("Asset Log") %> <%: asset != null ? asset.cBarcode : "" %></h2>
     <div id="log"></div>
     <script>
