@@ -10,15 +10,15 @@
     <script>
         Ext.onReady(function () {
             var list = '<%= Url.Action("List") %>';
-            var services = <%= Html.RenderGrid("AssetServicesOfAsset", null, a.nAssetUID) %>;
+            var services = <%= Html.RenderGrid("AssetServicesOfAsset", "", null, new[] { a.nAssetUID.ToString() }) %>;
             var form = Ext.create('Ext.form.Panel', {
                 renderTo: 'asset', itemId: 'assetForm', width: 760, bodyPadding: 10, defaults: { anchor: '100%', labelWidth: 160 },
                 items: [
                     <%= Html.Field(m => m.Asset.nAssetUID, new { XType = "hidden" }) %>,
                     <%= Html.Field(m => m.Asset.cBarcode) %>,
                     <%= Html.Field(m => m.Asset.cID) %>,
-                    <%= Html.Lookup(m => m.Asset.nFacilityUID, "cFacilityName") %>,
-                    <%= Html.Lookup(m => m.Asset.nTypeUID, "cDescription") %>,
+                    <%= Html.Lookup(m => m.Asset.nFacilityUID, "cFacilityName", new { ShowSearchButton = false }) %>,
+                    <%= Html.Lookup(m => m.Asset.nTypeUID, "cDescription", new { ShowSearchButton = false }) %>,
                     <%= Html.Field(m => m.Asset.cDescription) %>,
                     <%= Html.Field(m => m.Asset.cSerialNumber) %>,
                     <%= Html.Field(m => m.Asset.cModelNumber) %>,

@@ -12,7 +12,7 @@
     <div id="recall"></div>
     <script>
         Ext.onReady(function () {
-            var grid = <%= Html.RenderGrid("CustomerRecall", null, day(Model.StartDate), day(Model.EndDate.AddDays(1))) %>;
+            var grid = <%= Html.RenderGrid("CustomerRecall", "", null, new[] { day(Model.StartDate), day(Model.EndDate.AddDays(1)) }) %>;
             var day = function (d) { return Ext.Date.format(d, 'Y-m-d'); };
             var from = Ext.create('Ext.form.field.Date', { itemId: 'from', fieldLabel: 'Due from', labelWidth: 60, value: '<%= day(Model.StartDate) %>', format: 'Y-m-d' });
             var to = Ext.create('Ext.form.field.Date', { itemId: 'to', fieldLabel: 'to', labelWidth: 20, value: '<%= day(Model.EndDate) %>', format: 'Y-m-d' });

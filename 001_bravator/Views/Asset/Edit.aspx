@@ -74,7 +74,7 @@
                 ]
             });
 <% if (stored) { %>
-            var services = <%= Html.RenderGrid("AssetServicesOfAsset", null, a.nAssetUID) %>;
+            var services = <%= Html.RenderGrid("AssetServicesOfAsset", "", null, new[] { a.nAssetUID.ToString() }) %>;
             var selected = function () { var r = services.getSelectionModel().getSelection()[0]; return r && r.get('UID'); };
             tabs.add({ title: '<%= L.__("Services") %>', itemId: 'services', layout: 'fit', items: [services], tbar: [
                 { text: 'Add', itemId: 'addService', handler: function () { window.location = '<%= Url.Action("Create", "AssetService", new { AssetUID = a.nAssetUID }) %>'; } },

@@ -8,7 +8,7 @@
     <div id="log"></div>
     <script>
         Ext.onReady(function () {
-            var grid = <%= Html.RenderGrid("AssetLog", null, Model) %>;
+            var grid = <%= Html.RenderGrid("AssetLog", "", null, new[] { Model.ToString() }) %>;
             Ext.create('Ext.panel.Panel', { renderTo: 'log', layout: 'fit', height: Math.max(300, Ext.Element.getViewportHeight() - 170), items: [grid],
                 buttons: [{ text: 'Back to the asset', itemId: 'back', handler: function () { window.location = '<%= Url.Action("Edit", "Asset", new { id = Model }) %>'; } }] });
         });
