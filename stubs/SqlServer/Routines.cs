@@ -154,7 +154,7 @@ namespace SqlServerStandIn
         static bool IsFlow(List<string> statements) => statements.Any(st => FlowWords.Contains(FirstWord(st)) && !Regex.IsMatch(st, @"^(BEGIN|COMMIT|ROLLBACK)\s+TRAN", RegexOptions.IgnoreCase));
 
         /// <summary>Splits T-SQL into statements: at semicolons, and where a statement's keyword begins outside parentheses,
-        /// a CASE, an INSERT's SELECT, a common table expression's SELECT, an UPDATE's SET and a cursor's query.</summary>
+        /// a CASE, an INSERT's SELECT, a WITH's SELECT, an UPDATE's SET and a cursor's query.</summary>
         static List<string> Statements(string sql)
         {
             var list = new List<string>();
