@@ -4278,6 +4278,11 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (10500, 105, 10500, 0, -1), (10501, 105, 10501, 1, 0), (10502, 105, 10502, 2, 0), (10503, 105, 10503, 3, 0), (10504, 105, 10504, 4, 0), (10505, 105, 10505, 5, 0), (10506, 105, 10506, 6, -1)
 GO
+-- The customer portal's asset screens in the main menu (Site.Master shows them in that mode); UCIData UIDs 100-199.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (100, N'MainMenu', N'mnuCustomerRecall', N'Label', N'Assets Due for Recall'),
+  (101, N'MainMenu', N'mnuCustomerDelinquent', N'Label', N'Delinquent Assets')
+GO
 -- ==== end of Area 1 ====
 
 -- ==== Area 2: Facilities, contacts, users and security ====
