@@ -148,6 +148,23 @@ namespace Tests.Web
             });
         }
 
+        // The portal's screens open only in the portal mode (their AllowedModes); elsewhere they say the module is not licensed.
+        [Fact]
+        public void PortalScreensOpenOnlyInThePortalMode()
+        {
+            var method = typeof(AssetController).GetMethod("CustomerRecall");
+            var attribute = (AllowedModesAttribute)Attribute.GetCustomAttribute(method, typeof(AllowedModesAttribute));
+            foreach (var mode in new[] { ModuleType.METTeam, ModuleType.METTeamCustomerPortal })
+                SignedIn(() =>
+                {
+                    var controller = Posting<AssetController>();
+                    var context = new ActionExecutingContext(controller.ControllerContext,
+                        new ReflectedActionDescriptor(method, "CustomerRecall", new ReflectedControllerDescriptor(typeof(AssetController))), new System.Collections.Generic.Dictionary<string, object>());
+                    attribute.OnActionExecuting(context);
+                    Assert.Equal(mode == ModuleType.METTeam ? "~/Error/NotLicensed" : null, (context.Result as RedirectResult)?.Url);
+                }, mode);
+        }
+
         [Fact]
         public void PortalListsTheAssetsOfTheUsersFacilityAndSavesItsEdits()
         {
