@@ -153,7 +153,7 @@ namespace bravator.Controllers
         [AcceptVerbs(HttpVerbs.Get | HttpVerbs.Post)]
         public JsonResult GenerateBarcode()
         {
-            return Json(new { success = true, barcode = Asset.GetNextBarcode() });
+            return Json(new { success = true, barcode = Asset.GetNextBarcode() }, JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult Clone(decimal id, double utcOffset)
@@ -541,7 +541,7 @@ namespace bravator.Controllers
                 Records = query.Paginate(recordStart, recordCount),
             };
 
-            return Json(results);
+            return Json(results, JsonRequestBehavior.AllowGet);
         }
 
         [AcceptVerbs(HttpVerbs.Get | HttpVerbs.Post), AllowedModes(ModuleType.METTeamCustomerPortal)]
@@ -574,7 +574,7 @@ namespace bravator.Controllers
                 Records = query.Paginate(recordStart, recordCount),
             };
 
-            return Json(results);
+            return Json(results, JsonRequestBehavior.AllowGet);
         }
 
         private static string SafeSortDirection(string sortDirection)

@@ -195,7 +195,7 @@ namespace bravator.Controllers
 			}
 			var jsonData = new { TotalRecords = assetServices.Count(), Data = assetServices.Paginate(recordStart, recordCount) };
 
-			var response = Json(jsonData);
+			var response = Json(jsonData, JsonRequestBehavior.AllowGet);
 
 			return response;
 		}
