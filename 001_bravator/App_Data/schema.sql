@@ -4099,9 +4099,9 @@ FROM [Contacts] c JOIN [FacilityContactLink] l ON l.[nContactUID] = c.[nContactU
 WHERE c.[nUserUID] = @nUserUID AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND l.[lDeleted] = 0 AND l.[lActive] <> 0 AND f.[lDeleted] = 0
 ORDER BY f.[cFacilityName]
 GO
--- An asset with the names of what it points at (facilities, category, type, parent, inventory taker), its type's
--- fields (cTy…) and its next service due: the active service with the earliest next date.
-CREATE VIEW [vw_Assets] AS
+-- An asset with the names of what it points at (facilities, category, type, parent, inventory taker) and its type's
+-- fields (cTy…): what vw_Assets and vw_AssetsWithServices show of it.
+CREATE VIEW [vw_AssetDetails] AS
 SELECT a.*,
   -- 'True' while the asset is on a shipment sent and not yet received
   CASE WHEN EXISTS (SELECT 1 FROM [ShipmentItems] si JOIN [Shipments] sh ON sh.[nShipmentUID] = si.[nShipmentUID]
@@ -4123,8 +4123,7 @@ SELECT a.*,
   t.[tAddTime] AS tTyAddTime, t.[nUpdateFacilityUID] AS nTyUpdateFacilityUID, t.[nUpdateUserUID] AS nTyUpdateUserUID, t.[tUpdateTime] AS tTyUpdateTime,
   tc.[cDescription] AS cTyCategory, tsc.[cDescription] AS cTySubCategory, tm.[cFacilityName] AS cTyManufacturer,
   t.[mAccuracy] AS mTyAccuracyText, t.[mUncertaintyNotes] AS mTyUncertaintyNotesText, t.[mReceivingNotes] AS mTyReceivingNotesText, t.[mNotes] AS mTyNotesText,
-  a.[mWarrantyInfo] AS mWarrantyInfoText, a.[mAccuracy] AS mAccuracyText, a.[mUncertaintyNotes] AS mUncertaintyNotesText, a.[mNotes] AS mNotesText,
-  st.[cServiceType] AS cNextMaintType, s.[cInterval], s.[cIntervalUOM], s.[tNextMaintDate]
+  a.[mWarrantyInfo] AS mWarrantyInfoText, a.[mAccuracy] AS mAccuracyText, a.[mUncertaintyNotes] AS mUncertaintyNotesText, a.[mNotes] AS mNotesText
 FROM [Assets] a
 LEFT JOIN [Facilities] f ON f.[nFacilityUID] = a.[nFacilityUID]
 LEFT JOIN [Facilities] d ON d.[nFacilityUID] = a.[nDepartmentUID]
@@ -4140,52 +4139,23 @@ LEFT JOIN [Types] t ON t.[nTypeUID] = a.[nTypeUID]
 LEFT JOIN [Category] tc ON tc.[nCategoryUID] = t.[nCategoryUID]
 LEFT JOIN [SubCategory] tsc ON tsc.[nSubCategoryUID] = t.[nSubCategoryUID]
 LEFT JOIN [Facilities] tm ON tm.[nFacilityUID] = t.[nManufacturerUID]
+GO
+-- An asset with its next service due: the active service with the earliest next date.
+CREATE VIEW [vw_Assets] AS
+SELECT d.*, st.[cServiceType] AS cNextMaintType, s.[cInterval], s.[cIntervalUOM], s.[tNextMaintDate]
+FROM [vw_AssetDetails] d
 LEFT JOIN [AssetServices] s ON s.[nAssetServiceUID] = (SELECT TOP 1 s2.[nAssetServiceUID] FROM [AssetServices] s2
-  WHERE s2.[nAssetUID] = a.[nAssetUID] AND s2.[lDeleted] = 0 AND s2.[lActive] <> 0
+  WHERE s2.[nAssetUID] = d.[nAssetUID] AND s2.[lDeleted] = 0 AND s2.[lActive] <> 0
   ORDER BY CASE WHEN s2.[tNextMaintDate] IS NULL THEN 1 ELSE 0 END, s2.[tNextMaintDate])
 LEFT JOIN [ServiceTypes] st ON st.[nServiceTypeUID] = s.[nServiceTypeUID]
 GO
--- The same asset row once for each of its services (once, without service columns, when it has none).
+-- The same asset once for each of its services (once, without service columns, when it has none).
 CREATE VIEW [vw_AssetsWithServices] AS
-SELECT a.*,
-  -- 'True' while the asset is on a shipment sent and not yet received
-  CASE WHEN EXISTS (SELECT 1 FROM [ShipmentItems] si JOIN [Shipments] sh ON sh.[nShipmentUID] = si.[nShipmentUID]
-    WHERE si.[nAssetUID] = a.[nAssetUID] AND si.[lDeleted] = 0 AND sh.[lDeleted] = 0 AND sh.[tShippedDate] IS NOT NULL AND sh.[tReceivedDate] IS NULL)
-    THEN 'True' ELSE '' END AS cShipmentStatus,
-  f.[cFacilityName], f.[cFacilityNumber], d.[cFacilityName] AS cDepartment, d.[cFacilityNumber] AS cDepartmentNumber,
-  m.[cFacilityName] AS cManufacturer, c.[cDescription] AS cCategory, sc.[cDescription] AS cSubCategory,
-  u.[cFirstName] + ' ' + u.[cLastName] AS cInventoryBy, p.[cBarcode] AS cParentBarcode, p.[cID] AS ParentID,
-  mf.[cFacilityName] AS cMaintenanceFacName, mf.[cFacilityNumber] AS cMaintenanceFacNumber,
-  af.[cFacilityName] AS cAssignedFacName, af.[cFacilityNumber] AS cAssignedFacNumber,
-  zf.[cFacilityName] AS cAuthorizedFacName, zf.[cFacilityNumber] AS cAuthorizedFacNumber,
-  t.[nTypeUID] AS nTyTypeUID, t.[nCategoryUID] AS nTyCategoryUID, t.[nSubCategoryUID] AS nTySubCategoryUID, t.[nImageUID] AS nTyImageUID,
-  t.[nManufacturerUID] AS nTyManufacturerUID, t.[nItemCost] AS nTyItemCost, t.[nReplacementCost] AS nTyReplacementCost,
-  t.[cModelNumber] AS cTyModelNumber, t.[cDescription] AS cTyDescription, t.[cPartNumber] AS cTyPartNumber, t.[cStockNumber] AS cTyStockNumber,
-  t.[cAuthority] AS cTyAuthority, t.[cClass] AS cTyClass, t.[cFamily] AS cTyFamily, t.[cWeight] AS cTyWeight, t.[cWeightUOM] AS cTyWeightUOM,
-  t.[cDimension] AS cTyDimension, t.[cArea] AS cTyArea, t.[mAccuracy] AS mTyAccuracy, t.[mUncertaintyNotes] AS mTyUncertaintyNotes,
-  t.[mReceivingNotes] AS mTyReceivingNotes, t.[mNotes] AS mTyNotes, t.[lActive] AS lTyActive, t.[lDeleted] AS lTyDeleted,
-  t.[lApproved] AS lTyApproved, t.[lAdded] AS lTyAdded, t.[nAddFacilityUID] AS nTyAddFacilityUID, t.[nAddUserUID] AS nTyAddUserUID,
-  t.[tAddTime] AS tTyAddTime, t.[nUpdateFacilityUID] AS nTyUpdateFacilityUID, t.[nUpdateUserUID] AS nTyUpdateUserUID, t.[tUpdateTime] AS tTyUpdateTime,
-  tc.[cDescription] AS cTyCategory, tsc.[cDescription] AS cTySubCategory, tm.[cFacilityName] AS cTyManufacturer,
-  t.[mAccuracy] AS mTyAccuracyText, t.[mUncertaintyNotes] AS mTyUncertaintyNotesText, t.[mReceivingNotes] AS mTyReceivingNotesText, t.[mNotes] AS mTyNotesText,
+SELECT d.*, d.[cParentID] AS ParentID,
   asv.[nAssetServiceUID], asv.[tMaintDate], asv.[tNextMaintDate], asv.[cInterval], asv.[cIntervalUOM], asv.[lActive] AS ASV_lActive,
   st.[nServiceTypeUID], st.[cServiceName], st.[cServiceType], st.[lRecalled], st.[lActive] AS ST_lActive
-FROM [Assets] a
-LEFT JOIN [Facilities] f ON f.[nFacilityUID] = a.[nFacilityUID]
-LEFT JOIN [Facilities] d ON d.[nFacilityUID] = a.[nDepartmentUID]
-LEFT JOIN [Facilities] m ON m.[nFacilityUID] = a.[nManufacturerUID]
-LEFT JOIN [Facilities] mf ON mf.[nFacilityUID] = a.[nMaintenanceFacUID]
-LEFT JOIN [Facilities] af ON af.[nFacilityUID] = a.[nAssignedFacUID]
-LEFT JOIN [Facilities] zf ON zf.[nFacilityUID] = a.[nAuthorizedFacUID]
-LEFT JOIN [Category] c ON c.[nCategoryUID] = a.[nCategoryUID]
-LEFT JOIN [SubCategory] sc ON sc.[nSubCategoryUID] = a.[nSubCategoryUID]
-LEFT JOIN [Users] u ON u.[nUserUID] = a.[nInventoryByUID]
-LEFT JOIN [Assets] p ON p.[nAssetUID] = a.[nParentUID]
-LEFT JOIN [Types] t ON t.[nTypeUID] = a.[nTypeUID]
-LEFT JOIN [Category] tc ON tc.[nCategoryUID] = t.[nCategoryUID]
-LEFT JOIN [SubCategory] tsc ON tsc.[nSubCategoryUID] = t.[nSubCategoryUID]
-LEFT JOIN [Facilities] tm ON tm.[nFacilityUID] = t.[nManufacturerUID]
-LEFT JOIN [AssetServices] asv ON asv.[nAssetUID] = a.[nAssetUID] AND asv.[lDeleted] = 0
+FROM [vw_AssetDetails] d
+LEFT JOIN [AssetServices] asv ON asv.[nAssetUID] = d.[nAssetUID] AND asv.[lDeleted] = 0
 LEFT JOIN [ServiceTypes] st ON st.[nServiceTypeUID] = asv.[nServiceTypeUID]
 GO
 -- Grid contexts (UIDs 100-199; elements and links <context UID> * 100 + n, as the grid block describes).
