@@ -131,6 +131,25 @@ namespace Tests.Web
             });
         }
 
+        // A clone's form carries the cloned asset's services as GetCloneInfo wrote them (dates as new Date(…));
+        // the clone's Create reads them back (AddAssetServices) with their dates.
+        [Fact]
+        public void ClonedServicesKeepTheirDates()
+        {
+            SignedIn(() =>
+            {
+                decimal source = NewAsset("CLONE-SRC");
+                decimal type = new ServiceType { cServiceName = "Clone svc", cServiceType = "Clone test", lRecalled = -1 }.Insert();
+                var due = new DateTime(2027, 3, 1);
+                new AssetService { nAssetUID = source, nServiceTypeUID = type, tNextMaintDate = due, lActive = -1 }.Insert();
+
+                string asset, assetEx, services, typeInfo;
+                Assert.True(AssetHelper.GetCloneInfo(source, 0, out asset, out assetEx, out services, out typeInfo));
+                var read = Newtonsoft.Json.JsonConvert.DeserializeObject<AssetService>(services, new ExtJsonDateConverter());
+                Assert.Equal(due, read.tNextMaintDate);
+            });
+        }
+
         [Fact]
         public void AccreditationNeedsItsCodeAndIsListedEditedAndDeleted()
         {
