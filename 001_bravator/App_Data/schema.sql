@@ -3896,6 +3896,63 @@ GO
 -- ==== end of Area 1 ====
 
 -- ==== Area 2: Facilities, contacts, users and security ====
+GO
+CREATE PROCEDURE [dbo].[spl_Facility_Relationship_List] @nFacilityUID decimal(18,1)
+AS
+BEGIN
+  -- The facility tree that holds @nFacilityUID: its topmost ancestor first, then each level below it.
+  WITH [Ancestors] ([nFacilityUID], [nParentFacilityUID]) AS (
+    SELECT [nFacilityUID], [nParentFacilityUID] FROM [Facilities] WHERE [nFacilityUID] = @nFacilityUID
+    UNION ALL
+    SELECT f.[nFacilityUID], f.[nParentFacilityUID] FROM [Facilities] f JOIN [Ancestors] a ON f.[nFacilityUID] = a.[nParentFacilityUID]
+  ), [Tree] ([nFacilityUID], [Level]) AS (
+    SELECT a.[nFacilityUID], 0 FROM [Ancestors] a
+    WHERE a.[nParentFacilityUID] IS NULL OR NOT EXISTS (SELECT 1 FROM [Facilities] p WHERE p.[nFacilityUID] = a.[nParentFacilityUID])
+    UNION ALL
+    SELECT f.[nFacilityUID], t.[Level] + 1 FROM [Facilities] f JOIN [Tree] t ON f.[nParentFacilityUID] = t.[nFacilityUID] WHERE f.[lDeleted] = 0
+  ) SELECT f.[nFacilityUID], f.[cFacilityName], CAST(t.[Level] AS int) AS [Level], f.[nParentFacilityUID], f.[lActive]
+  FROM [Tree] t JOIN [Facilities] f ON f.[nFacilityUID] = t.[nFacilityUID]
+  ORDER BY t.[Level], f.[cFacilityName]
+END
+GO
+CREATE PROCEDURE [dbo].[spl_GetSecurityGroupsForUser] @nUserUID decimal(18,2)
+AS
+BEGIN
+  -- Every active security group, checked (1) where the user is a member of it.
+  SELECT g.[cGroupName], g.[nSecurityGroupUID],
+    CAST(CASE WHEN EXISTS (SELECT 1 FROM [SecurityGroupMembers] m WHERE m.[nSecurityGroupUID] = g.[nSecurityGroupUID]
+      AND m.[nUserUID] = @nUserUID AND m.[lDeleted] = 0 AND m.[lActive] <> 0) THEN 1 ELSE 0 END AS int) AS [checked]
+  FROM [SecurityGroups] g WHERE g.[lDeleted] = 0 AND g.[lActive] <> 0
+  ORDER BY g.[cGroupName]
+END
+GO
+CREATE PROCEDURE [dbo].[spl_GetComboDataValues] @Table nvarchar(250), @Column nvarchar(250), @FacilityUID decimal(18,2)
+AS
+BEGIN
+  -- A drop-down's entries in their order: a facility's own when one is given, else the shared ones.
+  SELECT a.[cText] FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
+  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND a.[lDeleted] = 0
+    AND (c.[nFacilityUID] = @FacilityUID OR @FacilityUID IS NULL AND c.[nFacilityUID] IS NULL)
+  ORDER BY c.[nOrder], a.[cText]
+END
+GO
+CREATE PROCEDURE [dbo].[GetTranslatedComboData] @Table nvarchar(128), @Column nvarchar(128), @Locale nvarchar(20)
+AS
+BEGIN
+  -- A drop-down's entries (the keys), each with its text in the locale where the Translations hold one, else the key.
+  SELECT a.[cText] AS [cKey], IFNULL((SELECT MAX(CAST(t.[mValue] AS nvarchar(max))) FROM [Translations] t
+      WHERE t.[cKey] = a.[cText] AND t.[cLocale] = @Locale AND t.[lDeleted] = 0), a.[cText]) AS [cValue], @Locale AS [cLocale]
+  FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
+  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND a.[lDeleted] = 0
+  ORDER BY c.[nOrder]
+END
+GO
+-- The system groups the code names (Administrators is seeded above); groups added later are numbered from 100,
+-- since those below 100 are the defaults that SecurityGroup/Edit keeps unchanged.
+INSERT INTO [SecurityGroups] ([nSecurityGroupUID], [cGroupName], [lSystemGroup], [lActive]) VALUES (2, N'Configuration', 1, 1)
+GO
+INSERT INTO [SystemCounters] ([cLocationID], [cTableName], [cCurrentCount]) VALUES (N'', N'SecurityGroups', N'99')
+GO
 -- ==== end of Area 2 ====
 
 -- ==== Area 3: Reference data and settings ====

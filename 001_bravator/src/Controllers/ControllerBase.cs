@@ -229,6 +229,11 @@ namespace bravator.Controllers
                                 }
                             }
                         }
+                        else if (ModelState[pname].Value == null)
+                        {
+                            // a field the binder already marked invalid still shows what was posted
+                            ModelState[pname].Value = value;
+                        }
 
                         if (prop.PropertyType == typeof(DateTime) || prop.PropertyType == typeof(DateTime?))
                         {

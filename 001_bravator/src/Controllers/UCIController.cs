@@ -317,6 +317,7 @@ namespace bravator.Controllers
 
                 if (c++ < uID.Length - 1) { r += ","; }
             }
+            HttpContext.Application["AvailableComboData"] = null;
 
             return r;
         }

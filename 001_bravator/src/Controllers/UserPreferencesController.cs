@@ -34,7 +34,7 @@ namespace bravator.Controllers
         public JsonResult GetWindowSize(string Name)
         {
             string CleanName = Name.AsDbIdentifier();
-            string UserPref = UserPreference.GetUserPreference("Window", CleanName, "Size");
+            string UserPref = UserPreference.GetUserPreference("Window", CleanName, "Size", "");
             return Json("[" + UserPref + "]");
         }
     }

@@ -168,14 +168,14 @@ namespace bravator.Helpers
 
         /// <summary>
         /// Normalizes a table and column name in place. "vw_" is removed anywhere in the table
-        /// name, e.g. "vw_Assets" becomes "Assets". A leading "cTy" becomes "c", e.g.
-        /// "cTyServiceType" becomes "cServiceType".
+        /// name, e.g. "vw_Assets" becomes "Assets". A leading "cTy" before a capital becomes "c", e.g.
+        /// "cTyServiceType" becomes "cServiceType" (cType stays).
         /// </summary>
         internal static void UpdateReference(ref string table, ref string column)
         {
             table = table.Replace("vw_", "");
 
-            if(column.StartsWith("cTy"))
+            if(column.StartsWith("cTy") && column.Length > 3 && char.IsUpper(column[3]))
             {
                 column = "c" + column.Substring(3);
             }

@@ -97,7 +97,7 @@ namespace bravator.Models
 
         public bool CanConfigure
         {
-            get { return IsMemberOfGroup("Configuration"); }
+            get { return IsAdministrator || IsMemberOfGroup("Configuration"); }
         }
 
         /// <summary>
