@@ -4035,6 +4035,93 @@ INSERT INTO [SecurityGroups] ([nSecurityGroupUID], [cGroupName], [lSystemGroup],
 GO
 INSERT INTO [SystemCounters] ([cLocationID], [cTableName], [cCurrentCount]) VALUES (N'', N'SecurityGroups', N'99')
 GO
+-- FindFacilities: the facilities (Facility/List, Facility/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (200, N'FindFacilities')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20000, N'SQL', N'SELECT fac.nFacilityUID AS [UID], fac.cFacilityName AS [Facility], fac.cFacilityNumber AS [Number], fac.cFacilityType AS [Type], fac.cDivision AS [Division], fac.cDistrict AS [District], fac.lActive AS [Active] FROM Facilities fac WHERE fac.lDeleted = 0 ORDER BY fac.cFacilityName', NULL, NULL),
+  (20001, N'Field', N'fac.cFacilityName', N'Facility', 200),
+  (20002, N'Field', N'fac.cFacilityNumber', N'Number', 100),
+  (20003, N'Field', N'fac.cFacilityType', N'Type', 100),
+  (20004, N'Field', N'fac.cDivision', N'Division', 100),
+  (20005, N'Field', N'fac.cDistrict', N'District', 100),
+  (20006, N'Field', N'fac.lActive', N'Active', 0),
+  (20007, N'Active', N'fac.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20000, 200, 20000, 0, -1), (20001, 200, 20001, 1, 0), (20002, 200, 20002, 2, 0), (20003, 200, 20003, 3, 0), (20004, 200, 20004, 4, 0), (20005, 200, 20005, 5, 0), (20006, 200, 20006, 6, -1), (20007, 200, 20007, 7, -1)
+GO
+-- FindContacts: the contacts (Contact/List, Contact/Find, Contact/Select).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (201, N'FindContacts')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20100, N'SQL', N'SELECT con.nContactUID AS [UID], con.cFirstName AS [First Name], con.cLastName AS [Last Name], con.cType AS [Type], con.cPhone1 AS [Phone], con.cEmail1 AS [E-mail], con.cEmail2 AS [E-mail 2], con.lActive AS [Active] FROM Contacts con WHERE con.lDeleted = 0 ORDER BY con.cLastName, con.cFirstName', NULL, NULL),
+  (20101, N'Field', N'con.cFirstName', N'First Name', 100),
+  (20102, N'Field', N'con.cLastName', N'Last Name', 100),
+  (20103, N'Field', N'con.cType', N'Type', 80),
+  (20104, N'Field', N'con.cPhone1', N'Phone', 100),
+  (20105, N'Field', N'con.cEmail1', N'E-mail', 150),
+  (20106, N'Field', N'con.cEmail2', N'E-mail 2', 150),
+  (20107, N'Field', N'con.lActive', N'Active', 0),
+  (20108, N'Active', N'con.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20100, 201, 20100, 0, -1), (20101, 201, 20101, 1, 0), (20102, 201, 20102, 2, 0), (20103, 201, 20103, 3, 0), (20104, 201, 20104, 4, 0), (20105, 201, 20105, 5, 0), (20106, 201, 20106, 6, 0), (20107, 201, 20107, 7, -1), (20108, 201, 20108, 8, -1)
+GO
+-- FindAddress: the addresses, with their facility (Address/List, Address/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (202, N'FindAddress')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20200, N'SQL', N'SELECT adr.nAddressUID AS [UID], fac.cFacilityName AS [Facility], adr.cType AS [Type], adr.cAddress1 AS [Address], adr.cCity AS [City], adr.cState AS [State], adr.cZip AS [Zip], adr.cCountry AS [Country], adr.lActive AS [Active] FROM Addresses adr LEFT JOIN Facilities fac ON fac.nFacilityUID = adr.nFacilityUID WHERE adr.lDeleted = 0 ORDER BY fac.cFacilityName, adr.cType', NULL, NULL),
+  (20201, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20202, N'Field', N'adr.cType', N'Type', 80),
+  (20203, N'Field', N'adr.cAddress1', N'Address', 150),
+  (20204, N'Field', N'adr.cCity', N'City', 100),
+  (20205, N'Field', N'adr.cState', N'State', 60),
+  (20206, N'Field', N'adr.cZip', N'Zip', 60),
+  (20207, N'Field', N'adr.cCountry', N'Country', 80),
+  (20208, N'Field', N'adr.lActive', N'Active', 0),
+  (20209, N'Active', N'adr.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20200, 202, 20200, 0, -1), (20201, 202, 20201, 1, 0), (20202, 202, 20202, 2, 0), (20203, 202, 20203, 3, 0), (20204, 202, 20204, 4, 0), (20205, 202, 20205, 5, 0), (20206, 202, 20206, 6, 0), (20207, 202, 20207, 7, 0), (20208, 202, 20208, 8, -1), (20209, 202, 20209, 9, -1)
+GO
+-- FindFacilityJobLink: the job numbers linked to facilities (FacilityJobLink/List, FacilityJobLink/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (203, N'FindFacilityJobLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20300, N'SQL', N'SELECT fjl.nFacilityJobLinkUID AS [UID], fac.cFacilityName AS [Facility], job.cJobOrderNumber AS [Job Number], fjl.lDefault AS [Default], fjl.lActive AS [Active] FROM FacilityJobLink fjl LEFT JOIN Facilities fac ON fac.nFacilityUID = fjl.nFacilityUID LEFT JOIN JobNumbers job ON job.nJobNumberUID = fjl.nJobNumberUID WHERE fjl.lDeleted = 0 ORDER BY fac.cFacilityName, job.cJobOrderNumber', NULL, NULL),
+  (20301, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20302, N'Field', N'job.cJobOrderNumber', N'Job Number', 100),
+  (20303, N'Field', N'fjl.lDefault', N'Default', 60),
+  (20304, N'Field', N'fjl.lActive', N'Active', 0),
+  (20305, N'Active', N'fjl.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20300, 203, 20300, 0, -1), (20301, 203, 20301, 1, 0), (20302, 203, 20302, 2, 0), (20303, 203, 20303, 3, 0), (20304, 203, 20304, 4, -1), (20305, 203, 20305, 5, -1)
+GO
+-- FindUsers: the users (User/List, User/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (204, N'FindUsers')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20400, N'SQL', N'SELECT usr.nUserUID AS [UID], usr.cUsername AS [User Name], usr.cFirstName AS [First Name], usr.cLastName AS [Last Name], usr.cInitials AS [Initials], usr.cEmail1 AS [E-mail], usr.tLastLogin AS [Last Login], usr.lActive AS [Active] FROM Users usr WHERE usr.lDeleted = 0 ORDER BY usr.cUsername', NULL, NULL),
+  (20401, N'Field', N'usr.cUsername', N'User Name', 100),
+  (20402, N'Field', N'usr.cFirstName', N'First Name', 100),
+  (20403, N'Field', N'usr.cLastName', N'Last Name', 100),
+  (20404, N'Field', N'usr.cInitials', N'Initials', 60),
+  (20405, N'Field', N'usr.cEmail1', N'E-mail', 150),
+  (20406, N'Field', N'usr.tLastLogin', N'Last Login', 120),
+  (20407, N'Field', N'usr.lActive', N'Active', 0),
+  (20408, N'Active', N'usr.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20400, 204, 20400, 0, -1), (20401, 204, 20401, 1, 0), (20402, 204, 20402, 2, 0), (20403, 204, 20403, 3, 0), (20404, 204, 20404, 4, 0), (20405, 204, 20405, 5, 0), (20406, 204, 20406, 6, 0), (20407, 204, 20407, 7, -1), (20408, 204, 20408, 8, -1)
+GO
+-- FillGrdFacilityContactLink: a facility's contacts with their escalation values (strReplace1: the facility).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (205, N'FillGrdFacilityContactLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20500, N'SQL', N'SELECT fcl.nFacilityContactLinkUID AS [UID], con.nContactUID AS [Contact UID], con.cFirstName AS [First Name], con.cLastName AS [Last Name], con.cEmail2 AS [E-mail], fcl.cGroup AS [Group], fcl.nStartOffset AS [Start Offset], fcl.nEndOffset AS [End Offset], fcl.lEnableRecall AS [Recall] FROM FacilityContactLink fcl JOIN Contacts con ON con.nContactUID = fcl.nContactUID WHERE fcl.lDeleted = 0 AND con.lDeleted = 0 AND fcl.nFacilityUID = strReplace1 ORDER BY con.cLastName, con.cFirstName', NULL, NULL),
+  (20501, N'Field', N'con.nContactUID', N'Contact UID', 0),
+  (20502, N'Field', N'con.cFirstName', N'First Name', 100),
+  (20503, N'Field', N'con.cLastName', N'Last Name', 100),
+  (20504, N'Field', N'con.cEmail2', N'E-mail', 150),
+  (20505, N'Field', N'fcl.cGroup', N'Group', 80),
+  (20506, N'Field', N'fcl.nStartOffset', N'Start Offset', 80),
+  (20507, N'Field', N'fcl.nEndOffset', N'End Offset', 80),
+  (20508, N'Field', N'fcl.lEnableRecall', N'Recall', 60)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20500, 205, 20500, 0, -1), (20501, 205, 20501, 1, -1), (20502, 205, 20502, 2, 0), (20503, 205, 20503, 3, 0), (20504, 205, 20504, 4, 0), (20505, 205, 20505, 5, 0), (20506, 205, 20506, 6, 0), (20507, 205, 20507, 7, 0), (20508, 205, 20508, 8, 0)
+GO
 -- ==== end of Area 2 ====
 
 -- ==== Area 3: Reference data and settings ====

@@ -154,7 +154,7 @@ namespace SqlServerStandIn
         static bool IsFlow(List<string> statements) => statements.Any(st => FlowWords.Contains(FirstWord(st)) && !Regex.IsMatch(st, @"^(BEGIN|COMMIT|ROLLBACK)\s+TRAN", RegexOptions.IgnoreCase));
 
         /// <summary>Splits T-SQL into statements: at semicolons, and where a statement's keyword begins outside parentheses,
-        /// a CASE, an INSERT's SELECT, an UPDATE's SET and a cursor's query.</summary>
+        /// a CASE, an INSERT's SELECT, a WITH's SELECT, an UPDATE's SET and a cursor's query.</summary>
         static List<string> Statements(string sql)
         {
             var list = new List<string>();
@@ -182,7 +182,7 @@ namespace SqlServerStandIn
                 if (word == "CASE") cases++;
                 else if (word == "END" && cases > 0) { cases--; starts = false; }
                 else if (word == "ELSE" && cases > 0) starts = false;
-                else if (word == "SELECT" && (first == "INSERT" && !seen || prev == "UNION" || prev == "ALL" || prev == "EXCEPT" || prev == "INTERSECT" || prev == "FOR")) { starts = false; seen = true; }
+                else if (word == "SELECT" && ((first == "INSERT" || first == "WITH") && !seen || prev == "UNION" || prev == "ALL" || prev == "EXCEPT" || prev == "INTERSECT" || prev == "FOR")) { starts = false; seen = true; }
                 else if (word == "VALUES" && first == "INSERT") seen = true;
                 else if (word == "SET" && first == "UPDATE" && !seen) { starts = false; seen = true; }
                 else if (word == "FETCH" && (prev == "ROWS" || prev == "ROW")) starts = false;

@@ -7,6 +7,7 @@ using System.Web.Mvc;
 using System.Web.Routing;
 using System.Web.SessionState;
 using bravator.Controllers;
+using bravator.Helpers;
 using bravator.Models;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -112,6 +113,10 @@ namespace Tests.Web
             Assert.True((bool)Reply(Controller<FacilityContactLinkController>().SetEscalationValues(link, 5, 10, "Lab", 1))["success"]);
             var saved = FacilityContactLink.Retrieve(link);
             Assert.Equal(new object[] { 5, 10, "Lab", 1 }, new object[] { saved.nStartOffset, saved.nEndOffset, saved.cGroup, saved.lEnableRecall });
+            // The facility's contacts grid (FillGrdFacilityContactLink, as Contact/GetGridData renders it) shows the link's values.
+            string sql = GridHelper.GetContextQuery("FillGrdFacilityContactLink", "", null, "1");
+            var row = JToken.FromObject(GridHelper.GetJSONResults(sql, 0, 25, null, "FillGrdFacilityContactLink").records).Single(r => (decimal)r["UID"] == link);
+            Assert.Equal(new object[] { email, "Lab", 5 }, new object[] { (string)row["cEmail2"], (string)row["cGroup"], (int)row["nStartOffset"] });
             Assert.True((bool)Reply(Controller<FacilityContactLinkController>().DeleteLink(contact, 1))["success"]);
             Assert.False((bool)Reply(Controller<FacilityContactLinkController>().DeleteLink(contact, 1))["success"]);
         }
