@@ -4151,10 +4151,10 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (20100, 201, 20100, 0, -1), (20101, 201, 20101, 1, 0), (20102, 201, 20102, 2, 0), (20103, 201, 20103, 3, 0), (20104, 201, 20104, 4, 0), (20105, 201, 20105, 5, 0), (20106, 201, 20106, 6, 0), (20107, 201, 20107, 7, -1), (20108, 201, 20108, 8, -1)
 GO
--- FindAddress: the addresses, with their facility (Address/List, Address/Find).
+-- FindAddress: the addresses, with their facility (Address/List, Address/Find); Address/Edit takes the facility's UID.
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (202, N'FindAddress')
 INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
-  (20200, N'SQL', N'SELECT adr.nAddressUID AS [UID], fac.cFacilityName AS [Facility], adr.cType AS [Type], adr.cAddress1 AS [Address], adr.cCity AS [City], adr.cState AS [State], adr.cZip AS [Zip], adr.cCountry AS [Country], adr.lActive AS [Active] FROM Addresses adr LEFT JOIN Facilities fac ON fac.nFacilityUID = adr.nFacilityUID WHERE adr.lDeleted = 0 ORDER BY fac.cFacilityName, adr.cType', NULL, NULL),
+  (20200, N'SQL', N'SELECT adr.nAddressUID AS [UID], adr.nFacilityUID AS [Facility UID], fac.cFacilityName AS [Facility], adr.cType AS [Type], adr.cAddress1 AS [Address], adr.cCity AS [City], adr.cState AS [State], adr.cZip AS [Zip], adr.cCountry AS [Country], adr.lActive AS [Active] FROM Addresses adr LEFT JOIN Facilities fac ON fac.nFacilityUID = adr.nFacilityUID WHERE adr.lDeleted = 0 ORDER BY fac.cFacilityName, adr.cType', NULL, NULL),
   (20201, N'Field', N'fac.cFacilityName', N'Facility', 150),
   (20202, N'Field', N'adr.cType', N'Type', 80),
   (20203, N'Field', N'adr.cAddress1', N'Address', 150),
@@ -4163,9 +4163,10 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
   (20206, N'Field', N'adr.cZip', N'Zip', 60),
   (20207, N'Field', N'adr.cCountry', N'Country', 80),
   (20208, N'Field', N'adr.lActive', N'Active', 0),
-  (20209, N'Active', N'adr.lActive', NULL, NULL)
+  (20209, N'Active', N'adr.lActive', NULL, NULL),
+  (20210, N'Field', N'adr.nFacilityUID', N'Facility UID', 0)
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
-  (20200, 202, 20200, 0, -1), (20201, 202, 20201, 1, 0), (20202, 202, 20202, 2, 0), (20203, 202, 20203, 3, 0), (20204, 202, 20204, 4, 0), (20205, 202, 20205, 5, 0), (20206, 202, 20206, 6, 0), (20207, 202, 20207, 7, 0), (20208, 202, 20208, 8, -1), (20209, 202, 20209, 9, -1)
+  (20200, 202, 20200, 0, -1), (20201, 202, 20201, 1, 0), (20202, 202, 20202, 2, 0), (20203, 202, 20203, 3, 0), (20204, 202, 20204, 4, 0), (20205, 202, 20205, 5, 0), (20206, 202, 20206, 6, 0), (20207, 202, 20207, 7, 0), (20208, 202, 20208, 8, -1), (20209, 202, 20209, 9, -1), (20210, 202, 20210, 10, -1)
 GO
 -- FindFacilityJobLink: the job numbers linked to facilities (FacilityJobLink/List, FacilityJobLink/Find).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (203, N'FindFacilityJobLink')
@@ -4208,6 +4209,41 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
   (20508, N'Field', N'fcl.lEnableRecall', N'Recall', 60)
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (20500, 205, 20500, 0, -1), (20501, 205, 20501, 1, -1), (20502, 205, 20502, 2, 0), (20503, 205, 20503, 3, 0), (20504, 205, 20504, 4, 0), (20505, 205, 20505, 5, 0), (20506, 205, 20506, 6, 0), (20507, 205, 20507, 7, 0), (20508, 205, 20508, 8, 0)
+GO
+-- FindFacilityContactLink: the links of facilities and contacts, with their escalation values (FacilityContactLink/List, FacilityContactLink/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (206, N'FindFacilityContactLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20600, N'SQL', N'SELECT fcl.nFacilityContactLinkUID AS [UID], fac.cFacilityName AS [Facility], con.cFirstName AS [First Name], con.cLastName AS [Last Name], fcl.cGroup AS [Group], fcl.nStartOffset AS [Start Offset], fcl.nEndOffset AS [End Offset], fcl.lEnableRecall AS [Recall], fcl.lActive AS [Active] FROM FacilityContactLink fcl LEFT JOIN Facilities fac ON fac.nFacilityUID = fcl.nFacilityUID LEFT JOIN Contacts con ON con.nContactUID = fcl.nContactUID WHERE fcl.lDeleted = 0 ORDER BY fac.cFacilityName, con.cLastName', NULL, NULL),
+  (20601, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20602, N'Field', N'con.cFirstName', N'First Name', 100),
+  (20603, N'Field', N'con.cLastName', N'Last Name', 100),
+  (20604, N'Field', N'fcl.cGroup', N'Group', 80),
+  (20605, N'Field', N'fcl.nStartOffset', N'Start Offset', 80),
+  (20606, N'Field', N'fcl.nEndOffset', N'End Offset', 80),
+  (20607, N'Field', N'fcl.lEnableRecall', N'Recall', 60),
+  (20608, N'Field', N'fcl.lActive', N'Active', 0),
+  (20609, N'Active', N'fcl.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20600, 206, 20600, 0, -1), (20601, 206, 20601, 1, 0), (20602, 206, 20602, 2, 0), (20603, 206, 20603, 3, 0), (20604, 206, 20604, 4, 0), (20605, 206, 20605, 5, 0), (20606, 206, 20606, 6, 0), (20607, 206, 20607, 7, 0), (20608, 206, 20608, 8, -1), (20609, 206, 20609, 9, -1)
+GO
+-- FindFacilityUserLink: the links of facilities and users (FacilityUserLink/List, FacilityUserLink/Find, and a user's facilities on User/Edit).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (207, N'FindFacilityUserLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20700, N'SQL', N'SELECT ful.nFacilityUserLinkUID AS [UID], ful.nUserUID AS [User UID], ful.nFacilityUID AS [Facility UID], fac.cFacilityName AS [Facility], usr.cUsername AS [User Name], usr.cFirstName AS [First Name], usr.cLastName AS [Last Name], ful.lDefault AS [Default], ful.lActive AS [Active] FROM FacilityUserLink ful LEFT JOIN Facilities fac ON fac.nFacilityUID = ful.nFacilityUID LEFT JOIN Users usr ON usr.nUserUID = ful.nUserUID WHERE ful.lDeleted = 0 ORDER BY usr.cUsername, fac.cFacilityName', NULL, NULL),
+  (20701, N'Field', N'ful.nUserUID', N'User UID', 0),
+  (20702, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20703, N'Field', N'usr.cUsername', N'User Name', 100),
+  (20704, N'Field', N'usr.cFirstName', N'First Name', 100),
+  (20705, N'Field', N'usr.cLastName', N'Last Name', 100),
+  (20706, N'Field', N'ful.lDefault', N'Default', 60),
+  (20707, N'Field', N'ful.lActive', N'Active', 0),
+  (20708, N'Active', N'ful.lActive', NULL, NULL),
+  (20709, N'Field', N'ful.nFacilityUID', N'Facility UID', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20700, 207, 20700, 0, -1), (20701, 207, 20701, 1, -1), (20702, 207, 20702, 2, 0), (20703, 207, 20703, 3, 0), (20704, 207, 20704, 4, 0), (20705, 207, 20705, 5, 0), (20706, 207, 20706, 6, 0), (20707, 207, 20707, 7, -1), (20708, 207, 20708, 8, -1), (20709, 207, 20709, 9, -1)
+GO
+-- The main menu's entry for choosing the active facility (Views/Shared/Site.Master).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES (200, N'MainMenu', N'mnuSelectActiveFacility', N'Label', N'Active Facility')
 GO
 -- ==== end of Area 2 ====
 

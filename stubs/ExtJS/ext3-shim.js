@@ -125,12 +125,15 @@
         hideTrigger: true
     });
 
-    // The models' flags are ints: -1 set, 0 clear.
+    // The models' flags are ints: -1 set, 0 clear; any other value but empty counts as set (1 in seeded rows).
     Ext.define('Ext.ux.form.XCheckbox', {
         extend: 'Ext.form.field.Checkbox',
         alias: 'widget.xcheckbox',
         inputValue: '-1',
-        uncheckedValue: '0'
+        uncheckedValue: '0',
+        isChecked: function (value) {
+            return value != null && value !== '' && value !== false && String(value) !== '0' && String(value) !== 'false';
+        }
     });
 
     // Ext 3.3's CompositeField: fields side by side under its one label; a hidden member's Name and Value (its ID is

@@ -26,7 +26,7 @@
                 url: url, method: 'POST', params: basic.getValues(),
                 success: function (response) {
                     var reply;
-                    try { reply = Ext.decode(response.responseText); } catch (e) { window.location = response.responseURL || url; return; }
+                    try { reply = Ext.decode(response.responseText); } catch (e) { window.location = response.request.xhr.responseURL || url; return; }
                     if (reply.errors && reply.errors.length) { basic.markInvalid(reply.errors); app.showErrors(reply.errors, reply.msg); }
                     else if (reply.success === false) Ext.Msg.alert('Error', reply.message || reply.msg || 'Not saved.');
                     else if (onSuccess) onSuccess(reply);
