@@ -200,6 +200,20 @@ namespace Tests.Web
             Assert.DoesNotContain("North " + field, uci.GetAvailableComboData());
         }
 
+        // The lists and find screens of the area read these grid contexts: each query runs and gives its columns.
+        [Fact]
+        public void AreaGridContextsRunAndGiveTheirColumns()
+        {
+            foreach (var context in new[] { "FindFacilities", "FindContacts", "FindAddress", "FindFacilityJobLink", "FindUsers", "FindFacilityContactLink", "FindFacilityUserLink" })
+            {
+                var fields = GridHelper.GetColumns(context).Select(c => c.DataIndex).ToList();
+                var page = GridHelper.GetJSONResults(GridHelper.GetContextQuery(context), 0, 25, null, context);
+                Assert.True(fields.Count > 2, context);
+                Assert.All(page.records.Cast<IDictionary<string, object>>(), r => Assert.Subset(new HashSet<string>(fields), new HashSet<string>(r.Keys)));
+            }
+            Assert.Contains(GridHelper.GetJSONResults(GridHelper.GetContextQuery("FindUsers"), 0, 25, null, "FindUsers").records.Cast<IDictionary<string, object>>(), r => (string)r["cUsername"] == "admin");
+        }
+
         [Fact]
         public void WindowSizeIsSavedAndReadBack()
         {

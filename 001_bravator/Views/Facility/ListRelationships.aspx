@@ -12,7 +12,7 @@
         Ext.onReady(function () {
             var root = app.root, id = <%= Model.nFacilityUID %>;
             var store = Ext.create('Ext.data.TreeStore', {
-                fields: ['text', 'UID'], root: { expanded: true, text: '', children: [] },
+                fields: ['text', 'UID'], root: { expanded: true, text: '' },
                 proxy: { type: 'ajax', url: root + 'Facility/GetRelationshipTree/' + id, actionMethods: { read: 'POST' }, reader: { type: 'json' } }
             });
             var reload = function () { store.load(); };
@@ -26,11 +26,13 @@
             });
             // A drop makes the dragged facility the child of the one dropped on, unless that closes a circle.
             tree.getView().on('beforedrop', function (node, data, overModel, position, dropHandlers) {
-                dropHandlers.wait = true;
                 var moved = data.records[0], target = position === 'append' ? overModel : overModel.parentNode;
+                // The tree is read again once saved, so the drop itself is not played out.
+                dropHandlers.cancelDrop();
+                if (!target || !target.get('UID')) return;
                 app.post(root + 'Facility/CheckForCircles', { nFacilityUID: moved.get('UID'), nTargetUID: target.get('UID') }, function (circle) {
-                    if (circle === true || !target.get('UID')) { dropHandlers.cancelDrop(); Ext.Msg.alert('Relationships', 'That would make a circle.'); return; }
-                    app.post(root + 'Facility/Edit/' + moved.get('UID'), { nParentFacilityUID: target.get('UID') }, function () { dropHandlers.processDrop(); reload(); });
+                    if (circle === true) { Ext.Msg.alert('Relationships', 'That would make a circle.'); return; }
+                    app.post(root + 'Facility/Edit/' + moved.get('UID'), { nParentFacilityUID: target.get('UID') }, reload);
                 });
             });
         });
