@@ -4120,6 +4120,9 @@ GO
 -- since those below 100 are the defaults that SecurityGroup/Edit keeps unchanged.
 INSERT INTO [SecurityGroups] ([nSecurityGroupUID], [cGroupName], [lSystemGroup], [lActive]) VALUES (2, N'Configuration', 1, 1)
 GO
+-- The seeded administrator also holds the configuration right (NorbetraUser.CanConfigure).
+INSERT INTO [SecurityGroupMembers] ([nSecurityGroupMemberUID], [nSecurityGroupUID], [nUserUID], [lActive]) VALUES (2, 2, 1, 1)
+GO
 INSERT INTO [SystemCounters] ([cLocationID], [cTableName], [cCurrentCount]) VALUES (N'', N'SecurityGroups', N'99')
 GO
 -- FindFacilities: the facilities (Facility/List, Facility/Find).

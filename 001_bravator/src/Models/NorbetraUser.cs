@@ -97,7 +97,7 @@ namespace bravator.Models
 
         public bool CanConfigure
         {
-            get { return IsAdministrator || IsMemberOfGroup("Configuration"); }
+            get { return IsMemberOfGroup("Configuration"); }
         }
 
         /// <summary>
