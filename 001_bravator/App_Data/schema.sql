@@ -4062,17 +4062,6 @@ GO
 -- ==== end of Grid and screen configuration ====
 
 -- ==== Area 1: Assets ====
--- A field's drop-down entries (ComboData rows of the table and column) with their text in the locale, else the key
--- itself (LocaleHelper.GetDropdownKey turns a chosen text back into its key).
-CREATE PROCEDURE [GetTranslatedComboData] @Table nvarchar(128), @Column nvarchar(128), @Locale nvarchar(20)
-AS
-SELECT a.[cText] AS cKey,
-  ISNULL((SELECT TOP 1 t.[mValue] FROM [Translations] t WHERE t.[cKey] = a.[cText] AND t.[cLocale] = @Locale AND t.[lDeleted] = 0), a.[cText]) AS cValue,
-  @Locale AS cLocale
-FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
-WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND a.[lDeleted] = 0
-ORDER BY c.[nOrder]
-GO
 -- The family tree an asset belongs to (AssetController.GetRelationshipTree): its top ancestor first, then each level of
 -- children below it (nParentUID), level by level; at most 100 levels, so a loop of parents ends.
 CREATE PROCEDURE [spl_Asset_Relationship_List] @nAssetUID decimal(18,0)
