@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.SessionState;
+using bravator.Controllers;
+using bravator.Helpers;
+using bravator.Models;
+using Xunit;
+
+namespace Tests.Web
+{
+    // Area 5's jobs (procedures, points and their readings, tag maps, the pressure-results import)
+    // through their controllers against the SQL Server stand-in, signed in as the seeded admin.
+    [Collection("SqlServer"), Trait("Host", "AspNet")] // sets HttpContext.Current: run apart, see .ci/test
+    public class CalibrationTests : IDisposable
+    {
+        readonly HttpContext context;
+
+        public CalibrationTests()
+        {
+            context = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            var user = new NorbetraUser(new User { nUserUID = 1, cUsername = "admin" });
+            user.SetActiveFacility(1);
+            context.Session["user"] = user;
+            HttpContext.Current = context;
+        }
+
+        public void Dispose()
+        {
+            HttpContext.Current = null;
+        }
+
+        T Controller<T>() where T : Controller, new()
+        {
+            var controller = new T();
+            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(context), new RouteData(), controller);
+            return controller;
+        }
+
+        static FormCollection Form(string form)
+        {
+            var values = new FormCollection();
+            foreach (var pair in form.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+                values[pair.Split('=')[0]] = HttpUtility.UrlDecode(pair.Split('=')[1]);
+            return values;
+        }
+
+        static object Member(object data, string name)
+        {
+            return data.GetType().GetProperty(name).GetValue(data, null);
+        }
+
+        static object Reply(ActionResult result)
+        {
+            return ((JsonResult)result).Data;
+        }
+
+        const string NoClones = "&TypeProcedureDefaultsToClone=&ProcedureStandardsToClone=&ProcedurePartDefaultsToClone=&ExtendedData=";
+
+        [Fact]
+        public void ProcedureIsCreatedListedEditedAndDeleted()
+        {
+            var created = (bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().Create(Form("cProcedureName=Torque check&cProcedureNumber=TQ-1&lActive=1" + NoClones)));
+            Assert.True(created.success);
+            decimal id = decimal.Parse(created.message);
+
+            var list = Reply(Controller<ProcedureController>().ListData(filterColumn: "cProcedureNumber", filterValue: "TQ-1"));
+            Assert.Equal(1, Member(list, "totalCount"));
+
+            Assert.True(((bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().Edit(id, Form("cProcedureName=Torque check&cRevision=B")))).success);
+            Assert.Equal("B", Procedure.Retrieve(id).cRevision);
+
+            Assert.True(((bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().Delete(id))).success);
+            Assert.Equal(0, Member(Reply(Controller<ProcedureController>().ListData(filterColumn: "cProcedureNumber", filterValue: "TQ-1")), "totalCount"));
+        }
+
+        [Fact]
+        public void ProcedureWithoutANameGetsTheModelsMessage()
+        {
+            var reply = (bravator.Json.ExtValidationError)Reply(Controller<ProcedureController>().Create(Form("cProcedureName=" + NoClones)));
+            Assert.False(reply.success);
+            Assert.Equal("cProcedureName", reply.errors.Single().id);
+        }
+    }
+}
