@@ -3919,6 +3919,12 @@ BEGIN
   ORDER BY c.[nOrder]
 END
 GO
+-- The two system preferences the point screens read by key (PointHelper): 1 the decimal separator, 2 change
+-- tracking ("-1" on); kept if another block has seeded them already.
+INSERT INTO [UserPreferences] ([nUserPreferenceUID], [nUserUID], [cProperty], [cValue]) SELECT 1, 0, N'Decimal Separator', N'.' WHERE NOT EXISTS (SELECT 1 FROM [UserPreferences] WHERE [nUserPreferenceUID] = 1)
+GO
+INSERT INTO [UserPreferences] ([nUserPreferenceUID], [nUserUID], [cProperty], [cValue]) SELECT 2, 0, N'Change Tracking', N'0' WHERE NOT EXISTS (SELECT 1 FROM [UserPreferences] WHERE [nUserPreferenceUID] = 2)
+GO
 -- ==== end of Area 5 ====
 
 -- ==== Area 6: Receiving, shipping and commerce ====

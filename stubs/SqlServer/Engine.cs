@@ -17,6 +17,7 @@ namespace SqlServerStandIn
     {
         readonly SqliteConnection con = new SqliteConnection("Data Source=:memory:");
         readonly object gate = new object();
+        string dbName;
         const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
@@ -31,7 +32,17 @@ namespace SqlServerStandIn
             con.CreateFunction<string, object, object, object>("DATEADD", (part, n, d) => Null(n) || Null(d) ? null : ToText(DateAdd(part, Convert.ToInt32(n), ToDate(d))), true);
             con.CreateFunction<string, object, object, object>("DATEDIFF", (part, a, b) => Null(a) || Null(b) ? null : (object)DateDiff(part, ToDate(a), ToDate(b)), true);
             foreach (var part in new[] { "YEAR", "MONTH", "DAY" }) con.CreateFunction<object, object>(part, d => Null(d) ? null : (object)DatePart(part, ToDate(d)), true);
-            Query("ATTACH DATABASE ':memory:' AS sys; CREATE TABLE sys.databases (name nvarchar(128) COLLATE NOCASE, service_broker_guid uniqueidentifier); CREATE TABLE sys.database_files (physical_name nvarchar(260), type tinyint)");
+            Query("ATTACH DATABASE ':memory:' AS sys; CREATE TABLE sys.databases (name nvarchar(128) COLLATE NOCASE, service_broker_guid uniqueidentifier, collation_name nvarchar(128) DEFAULT 'SQL_Latin1_General_CP1_CI_AS'); CREATE TABLE sys.database_files (physical_name nvarchar(260), type tinyint)");
+            // The old catalog views the point screens read (PointHelper): tables and their columns' types, and the text of
+            // the routines schema.sql defines (see Define); DB_NAME() and the default collation with its case-sensitive twin.
+            con.CreateFunction("DB_NAME", () => dbName);
+            con.CreateCollation("SQL_Latin1_General_CP1_CI_AS", (a, b) => string.Compare(a, b, StringComparison.OrdinalIgnoreCase));
+            con.CreateCollation("SQL_Latin1_General_CP1_CS_AS", string.CompareOrdinal);
+            Query("CREATE TEMP VIEW sysobjects AS SELECT name COLLATE NOCASE AS name, name COLLATE NOCASE AS id, CASE type WHEN 'view' THEN 'V' ELSE 'U' END AS xtype FROM main.sqlite_master WHERE type IN ('table', 'view');" +
+                "CREATE TEMP VIEW syscolumns AS SELECT m.name COLLATE NOCASE AS id, c.name COLLATE NOCASE AS name, c.cid + 1 AS colid, lower(CASE WHEN instr(c.type, '(') > 0 THEN trim(substr(c.type, 1, instr(c.type, '(') - 1)) ELSE c.type END) AS xtype " +
+                "FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type IN ('table', 'view');" +
+                "CREATE TEMP VIEW systypes AS SELECT DISTINCT xtype AS name, xtype FROM syscolumns;" +
+                "CREATE TEMP TABLE syscomments (id nvarchar(128) COLLATE NOCASE, colid int, text ntext)");
             // Batches are separated by GO lines, as SQL Server's tools take them.
             foreach (var batch in Regex.Split(schema, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
                 try { if (!Define(batch)) Execute(batch, new List<Param>(), out _); }
@@ -41,9 +52,10 @@ namespace SqlServerStandIn
         /// <summary>Registers a database the client names at login, with its own service broker id and data file.</summary>
         public void AddDatabase(string name)
         {
+            dbName = name;
             lock (gate)
                 if (Convert.ToInt64(Query("SELECT COUNT(*) FROM sys.databases WHERE name = $n", ("$n", name))[0].Rows[0][0]) == 0)
-                    Query("INSERT INTO sys.databases VALUES ($n, $g); INSERT INTO sys.database_files VALUES ($f, 0)", ("$n", name), ("$g", Guid.NewGuid()), ("$f", name + ".mdf"));
+                    Query("INSERT INTO sys.databases (name, service_broker_guid) VALUES ($n, $g); INSERT INTO sys.database_files VALUES ($f, 0)", ("$n", name), ("$g", Guid.NewGuid()), ("$f", name + ".mdf"));
         }
 
         static bool Null(object v) => v == null || v is DBNull;

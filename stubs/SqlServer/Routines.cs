@@ -48,6 +48,8 @@ namespace SqlServerStandIn
             }
             r.Body = body;
             (fn ? functions : procs)[r.Name] = r;
+            // Its text as the catalog keeps it, with the line ends of the Windows tools that send it.
+            Query("INSERT INTO syscomments VALUES ($n, 1, $t)", ("$n", r.Name), ("$t", Regex.Replace(batch.Trim(), "\r?\n", "\r\n")));
             return true;
         }
 
