@@ -4007,6 +4007,55 @@ INSERT INTO [UserPreferences] ([nUserPreferenceUID], [nUserUID], [cProperty], [c
 GO
 INSERT INTO [UserPreferences] ([nUserPreferenceUID], [nUserUID], [cProperty], [cValue]) SELECT 2, 0, N'Change Tracking', N'0' WHERE NOT EXISTS (SELECT 1 FROM [UserPreferences] WHERE [nUserPreferenceUID] = 2)
 GO
+-- Grid contexts (see the grid block's header; this area's UIDs are 500-599, elements and links <context UID> * 100 + n).
+-- FindProcedure: the procedures (Procedure/Find, Procedure/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (500, N'FindProcedure')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50000, N'SQL', N'SELECT pr.nProcedureUID AS [UID], pr.cProcedureName AS [Procedure Name], pr.cProcedureNumber AS [Procedure Number], pr.cProcedureType AS [Procedure Type], pr.cAuthority AS [Authority], pr.cVersion AS [Version], pr.cRevision AS [Revision], pr.lActive AS [Active] FROM Procedures pr WHERE pr.lDeleted = 0 ORDER BY pr.cProcedureName', NULL, NULL),
+  (50001, N'Field', N'pr.cProcedureName', N'Procedure Name', 200),
+  (50002, N'Field', N'pr.cProcedureNumber', N'Procedure Number', 120),
+  (50003, N'Field', N'pr.cProcedureType', N'Procedure Type', 100),
+  (50004, N'Field', N'pr.cAuthority', N'Authority', 100),
+  (50005, N'Field', N'pr.cVersion', N'Version', 60),
+  (50006, N'Field', N'pr.cRevision', N'Revision', 60),
+  (50007, N'Field', N'pr.lActive', N'Active', 0),
+  (50008, N'Active', N'pr.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50000, 500, 50000, 0, -1), (50001, 500, 50001, 1, 0), (50002, 500, 50002, 2, 0), (50003, 500, 50003, 3, 0), (50004, 500, 50004, 4, 0),
+  (50005, 500, 50005, 5, 0), (50006, 500, 50006, 6, 0), (50007, 500, 50007, 7, -1), (50008, 500, 50008, 8, -1)
+GO
+-- GetPointReadings: the readings of one point (strReplace1), from udf_GetPointReadings, whose text the point screens
+-- read to map each grid column to the table column it edits (PointHelper.GetUDFTableColumnsByContext): one column a
+-- line between "select", "from" and "where" lines, and the tables under "from" with their aliases.
+CREATE FUNCTION [dbo].[udf_GetPointReadings] (@nPointUID decimal(18,0))
+RETURNS TABLE
+AS
+RETURN
+select
+  pr.nPointReadingUID,
+  pr.nPointUID,
+  pr.nReadingOrdinal,
+  pr.cReadingLabel,
+  pr.nReading,
+  pr.cReadingUnit,
+  pr.cReadingType
+from
+  PointReadings pr
+where
+  pr.nPointUID = @nPointUID and pr.lDeleted = 0 and pr.lActive <> 0
+GO
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (501, N'GetPointReadings')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50100, N'SQL', N'SELECT nPointReadingUID AS [UID], nReadingOrdinal AS [Reading], cReadingLabel AS [Label], nReading AS [Value], cReadingUnit AS [Unit], cReadingType AS [Type] FROM udf_GetPointReadings(strReplace1) WHERE nPointUID = strReplace1 ORDER BY nReadingOrdinal', NULL, NULL),
+  (50101, N'Field', N'nReadingOrdinal', N'Reading', 70),
+  (50102, N'Field', N'cReadingLabel', N'Label', 150),
+  (50103, N'Field', N'nReading', N'Value', 120),
+  (50104, N'Field', N'cReadingUnit', N'Unit', 80),
+  (50105, N'Field', N'cReadingType', N'Type', 100)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50100, 501, 50100, 0, -1), (50101, 501, 50101, 1, 0), (50102, 501, 50102, 2, 0), (50103, 501, 50103, 3, 0), (50104, 501, 50104, 4, 0),
+  (50105, 501, 50105, 5, 0)
+GO
 -- ==== end of Area 5 ====
 
 -- ==== Area 6: Receiving, shipping and commerce ====

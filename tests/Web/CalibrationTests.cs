@@ -86,5 +86,34 @@ namespace Tests.Web
             Assert.False(reply.success);
             Assert.Equal("cProcedureName", reply.errors.Single().id);
         }
+
+        [Fact]
+        public void PointReadingsAreEditedClonedAndDeletedThroughTheGridsColumnMap()
+        {
+            decimal point = new Point { nCallSheetResultUID = 1, nPointOrdinal = 1, cPointDescription = "10 V DC", lActive = 1 }.Insert();
+            new PointStatistic { nPointUID = point }.Insert();
+            decimal first = new PointReading { nPointUID = point, nReadingOrdinal = 1, nReading = 10.01, lActive = 1 }.Insert();
+            new PointReading { nPointUID = point, nReadingOrdinal = 2, nReading = 10.02, lActive = 1 }.Insert();
+            Func<int[]> ordinals = () => PointReading.GetList(r => r.nPointUID == point).OrderBy(r => r.nReadingOrdinal).Select(r => r.nReadingOrdinal ?? 0).ToArray();
+            Func<int?> samples = () => PointStatistic.GetList(s => s.nPointUID == point).Single().nNumberOfSamplesUUT;
+
+            Assert.Equal("\"10 V DC\"", Controller<PointController>().GetPointDescription(point));
+            // The value column of the readings grid edits PointReadings.nReading.
+            var map = Newtonsoft.Json.Linq.JArray.Parse(Controller<PointController>().GetSqlMap("GetPointReadings", null));
+            string column = (string)map.Single(e => (string)e["key"] == "nreading")["value"];
+            Assert.Equal("INVALID_VALUE", ((bravator.Json.SimpleAjaxResult)Reply(Controller<PointController>().ValidatePointReadingData(column, "ten"))).message);
+            Assert.True(((bravator.Json.SimpleAjaxResult)Reply(Controller<PointController>().UpdatePointReadingData(point, column, "12.5", first))).success);
+            Assert.Equal(12.5, PointReading.Retrieve(first).nReading);
+
+            // A copy put in first moves the others down; the sample count follows the readings.
+            Assert.True(((bravator.Json.SimpleAjaxResult)Reply(Controller<PointController>().ClonePointReading(point, first, 1))).success);
+            Assert.Equal(new[] { 1, 2, 3 }, ordinals());
+            Assert.Equal(3, samples());
+            Assert.Equal(2, PointReading.GetList(r => r.nPointUID == point && r.nReading == 12.5).Count());
+
+            Assert.True(((bravator.Json.SimpleAjaxResult)Reply(Controller<PointController>().DeletePointReading(first))).success);
+            Assert.Equal(new[] { 1, 2 }, ordinals());
+            Assert.Equal(2, samples());
+        }
     }
 }
