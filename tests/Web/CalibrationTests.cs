@@ -69,14 +69,14 @@ namespace Tests.Web
             Assert.True(created.success);
             decimal id = decimal.Parse(created.message);
 
-            var list = Reply(Controller<ProcedureController>().ListData(filterColumn: "cProcedureNumber", filterValue: "TQ-1"));
+            var list = Reply(Controller<ProcedureController>().ListData(filterColumn: "cProcedureName", filterValue: "Torque check"));
             Assert.Equal(1, Member(list, "totalCount"));
 
             Assert.True(((bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().Edit(id, Form("cProcedureName=Torque check&cRevision=B")))).success);
             Assert.Equal("B", Procedure.Retrieve(id).cRevision);
 
             Assert.True(((bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().Delete(id))).success);
-            Assert.Equal(0, Member(Reply(Controller<ProcedureController>().ListData(filterColumn: "cProcedureNumber", filterValue: "TQ-1")), "totalCount"));
+            Assert.Equal(0, Member(Reply(Controller<ProcedureController>().ListData(filterColumn: "cProcedureName", filterValue: "Torque check")), "totalCount"));
         }
 
         [Fact]
@@ -114,6 +114,60 @@ namespace Tests.Web
             Assert.True(((bravator.Json.SimpleAjaxResult)Reply(Controller<PointController>().DeletePointReading(first))).success);
             Assert.Equal(new[] { 1, 2 }, ordinals());
             Assert.Equal(2, samples());
+        }
+
+        [Fact]
+        public void TagMapsOfAWorkOrderShowWhichProceduresHaveMissingPortions()
+        {
+            decimal workOrder = 900;
+            Action<string, string> attach = (procedure, complete) => new CallSheetFile
+            {
+                nCallSheetUID = workOrder,
+                nFileUID = new bravator.Models.File { cFileType = "TagMap", cFileName = procedure, lActive = 1, iFile = System.Text.Encoding.UTF8.GetBytes("<TagMap><Tag name=\"1\" complete=\"true\"/><Tag name=\"2\" complete=\"" + complete + "\"/></TagMap>") }.Insert()
+            }.Insert();
+            attach("VOLTS", "false");
+            attach("AMPS", "true");
+
+            var model = (TagMapModel)((ViewResult)Controller<TagMapController>().ShowPartialProcedure(workOrder)).Model;
+            Assert.Equal(new[] { "AMPS", "VOLTS" }, model.TagMaps.Keys.OrderBy(k => k));
+            Assert.True(((bravator.Json.SimpleAjaxResult)Controller<TagMapController>().HasMissingPortions(workOrder, "VOLTS").Data).success);
+            Assert.False(((bravator.Json.SimpleAjaxResult)Controller<TagMapController>().HasMissingPortions(workOrder, "AMPS").Data).success);
+            // A work order without a sectioned procedure has no tag map to show.
+            Assert.ThrowsAny<Exception>(() => Controller<TagMapController>().ShowPartialProcedure(workOrder + 1));
+        }
+
+        [Fact]
+        public void PressureResultsImportIsRefusedAndReportsItsFailure()
+        {
+            Assert.Equal("INVALID_FILE_NAME_DETECTED", ((bravator.Json.SimpleAjaxResult)Controller<CompassController>().VerifyCompassImportFile("../results.txt", 900).Data).message);
+            Assert.False(((bravator.Json.SimpleAjaxResult)Controller<CompassController>().VerifyCompassImportFile("results.txt", 900).Data).success);
+
+            Assert.Equal(true, Member(Controller<CompassController>().CompassImport(Form("cFileName=results.txt&nCallSheetUID=900&utcOffsetInHours=0")).Data, "confirmation"));
+            CompassImportState state = null;
+            for (int i = 0; i < 50 && state == null; i++, System.Threading.Thread.Sleep(100))
+                state = (CompassImportState)Controller<CompassController>().GetCurrentImportState(900)?.Data;
+            Assert.True(state.failed && state.finished);
+        }
+
+        [Fact]
+        public void ProcedureIsClonedWithItsStandardsAndPartDefaults()
+        {
+            decimal source = decimal.Parse(((bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().Create(Form("cProcedureName=Source&lActive=1" + NoClones)))).message);
+            new ProcedureStandard { nProcedureUID = source, nTypeUID = 41, lAlternate = 0 }.Insert();
+            new ProcedurePartDefault { nProcedureUID = source, nPartUID = 42, nQuantity = 3 }.Insert();
+
+            // The clone screen gets the copy's fields and its linked records packed in mNotes, and posts them back.
+            var copy = (Procedure)((ViewResult)Controller<ProcedureController>().Clone(source, 0)).Model;
+            Assert.Equal(-1, copy.nProcedureUID);
+            var packed = copy.mNotes.Split(new[] { ")::(" }, StringSplitOptions.None);
+            Assert.Contains("\"cProcedureName\":\"Source\"", packed[0]);
+            var form = Form("cProcedureName=Copy&lActive=1&ExtendedData=&TypeProcedureDefaultsToClone=" + HttpUtility.UrlEncode(packed[2]) +
+                "&ProcedureStandardsToClone=" + HttpUtility.UrlEncode(packed[3]) + "&ProcedurePartDefaultsToClone=" + HttpUtility.UrlEncode(packed[4]));
+            decimal clone = decimal.Parse(((bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().Clone(form))).message);
+
+            Assert.Equal(new decimal?[] { 41 }, ((decimal?[])Reply(Controller<ProcedureController>().GetProcedureStandardTypes(clone))));
+            Assert.Equal("true", ((bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().HasProcedureStandardTypes(clone))).message);
+            Assert.Equal(3, ProcedurePartDefault.GetList().Single(p => p.nProcedureUID == clone).nQuantity);
         }
     }
 }
