@@ -4143,6 +4143,27 @@ INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nCon
   (50100, 501, 50100, 0, -1), (50101, 501, 50101, 1, 0), (50102, 501, 50102, 2, 0), (50103, 501, 50103, 3, 0), (50104, 501, 50104, 4, 0),
   (50105, 501, 50105, 5, 0)
 GO
+-- The procedure screen's lists (Procedure/Edit), each of one procedure (strReplace1): its standards (by type), its
+-- default parts and its attached files.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (502, N'GetProcedureStandards'), (503, N'GetProcedurePartDefaults'), (504, N'GetProcedureFiles')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50200, N'SQL', N'SELECT ps.nTypeUID AS [UID], ty.cModelNumber AS [Model Number], ty.cDescription AS [Description], ps.lAlternate AS [Alternate] FROM ProcedureStandards ps LEFT JOIN Types ty ON ty.nTypeUID = ps.nTypeUID WHERE ps.nProcedureUID = strReplace1 AND ps.lDeleted = 0 ORDER BY ty.cModelNumber', NULL, NULL),
+  (50201, N'Field', N'ty.cModelNumber', N'Model Number', 150),
+  (50202, N'Field', N'ty.cDescription', N'Description', 250),
+  (50203, N'Field', N'ps.lAlternate', N'Alternate', 70),
+  (50300, N'SQL', N'SELECT ppd.nPartUID AS [UID], pa.cPartNumber AS [Part Number], pa.cDescription AS [Description], ppd.nQuantity AS [Quantity] FROM ProcedurePartDefaults ppd LEFT JOIN Parts pa ON pa.nPartUID = ppd.nPartUID WHERE ppd.nProcedureUID = strReplace1 AND ppd.lDeleted = 0 ORDER BY pa.cPartNumber', NULL, NULL),
+  (50301, N'Field', N'pa.cPartNumber', N'Part Number', 150),
+  (50302, N'Field', N'pa.cDescription', N'Description', 250),
+  (50303, N'Field', N'ppd.nQuantity', N'Quantity', 70),
+  (50400, N'SQL', N'SELECT pf.nProcedureFileUID AS [UID], fi.cFileName AS [File Name], fi.cFileType AS [File Type], pf.lPrivate AS [Private] FROM ProcedureFiles pf JOIN Files fi ON fi.nFileUID = pf.nFileUID WHERE pf.nProcedureUID = strReplace1 AND pf.lDeleted = 0 ORDER BY fi.cFileName', NULL, NULL),
+  (50401, N'Field', N'fi.cFileName', N'File Name', 250),
+  (50402, N'Field', N'fi.cFileType', N'File Type', 150),
+  (50403, N'Field', N'pf.lPrivate', N'Private', 70)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50200, 502, 50200, 0, -1), (50201, 502, 50201, 1, 0), (50202, 502, 50202, 2, 0), (50203, 502, 50203, 3, 0),
+  (50300, 503, 50300, 0, -1), (50301, 503, 50301, 1, 0), (50302, 503, 50302, 2, 0), (50303, 503, 50303, 3, 0),
+  (50400, 504, 50400, 0, -1), (50401, 504, 50401, 1, 0), (50402, 504, 50402, 2, 0), (50403, 504, 50403, 3, 0)
+GO
 -- ==== end of Area 5 ====
 
 -- ==== Area 6: Receiving, shipping and commerce ====
