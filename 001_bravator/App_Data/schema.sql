@@ -4164,6 +4164,52 @@ INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nCon
   (50300, 503, 50300, 0, -1), (50301, 503, 50301, 1, 0), (50302, 503, 50302, 2, 0), (50303, 503, 50303, 3, 0),
   (50400, 504, 50400, 0, -1), (50401, 504, 50401, 1, 0), (50402, 504, 50402, 2, 0), (50403, 504, 50403, 3, 0)
 GO
+-- The calibration software's find screens (MetCal/FindProcedure, MetCal/FindCallSheet): the active procedures set as
+-- defaults of a type (strReplace1), and the work orders of an asset (strReplace1).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (505, N'GetTypeProcedures'), (506, N'GetAssetCallSheets')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50500, N'SQL', N'SELECT pr.nProcedureUID AS [UID], pr.cProcedureName AS [Procedure Name], pr.cProcedureNumber AS [Procedure Number], pr.cRevision AS [Revision] FROM Procedures pr JOIN TypeProcedureDefaults tp ON tp.nProcedureUID = pr.nProcedureUID WHERE tp.nTypeUID = strReplace1 AND tp.lDeleted = 0 AND pr.lDeleted = 0 AND pr.lActive <> 0 ORDER BY pr.cProcedureName', NULL, NULL),
+  (50501, N'Field', N'pr.cProcedureName', N'Procedure Name', 200),
+  (50502, N'Field', N'pr.cProcedureNumber', N'Procedure Number', 150),
+  (50503, N'Field', N'pr.cRevision', N'Revision', 70),
+  (50600, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], pr.cProcedureName AS [Procedure] FROM CallSheets cs LEFT JOIN Procedures pr ON pr.nProcedureUID = cs.nProcedureUID WHERE cs.nAssetUID = strReplace1 AND cs.lDeleted = 0 ORDER BY cs.cCallSheetNumber', NULL, NULL),
+  (50601, N'Field', N'cs.cCallSheetNumber', N'Work Order', 120),
+  (50602, N'Field', N'cs.cCallSheetType', N'Type', 120),
+  (50603, N'Field', N'cs.cCallSheetStatus', N'Status', 100),
+  (50604, N'Field', N'pr.cProcedureName', N'Procedure', 200)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50500, 505, 50500, 0, -1), (50501, 505, 50501, 1, 0), (50502, 505, 50502, 2, 0), (50503, 505, 50503, 3, 0),
+  (50600, 506, 50600, 0, -1), (50601, 506, 50601, 1, 0), (50602, 506, 50602, 2, 0), (50603, 506, 50603, 3, 0), (50604, 506, 50604, 4, 0)
+GO
+-- The manual templates (ManualMetCal/Test) and the rows of one (ManualMetCal/Test2, strReplace1).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (507, N'FindManualTemplate'), (508, N'GetManualTemplateRows')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50700, N'SQL', N'SELECT mt.nManualTemplateUID AS [UID], mt.cTemplateName AS [Template Name], mt.lAllowActual AS [Allow Actual], mt.lIsTransducer AS [Transducer], mt.lActive AS [Active] FROM ManualTemplates mt WHERE mt.lDeleted = 0 ORDER BY mt.cTemplateName', NULL, NULL),
+  (50701, N'Field', N'mt.cTemplateName', N'Template Name', 250),
+  (50702, N'Field', N'mt.lAllowActual', N'Allow Actual', 90),
+  (50703, N'Field', N'mt.lIsTransducer', N'Transducer', 90),
+  (50704, N'Field', N'mt.lActive', N'Active', 0),
+  (50800, N'SQL', N'SELECT mr.nManualTemplateRowUID AS [UID], mr.nOrdinal AS [Row], mr.cLabel AS [Label], mr.cDescription AS [Description], mr.cNominal AS [Nominal], mr.nLowerLimit AS [Lower Limit], mr.nUpperLimit AS [Upper Limit], mr.nResolution AS [Resolution] FROM ManualTemplateRows mr WHERE mr.nManualTemplateUID = strReplace1 AND mr.lDeleted = 0 ORDER BY mr.nOrdinal', NULL, NULL),
+  (50801, N'Field', N'mr.nOrdinal', N'Row', 50),
+  (50802, N'Field', N'mr.cLabel', N'Label', 100),
+  (50803, N'Field', N'mr.cDescription', N'Description', 200),
+  (50804, N'Field', N'mr.cNominal', N'Nominal', 90),
+  (50805, N'Field', N'mr.nLowerLimit', N'Lower Limit', 90),
+  (50806, N'Field', N'mr.nUpperLimit', N'Upper Limit', 90),
+  (50807, N'Field', N'mr.nResolution', N'Resolution', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50700, 507, 50700, 0, -1), (50701, 507, 50701, 1, 0), (50702, 507, 50702, 2, 0), (50703, 507, 50703, 3, 0), (50704, 507, 50704, 4, -1),
+  (50800, 508, 50800, 0, -1), (50801, 508, 50801, 1, 0), (50802, 508, 50802, 2, 0), (50803, 508, 50803, 3, 0), (50804, 508, 50804, 4, 0),
+  (50805, 508, 50805, 5, 0), (50806, 508, 50806, 6, 0), (50807, 508, 50807, 7, 0)
+GO
+-- The main menu's entry for the manual templates (Site.Master, under Procedures).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES (500, N'MainMenu', N'mnuManualMetCal', N'Label', N'Manual Templates')
+GO
+-- Numbers as they are stored (style 1) and flags as check boxes (style 3), rather than as two-decimal figures.
+UPDATE [ContextElements] SET [nStyle] = 1 WHERE [nContextElementUID] IN (50101, 50103, 50303, 50801, 50805, 50806, 50807)
+GO
+UPDATE [ContextElements] SET [nStyle] = 3 WHERE [nContextElementUID] IN (50203, 50403, 50702, 50703)
+GO
 -- ==== end of Area 5 ====
 
 -- ==== Area 6: Receiving, shipping and commerce ====
