@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Web;
@@ -168,6 +169,38 @@ namespace Tests.Web
             Assert.Equal(new decimal?[] { 41 }, ((decimal?[])Reply(Controller<ProcedureController>().GetProcedureStandardTypes(clone))));
             Assert.Equal("true", ((bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().HasProcedureStandardTypes(clone))).message);
             Assert.Equal(3, ProcedurePartDefault.GetList().Single(p => p.nProcedureUID == clone).nQuantity);
+        }
+
+        static List<string> Rows(string context, string token, string column)
+        {
+            var page = GridHelper.GetJSONResults(GridHelper.GetContextQuery(context, "", null, token), 0, 25, null, context, null, null, false, "ASC");
+            return page.records.Cast<Dictionary<string, object>>().Select(r => Convert.ToString(r[column])).ToList();
+        }
+
+        [Fact]
+        public void CalibrationSoftwareSignsInAsARemoteSessionAndFindsATypesProceduresAndAnAssetsWorkOrders()
+        {
+            var signIn = (RedirectToRouteResult)Controller<MetCalController>().SignIn(null);
+            Assert.Equal("LogOn", signIn.RouteValues["action"]);
+            Assert.Equal("Authentication", signIn.RouteValues["controller"]);
+            Assert.True(NorbetraUser.CurrentUser.IsRemoteInstance());
+
+            decimal used = new Procedure { cProcedureName = "Type 61 procedure", lActive = 1 }.Insert();
+            new Procedure { cProcedureName = "Other procedure", lActive = 1 }.Insert();
+            new TypeProcedureDefault { nTypeUID = 61, nProcedureUID = used }.Insert();
+            new CallSheet { cCallSheetNumber = "WO-62", nAssetUID = 62, nTypeUID = 61, nFacilityUID = 1, nProcedureUID = used }.Insert();
+            Assert.Equal(new[] { "Type 61 procedure" }, Rows("GetTypeProcedures", "61", "cProcedureName"));
+            Assert.Equal(new[] { "WO-62" }, Rows("GetAssetCallSheets", "62", "cCallSheetNumber"));
+        }
+
+        [Fact]
+        public void ManualTemplateRowsAreListedInTheirOrder()
+        {
+            decimal template = new ManualTemplate { cTemplateName = "Caliper", lActive = 1 }.Insert();
+            new ManualTemplateRow { nManualTemplateUID = template, nOrdinal = 2, cLabel = "150 mm", lActive = 1 }.Insert();
+            new ManualTemplateRow { nManualTemplateUID = template, nOrdinal = 1, cLabel = "25 mm", lActive = 1 }.Insert();
+            Assert.Contains("Caliper", Rows("FindManualTemplate", "", "cTemplateName"));
+            Assert.Equal(new[] { "25 mm", "150 mm" }, Rows("GetManualTemplateRows", template.ToString(), "cLabel"));
         }
     }
 }
