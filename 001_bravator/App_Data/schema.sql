@@ -4065,6 +4065,189 @@ GO
 -- ==== end of Area 1 ====
 
 -- ==== Area 2: Facilities, contacts, users and security ====
+GO
+CREATE PROCEDURE [dbo].[spl_Facility_Relationship_List] @nFacilityUID decimal(18,1)
+AS
+BEGIN
+  -- The facility tree that holds @nFacilityUID: its topmost ancestor first, then each level below it.
+  WITH [Ancestors] ([nFacilityUID], [nParentFacilityUID]) AS (
+    SELECT [nFacilityUID], [nParentFacilityUID] FROM [Facilities] WHERE [nFacilityUID] = @nFacilityUID
+    UNION ALL
+    SELECT f.[nFacilityUID], f.[nParentFacilityUID] FROM [Facilities] f JOIN [Ancestors] a ON f.[nFacilityUID] = a.[nParentFacilityUID]
+  ), [Tree] ([nFacilityUID], [Level]) AS (
+    SELECT a.[nFacilityUID], 0 FROM [Ancestors] a
+    WHERE a.[nParentFacilityUID] IS NULL OR NOT EXISTS (SELECT 1 FROM [Facilities] p WHERE p.[nFacilityUID] = a.[nParentFacilityUID])
+    UNION ALL
+    SELECT f.[nFacilityUID], t.[Level] + 1 FROM [Facilities] f JOIN [Tree] t ON f.[nParentFacilityUID] = t.[nFacilityUID] WHERE f.[lDeleted] = 0
+  ) SELECT f.[nFacilityUID], f.[cFacilityName], CAST(t.[Level] AS int) AS [Level], f.[nParentFacilityUID], f.[lActive]
+  FROM [Tree] t JOIN [Facilities] f ON f.[nFacilityUID] = t.[nFacilityUID]
+  ORDER BY t.[Level], f.[cFacilityName]
+END
+GO
+CREATE PROCEDURE [dbo].[spl_GetSecurityGroupsForUser] @nUserUID decimal(18,2)
+AS
+BEGIN
+  -- Every active security group, checked (1) where the user is a member of it.
+  SELECT g.[cGroupName], g.[nSecurityGroupUID],
+    CAST(CASE WHEN EXISTS (SELECT 1 FROM [SecurityGroupMembers] m WHERE m.[nSecurityGroupUID] = g.[nSecurityGroupUID]
+      AND m.[nUserUID] = @nUserUID AND m.[lDeleted] = 0 AND m.[lActive] <> 0) THEN 1 ELSE 0 END AS int) AS [checked]
+  FROM [SecurityGroups] g WHERE g.[lDeleted] = 0 AND g.[lActive] <> 0
+  ORDER BY g.[cGroupName]
+END
+GO
+CREATE PROCEDURE [dbo].[spl_GetComboDataValues] @Table nvarchar(250), @Column nvarchar(250), @FacilityUID decimal(18,2)
+AS
+BEGIN
+  -- A drop-down's entries in their order: a facility's own when one is given, else the shared ones.
+  SELECT a.[cText] FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
+  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND a.[lDeleted] = 0
+    AND (c.[nFacilityUID] = @FacilityUID OR @FacilityUID IS NULL AND c.[nFacilityUID] IS NULL)
+  ORDER BY c.[nOrder], a.[cText]
+END
+GO
+CREATE PROCEDURE [dbo].[GetTranslatedComboData] @Table nvarchar(128), @Column nvarchar(128), @Locale nvarchar(20)
+AS
+BEGIN
+  -- A drop-down's entries (the keys), each with its text in the locale where the Translations hold one, else the key.
+  SELECT a.[cText] AS [cKey], IFNULL((SELECT MAX(CAST(t.[mValue] AS nvarchar(max))) FROM [Translations] t
+      WHERE t.[cKey] = a.[cText] AND t.[cLocale] = @Locale AND t.[lDeleted] = 0), a.[cText]) AS [cValue], @Locale AS [cLocale]
+  FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
+  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND a.[lDeleted] = 0
+  ORDER BY c.[nOrder]
+END
+GO
+-- The system groups the code names (Administrators is seeded above); groups added later are numbered from 100,
+-- since those below 100 are the defaults that SecurityGroup/Edit keeps unchanged.
+INSERT INTO [SecurityGroups] ([nSecurityGroupUID], [cGroupName], [lSystemGroup], [lActive]) VALUES (2, N'Configuration', 1, 1)
+GO
+-- The seeded administrator also holds the configuration right (NorbetraUser.CanConfigure).
+INSERT INTO [SecurityGroupMembers] ([nSecurityGroupMemberUID], [nSecurityGroupUID], [nUserUID], [lActive]) VALUES (2, 2, 1, 1)
+GO
+INSERT INTO [SystemCounters] ([cLocationID], [cTableName], [cCurrentCount]) VALUES (N'', N'SecurityGroups', N'99')
+GO
+-- FindFacilities: the facilities (Facility/List, Facility/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (200, N'FindFacilities')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20000, N'SQL', N'SELECT fac.nFacilityUID AS [UID], fac.cFacilityName AS [Facility], fac.cFacilityNumber AS [Number], fac.cFacilityType AS [Type], fac.cDivision AS [Division], fac.cDistrict AS [District], fac.lActive AS [Active] FROM Facilities fac WHERE fac.lDeleted = 0 ORDER BY fac.cFacilityName', NULL, NULL),
+  (20001, N'Field', N'fac.cFacilityName', N'Facility', 200),
+  (20002, N'Field', N'fac.cFacilityNumber', N'Number', 100),
+  (20003, N'Field', N'fac.cFacilityType', N'Type', 100),
+  (20004, N'Field', N'fac.cDivision', N'Division', 100),
+  (20005, N'Field', N'fac.cDistrict', N'District', 100),
+  (20006, N'Field', N'fac.lActive', N'Active', 0),
+  (20007, N'Active', N'fac.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20000, 200, 20000, 0, -1), (20001, 200, 20001, 1, 0), (20002, 200, 20002, 2, 0), (20003, 200, 20003, 3, 0), (20004, 200, 20004, 4, 0), (20005, 200, 20005, 5, 0), (20006, 200, 20006, 6, -1), (20007, 200, 20007, 7, -1)
+GO
+-- FindContacts: the contacts (Contact/List, Contact/Find, Contact/Select).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (201, N'FindContacts')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20100, N'SQL', N'SELECT con.nContactUID AS [UID], con.cFirstName AS [First Name], con.cLastName AS [Last Name], con.cType AS [Type], con.cPhone1 AS [Phone], con.cEmail1 AS [E-mail], con.cEmail2 AS [E-mail 2], con.lActive AS [Active] FROM Contacts con WHERE con.lDeleted = 0 ORDER BY con.cLastName, con.cFirstName', NULL, NULL),
+  (20101, N'Field', N'con.cFirstName', N'First Name', 100),
+  (20102, N'Field', N'con.cLastName', N'Last Name', 100),
+  (20103, N'Field', N'con.cType', N'Type', 80),
+  (20104, N'Field', N'con.cPhone1', N'Phone', 100),
+  (20105, N'Field', N'con.cEmail1', N'E-mail', 150),
+  (20106, N'Field', N'con.cEmail2', N'E-mail 2', 150),
+  (20107, N'Field', N'con.lActive', N'Active', 0),
+  (20108, N'Active', N'con.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20100, 201, 20100, 0, -1), (20101, 201, 20101, 1, 0), (20102, 201, 20102, 2, 0), (20103, 201, 20103, 3, 0), (20104, 201, 20104, 4, 0), (20105, 201, 20105, 5, 0), (20106, 201, 20106, 6, 0), (20107, 201, 20107, 7, -1), (20108, 201, 20108, 8, -1)
+GO
+-- FindAddress: the addresses, with their facility (Address/List, Address/Find); Address/Edit takes the facility's UID.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (202, N'FindAddress')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20200, N'SQL', N'SELECT adr.nAddressUID AS [UID], adr.nFacilityUID AS [Facility UID], fac.cFacilityName AS [Facility], adr.cType AS [Type], adr.cAddress1 AS [Address], adr.cCity AS [City], adr.cState AS [State], adr.cZip AS [Zip], adr.cCountry AS [Country], adr.lActive AS [Active] FROM Addresses adr LEFT JOIN Facilities fac ON fac.nFacilityUID = adr.nFacilityUID WHERE adr.lDeleted = 0 ORDER BY fac.cFacilityName, adr.cType', NULL, NULL),
+  (20201, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20202, N'Field', N'adr.cType', N'Type', 80),
+  (20203, N'Field', N'adr.cAddress1', N'Address', 150),
+  (20204, N'Field', N'adr.cCity', N'City', 100),
+  (20205, N'Field', N'adr.cState', N'State', 60),
+  (20206, N'Field', N'adr.cZip', N'Zip', 60),
+  (20207, N'Field', N'adr.cCountry', N'Country', 80),
+  (20208, N'Field', N'adr.lActive', N'Active', 0),
+  (20209, N'Active', N'adr.lActive', NULL, NULL),
+  (20210, N'Field', N'adr.nFacilityUID', N'Facility UID', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20200, 202, 20200, 0, -1), (20201, 202, 20201, 1, 0), (20202, 202, 20202, 2, 0), (20203, 202, 20203, 3, 0), (20204, 202, 20204, 4, 0), (20205, 202, 20205, 5, 0), (20206, 202, 20206, 6, 0), (20207, 202, 20207, 7, 0), (20208, 202, 20208, 8, -1), (20209, 202, 20209, 9, -1), (20210, 202, 20210, 10, -1)
+GO
+-- FindFacilityJobLink: the job numbers linked to facilities (FacilityJobLink/List, FacilityJobLink/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (203, N'FindFacilityJobLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20300, N'SQL', N'SELECT fjl.nFacilityJobLinkUID AS [UID], fac.cFacilityName AS [Facility], job.cJobOrderNumber AS [Job Number], fjl.lDefault AS [Default], fjl.lActive AS [Active] FROM FacilityJobLink fjl LEFT JOIN Facilities fac ON fac.nFacilityUID = fjl.nFacilityUID LEFT JOIN JobNumbers job ON job.nJobNumberUID = fjl.nJobNumberUID WHERE fjl.lDeleted = 0 ORDER BY fac.cFacilityName, job.cJobOrderNumber', NULL, NULL),
+  (20301, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20302, N'Field', N'job.cJobOrderNumber', N'Job Number', 100),
+  (20303, N'Field', N'fjl.lDefault', N'Default', 60),
+  (20304, N'Field', N'fjl.lActive', N'Active', 0),
+  (20305, N'Active', N'fjl.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20300, 203, 20300, 0, -1), (20301, 203, 20301, 1, 0), (20302, 203, 20302, 2, 0), (20303, 203, 20303, 3, 0), (20304, 203, 20304, 4, -1), (20305, 203, 20305, 5, -1)
+GO
+-- FindUsers: the users (User/List, User/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (204, N'FindUsers')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20400, N'SQL', N'SELECT usr.nUserUID AS [UID], usr.cUsername AS [User Name], usr.cFirstName AS [First Name], usr.cLastName AS [Last Name], usr.cInitials AS [Initials], usr.cEmail1 AS [E-mail], usr.tLastLogin AS [Last Login], usr.lActive AS [Active] FROM Users usr WHERE usr.lDeleted = 0 ORDER BY usr.cUsername', NULL, NULL),
+  (20401, N'Field', N'usr.cUsername', N'User Name', 100),
+  (20402, N'Field', N'usr.cFirstName', N'First Name', 100),
+  (20403, N'Field', N'usr.cLastName', N'Last Name', 100),
+  (20404, N'Field', N'usr.cInitials', N'Initials', 60),
+  (20405, N'Field', N'usr.cEmail1', N'E-mail', 150),
+  (20406, N'Field', N'usr.tLastLogin', N'Last Login', 120),
+  (20407, N'Field', N'usr.lActive', N'Active', 0),
+  (20408, N'Active', N'usr.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20400, 204, 20400, 0, -1), (20401, 204, 20401, 1, 0), (20402, 204, 20402, 2, 0), (20403, 204, 20403, 3, 0), (20404, 204, 20404, 4, 0), (20405, 204, 20405, 5, 0), (20406, 204, 20406, 6, 0), (20407, 204, 20407, 7, -1), (20408, 204, 20408, 8, -1)
+GO
+-- FillGrdFacilityContactLink: a facility's contacts with their escalation values (strReplace1: the facility).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (205, N'FillGrdFacilityContactLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20500, N'SQL', N'SELECT fcl.nFacilityContactLinkUID AS [UID], con.nContactUID AS [Contact UID], con.cFirstName AS [First Name], con.cLastName AS [Last Name], con.cEmail2 AS [E-mail], fcl.cGroup AS [Group], fcl.nStartOffset AS [Start Offset], fcl.nEndOffset AS [End Offset], fcl.lEnableRecall AS [Recall] FROM FacilityContactLink fcl JOIN Contacts con ON con.nContactUID = fcl.nContactUID WHERE fcl.lDeleted = 0 AND con.lDeleted = 0 AND fcl.nFacilityUID = strReplace1 ORDER BY con.cLastName, con.cFirstName', NULL, NULL),
+  (20501, N'Field', N'con.nContactUID', N'Contact UID', 0),
+  (20502, N'Field', N'con.cFirstName', N'First Name', 100),
+  (20503, N'Field', N'con.cLastName', N'Last Name', 100),
+  (20504, N'Field', N'con.cEmail2', N'E-mail', 150),
+  (20505, N'Field', N'fcl.cGroup', N'Group', 80),
+  (20506, N'Field', N'fcl.nStartOffset', N'Start Offset', 80),
+  (20507, N'Field', N'fcl.nEndOffset', N'End Offset', 80),
+  (20508, N'Field', N'fcl.lEnableRecall', N'Recall', 60)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20500, 205, 20500, 0, -1), (20501, 205, 20501, 1, -1), (20502, 205, 20502, 2, 0), (20503, 205, 20503, 3, 0), (20504, 205, 20504, 4, 0), (20505, 205, 20505, 5, 0), (20506, 205, 20506, 6, 0), (20507, 205, 20507, 7, 0), (20508, 205, 20508, 8, 0)
+GO
+-- FindFacilityContactLink: the links of facilities and contacts, with their escalation values (FacilityContactLink/List, FacilityContactLink/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (206, N'FindFacilityContactLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20600, N'SQL', N'SELECT fcl.nFacilityContactLinkUID AS [UID], fac.cFacilityName AS [Facility], con.cFirstName AS [First Name], con.cLastName AS [Last Name], fcl.cGroup AS [Group], fcl.nStartOffset AS [Start Offset], fcl.nEndOffset AS [End Offset], fcl.lEnableRecall AS [Recall], fcl.lActive AS [Active] FROM FacilityContactLink fcl LEFT JOIN Facilities fac ON fac.nFacilityUID = fcl.nFacilityUID LEFT JOIN Contacts con ON con.nContactUID = fcl.nContactUID WHERE fcl.lDeleted = 0 ORDER BY fac.cFacilityName, con.cLastName', NULL, NULL),
+  (20601, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20602, N'Field', N'con.cFirstName', N'First Name', 100),
+  (20603, N'Field', N'con.cLastName', N'Last Name', 100),
+  (20604, N'Field', N'fcl.cGroup', N'Group', 80),
+  (20605, N'Field', N'fcl.nStartOffset', N'Start Offset', 80),
+  (20606, N'Field', N'fcl.nEndOffset', N'End Offset', 80),
+  (20607, N'Field', N'fcl.lEnableRecall', N'Recall', 60),
+  (20608, N'Field', N'fcl.lActive', N'Active', 0),
+  (20609, N'Active', N'fcl.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20600, 206, 20600, 0, -1), (20601, 206, 20601, 1, 0), (20602, 206, 20602, 2, 0), (20603, 206, 20603, 3, 0), (20604, 206, 20604, 4, 0), (20605, 206, 20605, 5, 0), (20606, 206, 20606, 6, 0), (20607, 206, 20607, 7, 0), (20608, 206, 20608, 8, -1), (20609, 206, 20609, 9, -1)
+GO
+-- FindFacilityUserLink: the links of facilities and users (FacilityUserLink/List, FacilityUserLink/Find, and a user's facilities on User/Edit).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (207, N'FindFacilityUserLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20700, N'SQL', N'SELECT ful.nFacilityUserLinkUID AS [UID], ful.nUserUID AS [User UID], ful.nFacilityUID AS [Facility UID], fac.cFacilityName AS [Facility], usr.cUsername AS [User Name], usr.cFirstName AS [First Name], usr.cLastName AS [Last Name], ful.lDefault AS [Default], ful.lActive AS [Active] FROM FacilityUserLink ful LEFT JOIN Facilities fac ON fac.nFacilityUID = ful.nFacilityUID LEFT JOIN Users usr ON usr.nUserUID = ful.nUserUID WHERE ful.lDeleted = 0 ORDER BY usr.cUsername, fac.cFacilityName', NULL, NULL),
+  (20701, N'Field', N'ful.nUserUID', N'User UID', 0),
+  (20702, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20703, N'Field', N'usr.cUsername', N'User Name', 100),
+  (20704, N'Field', N'usr.cFirstName', N'First Name', 100),
+  (20705, N'Field', N'usr.cLastName', N'Last Name', 100),
+  (20706, N'Field', N'ful.lDefault', N'Default', 60),
+  (20707, N'Field', N'ful.lActive', N'Active', 0),
+  (20708, N'Active', N'ful.lActive', NULL, NULL),
+  (20709, N'Field', N'ful.nFacilityUID', N'Facility UID', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20700, 207, 20700, 0, -1), (20701, 207, 20701, 1, -1), (20702, 207, 20702, 2, 0), (20703, 207, 20703, 3, 0), (20704, 207, 20704, 4, 0), (20705, 207, 20705, 5, 0), (20706, 207, 20706, 6, 0), (20707, 207, 20707, 7, -1), (20708, 207, 20708, 8, -1), (20709, 207, 20709, 9, -1)
+GO
+-- The main menu's entry for choosing the active facility (Views/Shared/Site.Master).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES (200, N'MainMenu', N'mnuSelectActiveFacility', N'Label', N'Active Facility')
+GO
 -- ==== end of Area 2 ====
 
 -- ==== Area 3: Reference data and settings ====
