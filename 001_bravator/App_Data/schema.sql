@@ -4257,20 +4257,6 @@ GO
 -- ==== end of Area 4 ====
 
 -- ==== Area 5: Procedures, points and calibration ====
-GO
-CREATE PROCEDURE [GetTranslatedComboData] (@Table nvarchar(128), @Column nvarchar(128), @Locale nvarchar(20))
-AS
-BEGIN
-  -- The drop-down entries of a table's column (ComboData over AvailableComboData), each with its text in the
-  -- locale when Translations holds one (LocaleHelper.GetDropdownKey turns a shown text back into its key).
-  SELECT a.[cText] AS cKey,
-    COALESCE((SELECT MAX(CAST(t.[mValue] AS nvarchar(4000))) FROM [Translations] t WHERE t.[cKey] = a.[cText] AND t.[cLocale] = @Locale AND t.[lDeleted] = 0), a.[cText]) AS cValue,
-    @Locale AS cLocale
-  FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
-  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND a.[lDeleted] = 0
-  ORDER BY c.[nOrder]
-END
-GO
 -- The two system preferences the point screens read by key (PointHelper): 1 the decimal separator, 2 change
 -- tracking ("-1" on); kept if another block has seeded them already.
 INSERT INTO [UserPreferences] ([nUserPreferenceUID], [nUserUID], [cProperty], [cValue]) SELECT 1, 0, N'Decimal Separator', N'.' WHERE NOT EXISTS (SELECT 1 FROM [UserPreferences] WHERE [nUserPreferenceUID] = 1)
