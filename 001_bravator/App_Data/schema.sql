@@ -4437,6 +4437,128 @@ GO
 -- ==== end of Area 4 ====
 
 -- ==== Area 5: Procedures, points and calibration ====
+-- The two system preferences the point screens read by key (PointHelper): 1 the decimal separator, 2 change
+-- tracking ("-1" on); kept if another block has seeded them already.
+INSERT INTO [UserPreferences] ([nUserPreferenceUID], [nUserUID], [cProperty], [cValue]) SELECT 1, 0, N'Decimal Separator', N'.' WHERE NOT EXISTS (SELECT 1 FROM [UserPreferences] WHERE [nUserPreferenceUID] = 1)
+GO
+INSERT INTO [UserPreferences] ([nUserPreferenceUID], [nUserUID], [cProperty], [cValue]) SELECT 2, 0, N'Change Tracking', N'0' WHERE NOT EXISTS (SELECT 1 FROM [UserPreferences] WHERE [nUserPreferenceUID] = 2)
+GO
+-- Grid contexts (see the grid block's header; this area's UIDs are 500-599, elements and links <context UID> * 100 + n).
+-- FindProcedure: the procedures (Procedure/Find, Procedure/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (500, N'FindProcedure')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50000, N'SQL', N'SELECT pr.nProcedureUID AS [UID], pr.cProcedureName AS [Procedure Name], pr.cProcedureNumber AS [Procedure Number], pr.cProcedureType AS [Procedure Type], pr.cAuthority AS [Authority], pr.cVersion AS [Version], pr.cRevision AS [Revision], pr.lActive AS [Active] FROM Procedures pr WHERE pr.lDeleted = 0 ORDER BY pr.cProcedureName', NULL, NULL),
+  (50001, N'Field', N'pr.cProcedureName', N'Procedure Name', 200),
+  (50002, N'Field', N'pr.cProcedureNumber', N'Procedure Number', 120),
+  (50003, N'Field', N'pr.cProcedureType', N'Procedure Type', 100),
+  (50004, N'Field', N'pr.cAuthority', N'Authority', 100),
+  (50005, N'Field', N'pr.cVersion', N'Version', 60),
+  (50006, N'Field', N'pr.cRevision', N'Revision', 60),
+  (50007, N'Field', N'pr.lActive', N'Active', 0),
+  (50008, N'Active', N'pr.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50000, 500, 50000, 0, -1), (50001, 500, 50001, 1, 0), (50002, 500, 50002, 2, 0), (50003, 500, 50003, 3, 0), (50004, 500, 50004, 4, 0),
+  (50005, 500, 50005, 5, 0), (50006, 500, 50006, 6, 0), (50007, 500, 50007, 7, -1), (50008, 500, 50008, 8, -1)
+GO
+-- GetPointReadings: the readings of one point (strReplace1), from udf_GetPointReadings, whose text the point screens
+-- read to map each grid column to the table column it edits (PointHelper.GetUDFTableColumnsByContext): one column a
+-- line between "select", "from" and "where" lines, and the tables under "from" with their aliases.
+CREATE FUNCTION [dbo].[udf_GetPointReadings] (@nPointUID decimal(18,0))
+RETURNS TABLE
+AS
+RETURN
+select
+  pr.nPointReadingUID,
+  pr.nPointUID,
+  pr.nReadingOrdinal,
+  pr.cReadingLabel,
+  pr.nReading,
+  pr.cReadingUnit,
+  pr.cReadingType
+from
+  PointReadings pr
+where
+  pr.nPointUID = @nPointUID and pr.lDeleted = 0 and pr.lActive <> 0
+GO
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (501, N'GetPointReadings')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50100, N'SQL', N'SELECT nPointReadingUID AS [UID], nReadingOrdinal AS [Reading], cReadingLabel AS [Label], nReading AS [Value], cReadingUnit AS [Unit], cReadingType AS [Type] FROM udf_GetPointReadings(strReplace1) WHERE nPointUID = strReplace1 ORDER BY nReadingOrdinal', NULL, NULL),
+  (50101, N'Field', N'nReadingOrdinal', N'Reading', 70),
+  (50102, N'Field', N'cReadingLabel', N'Label', 150),
+  (50103, N'Field', N'nReading', N'Value', 120),
+  (50104, N'Field', N'cReadingUnit', N'Unit', 80),
+  (50105, N'Field', N'cReadingType', N'Type', 100)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50100, 501, 50100, 0, -1), (50101, 501, 50101, 1, 0), (50102, 501, 50102, 2, 0), (50103, 501, 50103, 3, 0), (50104, 501, 50104, 4, 0),
+  (50105, 501, 50105, 5, 0)
+GO
+-- The procedure screen's lists (Procedure/Edit), each of one procedure (strReplace1): its standards (by type), its
+-- default parts and its attached files.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (502, N'GetProcedureStandards'), (503, N'GetProcedurePartDefaults'), (504, N'GetProcedureFiles')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50200, N'SQL', N'SELECT ps.nTypeUID AS [UID], ty.cModelNumber AS [Model Number], ty.cDescription AS [Description], ps.lAlternate AS [Alternate] FROM ProcedureStandards ps LEFT JOIN Types ty ON ty.nTypeUID = ps.nTypeUID WHERE ps.nProcedureUID = strReplace1 AND ps.lDeleted = 0 ORDER BY ty.cModelNumber', NULL, NULL),
+  (50201, N'Field', N'ty.cModelNumber', N'Model Number', 150),
+  (50202, N'Field', N'ty.cDescription', N'Description', 250),
+  (50203, N'Field', N'ps.lAlternate', N'Alternate', 70),
+  (50300, N'SQL', N'SELECT ppd.nPartUID AS [UID], pa.cPartNumber AS [Part Number], pa.cDescription AS [Description], ppd.nQuantity AS [Quantity] FROM ProcedurePartDefaults ppd LEFT JOIN Parts pa ON pa.nPartUID = ppd.nPartUID WHERE ppd.nProcedureUID = strReplace1 AND ppd.lDeleted = 0 ORDER BY pa.cPartNumber', NULL, NULL),
+  (50301, N'Field', N'pa.cPartNumber', N'Part Number', 150),
+  (50302, N'Field', N'pa.cDescription', N'Description', 250),
+  (50303, N'Field', N'ppd.nQuantity', N'Quantity', 70),
+  (50400, N'SQL', N'SELECT pf.nProcedureFileUID AS [UID], fi.cFileName AS [File Name], fi.cFileType AS [File Type], pf.lPrivate AS [Private] FROM ProcedureFiles pf JOIN Files fi ON fi.nFileUID = pf.nFileUID WHERE pf.nProcedureUID = strReplace1 AND pf.lDeleted = 0 ORDER BY fi.cFileName', NULL, NULL),
+  (50401, N'Field', N'fi.cFileName', N'File Name', 250),
+  (50402, N'Field', N'fi.cFileType', N'File Type', 150),
+  (50403, N'Field', N'pf.lPrivate', N'Private', 70)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50200, 502, 50200, 0, -1), (50201, 502, 50201, 1, 0), (50202, 502, 50202, 2, 0), (50203, 502, 50203, 3, 0),
+  (50300, 503, 50300, 0, -1), (50301, 503, 50301, 1, 0), (50302, 503, 50302, 2, 0), (50303, 503, 50303, 3, 0),
+  (50400, 504, 50400, 0, -1), (50401, 504, 50401, 1, 0), (50402, 504, 50402, 2, 0), (50403, 504, 50403, 3, 0)
+GO
+-- The calibration software's find screens (MetCal/FindProcedure, MetCal/FindCallSheet): the active procedures set as
+-- defaults of a type (strReplace1), and the work orders of an asset (strReplace1).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (505, N'GetTypeProcedures'), (506, N'GetAssetCallSheets')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50500, N'SQL', N'SELECT pr.nProcedureUID AS [UID], pr.cProcedureName AS [Procedure Name], pr.cProcedureNumber AS [Procedure Number], pr.cRevision AS [Revision] FROM Procedures pr JOIN TypeProcedureDefaults tp ON tp.nProcedureUID = pr.nProcedureUID WHERE tp.nTypeUID = strReplace1 AND tp.lDeleted = 0 AND pr.lDeleted = 0 AND pr.lActive <> 0 ORDER BY pr.cProcedureName', NULL, NULL),
+  (50501, N'Field', N'pr.cProcedureName', N'Procedure Name', 200),
+  (50502, N'Field', N'pr.cProcedureNumber', N'Procedure Number', 150),
+  (50503, N'Field', N'pr.cRevision', N'Revision', 70),
+  (50600, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], pr.cProcedureName AS [Procedure] FROM CallSheets cs LEFT JOIN Procedures pr ON pr.nProcedureUID = cs.nProcedureUID WHERE cs.nAssetUID = strReplace1 AND cs.lDeleted = 0 ORDER BY cs.cCallSheetNumber', NULL, NULL),
+  (50601, N'Field', N'cs.cCallSheetNumber', N'Work Order', 120),
+  (50602, N'Field', N'cs.cCallSheetType', N'Type', 120),
+  (50603, N'Field', N'cs.cCallSheetStatus', N'Status', 100),
+  (50604, N'Field', N'pr.cProcedureName', N'Procedure', 200)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50500, 505, 50500, 0, -1), (50501, 505, 50501, 1, 0), (50502, 505, 50502, 2, 0), (50503, 505, 50503, 3, 0),
+  (50600, 506, 50600, 0, -1), (50601, 506, 50601, 1, 0), (50602, 506, 50602, 2, 0), (50603, 506, 50603, 3, 0), (50604, 506, 50604, 4, 0)
+GO
+-- The manual templates (ManualMetCal/Test) and the rows of one (ManualMetCal/Test2, strReplace1).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (507, N'FindManualTemplate'), (508, N'GetManualTemplateRows')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50700, N'SQL', N'SELECT mt.nManualTemplateUID AS [UID], mt.cTemplateName AS [Template Name], mt.lAllowActual AS [Allow Actual], mt.lIsTransducer AS [Transducer], mt.lActive AS [Active] FROM ManualTemplates mt WHERE mt.lDeleted = 0 ORDER BY mt.cTemplateName', NULL, NULL),
+  (50701, N'Field', N'mt.cTemplateName', N'Template Name', 250),
+  (50702, N'Field', N'mt.lAllowActual', N'Allow Actual', 90),
+  (50703, N'Field', N'mt.lIsTransducer', N'Transducer', 90),
+  (50704, N'Field', N'mt.lActive', N'Active', 0),
+  (50800, N'SQL', N'SELECT mr.nManualTemplateRowUID AS [UID], mr.nOrdinal AS [Row], mr.cLabel AS [Label], mr.cDescription AS [Description], mr.cNominal AS [Nominal], mr.nLowerLimit AS [Lower Limit], mr.nUpperLimit AS [Upper Limit], mr.nResolution AS [Resolution] FROM ManualTemplateRows mr WHERE mr.nManualTemplateUID = strReplace1 AND mr.lDeleted = 0 ORDER BY mr.nOrdinal', NULL, NULL),
+  (50801, N'Field', N'mr.nOrdinal', N'Row', 50),
+  (50802, N'Field', N'mr.cLabel', N'Label', 100),
+  (50803, N'Field', N'mr.cDescription', N'Description', 200),
+  (50804, N'Field', N'mr.cNominal', N'Nominal', 90),
+  (50805, N'Field', N'mr.nLowerLimit', N'Lower Limit', 90),
+  (50806, N'Field', N'mr.nUpperLimit', N'Upper Limit', 90),
+  (50807, N'Field', N'mr.nResolution', N'Resolution', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50700, 507, 50700, 0, -1), (50701, 507, 50701, 1, 0), (50702, 507, 50702, 2, 0), (50703, 507, 50703, 3, 0), (50704, 507, 50704, 4, -1),
+  (50800, 508, 50800, 0, -1), (50801, 508, 50801, 1, 0), (50802, 508, 50802, 2, 0), (50803, 508, 50803, 3, 0), (50804, 508, 50804, 4, 0),
+  (50805, 508, 50805, 5, 0), (50806, 508, 50806, 6, 0), (50807, 508, 50807, 7, 0)
+GO
+-- The main menu's entry for the manual templates (Site.Master, under Procedures).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES (500, N'MainMenu', N'mnuManualMetCal', N'Label', N'Manual Templates')
+GO
+-- Numbers as they are stored (style 1) and flags as check boxes (style 3), rather than as two-decimal figures.
+UPDATE [ContextElements] SET [nStyle] = 1 WHERE [nContextElementUID] IN (50101, 50103, 50303, 50801, 50805, 50806, 50807)
+GO
+UPDATE [ContextElements] SET [nStyle] = 3 WHERE [nContextElementUID] IN (50203, 50403, 50702, 50703)
+GO
 -- ==== end of Area 5 ====
 
 -- ==== Area 6: Receiving, shipping and commerce ====
