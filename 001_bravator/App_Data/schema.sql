@@ -4062,9 +4062,372 @@ GO
 -- ==== end of Grid and screen configuration ====
 
 -- ==== Area 1: Assets ====
+-- The family tree an asset belongs to (AssetController.GetRelationshipTree): its top ancestor first, then each level of
+-- children below it (nParentUID), level by level; at most 100 levels, so a loop of parents ends.
+CREATE PROCEDURE [spl_Asset_Relationship_List] @nAssetUID decimal(18,0)
+AS
+WITH [up] ([nAssetUID], [nParentUID], [Level]) AS (
+  SELECT a.[nAssetUID], a.[nParentUID], 0 FROM [Assets] a WHERE a.[nAssetUID] = @nAssetUID
+  UNION ALL
+  SELECT p.[nAssetUID], p.[nParentUID], u.[Level] + 1 FROM [Assets] p JOIN [up] u ON p.[nAssetUID] = u.[nParentUID]
+  WHERE p.[lDeleted] = 0 AND u.[Level] < 100
+), [tree] ([nAssetUID], [cBarcode], [Level], [nParentUID], [lActive]) AS (
+  SELECT a.[nAssetUID], a.[cBarcode], 0, a.[nParentUID], a.[lActive] FROM [Assets] a
+  WHERE a.[nAssetUID] = (SELECT TOP 1 [nAssetUID] FROM [up] ORDER BY [Level] DESC)
+  UNION ALL
+  SELECT c.[nAssetUID], c.[cBarcode], t.[Level] + 1, c.[nParentUID], c.[lActive] FROM [Assets] c JOIN [tree] t ON c.[nParentUID] = t.[nAssetUID]
+  WHERE c.[lDeleted] = 0 AND t.[Level] < 100
+) SELECT [nAssetUID], [cBarcode], [Level], [nParentUID], [lActive] FROM [tree] ORDER BY [Level], [cBarcode]
+GO
+-- A customer-portal user's facilities (NorbetraUser in the portal mode): those linked to the user's contact.
+CREATE PROCEDURE [spl_Facilities_GetFacilitiesForPortalUser] @nUserUID decimal(18,0)
+AS
+SELECT DISTINCT f.[nFacilityUID], f.[cFacilityName], f.[cFacilityType], 0 AS lDefault,
+  ISNULL(f.[cFacilityNumber], '') AS cFacilityNumber, ISNULL(f.[cDivision], '') AS cDivision
+FROM [Contacts] c JOIN [FacilityContactLink] l ON l.[nContactUID] = c.[nContactUID] JOIN [Facilities] f ON f.[nFacilityUID] = l.[nFacilityUID]
+WHERE c.[nUserUID] = @nUserUID AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND l.[lDeleted] = 0 AND l.[lActive] <> 0 AND f.[lDeleted] = 0
+ORDER BY f.[cFacilityName]
+GO
+-- An asset with the names of what it points at (facilities, category, type, parent, inventory taker) and its type's
+-- fields (cTy…): what vw_Assets and vw_AssetsWithServices show of it.
+CREATE VIEW [vw_AssetDetails] AS
+SELECT a.*,
+  -- 'True' while the asset is on a shipment sent and not yet received
+  CASE WHEN EXISTS (SELECT 1 FROM [ShipmentItems] si JOIN [Shipments] sh ON sh.[nShipmentUID] = si.[nShipmentUID]
+    WHERE si.[nAssetUID] = a.[nAssetUID] AND si.[lDeleted] = 0 AND sh.[lDeleted] = 0 AND sh.[tShippedDate] IS NOT NULL AND sh.[tReceivedDate] IS NULL)
+    THEN 'True' ELSE '' END AS cShipmentStatus,
+  f.[cFacilityName], f.[cFacilityNumber], d.[cFacilityName] AS cDepartment, d.[cFacilityNumber] AS cDepartmentNumber,
+  m.[cFacilityName] AS cManufacturer, c.[cDescription] AS cCategory, sc.[cDescription] AS cSubCategory,
+  u.[cFirstName] + ' ' + u.[cLastName] AS cInventoryBy, p.[cBarcode] AS cParentBarcode, p.[cID] AS cParentID,
+  mf.[cFacilityName] AS cMaintenanceFacName, mf.[cFacilityNumber] AS cMaintenanceFacNumber,
+  af.[cFacilityName] AS cAssignedFacName, af.[cFacilityNumber] AS cAssignedFacNumber,
+  zf.[cFacilityName] AS cAuthorizedFacName, zf.[cFacilityNumber] AS cAuthorizedFacNumber,
+  t.[nTypeUID] AS nTyTypeUID, t.[nCategoryUID] AS nTyCategoryUID, t.[nSubCategoryUID] AS nTySubCategoryUID, t.[nImageUID] AS nTyImageUID,
+  t.[nManufacturerUID] AS nTyManufacturerUID, t.[nItemCost] AS nTyItemCost, t.[nReplacementCost] AS nTyReplacementCost,
+  t.[cModelNumber] AS cTyModelNumber, t.[cDescription] AS cTyDescription, t.[cPartNumber] AS cTyPartNumber, t.[cStockNumber] AS cTyStockNumber,
+  t.[cAuthority] AS cTyAuthority, t.[cClass] AS cTyClass, t.[cFamily] AS cTyFamily, t.[cWeight] AS cTyWeight, t.[cWeightUOM] AS cTyWeightUOM,
+  t.[cDimension] AS cTyDimension, t.[cArea] AS cTyArea, t.[mAccuracy] AS mTyAccuracy, t.[mUncertaintyNotes] AS mTyUncertaintyNotes,
+  t.[mReceivingNotes] AS mTyReceivingNotes, t.[mNotes] AS mTyNotes, t.[lActive] AS lTyActive, t.[lDeleted] AS lTyDeleted,
+  t.[lApproved] AS lTyApproved, t.[lAdded] AS lTyAdded, t.[nAddFacilityUID] AS nTyAddFacilityUID, t.[nAddUserUID] AS nTyAddUserUID,
+  t.[tAddTime] AS tTyAddTime, t.[nUpdateFacilityUID] AS nTyUpdateFacilityUID, t.[nUpdateUserUID] AS nTyUpdateUserUID, t.[tUpdateTime] AS tTyUpdateTime,
+  tc.[cDescription] AS cTyCategory, tsc.[cDescription] AS cTySubCategory, tm.[cFacilityName] AS cTyManufacturer,
+  t.[mAccuracy] AS mTyAccuracyText, t.[mUncertaintyNotes] AS mTyUncertaintyNotesText, t.[mReceivingNotes] AS mTyReceivingNotesText, t.[mNotes] AS mTyNotesText,
+  a.[mWarrantyInfo] AS mWarrantyInfoText, a.[mAccuracy] AS mAccuracyText, a.[mUncertaintyNotes] AS mUncertaintyNotesText, a.[mNotes] AS mNotesText
+FROM [Assets] a
+LEFT JOIN [Facilities] f ON f.[nFacilityUID] = a.[nFacilityUID]
+LEFT JOIN [Facilities] d ON d.[nFacilityUID] = a.[nDepartmentUID]
+LEFT JOIN [Facilities] m ON m.[nFacilityUID] = a.[nManufacturerUID]
+LEFT JOIN [Facilities] mf ON mf.[nFacilityUID] = a.[nMaintenanceFacUID]
+LEFT JOIN [Facilities] af ON af.[nFacilityUID] = a.[nAssignedFacUID]
+LEFT JOIN [Facilities] zf ON zf.[nFacilityUID] = a.[nAuthorizedFacUID]
+LEFT JOIN [Category] c ON c.[nCategoryUID] = a.[nCategoryUID]
+LEFT JOIN [SubCategory] sc ON sc.[nSubCategoryUID] = a.[nSubCategoryUID]
+LEFT JOIN [Users] u ON u.[nUserUID] = a.[nInventoryByUID]
+LEFT JOIN [Assets] p ON p.[nAssetUID] = a.[nParentUID]
+LEFT JOIN [Types] t ON t.[nTypeUID] = a.[nTypeUID]
+LEFT JOIN [Category] tc ON tc.[nCategoryUID] = t.[nCategoryUID]
+LEFT JOIN [SubCategory] tsc ON tsc.[nSubCategoryUID] = t.[nSubCategoryUID]
+LEFT JOIN [Facilities] tm ON tm.[nFacilityUID] = t.[nManufacturerUID]
+GO
+-- An asset with its next service due: the active service with the earliest next date.
+CREATE VIEW [vw_Assets] AS
+SELECT d.*, st.[cServiceType] AS cNextMaintType, s.[cInterval], s.[cIntervalUOM], s.[tNextMaintDate]
+FROM [vw_AssetDetails] d
+LEFT JOIN [AssetServices] s ON s.[nAssetServiceUID] = (SELECT TOP 1 s2.[nAssetServiceUID] FROM [AssetServices] s2
+  WHERE s2.[nAssetUID] = d.[nAssetUID] AND s2.[lDeleted] = 0 AND s2.[lActive] <> 0
+  ORDER BY CASE WHEN s2.[tNextMaintDate] IS NULL THEN 1 ELSE 0 END, s2.[tNextMaintDate])
+LEFT JOIN [ServiceTypes] st ON st.[nServiceTypeUID] = s.[nServiceTypeUID]
+GO
+-- The same asset once for each of its services (once, without service columns, when it has none).
+CREATE VIEW [vw_AssetsWithServices] AS
+SELECT d.*, d.[cParentID] AS ParentID,
+  asv.[nAssetServiceUID], asv.[tMaintDate], asv.[tNextMaintDate], asv.[cInterval], asv.[cIntervalUOM], asv.[lActive] AS ASV_lActive,
+  st.[nServiceTypeUID], st.[cServiceName], st.[cServiceType], st.[lRecalled], st.[lActive] AS ST_lActive
+FROM [vw_AssetDetails] d
+LEFT JOIN [AssetServices] asv ON asv.[nAssetUID] = d.[nAssetUID] AND asv.[lDeleted] = 0
+LEFT JOIN [ServiceTypes] st ON st.[nServiceTypeUID] = asv.[nServiceTypeUID]
+GO
+-- Grid contexts (UIDs 100-199; elements and links <context UID> * 100 + n, as the grid block describes).
+-- FindAssetServices: the asset services, with their asset and service type (AssetService/List, AssetService/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (100, N'FindAssetServices')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10000, N'SQL', N'SELECT asv.nAssetServiceUID AS [UID], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], st.cServiceName AS [Service], st.cServiceType AS [Service Type], asv.cInterval AS [Interval], asv.cIntervalUOM AS [Interval Unit], asv.tMaintDate AS [Last Service], asv.tNextMaintDate AS [Next Service], asv.lActive AS [Active] FROM AssetServices asv JOIN Assets ast ON ast.nAssetUID = asv.nAssetUID LEFT JOIN ServiceTypes st ON st.nServiceTypeUID = asv.nServiceTypeUID WHERE asv.lDeleted = 0 ORDER BY ast.cBarcode, st.cServiceName', NULL, NULL),
+  (10001, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (10002, N'Field', N'ast.cDescription', N'Asset', 160),
+  (10003, N'Field', N'st.cServiceName', N'Service', 120),
+  (10004, N'Field', N'st.cServiceType', N'Service Type', 100),
+  (10005, N'Field', N'asv.cInterval', N'Interval', 60),
+  (10006, N'Field', N'asv.cIntervalUOM', N'Interval Unit', 80),
+  (10007, N'Field', N'asv.tMaintDate', N'Last Service', 90),
+  (10008, N'Field', N'asv.tNextMaintDate', N'Next Service', 90),
+  (10009, N'Field', N'asv.lActive', N'Active', 0),
+  (10010, N'Active', N'asv.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10000, 100, 10000, 0, -1), (10001, 100, 10001, 1, 0), (10002, 100, 10002, 2, 0), (10003, 100, 10003, 3, 0), (10004, 100, 10004, 4, 0), (10005, 100, 10005, 5, 0), (10006, 100, 10006, 6, 0), (10007, 100, 10007, 7, 0), (10008, 100, 10008, 8, 0), (10009, 100, 10009, 9, -1), (10010, 100, 10010, 10, -1)
+GO
+-- FindAccreditations: the accreditations (Accreditation/List, Accreditation/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (101, N'FindAccreditations')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10100, N'SQL', N'SELECT acc.nAccreditationUID AS [UID], acc.cCode AS [Code], acc.cDescription AS [Description], acc.cType AS [Type], acc.tStartDate AS [Start Date], acc.tEndDate AS [End Date], acc.lActive AS [Active] FROM Accreditations acc WHERE acc.lDeleted = 0 ORDER BY acc.cCode', NULL, NULL),
+  (10101, N'Field', N'acc.cCode', N'Code', 100),
+  (10102, N'Field', N'acc.cDescription', N'Description', 220),
+  (10103, N'Field', N'acc.cType', N'Type', 100),
+  (10104, N'Field', N'acc.tStartDate', N'Start Date', 90),
+  (10105, N'Field', N'acc.tEndDate', N'End Date', 90),
+  (10106, N'Field', N'acc.lActive', N'Active', 0),
+  (10107, N'Active', N'acc.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10100, 101, 10100, 0, -1), (10101, 101, 10101, 1, 0), (10102, 101, 10102, 2, 0), (10103, 101, 10103, 3, 0), (10104, 101, 10104, 4, 0), (10105, 101, 10105, 5, 0), (10106, 101, 10106, 6, -1), (10107, 101, 10107, 7, -1)
+GO
+-- AssetLog: one asset's log, newest first (AssetLog/ViewLog; strReplace1 is the asset).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (102, N'AssetLog')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10200, N'SQL', N'SELECT lg.nAssetLogUID AS [UID], lg.tLogDate AS [Date], lg.cChangedBy AS [Changed By], lg.cChangeNotes AS [Notes], lg.cPhysicalLocation AS [Location], lg.cDisposition AS [Disposition], lg.tNextMaintDate AS [Next Service] FROM AssetLog lg WHERE lg.lDeleted = 0 AND lg.nAssetUID = ''strReplace1'' ORDER BY lg.tLogDate DESC', NULL, NULL),
+  (10201, N'Field', N'lg.tLogDate', N'Date', 90),
+  (10202, N'Field', N'lg.cChangedBy', N'Changed By', 100),
+  (10203, N'Field', N'lg.cChangeNotes', N'Notes', 240),
+  (10204, N'Field', N'lg.cPhysicalLocation', N'Location', 100),
+  (10205, N'Field', N'lg.cDisposition', N'Disposition', 100),
+  (10206, N'Field', N'lg.tNextMaintDate', N'Next Service', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10200, 102, 10200, 0, -1), (10201, 102, 10201, 1, 0), (10202, 102, 10202, 2, 0), (10203, 102, 10203, 3, 0), (10204, 102, 10204, 4, 0), (10205, 102, 10205, 5, 0), (10206, 102, 10206, 6, 0)
+GO
+-- AssetServicesOfAsset: one asset's services (the asset's edit screen; strReplace1 is the asset).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (103, N'AssetServicesOfAsset')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10300, N'SQL', N'SELECT asv.nAssetServiceUID AS [UID], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], st.cServiceName AS [Service], st.cServiceType AS [Service Type], asv.cInterval AS [Interval], asv.cIntervalUOM AS [Interval Unit], asv.tMaintDate AS [Last Service], asv.tNextMaintDate AS [Next Service], asv.lActive AS [Active] FROM AssetServices asv JOIN Assets ast ON ast.nAssetUID = asv.nAssetUID LEFT JOIN ServiceTypes st ON st.nServiceTypeUID = asv.nServiceTypeUID WHERE asv.lDeleted = 0 AND asv.nAssetUID = ''strReplace1'' ORDER BY ast.cBarcode, st.cServiceName', NULL, NULL),
+  (10301, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (10302, N'Field', N'ast.cDescription', N'Asset', 160),
+  (10303, N'Field', N'st.cServiceName', N'Service', 120),
+  (10304, N'Field', N'st.cServiceType', N'Service Type', 100),
+  (10305, N'Field', N'asv.cInterval', N'Interval', 60),
+  (10306, N'Field', N'asv.cIntervalUOM', N'Interval Unit', 80),
+  (10307, N'Field', N'asv.tMaintDate', N'Last Service', 90),
+  (10308, N'Field', N'asv.tNextMaintDate', N'Next Service', 90),
+  (10309, N'Field', N'asv.lActive', N'Active', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10300, 103, 10300, 0, -1), (10301, 103, 10301, 1, 0), (10302, 103, 10302, 2, 0), (10303, 103, 10303, 3, 0), (10304, 103, 10304, 4, 0), (10305, 103, 10305, 5, 0), (10306, 103, 10306, 6, 0), (10307, 103, 10307, 7, 0), (10308, 103, 10308, 8, 0), (10309, 103, 10309, 9, -1)
+GO
+-- CustomerRecall: the recall services of the portal user's assets due from strReplace1 up to strReplace2 (Asset/CustomerRecall and CustomerDelinquent).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (104, N'CustomerRecall')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10400, N'SQL', N'SELECT asv.nAssetServiceUID AS [UID], ast.nAssetUID AS [Asset], ast.cBarcode AS [Barcode], ast.cID AS [Asset ID], ast.cDescription AS [Description], ast.cSerialNumber AS [Serial Number], fac.cFacilityName AS [Facility], st.cServiceName AS [Service], asv.tMaintDate AS [Last Service], asv.tNextMaintDate AS [Due] FROM AssetServices asv JOIN Assets ast ON ast.nAssetUID = asv.nAssetUID JOIN ServiceTypes st ON st.nServiceTypeUID = asv.nServiceTypeUID LEFT JOIN Facilities fac ON fac.nFacilityUID = ast.nFacilityUID WHERE asv.lDeleted = 0 AND asv.lActive <> 0 AND ast.lDeleted = 0 AND ast.lActive <> 0 AND st.lRecalled <> 0 AND ast.nFacilityUID IN (strFacilityList) AND asv.tNextMaintDate >= ''strReplace1'' AND asv.tNextMaintDate < ''strReplace2'' ORDER BY asv.tNextMaintDate', NULL, NULL),
+  (10401, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (10402, N'Field', N'ast.cID', N'Asset ID', 100),
+  (10403, N'Field', N'ast.cDescription', N'Description', 180),
+  (10404, N'Field', N'ast.cSerialNumber', N'Serial Number', 100),
+  (10405, N'Field', N'fac.cFacilityName', N'Facility', 140),
+  (10406, N'Field', N'st.cServiceName', N'Service', 120),
+  (10407, N'Field', N'asv.tMaintDate', N'Last Service', 90),
+  (10408, N'Field', N'asv.tNextMaintDate', N'Due', 90),
+  (10409, N'Field', N'ast.nAssetUID', N'Asset', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10400, 104, 10400, 0, -1), (10401, 104, 10401, 1, 0), (10402, 104, 10402, 2, 0), (10403, 104, 10403, 3, 0), (10404, 104, 10404, 4, 0), (10405, 104, 10405, 5, 0), (10406, 104, 10406, 6, 0), (10407, 104, 10407, 7, 0), (10408, 104, 10408, 8, 0), (10409, 104, 10409, 9, -1)
+GO
+-- AssetWorkOrders: one asset's work orders, to pick those to combine (Asset/CombineWorkOrders; strReplace1 is the asset).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (105, N'AssetWorkOrders')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (10500, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.tOpenDate AS [Opened], cs.tMaintDate AS [Service Date], cs.lClosed AS [Closed] FROM CallSheets cs WHERE cs.lDeleted = 0 AND cs.nAssetUID = ''strReplace1'' ORDER BY cs.nCallSheetUID', NULL, NULL),
+  (10501, N'Field', N'cs.cCallSheetNumber', N'Work Order', 120),
+  (10502, N'Field', N'cs.cCallSheetType', N'Type', 100),
+  (10503, N'Field', N'cs.cCallSheetStatus', N'Status', 100),
+  (10504, N'Field', N'cs.tOpenDate', N'Opened', 90),
+  (10505, N'Field', N'cs.tMaintDate', N'Service Date', 90),
+  (10506, N'Field', N'cs.lClosed', N'Closed', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (10500, 105, 10500, 0, -1), (10501, 105, 10501, 1, 0), (10502, 105, 10502, 2, 0), (10503, 105, 10503, 3, 0), (10504, 105, 10504, 4, 0), (10505, 105, 10505, 5, 0), (10506, 105, 10506, 6, -1)
+GO
+-- The customer portal's asset screens in the main menu (Site.Master shows them in that mode); UCIData UIDs 100-199.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (100, N'MainMenu', N'mnuCustomerRecall', N'Label', N'Assets Due for Recall'),
+  (101, N'MainMenu', N'mnuCustomerDelinquent', N'Label', N'Delinquent Assets')
+GO
 -- ==== end of Area 1 ====
 
 -- ==== Area 2: Facilities, contacts, users and security ====
+GO
+CREATE PROCEDURE [dbo].[spl_Facility_Relationship_List] @nFacilityUID decimal(18,1)
+AS
+BEGIN
+  -- The facility tree that holds @nFacilityUID: its topmost ancestor first, then each level below it.
+  WITH [Ancestors] ([nFacilityUID], [nParentFacilityUID]) AS (
+    SELECT [nFacilityUID], [nParentFacilityUID] FROM [Facilities] WHERE [nFacilityUID] = @nFacilityUID
+    UNION ALL
+    SELECT f.[nFacilityUID], f.[nParentFacilityUID] FROM [Facilities] f JOIN [Ancestors] a ON f.[nFacilityUID] = a.[nParentFacilityUID]
+  ), [Tree] ([nFacilityUID], [Level]) AS (
+    SELECT a.[nFacilityUID], 0 FROM [Ancestors] a
+    WHERE a.[nParentFacilityUID] IS NULL OR NOT EXISTS (SELECT 1 FROM [Facilities] p WHERE p.[nFacilityUID] = a.[nParentFacilityUID])
+    UNION ALL
+    SELECT f.[nFacilityUID], t.[Level] + 1 FROM [Facilities] f JOIN [Tree] t ON f.[nParentFacilityUID] = t.[nFacilityUID] WHERE f.[lDeleted] = 0
+  ) SELECT f.[nFacilityUID], f.[cFacilityName], CAST(t.[Level] AS int) AS [Level], f.[nParentFacilityUID], f.[lActive]
+  FROM [Tree] t JOIN [Facilities] f ON f.[nFacilityUID] = t.[nFacilityUID]
+  ORDER BY t.[Level], f.[cFacilityName]
+END
+GO
+CREATE PROCEDURE [dbo].[spl_GetSecurityGroupsForUser] @nUserUID decimal(18,2)
+AS
+BEGIN
+  -- Every active security group, checked (1) where the user is a member of it.
+  SELECT g.[cGroupName], g.[nSecurityGroupUID],
+    CAST(CASE WHEN EXISTS (SELECT 1 FROM [SecurityGroupMembers] m WHERE m.[nSecurityGroupUID] = g.[nSecurityGroupUID]
+      AND m.[nUserUID] = @nUserUID AND m.[lDeleted] = 0 AND m.[lActive] <> 0) THEN 1 ELSE 0 END AS int) AS [checked]
+  FROM [SecurityGroups] g WHERE g.[lDeleted] = 0 AND g.[lActive] <> 0
+  ORDER BY g.[cGroupName]
+END
+GO
+CREATE PROCEDURE [dbo].[spl_GetComboDataValues] @Table nvarchar(250), @Column nvarchar(250), @FacilityUID decimal(18,2)
+AS
+BEGIN
+  -- A drop-down's entries in their order: a facility's own when one is given, else the shared ones.
+  SELECT a.[cText] FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
+  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND a.[lDeleted] = 0
+    AND (c.[nFacilityUID] = @FacilityUID OR @FacilityUID IS NULL AND c.[nFacilityUID] IS NULL)
+  ORDER BY c.[nOrder], a.[cText]
+END
+GO
+CREATE PROCEDURE [dbo].[GetTranslatedComboData] @Table nvarchar(128), @Column nvarchar(128), @Locale nvarchar(20)
+AS
+BEGIN
+  -- A drop-down's entries (the keys), each with its text in the locale where the Translations hold one, else the key.
+  SELECT a.[cText] AS [cKey], IFNULL((SELECT MAX(CAST(t.[mValue] AS nvarchar(max))) FROM [Translations] t
+      WHERE t.[cKey] = a.[cText] AND t.[cLocale] = @Locale AND t.[lDeleted] = 0), a.[cText]) AS [cValue], @Locale AS [cLocale]
+  FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
+  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND a.[lDeleted] = 0
+  ORDER BY c.[nOrder]
+END
+GO
+-- The system groups the code names (Administrators is seeded above); groups added later are numbered from 100,
+-- since those below 100 are the defaults that SecurityGroup/Edit keeps unchanged.
+INSERT INTO [SecurityGroups] ([nSecurityGroupUID], [cGroupName], [lSystemGroup], [lActive]) VALUES (2, N'Configuration', 1, 1)
+GO
+-- The seeded administrator also holds the configuration right (NorbetraUser.CanConfigure).
+INSERT INTO [SecurityGroupMembers] ([nSecurityGroupMemberUID], [nSecurityGroupUID], [nUserUID], [lActive]) VALUES (2, 2, 1, 1)
+GO
+INSERT INTO [SystemCounters] ([cLocationID], [cTableName], [cCurrentCount]) VALUES (N'', N'SecurityGroups', N'99')
+GO
+-- FindFacilities: the facilities (Facility/List, Facility/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (200, N'FindFacilities')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20000, N'SQL', N'SELECT fac.nFacilityUID AS [UID], fac.cFacilityName AS [Facility], fac.cFacilityNumber AS [Number], fac.cFacilityType AS [Type], fac.cDivision AS [Division], fac.cDistrict AS [District], fac.lActive AS [Active] FROM Facilities fac WHERE fac.lDeleted = 0 ORDER BY fac.cFacilityName', NULL, NULL),
+  (20001, N'Field', N'fac.cFacilityName', N'Facility', 200),
+  (20002, N'Field', N'fac.cFacilityNumber', N'Number', 100),
+  (20003, N'Field', N'fac.cFacilityType', N'Type', 100),
+  (20004, N'Field', N'fac.cDivision', N'Division', 100),
+  (20005, N'Field', N'fac.cDistrict', N'District', 100),
+  (20006, N'Field', N'fac.lActive', N'Active', 0),
+  (20007, N'Active', N'fac.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20000, 200, 20000, 0, -1), (20001, 200, 20001, 1, 0), (20002, 200, 20002, 2, 0), (20003, 200, 20003, 3, 0), (20004, 200, 20004, 4, 0), (20005, 200, 20005, 5, 0), (20006, 200, 20006, 6, -1), (20007, 200, 20007, 7, -1)
+GO
+-- FindContacts: the contacts (Contact/List, Contact/Find, Contact/Select).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (201, N'FindContacts')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20100, N'SQL', N'SELECT con.nContactUID AS [UID], con.cFirstName AS [First Name], con.cLastName AS [Last Name], con.cType AS [Type], con.cPhone1 AS [Phone], con.cEmail1 AS [E-mail], con.cEmail2 AS [E-mail 2], con.lActive AS [Active] FROM Contacts con WHERE con.lDeleted = 0 ORDER BY con.cLastName, con.cFirstName', NULL, NULL),
+  (20101, N'Field', N'con.cFirstName', N'First Name', 100),
+  (20102, N'Field', N'con.cLastName', N'Last Name', 100),
+  (20103, N'Field', N'con.cType', N'Type', 80),
+  (20104, N'Field', N'con.cPhone1', N'Phone', 100),
+  (20105, N'Field', N'con.cEmail1', N'E-mail', 150),
+  (20106, N'Field', N'con.cEmail2', N'E-mail 2', 150),
+  (20107, N'Field', N'con.lActive', N'Active', 0),
+  (20108, N'Active', N'con.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20100, 201, 20100, 0, -1), (20101, 201, 20101, 1, 0), (20102, 201, 20102, 2, 0), (20103, 201, 20103, 3, 0), (20104, 201, 20104, 4, 0), (20105, 201, 20105, 5, 0), (20106, 201, 20106, 6, 0), (20107, 201, 20107, 7, -1), (20108, 201, 20108, 8, -1)
+GO
+-- FindAddress: the addresses, with their facility (Address/List, Address/Find); Address/Edit takes the facility's UID.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (202, N'FindAddress')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20200, N'SQL', N'SELECT adr.nAddressUID AS [UID], adr.nFacilityUID AS [Facility UID], fac.cFacilityName AS [Facility], adr.cType AS [Type], adr.cAddress1 AS [Address], adr.cCity AS [City], adr.cState AS [State], adr.cZip AS [Zip], adr.cCountry AS [Country], adr.lActive AS [Active] FROM Addresses adr LEFT JOIN Facilities fac ON fac.nFacilityUID = adr.nFacilityUID WHERE adr.lDeleted = 0 ORDER BY fac.cFacilityName, adr.cType', NULL, NULL),
+  (20201, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20202, N'Field', N'adr.cType', N'Type', 80),
+  (20203, N'Field', N'adr.cAddress1', N'Address', 150),
+  (20204, N'Field', N'adr.cCity', N'City', 100),
+  (20205, N'Field', N'adr.cState', N'State', 60),
+  (20206, N'Field', N'adr.cZip', N'Zip', 60),
+  (20207, N'Field', N'adr.cCountry', N'Country', 80),
+  (20208, N'Field', N'adr.lActive', N'Active', 0),
+  (20209, N'Active', N'adr.lActive', NULL, NULL),
+  (20210, N'Field', N'adr.nFacilityUID', N'Facility UID', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20200, 202, 20200, 0, -1), (20201, 202, 20201, 1, 0), (20202, 202, 20202, 2, 0), (20203, 202, 20203, 3, 0), (20204, 202, 20204, 4, 0), (20205, 202, 20205, 5, 0), (20206, 202, 20206, 6, 0), (20207, 202, 20207, 7, 0), (20208, 202, 20208, 8, -1), (20209, 202, 20209, 9, -1), (20210, 202, 20210, 10, -1)
+GO
+-- FindFacilityJobLink: the job numbers linked to facilities (FacilityJobLink/List, FacilityJobLink/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (203, N'FindFacilityJobLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20300, N'SQL', N'SELECT fjl.nFacilityJobLinkUID AS [UID], fac.cFacilityName AS [Facility], job.cJobOrderNumber AS [Job Number], fjl.lDefault AS [Default], fjl.lActive AS [Active] FROM FacilityJobLink fjl LEFT JOIN Facilities fac ON fac.nFacilityUID = fjl.nFacilityUID LEFT JOIN JobNumbers job ON job.nJobNumberUID = fjl.nJobNumberUID WHERE fjl.lDeleted = 0 ORDER BY fac.cFacilityName, job.cJobOrderNumber', NULL, NULL),
+  (20301, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20302, N'Field', N'job.cJobOrderNumber', N'Job Number', 100),
+  (20303, N'Field', N'fjl.lDefault', N'Default', 60),
+  (20304, N'Field', N'fjl.lActive', N'Active', 0),
+  (20305, N'Active', N'fjl.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20300, 203, 20300, 0, -1), (20301, 203, 20301, 1, 0), (20302, 203, 20302, 2, 0), (20303, 203, 20303, 3, 0), (20304, 203, 20304, 4, -1), (20305, 203, 20305, 5, -1)
+GO
+-- FindUsers: the users (User/List, User/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (204, N'FindUsers')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20400, N'SQL', N'SELECT usr.nUserUID AS [UID], usr.cUsername AS [User Name], usr.cFirstName AS [First Name], usr.cLastName AS [Last Name], usr.cInitials AS [Initials], usr.cEmail1 AS [E-mail], usr.tLastLogin AS [Last Login], usr.lActive AS [Active] FROM Users usr WHERE usr.lDeleted = 0 ORDER BY usr.cUsername', NULL, NULL),
+  (20401, N'Field', N'usr.cUsername', N'User Name', 100),
+  (20402, N'Field', N'usr.cFirstName', N'First Name', 100),
+  (20403, N'Field', N'usr.cLastName', N'Last Name', 100),
+  (20404, N'Field', N'usr.cInitials', N'Initials', 60),
+  (20405, N'Field', N'usr.cEmail1', N'E-mail', 150),
+  (20406, N'Field', N'usr.tLastLogin', N'Last Login', 120),
+  (20407, N'Field', N'usr.lActive', N'Active', 0),
+  (20408, N'Active', N'usr.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20400, 204, 20400, 0, -1), (20401, 204, 20401, 1, 0), (20402, 204, 20402, 2, 0), (20403, 204, 20403, 3, 0), (20404, 204, 20404, 4, 0), (20405, 204, 20405, 5, 0), (20406, 204, 20406, 6, 0), (20407, 204, 20407, 7, -1), (20408, 204, 20408, 8, -1)
+GO
+-- FillGrdFacilityContactLink: a facility's contacts with their escalation values (strReplace1: the facility).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (205, N'FillGrdFacilityContactLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20500, N'SQL', N'SELECT fcl.nFacilityContactLinkUID AS [UID], con.nContactUID AS [Contact UID], con.cFirstName AS [First Name], con.cLastName AS [Last Name], con.cEmail2 AS [E-mail], fcl.cGroup AS [Group], fcl.nStartOffset AS [Start Offset], fcl.nEndOffset AS [End Offset], fcl.lEnableRecall AS [Recall] FROM FacilityContactLink fcl JOIN Contacts con ON con.nContactUID = fcl.nContactUID WHERE fcl.lDeleted = 0 AND con.lDeleted = 0 AND fcl.nFacilityUID = strReplace1 ORDER BY con.cLastName, con.cFirstName', NULL, NULL),
+  (20501, N'Field', N'con.nContactUID', N'Contact UID', 0),
+  (20502, N'Field', N'con.cFirstName', N'First Name', 100),
+  (20503, N'Field', N'con.cLastName', N'Last Name', 100),
+  (20504, N'Field', N'con.cEmail2', N'E-mail', 150),
+  (20505, N'Field', N'fcl.cGroup', N'Group', 80),
+  (20506, N'Field', N'fcl.nStartOffset', N'Start Offset', 80),
+  (20507, N'Field', N'fcl.nEndOffset', N'End Offset', 80),
+  (20508, N'Field', N'fcl.lEnableRecall', N'Recall', 60)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20500, 205, 20500, 0, -1), (20501, 205, 20501, 1, -1), (20502, 205, 20502, 2, 0), (20503, 205, 20503, 3, 0), (20504, 205, 20504, 4, 0), (20505, 205, 20505, 5, 0), (20506, 205, 20506, 6, 0), (20507, 205, 20507, 7, 0), (20508, 205, 20508, 8, 0)
+GO
+-- FindFacilityContactLink: the links of facilities and contacts, with their escalation values (FacilityContactLink/List, FacilityContactLink/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (206, N'FindFacilityContactLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20600, N'SQL', N'SELECT fcl.nFacilityContactLinkUID AS [UID], fac.cFacilityName AS [Facility], con.cFirstName AS [First Name], con.cLastName AS [Last Name], fcl.cGroup AS [Group], fcl.nStartOffset AS [Start Offset], fcl.nEndOffset AS [End Offset], fcl.lEnableRecall AS [Recall], fcl.lActive AS [Active] FROM FacilityContactLink fcl LEFT JOIN Facilities fac ON fac.nFacilityUID = fcl.nFacilityUID LEFT JOIN Contacts con ON con.nContactUID = fcl.nContactUID WHERE fcl.lDeleted = 0 ORDER BY fac.cFacilityName, con.cLastName', NULL, NULL),
+  (20601, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20602, N'Field', N'con.cFirstName', N'First Name', 100),
+  (20603, N'Field', N'con.cLastName', N'Last Name', 100),
+  (20604, N'Field', N'fcl.cGroup', N'Group', 80),
+  (20605, N'Field', N'fcl.nStartOffset', N'Start Offset', 80),
+  (20606, N'Field', N'fcl.nEndOffset', N'End Offset', 80),
+  (20607, N'Field', N'fcl.lEnableRecall', N'Recall', 60),
+  (20608, N'Field', N'fcl.lActive', N'Active', 0),
+  (20609, N'Active', N'fcl.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20600, 206, 20600, 0, -1), (20601, 206, 20601, 1, 0), (20602, 206, 20602, 2, 0), (20603, 206, 20603, 3, 0), (20604, 206, 20604, 4, 0), (20605, 206, 20605, 5, 0), (20606, 206, 20606, 6, 0), (20607, 206, 20607, 7, 0), (20608, 206, 20608, 8, -1), (20609, 206, 20609, 9, -1)
+GO
+-- FindFacilityUserLink: the links of facilities and users (FacilityUserLink/List, FacilityUserLink/Find, and a user's facilities on User/Edit).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (207, N'FindFacilityUserLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (20700, N'SQL', N'SELECT ful.nFacilityUserLinkUID AS [UID], ful.nUserUID AS [User UID], ful.nFacilityUID AS [Facility UID], fac.cFacilityName AS [Facility], usr.cUsername AS [User Name], usr.cFirstName AS [First Name], usr.cLastName AS [Last Name], ful.lDefault AS [Default], ful.lActive AS [Active] FROM FacilityUserLink ful LEFT JOIN Facilities fac ON fac.nFacilityUID = ful.nFacilityUID LEFT JOIN Users usr ON usr.nUserUID = ful.nUserUID WHERE ful.lDeleted = 0 ORDER BY usr.cUsername, fac.cFacilityName', NULL, NULL),
+  (20701, N'Field', N'ful.nUserUID', N'User UID', 0),
+  (20702, N'Field', N'fac.cFacilityName', N'Facility', 150),
+  (20703, N'Field', N'usr.cUsername', N'User Name', 100),
+  (20704, N'Field', N'usr.cFirstName', N'First Name', 100),
+  (20705, N'Field', N'usr.cLastName', N'Last Name', 100),
+  (20706, N'Field', N'ful.lDefault', N'Default', 60),
+  (20707, N'Field', N'ful.lActive', N'Active', 0),
+  (20708, N'Active', N'ful.lActive', NULL, NULL),
+  (20709, N'Field', N'ful.nFacilityUID', N'Facility UID', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (20700, 207, 20700, 0, -1), (20701, 207, 20701, 1, -1), (20702, 207, 20702, 2, 0), (20703, 207, 20703, 3, 0), (20704, 207, 20704, 4, 0), (20705, 207, 20705, 5, 0), (20706, 207, 20706, 6, 0), (20707, 207, 20707, 7, -1), (20708, 207, 20708, 8, -1), (20709, 207, 20709, 9, -1)
+GO
+-- The main menu's entry for choosing the active facility (Views/Shared/Site.Master).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES (200, N'MainMenu', N'mnuSelectActiveFacility', N'Label', N'Active Facility')
+GO
 -- ==== end of Area 2 ====
 
 -- ==== Area 3: Reference data and settings ====
@@ -4074,6 +4437,128 @@ GO
 -- ==== end of Area 4 ====
 
 -- ==== Area 5: Procedures, points and calibration ====
+-- The two system preferences the point screens read by key (PointHelper): 1 the decimal separator, 2 change
+-- tracking ("-1" on); kept if another block has seeded them already.
+INSERT INTO [UserPreferences] ([nUserPreferenceUID], [nUserUID], [cProperty], [cValue]) SELECT 1, 0, N'Decimal Separator', N'.' WHERE NOT EXISTS (SELECT 1 FROM [UserPreferences] WHERE [nUserPreferenceUID] = 1)
+GO
+INSERT INTO [UserPreferences] ([nUserPreferenceUID], [nUserUID], [cProperty], [cValue]) SELECT 2, 0, N'Change Tracking', N'0' WHERE NOT EXISTS (SELECT 1 FROM [UserPreferences] WHERE [nUserPreferenceUID] = 2)
+GO
+-- Grid contexts (see the grid block's header; this area's UIDs are 500-599, elements and links <context UID> * 100 + n).
+-- FindProcedure: the procedures (Procedure/Find, Procedure/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (500, N'FindProcedure')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50000, N'SQL', N'SELECT pr.nProcedureUID AS [UID], pr.cProcedureName AS [Procedure Name], pr.cProcedureNumber AS [Procedure Number], pr.cProcedureType AS [Procedure Type], pr.cAuthority AS [Authority], pr.cVersion AS [Version], pr.cRevision AS [Revision], pr.lActive AS [Active] FROM Procedures pr WHERE pr.lDeleted = 0 ORDER BY pr.cProcedureName', NULL, NULL),
+  (50001, N'Field', N'pr.cProcedureName', N'Procedure Name', 200),
+  (50002, N'Field', N'pr.cProcedureNumber', N'Procedure Number', 120),
+  (50003, N'Field', N'pr.cProcedureType', N'Procedure Type', 100),
+  (50004, N'Field', N'pr.cAuthority', N'Authority', 100),
+  (50005, N'Field', N'pr.cVersion', N'Version', 60),
+  (50006, N'Field', N'pr.cRevision', N'Revision', 60),
+  (50007, N'Field', N'pr.lActive', N'Active', 0),
+  (50008, N'Active', N'pr.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50000, 500, 50000, 0, -1), (50001, 500, 50001, 1, 0), (50002, 500, 50002, 2, 0), (50003, 500, 50003, 3, 0), (50004, 500, 50004, 4, 0),
+  (50005, 500, 50005, 5, 0), (50006, 500, 50006, 6, 0), (50007, 500, 50007, 7, -1), (50008, 500, 50008, 8, -1)
+GO
+-- GetPointReadings: the readings of one point (strReplace1), from udf_GetPointReadings, whose text the point screens
+-- read to map each grid column to the table column it edits (PointHelper.GetUDFTableColumnsByContext): one column a
+-- line between "select", "from" and "where" lines, and the tables under "from" with their aliases.
+CREATE FUNCTION [dbo].[udf_GetPointReadings] (@nPointUID decimal(18,0))
+RETURNS TABLE
+AS
+RETURN
+select
+  pr.nPointReadingUID,
+  pr.nPointUID,
+  pr.nReadingOrdinal,
+  pr.cReadingLabel,
+  pr.nReading,
+  pr.cReadingUnit,
+  pr.cReadingType
+from
+  PointReadings pr
+where
+  pr.nPointUID = @nPointUID and pr.lDeleted = 0 and pr.lActive <> 0
+GO
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (501, N'GetPointReadings')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50100, N'SQL', N'SELECT nPointReadingUID AS [UID], nReadingOrdinal AS [Reading], cReadingLabel AS [Label], nReading AS [Value], cReadingUnit AS [Unit], cReadingType AS [Type] FROM udf_GetPointReadings(strReplace1) WHERE nPointUID = strReplace1 ORDER BY nReadingOrdinal', NULL, NULL),
+  (50101, N'Field', N'nReadingOrdinal', N'Reading', 70),
+  (50102, N'Field', N'cReadingLabel', N'Label', 150),
+  (50103, N'Field', N'nReading', N'Value', 120),
+  (50104, N'Field', N'cReadingUnit', N'Unit', 80),
+  (50105, N'Field', N'cReadingType', N'Type', 100)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50100, 501, 50100, 0, -1), (50101, 501, 50101, 1, 0), (50102, 501, 50102, 2, 0), (50103, 501, 50103, 3, 0), (50104, 501, 50104, 4, 0),
+  (50105, 501, 50105, 5, 0)
+GO
+-- The procedure screen's lists (Procedure/Edit), each of one procedure (strReplace1): its standards (by type), its
+-- default parts and its attached files.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (502, N'GetProcedureStandards'), (503, N'GetProcedurePartDefaults'), (504, N'GetProcedureFiles')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50200, N'SQL', N'SELECT ps.nTypeUID AS [UID], ty.cModelNumber AS [Model Number], ty.cDescription AS [Description], ps.lAlternate AS [Alternate] FROM ProcedureStandards ps LEFT JOIN Types ty ON ty.nTypeUID = ps.nTypeUID WHERE ps.nProcedureUID = strReplace1 AND ps.lDeleted = 0 ORDER BY ty.cModelNumber', NULL, NULL),
+  (50201, N'Field', N'ty.cModelNumber', N'Model Number', 150),
+  (50202, N'Field', N'ty.cDescription', N'Description', 250),
+  (50203, N'Field', N'ps.lAlternate', N'Alternate', 70),
+  (50300, N'SQL', N'SELECT ppd.nPartUID AS [UID], pa.cPartNumber AS [Part Number], pa.cDescription AS [Description], ppd.nQuantity AS [Quantity] FROM ProcedurePartDefaults ppd LEFT JOIN Parts pa ON pa.nPartUID = ppd.nPartUID WHERE ppd.nProcedureUID = strReplace1 AND ppd.lDeleted = 0 ORDER BY pa.cPartNumber', NULL, NULL),
+  (50301, N'Field', N'pa.cPartNumber', N'Part Number', 150),
+  (50302, N'Field', N'pa.cDescription', N'Description', 250),
+  (50303, N'Field', N'ppd.nQuantity', N'Quantity', 70),
+  (50400, N'SQL', N'SELECT pf.nProcedureFileUID AS [UID], fi.cFileName AS [File Name], fi.cFileType AS [File Type], pf.lPrivate AS [Private] FROM ProcedureFiles pf JOIN Files fi ON fi.nFileUID = pf.nFileUID WHERE pf.nProcedureUID = strReplace1 AND pf.lDeleted = 0 ORDER BY fi.cFileName', NULL, NULL),
+  (50401, N'Field', N'fi.cFileName', N'File Name', 250),
+  (50402, N'Field', N'fi.cFileType', N'File Type', 150),
+  (50403, N'Field', N'pf.lPrivate', N'Private', 70)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50200, 502, 50200, 0, -1), (50201, 502, 50201, 1, 0), (50202, 502, 50202, 2, 0), (50203, 502, 50203, 3, 0),
+  (50300, 503, 50300, 0, -1), (50301, 503, 50301, 1, 0), (50302, 503, 50302, 2, 0), (50303, 503, 50303, 3, 0),
+  (50400, 504, 50400, 0, -1), (50401, 504, 50401, 1, 0), (50402, 504, 50402, 2, 0), (50403, 504, 50403, 3, 0)
+GO
+-- The calibration software's find screens (MetCal/FindProcedure, MetCal/FindCallSheet): the active procedures set as
+-- defaults of a type (strReplace1), and the work orders of an asset (strReplace1).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (505, N'GetTypeProcedures'), (506, N'GetAssetCallSheets')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50500, N'SQL', N'SELECT pr.nProcedureUID AS [UID], pr.cProcedureName AS [Procedure Name], pr.cProcedureNumber AS [Procedure Number], pr.cRevision AS [Revision] FROM Procedures pr JOIN TypeProcedureDefaults tp ON tp.nProcedureUID = pr.nProcedureUID WHERE tp.nTypeUID = strReplace1 AND tp.lDeleted = 0 AND pr.lDeleted = 0 AND pr.lActive <> 0 ORDER BY pr.cProcedureName', NULL, NULL),
+  (50501, N'Field', N'pr.cProcedureName', N'Procedure Name', 200),
+  (50502, N'Field', N'pr.cProcedureNumber', N'Procedure Number', 150),
+  (50503, N'Field', N'pr.cRevision', N'Revision', 70),
+  (50600, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], pr.cProcedureName AS [Procedure] FROM CallSheets cs LEFT JOIN Procedures pr ON pr.nProcedureUID = cs.nProcedureUID WHERE cs.nAssetUID = strReplace1 AND cs.lDeleted = 0 ORDER BY cs.cCallSheetNumber', NULL, NULL),
+  (50601, N'Field', N'cs.cCallSheetNumber', N'Work Order', 120),
+  (50602, N'Field', N'cs.cCallSheetType', N'Type', 120),
+  (50603, N'Field', N'cs.cCallSheetStatus', N'Status', 100),
+  (50604, N'Field', N'pr.cProcedureName', N'Procedure', 200)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50500, 505, 50500, 0, -1), (50501, 505, 50501, 1, 0), (50502, 505, 50502, 2, 0), (50503, 505, 50503, 3, 0),
+  (50600, 506, 50600, 0, -1), (50601, 506, 50601, 1, 0), (50602, 506, 50602, 2, 0), (50603, 506, 50603, 3, 0), (50604, 506, 50604, 4, 0)
+GO
+-- The manual templates (ManualMetCal/Test) and the rows of one (ManualMetCal/Test2, strReplace1).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (507, N'FindManualTemplate'), (508, N'GetManualTemplateRows')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (50700, N'SQL', N'SELECT mt.nManualTemplateUID AS [UID], mt.cTemplateName AS [Template Name], mt.lAllowActual AS [Allow Actual], mt.lIsTransducer AS [Transducer], mt.lActive AS [Active] FROM ManualTemplates mt WHERE mt.lDeleted = 0 ORDER BY mt.cTemplateName', NULL, NULL),
+  (50701, N'Field', N'mt.cTemplateName', N'Template Name', 250),
+  (50702, N'Field', N'mt.lAllowActual', N'Allow Actual', 90),
+  (50703, N'Field', N'mt.lIsTransducer', N'Transducer', 90),
+  (50704, N'Field', N'mt.lActive', N'Active', 0),
+  (50800, N'SQL', N'SELECT mr.nManualTemplateRowUID AS [UID], mr.nOrdinal AS [Row], mr.cLabel AS [Label], mr.cDescription AS [Description], mr.cNominal AS [Nominal], mr.nLowerLimit AS [Lower Limit], mr.nUpperLimit AS [Upper Limit], mr.nResolution AS [Resolution] FROM ManualTemplateRows mr WHERE mr.nManualTemplateUID = strReplace1 AND mr.lDeleted = 0 ORDER BY mr.nOrdinal', NULL, NULL),
+  (50801, N'Field', N'mr.nOrdinal', N'Row', 50),
+  (50802, N'Field', N'mr.cLabel', N'Label', 100),
+  (50803, N'Field', N'mr.cDescription', N'Description', 200),
+  (50804, N'Field', N'mr.cNominal', N'Nominal', 90),
+  (50805, N'Field', N'mr.nLowerLimit', N'Lower Limit', 90),
+  (50806, N'Field', N'mr.nUpperLimit', N'Upper Limit', 90),
+  (50807, N'Field', N'mr.nResolution', N'Resolution', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (50700, 507, 50700, 0, -1), (50701, 507, 50701, 1, 0), (50702, 507, 50702, 2, 0), (50703, 507, 50703, 3, 0), (50704, 507, 50704, 4, -1),
+  (50800, 508, 50800, 0, -1), (50801, 508, 50801, 1, 0), (50802, 508, 50802, 2, 0), (50803, 508, 50803, 3, 0), (50804, 508, 50804, 4, 0),
+  (50805, 508, 50805, 5, 0), (50806, 508, 50806, 6, 0), (50807, 508, 50807, 7, 0)
+GO
+-- The main menu's entry for the manual templates (Site.Master, under Procedures).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES (500, N'MainMenu', N'mnuManualMetCal', N'Label', N'Manual Templates')
+GO
+-- Numbers as they are stored (style 1) and flags as check boxes (style 3), rather than as two-decimal figures.
+UPDATE [ContextElements] SET [nStyle] = 1 WHERE [nContextElementUID] IN (50101, 50103, 50303, 50801, 50805, 50806, 50807)
+GO
+UPDATE [ContextElements] SET [nStyle] = 3 WHERE [nContextElementUID] IN (50203, 50403, 50702, 50703)
+GO
 -- ==== end of Area 5 ====
 
 -- ==== Area 6: Receiving, shipping and commerce ====

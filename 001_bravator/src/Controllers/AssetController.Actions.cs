@@ -153,23 +153,21 @@ namespace bravator.Controllers
         [AcceptVerbs(HttpVerbs.Get | HttpVerbs.Post)]
         public JsonResult GenerateBarcode()
         {
-            return Json(new { success = true, barcode = Asset.GetNextBarcode() });
+            return Json(new { success = true, barcode = Asset.GetNextBarcode() }, JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult Clone(decimal id, double utcOffset)
         {
             Asset m = new Asset();
+
+            string asset, assetEx, services, typeInfo;
+            if (AssetHelper.GetCloneInfo(id, utcOffset, out asset, out assetEx, out services, out typeInfo))
+            {
+                m = Newtonsoft.Json.JsonConvert.DeserializeObject<Asset>(asset, new ExtJsonDateConverter());
+                ViewData["AssetServicesToClone"] = services;
+            }
             m.nAssetUID = -1;
             m.cID = m.cBarcode = Asset.GetNextBarcode();
-
-            string notes, uncertaintyNotes, warranty, accuracy;
-            if (AssetHelper.GetCloneInfo(id, utcOffset, out notes, out uncertaintyNotes, out warranty, out accuracy))
-            {
-                m.mNotes = notes;
-                m.mUncertaintyNotes = uncertaintyNotes;
-                m.mWarrantyInfo = warranty;
-                m.mAccuracy = accuracy;
-            }
 
             var model = new AssetEditModel { Asset = m, Type = null };
 
@@ -543,7 +541,7 @@ namespace bravator.Controllers
                 Records = query.Paginate(recordStart, recordCount),
             };
 
-            return Json(results);
+            return Json(results, JsonRequestBehavior.AllowGet);
         }
 
         [AcceptVerbs(HttpVerbs.Get | HttpVerbs.Post), AllowedModes(ModuleType.METTeamCustomerPortal)]
@@ -576,7 +574,7 @@ namespace bravator.Controllers
                 Records = query.Paginate(recordStart, recordCount),
             };
 
-            return Json(results);
+            return Json(results, JsonRequestBehavior.AllowGet);
         }
 
         private static string SafeSortDirection(string sortDirection)
