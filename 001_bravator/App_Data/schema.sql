@@ -4921,15 +4921,6 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (71600, 716, 71600, 0, -1), (71601, 716, 71601, 1, 0), (71602, 716, 71602, 2, 0), (71603, 716, 71603, 3, 0)
 GO
--- (Until area 3's block, which declares it, is on main: the combo entries' keys and texts, LocaleHelper.GetDropdownKey.)
-CREATE PROCEDURE [dbo].[GetTranslatedComboData] @Table nvarchar(128), @Column nvarchar(128), @Locale nvarchar(20) AS
-BEGIN
-  SELECT a.[cText] AS cKey, IFNULL((SELECT MAX(t.[mValue]) FROM [Translations] t WHERE t.[cKey] = a.[cText] AND t.[cLocale] = @Locale AND t.[lDeleted] = 0), a.[cText]) AS cValue, @Locale AS cLocale
-  FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
-  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND a.[lDeleted] = 0 AND c.[nFacilityUID] IS NULL
-  ORDER BY c.[nOrder]
-END
-GO
 -- ==== end of Area 7 ====
 
 -- ==== Area 8: Mobile ====

@@ -221,10 +221,10 @@ namespace Tests.Web
         public void DataCheckSqlIsSavedAndRunWithTheRecordsKeyAndCheckCodeIsValidated()
         {
             var saved = (SimpleAjaxResult)Data(Call<DataCheckSQLController, ActionResult>(c => c.Edit(0, new FormCollection {
-                { "cFunctionName", "UsersOtherThan7" }, { "mSQL", "SELECT COUNT(*) AS n FROM Users WHERE nUserUID <> strUID" } })));
+                { "cFunctionName", "UserOfRecord7" }, { "mSQL", "SELECT COUNT(*) AS n FROM Users WHERE nUserUID = strUID" } })));
             Assert.True(saved.success);
-            Assert.Contains("\"n\": 0", Call<DataCheckController, string>(c => c.ExecuteSQL("UsersOtherThan7", 1)));
-            Assert.Contains("\"n\": 1", Call<DataCheckController, string>(c => c.ExecuteSQL("UsersOtherThan7", 2)));
+            Assert.Contains("\"n\": 1", Call<DataCheckController, string>(c => c.ExecuteSQL("UserOfRecord7", 1)));
+            Assert.Contains("\"n\": 0", Call<DataCheckController, string>(c => c.ExecuteSQL("UserOfRecord7", -7)));
             // A required field left empty is the form's error.
             var refused = (ExtValidationError)Data(Call<DataCheckSQLController, ActionResult>(c => c.Edit(0, new FormCollection { { "cFunctionName", "" }, { "mSQL", "" } })));
             Assert.Contains(refused.errors, e => e.id == "cFunctionName");
