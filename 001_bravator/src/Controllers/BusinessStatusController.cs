@@ -50,8 +50,8 @@ namespace bravator.Controllers
 
 			DataFilter[] filters = JsonConvert.DeserializeObject<DataFilter[]>(filter);
 
-		
-			CrystalController controller = new CrystalController();
+			// The report controller renders into this request's response.
+			CrystalController controller = new CrystalController { ControllerContext = ControllerContext };
 			var reports = new List<IReportDocument>();
 
 			string LabProdParameters="";
@@ -83,15 +83,15 @@ namespace bravator.Controllers
 			int pageOfCurrentReaderPDF;
 		
 			Document doc = new Document(); 
-			doc.Open();
 			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
 			
 			try
 			{
 
+				// The document opens once its writer listens, so that the writer opens with it.
 				PdfWriter writer = PdfWriter.GetInstance(doc, memoryStream); 
 
-				writer.Open();
+				doc.Open();
 				PdfContentByte cb = writer.DirectContent;
 
 				foreach (var report in reports)
