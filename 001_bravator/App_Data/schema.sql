@@ -4624,17 +4624,18 @@ GO
 -- AuditHistory-Band0: the changes of the records of Auditing/ViewLog (tokens: tables | row keys, each comma separated).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (717, N'AuditHistory-Band0')
 INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
-  (71700, N'SQL', N'SELECT ah.AuditLogDetailID AS [UID], al.PostedDateTime AS [Date], us.cUsername AS [User], aut.TableName AS [Table], ah.ColumnName AS [Column], ah.OldValue AS [Old Value], ah.NewValue AS [New Value], al.Reason AS [Reason] FROM AuditHistory ah JOIN AuditLog al ON al.AuditLogID = ah.AuditLogID JOIN AuditTables aut ON aut.TableID = al.TableID LEFT JOIN Users us ON us.nUserUID = al.nUpdateUserUID WHERE aut.TableName IN (strReplaceIn1) AND ah.RowKey IN (strReplaceIn2) ORDER BY al.PostedDateTime DESC', NULL, NULL),
+  (71700, N'SQL', N'SELECT ah.AuditLogDetailID AS [UID], al.PostedDateTime AS [Date], us.cUsername AS [User], aut.TableName AS [Table], ah.ColumnName AS [Column], ah.OldValue AS [Old Value], ah.NewValue AS [New Value], al.Reason AS [Reason], ah.AuditLogID AS [Log] FROM AuditHistory ah JOIN AuditLog al ON al.AuditLogID = ah.AuditLogID JOIN AuditTables aut ON aut.TableID = al.TableID LEFT JOIN Users us ON us.nUserUID = al.nUpdateUserUID WHERE aut.TableName IN (strReplaceIn1) AND ah.RowKey IN (strReplaceIn2) ORDER BY al.PostedDateTime DESC', NULL, NULL),
   (71701, N'Field', N'al.PostedDateTime', N'Date', 140),
   (71702, N'Field', N'us.cUsername', N'User', 100),
   (71703, N'Field', N'aut.TableName', N'Table', 100),
   (71704, N'Field', N'ah.ColumnName', N'Column', 120),
   (71705, N'Field', N'ah.OldValue', N'Old Value', 150),
   (71706, N'Field', N'ah.NewValue', N'New Value', 150),
-  (71707, N'Field', N'al.Reason', N'Reason', 200)
+  (71707, N'Field', N'al.Reason', N'Reason', 200),
+  (71708, N'Field', N'ah.AuditLogID', N'Log', 0)
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (71700, 717, 71700, 0, -1), (71701, 717, 71701, 1, 0), (71702, 717, 71702, 2, 0), (71703, 717, 71703, 3, 0), (71704, 717, 71704, 4, 0),
-  (71705, 717, 71705, 5, 0), (71706, 717, 71706, 6, 0), (71707, 717, 71707, 7, 0)
+  (71705, 717, 71705, 5, 0), (71706, 717, 71706, 6, 0), (71707, 717, 71707, 7, 0), (71708, 717, 71708, 8, -1)
 GO
 
 -- ---- Problem reports and files ----

@@ -186,6 +186,9 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\bLEN\s*\(", "LENGTH(", RegexOptions.IgnoreCase);
             sql = Functions(sql, "CHARINDEX", a => $"INSTR({a[1]}, {a[0]})");
             sql = Functions(sql, "CONVERT", a => a.Length > 2 && a[2] == "2" ? $"hex({a[1]})" : $"CAST({a[1]} AS {a[0]})");
+            // Trimmed text compares without case, as under the default collation.
+            foreach (var f in new[] { "RTRIM", "LTRIM" }) sql = Functions(sql, f, a => $"({f}_({a[0]}) COLLATE NOCASE)");
+            sql = sql.Replace("RTRIM_(", "rtrim(").Replace("LTRIM_(", "ltrim(");
             foreach (var f in new[] { "DATEADD", "DATEDIFF", "DATEPART" }) sql = Functions(sql, f, a => $"{f}_('{a[0]}', {string.Join(", ", a.Skip(1))})");
             sql = sql.Replace("DATEADD_(", "DATEADD(").Replace("DATEDIFF_(", "DATEDIFF(").Replace("DATEPART_(", "DATEPART(");
             if (Regex.IsMatch(sql, @"^\s*CREATE\s+TABLE", RegexOptions.IgnoreCase))

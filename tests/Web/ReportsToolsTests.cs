@@ -24,10 +24,10 @@ namespace Tests.Web
     [Collection("SqlServer"), Trait("Host", "AspNet")] // sets HttpContext.Current: run apart, see .ci/test
     public class ReportsToolsTests
     {
-        // One request of the signed-in administrator: the controller gets its context; form values are its value provider.
-        static T Call<TController, T>(Func<TController, T> action, params string[] form) where TController : Controller, new()
+        // One request of the signed-in administrator, its response written to output: the controller gets its context.
+        static T Call<TController, T>(Func<TController, T> action, TextWriter output = null) where TController : Controller, new()
         {
-            var context = new HttpContext(new WorkerRequest());
+            var context = new HttpContext(new WorkerRequest(output ?? TextWriter.Null));
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = context;
@@ -37,13 +37,12 @@ namespace Tests.Web
             Thread.CurrentPrincipal = new PrincipalWrapper(user);
             try
             {
-                var values = new FormCollection();
-                for (int i = 0; i < form.Length; i += 2) values[form[i]] = form[i + 1];
                 var route = new RouteData();
                 route.Values["controller"] = typeof(TController).Name.Replace("Controller", "");
-                var controller = new TController { ValueProvider = values };
+                var controller = new TController { ValueProvider = new FormCollection() };
                 controller.ControllerContext = new ControllerContext(new HttpContextWrapper(context), route, controller);
-                return action(controller);
+                try { return action(controller); }
+                finally { context.Response.Flush(); }
             }
             finally
             {
@@ -57,7 +56,7 @@ namespace Tests.Web
         class WorkerRequest : System.Web.Hosting.SimpleWorkerRequest
         {
             static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkerRequest).Assembly.Location), "..", "..", "001_bravator"));
-            public WorkerRequest() : base("/", root, "", "", TextWriter.Null) { }
+            public WorkerRequest(TextWriter output) : base("/", root, "", "", output) { }
             public override string MapPath(string virtualPath) { return Path.Combine(root, virtualPath.TrimStart('/')); }
         }
 
@@ -137,6 +136,31 @@ namespace Tests.Web
             Assert.Equal(new[] { "2031-03", "2031-04" }, tab(1, "forecastsheetdata").Cast<object>().Select(r => (string)field(r, "cMonth")));
             Assert.Equal(1L, Convert.ToInt64(field(tab(2, "completedsheetdata")[0], "nCompleted")));
             Assert.Equal(1L, Convert.ToInt64(field(tab(3, "techproductivity")[0], "nCompleted")));
+        }
+
+        [Fact]
+        public void BusinessStatusPrintsItsTwoProductivityReportsAsOnePdf()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "a7-business-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(Path.Combine(folder, "Productivity.rpt"), "report");
+            foreach (var setting in new[] { "Reports - Default Reports directory", "Reports - Default System directory" }) SetDefault(setting, folder);
+            foreach (var setting in new[] { "BusinessFacilityProd", "BusinessTechProd" }) SetDefault(setting, "Productivity.rpt");
+            var output = new StringWriter();
+            Call<BusinessStatusController, ActionResult>(c => c.PrintCombinedReport(new Dictionary<string, string> { { "Start", "" }, { "End", "" } }, "[]", null, false, null, "", null, 1), output);
+            Assert.StartsWith("%PDF", output.ToString());
+            foreach (var setting in new[] { "Reports - Default Reports directory", "Reports - Default System directory", "BusinessFacilityProd", "BusinessTechProd" }) SetDefault(setting, "");
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void FileManagerHandsOutTheFilesItKeeps()
+        {
+            long id = FileManager.AddFile("batch.txt", System.Text.Encoding.ASCII.GetBytes("kept for an hour"), "text/plain");
+            var output = new StringWriter();
+            Call<FileManagerController, ActionResult>(c => c.DownloadFile(id), output);
+            Assert.Equal("kept for an hour", output.ToString());
+            Assert.Equal(404, Call<FileManagerController, int>(c => { c.DownloadFile(id + 1000); return c.Response.StatusCode; }));
         }
 
         [Fact]
@@ -254,6 +278,10 @@ namespace Tests.Web
             var history = Call<AuditingController, GridPageData>(c => GridHelper.GetJSONResults(GridHelper.GetContextQuery("AuditHistory-Band0", "", null, "Units", model.RowKey), 0, 25, "AuditHistory-Band0"));
             var change = (IDictionary<string, object>)history.records.Single();
             Assert.Equal(new object[] { "cUnitSymbol", "a7u", "a7v", "Typo" }, new[] { change["ColumnName"], change["OldValue"], change["NewValue"], change["Reason"] });
+            // The screen reads a change's values by log entry and row key.
+            var resolved = (IEnumerable)Data(Call<AuditingController, ActionResult>(c => c.ResolveUIDS(new List<string> { Convert.ToString(change["AuditLogID"]) },
+                new List<string> { model.RowKey }, "Units", unit)));
+            Assert.Equal("a7v", Get(resolved.Cast<object>().Single(), "NewValue"));
         }
 
         [Fact]
