@@ -21,7 +21,7 @@
             var form = Ext.create('Ext.form.Panel', {
                 itemId: 'importForm', bodyPadding: 10, width: 700, defaults: { anchor: '100%', labelWidth: 160 },
                 items: [
-                    { xtype: 'fieldcontainer', fieldLabel: 'Setup', layout: 'hbox', items: [Ext.apply(setup, { fieldLabel: null }),
+                    { xtype: 'fieldcontainer', fieldLabel: 'Setup', layout: 'hbox', items: [Ext.apply(setup, { hideLabel: true }),
                         { xtype: 'button', text: 'New', itemId: 'newSetup', margin: '0 0 0 4', handler: function () { window.location = '<%= Url.Action("Create", "ImportSetup") %>'; } },
                         { xtype: 'button', text: 'Edit', itemId: 'editSetup', margin: '0 0 0 4', handler: function () {
                             if (setup.getValue()) window.location = '<%= Url.Action("Edit", "ImportSetup") %>/' + setup.getValue(); } }] },

@@ -26,7 +26,7 @@
             var combo = function (name, label, data, value) {
                 return { xtype: 'combo', name: name, fieldLabel: label, store: data, queryMode: 'local', forceSelection: true, anyMatch: true, value: value };
             };
-            var definition = Ext.create('Ext.form.field.ComboBox', Ext.apply(combo('nImportDefinitionUID', null, <%= definitions.ToJSON() %>, <%= key(Model.nImportDefinitionUID) %>), { flex: 1, allowBlank: false }));
+            var definition = Ext.create('Ext.form.field.ComboBox', Ext.apply(combo('nImportDefinitionUID', null, <%= definitions.ToJSON() %>, <%= key(Model.nImportDefinitionUID) %>), { flex: 1, allowBlank: false, fieldLabel: 'Definition', hideLabel: true }));
             var form = Ext.create('Ext.form.Panel', {
                 renderTo: 'setup', itemId: 'setupForm', width: 700, bodyPadding: 10, defaults: { anchor: '100%', labelWidth: 160 },
                 items: [
