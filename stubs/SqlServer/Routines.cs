@@ -26,10 +26,10 @@ namespace SqlServerStandIn
             return 0;
         }
 
-        /// <summary>Keeps a CREATE PROCEDURE or CREATE FUNCTION batch; false for any other batch.</summary>
+        /// <summary>Keeps a CREATE PROCEDURE or CREATE FUNCTION batch (comment lines may come first); false for any other batch.</summary>
         bool Define(string batch)
         {
-            var m = Regex.Match(batch, @"^\s*CREATE\s+(PROC|PROCEDURE|FUNCTION)\s+(\[?dbo\]?\.)?\[?(\w+)\]?\s*(.*?)\s+AS\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            var m = Regex.Match(batch, @"^\s*(?:--[^\n]*\s*)*CREATE\s+(PROC|PROCEDURE|FUNCTION)\s+(\[?dbo\]?\.)?\[?(\w+)\]?\s*(.*?)\s+AS\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (!m.Success) return false;
             var r = new Routine { Name = m.Groups[3].Value };
             string head = m.Groups[4].Value.Trim(), body = Unwrap(m.Groups[5].Value);

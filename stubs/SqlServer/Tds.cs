@@ -32,6 +32,7 @@ namespace SqlServerStandIn
             {
                 case 0x63: case 0x23: return NVarCharMax;
                 case 0x22: return VarBinaryMax;
+                case 0xEF: case 0xAF: return new ColType { Tds = (byte)(Tds - 8), Len = Len }; // nchar, char
                 case 0x2A: case 0x28: return DateTime;
                 case 0x30: return new ColType { Tds = 0x26, Len = 1 };
                 case 0x34: return new ColType { Tds = 0x26, Len = 2 };
@@ -111,7 +112,7 @@ namespace SqlServerStandIn
             {
                 case 0x30: case 0x32: case 0x34: case 0x38: case 0x7F: case 0x28: break;
                 case 0x2A: case 0x29: case 0x2B: c.Scale = r.ReadByte(); break;
-                case 0xE7: case 0xA7: c.Len = r.ReadUInt16(); r.ReadBytes(5); break;
+                case 0xE7: case 0xA7: case 0xEF: case 0xAF: c.Len = r.ReadUInt16(); r.ReadBytes(5); break;
                 case 0xA5: case 0xAD: c.Len = r.ReadUInt16(); break;
                 case 0x63: case 0x23: c.Len = r.ReadInt32(); r.ReadBytes(5); break;
                 case 0x22: c.Len = r.ReadInt32(); break;
@@ -131,7 +132,7 @@ namespace SqlServerStandIn
                 case 0x34: return r.ReadInt16();
                 case 0x38: return r.ReadInt32();
                 case 0x7F: return r.ReadInt64();
-                case 0xE7: case 0xA7: case 0xA5: case 0xAD: case 0x63: case 0x23: case 0x22:
+                case 0xE7: case 0xA7: case 0xA5: case 0xAD: case 0x63: case 0x23: case 0x22: case 0xEF: case 0xAF:
                     byte[] b;
                     if (Plp)
                     {
@@ -148,7 +149,7 @@ namespace SqlServerStandIn
                         b = r.ReadBytes(n);
                     }
                     if (Tds == 0xA5 || Tds == 0xAD || Tds == 0x22) return b;
-                    return (Tds == 0xE7 || Tds == 0x63 ? Encoding.Unicode : Encoding.Latin1).GetString(b);
+                    return (Tds == 0xE7 || Tds == 0x63 || Tds == 0xEF ? Encoding.Unicode : Encoding.Latin1).GetString(b);
             }
             int len = r.ReadByte();
             if (len == 0) return null;

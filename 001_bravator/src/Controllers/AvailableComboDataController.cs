@@ -54,7 +54,7 @@ namespace bravator.Controllers {
 
             try {
                 decimal nAvailableComboDataUID = submitted.Insert();
-                return RedirectToAction("Edit", nAvailableComboDataUID);
+                return RedirectToAction("Edit", new { id = nAvailableComboDataUID });
             } catch {
                 return View();
             }
