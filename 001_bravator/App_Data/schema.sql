@@ -3999,6 +3999,77 @@ BEGIN
   ORDER BY c.[nOrder]
 END
 GO
+-- Grid contexts (see the grid block's header; this area's UIDs are 300-399).
+-- FindType: the instrument types, with manufacturer, category and sub-category (Type/Find, Type/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (300, N'FindType')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30000, N'SQL', N'SELECT ty.nTypeUID AS [UID], mf.cFacilityName AS [Manufacturer], ty.cModelNumber AS [Model Number], ty.cDescription AS [Description], cat.cCategory AS [Category], sub.cSubCategory AS [Sub Category], ty.cPartNumber AS [Part Number], ty.lActive AS [Active] FROM Types ty LEFT JOIN Facilities mf ON mf.nFacilityUID = ty.nManufacturerUID LEFT JOIN (SELECT nCategoryUID, cDescription AS cCategory FROM Category) cat ON cat.nCategoryUID = ty.nCategoryUID LEFT JOIN (SELECT nSubCategoryUID, cDescription AS cSubCategory FROM SubCategory) sub ON sub.nSubCategoryUID = ty.nSubCategoryUID WHERE ty.lDeleted = 0 ORDER BY ty.cModelNumber', NULL, NULL),
+  (30001, N'Field', N'mf.cFacilityName', N'Manufacturer', 150),
+  (30002, N'Field', N'ty.cModelNumber', N'Model Number', 120),
+  (30003, N'Field', N'ty.cDescription', N'Description', 200),
+  (30004, N'Field', N'cat.cCategory', N'Category', 120),
+  (30005, N'Field', N'sub.cSubCategory', N'Sub Category', 120),
+  (30006, N'Field', N'ty.cPartNumber', N'Part Number', 100),
+  (30007, N'Field', N'ty.lActive', N'Active', 0),
+  (30008, N'Active', N'ty.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30000, 300, 30000, 0, -1), (30001, 300, 30001, 1, 0), (30002, 300, 30002, 2, 0), (30003, 300, 30003, 3, 0), (30004, 300, 30004, 4, 0),
+  (30005, 300, 30005, 5, 0), (30006, 300, 30006, 6, 0), (30007, 300, 30007, 7, -1), (30008, 300, 30008, 8, -1)
+GO
+-- FillgrdProcedures: the procedure defaults of one type (strReplace1), in their order (the Type screen's grid).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (301, N'FillgrdProcedures')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30100, N'SQL', N'SELECT tpd.nTypeProcedureDefaultUID AS [UID], tpd.cMaintenanceType AS [Service], pr.cProcedureName AS [Procedure], tpd.nStandardTime AS [Standard Time], tpd.nStandardPrice AS [Standard Price], tpd.cInterval AS [Interval], tpd.cIntervalUOM AS [Interval UOM], tpd.cCertFormat AS [Cert Format] FROM TypeProcedureDefaults tpd LEFT JOIN Procedures pr ON pr.nProcedureUID = tpd.nProcedureUID WHERE tpd.nTypeUID = strReplace1 AND tpd.lDeleted = 0 ORDER BY tpd.nOrder', NULL, NULL),
+  (30101, N'Field', N'tpd.cMaintenanceType', N'Service', 120),
+  (30102, N'Field', N'pr.cProcedureName', N'Procedure', 200),
+  (30103, N'Field', N'tpd.nStandardTime', N'Standard Time', 90),
+  (30104, N'Field', N'tpd.nStandardPrice', N'Standard Price', 90),
+  (30105, N'Field', N'tpd.cInterval', N'Interval', 70),
+  (30106, N'Field', N'tpd.cIntervalUOM', N'Interval UOM', 90),
+  (30107, N'Field', N'tpd.cCertFormat', N'Cert Format', 100)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30100, 301, 30100, 0, -1), (30101, 301, 30101, 1, 0), (30102, 301, 30102, 2, 0), (30103, 301, 30103, 3, 0), (30104, 301, 30104, 4, 0),
+  (30105, 301, 30105, 5, 0), (30106, 301, 30106, 6, 0), (30107, 301, 30107, 7, 0)
+GO
+-- FindServiceTypes: the service names and the service type each belongs to (ServiceType/Find, ServiceType/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (302, N'FindServiceTypes')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30200, N'SQL', N'SELECT st.nServiceTypeUID AS [UID], st.cServiceName AS [Service Name], st.cServiceType AS [Service Type], st.lRecalled AS [Recalled], st.lActive AS [Active] FROM ServiceTypes st WHERE st.lDeleted = 0 ORDER BY st.cServiceName', NULL, NULL),
+  (30201, N'Field', N'st.cServiceName', N'Service Name', 200),
+  (30202, N'Field', N'st.cServiceType', N'Service Type', 150),
+  (30203, N'Field', N'st.lRecalled', N'Recalled', 70),
+  (30204, N'Field', N'st.lActive', N'Active', 0),
+  (30205, N'Active', N'st.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30200, 302, 30200, 0, -1), (30201, 302, 30201, 1, 0), (30202, 302, 30202, 2, 0), (30203, 302, 30203, 3, 0), (30204, 302, 30204, 4, -1), (30205, 302, 30205, 5, -1)
+GO
+-- FindTypeProcedureDefaults: every type's procedure defaults (TypeProcedureDefault/Find, TypeProcedureDefault/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (303, N'FindTypeProcedureDefaults')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30300, N'SQL', N'SELECT tpd.nTypeProcedureDefaultUID AS [UID], ty.cModelNumber AS [Model Number], ty.cDescription AS [Type], tpd.cMaintenanceType AS [Service], pr.cProcedureName AS [Procedure], tpd.nStandardPrice AS [Standard Price], tpd.lActive AS [Active] FROM TypeProcedureDefaults tpd JOIN Types ty ON ty.nTypeUID = tpd.nTypeUID LEFT JOIN Procedures pr ON pr.nProcedureUID = tpd.nProcedureUID WHERE tpd.lDeleted = 0 ORDER BY ty.cModelNumber, tpd.nOrder', NULL, NULL),
+  (30301, N'Field', N'ty.cModelNumber', N'Model Number', 120),
+  (30302, N'Field', N'ty.cDescription', N'Type', 180),
+  (30303, N'Field', N'tpd.cMaintenanceType', N'Service', 120),
+  (30304, N'Field', N'pr.cProcedureName', N'Procedure', 180),
+  (30305, N'Field', N'tpd.nStandardPrice', N'Standard Price', 90),
+  (30306, N'Field', N'tpd.lActive', N'Active', 0),
+  (30307, N'Active', N'tpd.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30300, 303, 30300, 0, -1), (30301, 303, 30301, 1, 0), (30302, 303, 30302, 2, 0), (30303, 303, 30303, 3, 0), (30304, 303, 30304, 4, 0),
+  (30305, 303, 30305, 5, 0), (30306, 303, 30306, 6, -1), (30307, 303, 30307, 7, -1)
+GO
+-- FindQuickNotes: the quick notes and the field each is offered on (QuickNote/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (304, N'FindQuickNotes')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30400, N'SQL', N'SELECT qn.nQuickNoteUID AS [UID], qn.cNoteName AS [Name], qn.cControl AS [Field], qn.mNote AS [Note], qn.lActive AS [Active] FROM QuickNotes qn WHERE qn.lDeleted = 0 ORDER BY qn.cNoteName', NULL, NULL),
+  (30401, N'Field', N'qn.cNoteName', N'Name', 150),
+  (30402, N'Field', N'qn.cControl', N'Field', 120),
+  (30403, N'Field', N'qn.mNote', N'Note', 300),
+  (30404, N'Field', N'qn.lActive', N'Active', 0),
+  (30405, N'Active', N'qn.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30400, 304, 30400, 0, -1), (30401, 304, 30401, 1, 0), (30402, 304, 30402, 2, 0), (30403, 304, 30403, 3, 0), (30404, 304, 30404, 4, -1), (30405, 304, 30405, 5, -1)
+GO
 -- ==== end of Area 3 ====
 
 -- ==== Area 4: Work orders and scheduling ====
