@@ -3999,6 +3999,14 @@ BEGIN
   ORDER BY c.[nOrder]
 END
 GO
+IF OBJECT_ID('AuditTables') IS NULL
+CREATE TABLE [AuditTables] ([TableID] int NOT NULL PRIMARY KEY, [TableName] nvarchar(128) NOT NULL)
+IF OBJECT_ID('AuditLog') IS NULL
+CREATE TABLE [AuditLog] ([AuditLogID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [TableID] int NOT NULL, [PostedDateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateUserUID] decimal(18,0) NULL, [Reason] nvarchar(max) NULL)
+-- Above, unless already there: the audit trail's tables (filled by the database's audit triggers; no model maps them).
+-- Cloning a type or a validation stamps the reason on the rows logged for its new records (AuditModel.UpdateReason).
+GO
 -- Grid contexts (see the grid block's header; this area's UIDs are 300-399).
 -- FindType: the instrument types, with manufacturer, category and sub-category (Type/Find, Type/List).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (300, N'FindType')
@@ -4069,6 +4077,21 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
   (30405, N'Active', N'qn.lActive', NULL, NULL)
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (30400, 304, 30400, 0, -1), (30401, 304, 30401, 1, 0), (30402, 304, 30402, 2, 0), (30403, 304, 30403, 3, 0), (30404, 304, 30404, 4, -1), (30405, 304, 30405, 5, -1)
+GO
+-- FindSystemDefaults: the system defaults (SystemDefault/List through LocalizedAjaxContextGrid, whose filters on
+-- cProperty and mNotes name the columns without a table alias).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (305, N'FindSystemDefaults')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30500, N'SQL', N'SELECT nSystemDefaultUID AS [UID], cProperty AS [Property], cValue AS [Value], mNotes AS [Notes], cAuthority AS [Authority], lActive AS [Active] FROM SystemDefaults WHERE lDeleted = 0 ORDER BY cProperty', NULL, NULL),
+  (30501, N'Field', N'cProperty', N'Property', 250),
+  (30502, N'Field', N'cValue', N'Value', 200),
+  (30503, N'Field', N'mNotes', N'Notes', 300),
+  (30504, N'Field', N'cAuthority', N'Authority', 100),
+  (30505, N'Field', N'lActive', N'Active', 0),
+  (30506, N'Active', N'lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30500, 305, 30500, 0, -1), (30501, 305, 30501, 1, 0), (30502, 305, 30502, 2, 0), (30503, 305, 30503, 3, 0), (30504, 305, 30504, 4, 0),
+  (30505, 305, 30505, 5, -1), (30506, 305, 30506, 6, -1)
 GO
 -- ==== end of Area 3 ====
 

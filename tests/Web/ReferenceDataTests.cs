@@ -37,7 +37,8 @@ namespace Tests.Web
 
         static ActionResult Run<T>(Func<T, FormCollection, ActionResult> action, params object[] form) where T : Controller, new()
         {
-            var context = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            // A worker request gives the request an application path (the grid helpers build URLs from it).
+            var context = new HttpContext(new System.Web.Hosting.SimpleWorkerRequest("/", AppDomain.CurrentDomain.BaseDirectory, "", "", TextWriter.Null));
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             var user = new NorbetraUser(new User { nUserUID = 1, cUsername = "admin" });
@@ -104,6 +105,14 @@ namespace Tests.Web
             // Both service names are of the same service type.
             var found = ((object[])Reply<ServiceTypeController>((c, f) => c.getTypeProcedureDefaultUIDs("Quick cal", type.ToString()))).Select(Convert.ToDecimal);
             Assert.Equal(new[] { Message(first), Message(second) }.Select(decimal.Parse).OrderBy(x => x), found.OrderBy(x => x));
+
+            // The Type screen's grid shows them in their order; a clone of the type takes the defaults it is handed.
+            var rows = (object[])At(Reply<TypeController>((c, f) => c.GetTypeProcedureGridData((long)type)), "records");
+            Assert.Equal(new object[] { "Annual cal", "Quick cal" }, rows.Select(r => At(r, "cMaintenanceType")));
+            string json = TypeProcedureDefault.Retrieve(decimal.Parse(Message(first))).ToFullJSON();
+            decimal clone = Convert.ToDecimal(At(Reply<TypeController>((c, f) => c.Clone(f), "cModelNumber", "PG-2 clone", "ExtendedData", "",
+                "TypeProcedureDefaultsToClone", json, "TypeFilesToClone", ""), "newId"));
+            Assert.Equal("Annual cal", TypeProcedureDefault.GetList(w => w.nTypeUID == clone).Single().cMaintenanceType);
         }
 
         [Fact]

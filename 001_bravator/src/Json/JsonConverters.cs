@@ -109,6 +109,14 @@ namespace bravator.Json
                 return null;
             if (reader.TokenType == JsonToken.Date)
                 return (DateTime)reader.Value;
+            if (reader.TokenType == JsonToken.StartConstructor)
+            {
+                // "new Date(ticks)", as ExtJsonDateConverter writes it (a clone's records come back so).
+                reader.Read();
+                double ticks = Convert.ToDouble(reader.Value);
+                reader.Read();
+                return ticks.ParseTicksUTC();
+            }
             return Convert.ToDouble(reader.Value).ParseTicksUTC();
         }
     }
