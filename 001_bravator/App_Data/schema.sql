@@ -4086,6 +4086,34 @@ BEGIN
   ORDER BY c.[nOrder]
 END
 GO
+-- How many assets are of a type (the Type screen tells before a change reaches them).
+CREATE PROCEDURE [dbo].[spl_Types_GetAssetCount] @nTypeUID decimal(18,0) AS
+BEGIN
+  SELECT CAST(COUNT(*) AS int) AS [Count] FROM [Assets] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0
+END
+GO
+-- A type is kept (1) while a record of another table points at it, or not found (2); its extended row (TypesEx) is
+-- its own and goes with it (0).
+CREATE PROCEDURE [dbo].[spl_Types_DELETE] @nTypeUID decimal(18,0), @nUpdateUserUID decimal(18,0), @nUpdateFacilityUID decimal(18,0), @retMsg tinyint OUTPUT AS
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM [Types] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+  BEGIN
+    SET @retMsg = 2;
+    RETURN
+  END
+  IF EXISTS (SELECT 1 FROM [Assets] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0) OR EXISTS (SELECT 1 FROM [CallSheets] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+    OR EXISTS (SELECT 1 FROM [EstimateItems] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0) OR EXISTS (SELECT 1 FROM [ProblemReports] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+    OR EXISTS (SELECT 1 FROM [ProcedureStandards] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+    OR EXISTS (SELECT 1 FROM [TypeProcedureDefaults] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0) OR EXISTS (SELECT 1 FROM [TypeFiles] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+  BEGIN
+    SET @retMsg = 1;
+    RETURN
+  END
+  UPDATE [TypesEx] SET [lDeleted] = 1, [nUpdateUserUID] = @nUpdateUserUID, [nUpdateFacilityUID] = @nUpdateFacilityUID, [tUpdateTime] = GETDATE() WHERE [nTypeUID] = @nTypeUID;
+  UPDATE [Types] SET [lDeleted] = 1, [nUpdateUserUID] = @nUpdateUserUID, [nUpdateFacilityUID] = @nUpdateFacilityUID, [tUpdateTime] = GETDATE() WHERE [nTypeUID] = @nTypeUID;
+  SET @retMsg = 0
+END
+GO
 IF OBJECT_ID('AuditTables') IS NULL
 CREATE TABLE [AuditTables] ([TableID] int NOT NULL PRIMARY KEY, [TableName] nvarchar(128) NOT NULL)
 IF OBJECT_ID('AuditLog') IS NULL
@@ -4179,6 +4207,67 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (30500, 305, 30500, 0, -1), (30501, 305, 30501, 1, 0), (30502, 305, 30502, 2, 0), (30503, 305, 30503, 3, 0), (30504, 305, 30504, 4, 0),
   (30505, 305, 30505, 5, -1), (30506, 305, 30506, 6, -1)
+GO
+-- FindCategory: the categories of every kind (Category/List, Category/Find, Category/Select).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (306, N'FindCategory')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30600, N'SQL', N'SELECT cat.nCategoryUID AS [UID], cat.cType AS [Type], cat.cDescription AS [Description], cat.cCode AS [Code], cat.nNumber AS [Number], cat.lActive AS [Active] FROM Category cat WHERE cat.lDeleted = 0 ORDER BY cat.cType, cat.cDescription', NULL, NULL),
+  (30601, N'Field', N'cat.cType', N'Type', 100),
+  (30602, N'Field', N'cat.cDescription', N'Description', 200),
+  (30603, N'Field', N'cat.cCode', N'Code', 80),
+  (30604, N'Field', N'cat.nNumber', N'Number', 80),
+  (30605, N'Field', N'cat.lActive', N'Active', 0),
+  (30606, N'Active', N'cat.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30600, 306, 30600, 0, -1), (30601, 306, 30601, 1, 0), (30602, 306, 30602, 2, 0), (30603, 306, 30603, 3, 0), (30604, 306, 30604, 4, 0), (30605, 306, 30605, 5, -1), (30606, 306, 30606, 6, -1)
+GO
+-- FindSubCategory: the sub-categories with their category (SubCategory/List, SubCategory/Find, SubCategory/Select).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (307, N'FindSubCategory')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30700, N'SQL', N'SELECT sub.nSubCategoryUID AS [UID], cat.cCategory AS [Category], cat.cType AS [Type], sub.cDescription AS [Description], sub.lActive AS [Active] FROM SubCategory sub LEFT JOIN (SELECT nCategoryUID, cDescription AS cCategory, cType FROM Category) cat ON cat.nCategoryUID = sub.nCategoryUID WHERE sub.lDeleted = 0 ORDER BY cat.cCategory, sub.cDescription', NULL, NULL),
+  (30701, N'Field', N'cat.cCategory', N'Category', 200),
+  (30702, N'Field', N'cat.cType', N'Type', 100),
+  (30703, N'Field', N'sub.cDescription', N'Description', 200),
+  (30704, N'Field', N'sub.lActive', N'Active', 0),
+  (30705, N'Active', N'sub.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30700, 307, 30700, 0, -1), (30701, 307, 30701, 1, 0), (30702, 307, 30702, 2, 0), (30703, 307, 30703, 3, 0), (30704, 307, 30704, 4, -1), (30705, 307, 30705, 5, -1)
+GO
+-- FindAvailableComboData: the entries drop-down lists choose from (AvailableComboData/List, AvailableComboData/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (308, N'FindAvailableComboData')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30800, N'SQL', N'SELECT acd.nAvailableComboDataUID AS [UID], acd.cText AS [Text], acd.cItemData AS [Item Data], acd.lActive AS [Active] FROM AvailableComboData acd WHERE acd.lDeleted = 0 ORDER BY acd.cText', NULL, NULL),
+  (30801, N'Field', N'acd.cText', N'Text', 250),
+  (30802, N'Field', N'acd.cItemData', N'Item Data', 150),
+  (30803, N'Field', N'acd.lActive', N'Active', 0),
+  (30804, N'Active', N'acd.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30800, 308, 30800, 0, -1), (30801, 308, 30801, 1, 0), (30802, 308, 30802, 2, 0), (30803, 308, 30803, 3, -1), (30804, 308, 30804, 4, -1)
+GO
+-- FindValidation: the validation rules by form (Validation/List, Validation/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (309, N'FindValidation')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30900, N'SQL', N'SELECT val.nValidationUID AS [UID], val.cFormName AS [Form], val.cControlName AS [Control], val.cFunctionName AS [Function], val.cCode AS [Code], val.cMode AS [Mode], val.cMessage AS [Message], val.lActive AS [Active] FROM Validations val WHERE val.lDeleted = 0 ORDER BY val.cFormName, val.nOrder', NULL, NULL),
+  (30901, N'Field', N'val.cFormName', N'Form', 120),
+  (30902, N'Field', N'val.cControlName', N'Control', 120),
+  (30903, N'Field', N'val.cFunctionName', N'Function', 120),
+  (30904, N'Field', N'val.cCode', N'Code', 150),
+  (30905, N'Field', N'val.cMode', N'Mode', 70),
+  (30906, N'Field', N'val.cMessage', N'Message', 250),
+  (30907, N'Field', N'val.lActive', N'Active', 0),
+  (30908, N'Active', N'val.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30900, 309, 30900, 0, -1), (30901, 309, 30901, 1, 0), (30902, 309, 30902, 2, 0), (30903, 309, 30903, 3, 0), (30904, 309, 30904, 4, 0), (30905, 309, 30905, 5, 0), (30906, 309, 30906, 6, 0), (30907, 309, 30907, 7, -1), (30908, 309, 30908, 8, -1)
+GO
+-- FillgrdTypeFiles: the files attached to one type (strReplace1), on the Type screen.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (310, N'FillgrdTypeFiles')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (31000, N'SQL', N'SELECT tf.nTypeFileUID AS [UID], fl.cFileName AS [File Name], fl.cFileType AS [File Type], tf.lPrivate AS [Private] FROM TypeFiles tf JOIN Files fl ON fl.nFileUID = tf.nFileUID WHERE tf.nTypeUID = strReplace1 AND tf.lDeleted = 0 ORDER BY fl.cFileName', NULL, NULL),
+  (31001, N'Field', N'fl.cFileName', N'File Name', 250),
+  (31002, N'Field', N'fl.cFileType', N'File Type', 120),
+  (31003, N'Field', N'tf.lPrivate', N'Private', 70)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (31000, 310, 31000, 0, -1), (31001, 310, 31001, 1, 0), (31002, 310, 31002, 2, 0), (31003, 310, 31003, 3, 0)
 GO
 -- ==== end of Area 3 ====
 

@@ -6,7 +6,7 @@
     ViewData["Controller"] (a controller's Find action passes them through TempData to Shared/Find), else the
     controller's own and its "Find" + [Table] or "Find" + controller context. The search rows and the inactive switch
     are the user's (Find/GetSearchCriteria, Find/GetFindSettings), saved at each search (Find/UpdateUserPreferences).
-    Opening a record goes to its controller's Edit; in a window opened by app.pick the choice goes back to the opener.
+    Opening a record goes to its controller's Edit (else its Create, given the id); in a window opened by app.pick the choice goes back to the opener.
 --%>
 <%
     var controllerName = ViewData["Controller"] as string ?? ViewContext.RouteData.GetRequiredString("controller");
@@ -14,7 +14,8 @@
     var own = controller == null ? null : (System.Data.Linq.Mapping.TableAttribute)Attribute.GetCustomAttribute(controller, typeof(System.Data.Linq.Mapping.TableAttribute));
     var context = ViewData["Context"] as string ?? new[] { own != null ? "Find" + own.Name : null, "Find" + controllerName }
         .FirstOrDefault(c => c != null && GridHelper.GetUCIGridByContext(c).Any(r => "Field".Equals(r.cProperty, StringComparison.OrdinalIgnoreCase)));
-    bool multi = ViewData["Multi"] != null, canAdd = ViewData["DisableAddButton"] == null && controller != null && controller.GetMethod("Create", Type.EmptyTypes) != null;
+    bool multi = ViewData["Multi"] != null, canAdd = ViewData["DisableAddButton"] == null && controller != null && controller.GetMethods().Any(m => m.Name == "Create" && m.GetParameters().All(p => p.IsOptional));
+    var editAction = controller != null && !controller.GetMethods().Any(m => m.Name == "Edit") ? "Create" : "Edit";
 %>
     <div id="find"></div>
     <div id="find-custom"></div>
@@ -70,7 +71,7 @@
             var choose = function (records) {
                 if (!records.length) return;
                 if (picking) window.parent.app.picked(records);
-                else window.location = root + controller + '/Edit/' + records[0].get('UID');
+                else window.location = root + controller + '/<%= editAction %>/' + records[0].get('UID');
             };
 
             var search = function () {

@@ -6,8 +6,9 @@
     "Find" + the controller's [Table] or "Find" + the controller (FindUnits, FindAsset). Else they come from the
     controller's ListData action (or the action ViewData["ListData"] names) with the columns of the model's table;
     the page's query string goes along (ListData's own parameters, as Category's type).
-    On a list, a record opens (double-click or Open) with the controller's Edit action; Add and Delete show when the
-    controller has Create and Delete. On a select screen (ViewData["Select"]), the chosen records go back to the
+    On a list, a record opens (double-click or Open) with the controller's Edit action (else its Create, given the id);
+    Add and Delete show when the controller has Create (with no argument it must be given) and Delete. On a select
+    screen (ViewData["Select"]), the chosen records go back to the
     screen that opened it (app.pick).
 --%>
 <%
@@ -34,7 +35,7 @@
     <div id="list"></div>
     <script>
         Ext.onReady(function () {
-            var urls = { edit: '<%= Url.Action("Edit") %>/', create: '<%= Url.Action("Create") %>', remove: '<%= Url.Action("Delete") %>/' };
+            var urls = { edit: '<%= Url.Action(controller.GetMethods().Any(m => m.Name == "Edit") ? "Edit" : "Create") %>/', create: '<%= Url.Action("Create") %>', remove: '<%= Url.Action("Delete") %>/' };
             var grid, idField, store, filterColumns;
 <% if (contextGrid) { %>
             grid = <%= Html.RenderGrid(context) %>;
@@ -96,7 +97,7 @@
                     { text: 'Select', itemId: 'select', handler: function () { choose(grid.getSelectionModel().getSelection()); } },
                     '-', filterColumn, filterValue, { text: 'Search', handler: search }
                 ]<% } else { %>[
-                    { text: 'Add', itemId: 'add', hidden: <%= (controller.GetMethod("Create", Type.EmptyTypes) == null).ToString().ToLower() %>, handler: function () { window.location = urls.create; } },
+                    { text: 'Add', itemId: 'add', hidden: <%= (!controller.GetMethods().Any(m => m.Name == "Create" && m.GetParameters().All(p => p.IsOptional))).ToString().ToLower() %>, handler: function () { window.location = urls.create; } },
                     { text: 'Open', itemId: 'open', handler: function () { open(selected()); } },
                     { text: 'Delete', itemId: 'delete', hidden: <%= (controller.GetMethods().All(m => m.Name != "Delete")).ToString().ToLower() %>, handler: function () {
                         var id = selected();

@@ -39,7 +39,7 @@ namespace bravator.Controllers
 
             List<ExDef> defs = ExtendedData.GetDefinitionsForType(Type, false);
 
-            MetTrackModel instance = ExtendedData.GetExtendedData( Type, ID );
+            MetTrackModel instance = ExtendedData.GetExtendedData( Type, ID ) ?? ExtendedData.NewExtendedData( Type );
 
             List<object> ex = new List<object>();
 
