@@ -4269,6 +4269,14 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (31000, 310, 31000, 0, -1), (31001, 310, 31001, 1, 0), (31002, 310, 31002, 2, 0), (31003, 310, 31003, 3, 0)
 GO
+-- The main menu's entries of this area's screens that are not lists (Views/Shared/Site.Master), as the "Label" of model MainMenu.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (300, N'MainMenu', N'mnuQuickNote', N'Label', N'Quick Notes'),
+  (301, N'MainMenu', N'mnuExtendedData', N'Label', N'Extended Data'),
+  (302, N'MainMenu', N'mnuSystemDefaultGrid', N'Label', N'System Defaults Grid'),
+  (303, N'MainMenu', N'mnuConfig', N'Label', N'Field Configuration'),
+  (304, N'MainMenu', N'mnuConfigMetCal', N'Label', N'Calibration Software Settings')
+GO
 -- ==== end of Area 3 ====
 
 -- ==== Area 4: Work orders and scheduling ====

@@ -78,7 +78,7 @@ namespace bravator.Controllers
             UCI.cValue = Type;
             UCI.Update(); 
 
-            Label = string.IsNullOrEmpty(Label.Trim()) ? Field.ToDefaultLabel() : Label.Trim();
+            Label = string.IsNullOrWhiteSpace(Label) ? Field.ToDefaultLabel() : Label.Trim();
 
             UCI = UCIData.GetFieldProperty(Model, Field, "Label", Label);
             UCI.cValue = Label;
