@@ -113,6 +113,9 @@ namespace Tests.Web
             decimal clone = Convert.ToDecimal(At(Reply<TypeController>((c, f) => c.Clone(f), "cModelNumber", "PG-2 clone", "ExtendedData", "",
                 "TypeProcedureDefaultsToClone", json, "TypeFilesToClone", ""), "newId"));
             Assert.Equal("Annual cal", TypeProcedureDefault.GetList(w => w.nTypeUID == clone).Single().cMaintenanceType);
+
+            // A type whose procedure defaults point at it is kept.
+            Assert.Equal("RECORD_CANNOT_BE_DELETED_MSG", Message(Reply<TypeController>((c, f) => c.Delete((long)clone))));
         }
 
         [Fact]
@@ -150,6 +153,13 @@ namespace Tests.Web
             Run<ExtendedDataController>((c, f) => { json = c.GetExtendedData("Types", (long)type); return null; });
             Assert.Contains("\"Value\": \"0-1000 V\"", json);
             Assert.Contains("\"DisplayName\": \"Range\"", json);
+
+            // A type without extended values yet shows the fields empty; one with them goes with its extended row.
+            decimal plain = Convert.ToDecimal(At(Reply<TypeController>((c, f) => c.Create(f), "cModelNumber", "EX-5", "ExtendedData", "", "TypeProcedureDefaultsToClone", "", "TypeFilesToClone", ""), "newId"));
+            Run<ExtendedDataController>((c, f) => { json = c.GetExtendedData("Types", (long)plain); return null; });
+            Assert.Contains("\"Name\": \"cField2\"", json);
+            Assert.True((bool)At(Reply<TypeController>((c, f) => c.Delete((long)type)), "success"));
+            Assert.Null(ExtendedData.GetExtendedData("Types", type));
         }
 
         [Fact]
@@ -160,9 +170,15 @@ namespace Tests.Web
             Assert.Equal("24", SystemDefaultHelper.GetValue("Test - Interval", null));
             Assert.Equal(1, (int)At(Reply<SystemDefaultController>((c, f) => c.ListData(filterColumn: "cProperty", filterValue: "Test - Int")), "totalRecords"));
 
-            Reply<ConfigController>((c, f) => c.UpdateFieldConfig("Units", "cBaseUnit", " ", "Base", true, false, "text"));
+            // An empty label (the form posts none) is the field's default one.
+            Reply<ConfigController>((c, f) => c.UpdateFieldConfig("Units", "cBaseUnit", null, "Base", true, false, "TextBox"));
             Assert.Equal("Base Unit", UCIData.GetFieldProperty("Units", "cBaseUnit", "Label").cValue);
             Assert.Equal("0", UCIData.GetFieldProperty("Units", "cBaseUnit", "Visible").cValue);
+
+            // A control of the calibration software's screens shows on its settings screen.
+            Reply<ConfigController>((c, f) => c.UpdateFieldConfig("METCALTest", "btnStart", "Start", null, false, false, "TextBox"));
+            var screen = ((object[])Reply<ConfigController>((c, f) => c.GetMETCALNodes())).Single(n => (string)At(n, "id") == "METCALTest");
+            Assert.Equal("btnStart", At(screen, "children", 0, "id"));
         }
 
         [Fact]
