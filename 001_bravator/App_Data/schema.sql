@@ -4457,6 +4457,13 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   (303, N'MainMenu', N'mnuConfig', N'Label', N'Field Configuration'),
   (304, N'MainMenu', N'mnuConfigMetCal', N'Label', N'Calibration Software Settings')
 GO
+-- Screen configuration: the fields this area's screens need before saving ("Required", as the grid block's header says).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (305, N'SubCategory', N'nCategoryUID', N'Required', N'True'),
+  (306, N'SubCategory', N'cDescription', N'Required', N'True'),
+  (307, N'Type', N'cModelNumber', N'Required', N'True'),
+  (308, N'TypeProcedureDefault', N'cMaintenanceType', N'Required', N'True')
+GO
 -- ==== end of Area 3 ====
 
 -- ==== Area 4: Work orders and scheduling ====

@@ -98,7 +98,11 @@
 
             var procedures = <%= Html.RenderGrid("FillgrdProcedures", "", null, new[] { id.ToString() }) %>;
             var reloadProcedures = function () {
-                app.post(root + 'Type/GetTypeProcedureGridData', { id: id }, function (reply) { procedures.getStore().loadRawData(reply); });
+                app.post(root + 'Type/GetTypeProcedureGridData', { id: id }, function (reply) {
+                    var store = procedures.getStore();
+                    store.loadRawData(reply);
+                    store.fireEvent('load', store, store.getRange(), true); // the paging bar counts again
+                });
             };
             var editProcedure = function (uid) { editIn(root + 'TypeProcedureDefault/Edit/' + uid + '?nTypeUID=' + id, 'Procedure Default', reloadProcedures); };
             procedures.addDocked({ xtype: 'toolbar', dock: 'top', itemId: 'procedureTools', items: [
