@@ -111,9 +111,9 @@ namespace bravator.Json
                 return (DateTime)reader.Value;
             if (reader.TokenType == JsonToken.StartConstructor)
             {
-                // "new Date(ticks)", as ExtJsonDateConverter writes it (a clone's records come back so).
+                // "new Date(ticks)", as ExtJsonDateConverter writes it
                 reader.Read();
-                double ticks = Convert.ToDouble(reader.Value);
+                var ticks = Convert.ToDouble(reader.Value);
                 reader.Read();
                 return ticks.ParseTicksUTC();
             }
@@ -130,6 +130,19 @@ namespace bravator.Json
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
             writer.WriteRawValue("new Date(" + (long)((DateTime)value).GetJavaScriptTicks() + ")");
+        }
+
+        /// <summary>
+        /// Reads back what WriteJson writes (AssetHelper clones an asset's services through it).
+        /// </summary>
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType != JsonToken.StartConstructor)
+                return base.ReadJson(reader, objectType, existingValue, serializer);
+            reader.Read();
+            double ticks = Convert.ToDouble(reader.Value);
+            reader.Read();
+            return ticks.ParseTicksUTC();
         }
     }
 }
