@@ -4431,24 +4431,6 @@ GO
 -- ==== end of Area 2 ====
 
 -- ==== Area 3: Reference data and settings ====
--- A field's drop-down entries (ComboData rows of the model and field, shared or a facility's own) in their order.
-CREATE PROCEDURE [dbo].[spl_GetComboDataValues] @Table nvarchar(250), @Column nvarchar(250), @FacilityUID decimal(18,2) = NULL AS
-BEGIN
-  SELECT a.[cText] FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
-  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND a.[lDeleted] = 0
-    AND (c.[nFacilityUID] = @FacilityUID OR (@FacilityUID IS NULL AND c.[nFacilityUID] IS NULL))
-  ORDER BY c.[nOrder]
-END
-GO
--- The same entries as key (the stored text) and the text shown in a locale (its translation, else the key).
-CREATE PROCEDURE [dbo].[GetTranslatedComboData] @Table nvarchar(128), @Column nvarchar(128), @Locale nvarchar(20) AS
-BEGIN
-  SELECT a.[cText] AS cKey, IFNULL((SELECT MAX(t.[mValue]) FROM [Translations] t WHERE t.[cKey] = a.[cText] AND t.[cLocale] = @Locale AND t.[lDeleted] = 0), a.[cText]) AS cValue, @Locale AS cLocale
-  FROM [ComboData] c JOIN [AvailableComboData] a ON a.[nAvailableComboDataUID] = c.[nAvailableComboDataUID]
-  WHERE c.[cModel] = @Table AND c.[cField] = @Column AND c.[lDeleted] = 0 AND c.[lActive] <> 0 AND a.[lDeleted] = 0 AND c.[nFacilityUID] IS NULL
-  ORDER BY c.[nOrder]
-END
-GO
 -- How many assets are of a type (the Type screen tells before a change reaches them).
 CREATE PROCEDURE [dbo].[spl_Types_GetAssetCount] @nTypeUID decimal(18,0) AS
 BEGIN

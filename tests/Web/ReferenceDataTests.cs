@@ -35,6 +35,13 @@ namespace Tests.Web
 
         static string Message(object reply) => (string)At(reply, "message");
 
+        static bool PointedAt(decimal type)
+        {
+            using (var db = new NorbetraWebDataContext())
+                return db.Assets.Any(a => a.nTypeUID == type) || db.CallSheets.Any(c => c.nTypeUID == type) || db.ProcedureStandards.Any(p => p.nTypeUID == type)
+                    || db.TypeProcedureDefaults.Any(t => t.nTypeUID == type);
+        }
+
         static ActionResult Run<T>(Func<T, FormCollection, ActionResult> action, params object[] form) where T : Controller, new()
         {
             // A worker request gives the request an application path (the grid helpers build URLs from it).
@@ -147,8 +154,11 @@ namespace Tests.Web
             Assert.True((bool)At(Reply<ExtendedDataController>((c, f) => c.UpdateFieldDefinition(-1, 4, "cField2", "Range", true, 2, "Edit")), "success"));
             Assert.DoesNotContain("cField2", (object[])Reply<ExtendedDataController>((c, f) => c.GetAvailableFields(4)));
 
-            decimal type = Convert.ToDecimal(At(Reply<TypeController>((c, f) => c.Create(f), "cModelNumber", "EX-4", "TypeProcedureDefaultsToClone", "", "TypeFilesToClone", "",
+            // Other tests' records point at types by number: this one is a type nothing points at.
+            decimal type;
+            do type = Convert.ToDecimal(At(Reply<TypeController>((c, f) => c.Create(f), "cModelNumber", "EX-4", "TypeProcedureDefaultsToClone", "", "TypeFilesToClone", "",
                 "ExtendedData", "[{\"Name\":\"cField2\",\"Value\":\"0-1000 V\"}]"), "newId"));
+            while (PointedAt(type));
             string json = null;
             Run<ExtendedDataController>((c, f) => { json = c.GetExtendedData("Types", (long)type); return null; });
             Assert.Contains("\"Value\": \"0-1000 V\"", json);
