@@ -4431,6 +4431,204 @@ GO
 -- ==== end of Area 2 ====
 
 -- ==== Area 3: Reference data and settings ====
+-- How many assets are of a type (the Type screen tells before a change reaches them).
+CREATE PROCEDURE [dbo].[spl_Types_GetAssetCount] @nTypeUID decimal(18,0) AS
+BEGIN
+  SELECT CAST(COUNT(*) AS int) AS [Count] FROM [Assets] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0
+END
+GO
+-- A type is kept (1) while a record of another table points at it, or not found (2); its extended row (TypesEx) is
+-- its own and goes with it (0).
+CREATE PROCEDURE [dbo].[spl_Types_DELETE] @nTypeUID decimal(18,0), @nUpdateUserUID decimal(18,0), @nUpdateFacilityUID decimal(18,0), @retMsg tinyint OUTPUT AS
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM [Types] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+  BEGIN
+    SET @retMsg = 2;
+    RETURN
+  END
+  IF EXISTS (SELECT 1 FROM [Assets] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0) OR EXISTS (SELECT 1 FROM [CallSheets] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+    OR EXISTS (SELECT 1 FROM [EstimateItems] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0) OR EXISTS (SELECT 1 FROM [ProblemReports] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+    OR EXISTS (SELECT 1 FROM [ProcedureStandards] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+    OR EXISTS (SELECT 1 FROM [TypeProcedureDefaults] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0) OR EXISTS (SELECT 1 FROM [TypeFiles] WHERE [nTypeUID] = @nTypeUID AND [lDeleted] = 0)
+  BEGIN
+    SET @retMsg = 1;
+    RETURN
+  END
+  UPDATE [TypesEx] SET [lDeleted] = 1, [nUpdateUserUID] = @nUpdateUserUID, [nUpdateFacilityUID] = @nUpdateFacilityUID, [tUpdateTime] = GETDATE() WHERE [nTypeUID] = @nTypeUID;
+  UPDATE [Types] SET [lDeleted] = 1, [nUpdateUserUID] = @nUpdateUserUID, [nUpdateFacilityUID] = @nUpdateFacilityUID, [tUpdateTime] = GETDATE() WHERE [nTypeUID] = @nTypeUID;
+  SET @retMsg = 0
+END
+GO
+IF OBJECT_ID('AuditTables') IS NULL
+CREATE TABLE [AuditTables] ([TableID] int NOT NULL PRIMARY KEY, [TableName] nvarchar(128) NOT NULL)
+IF OBJECT_ID('AuditLog') IS NULL
+CREATE TABLE [AuditLog] ([AuditLogID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [TableID] int NOT NULL, [PostedDateTime] datetime NOT NULL DEFAULT (GETDATE()),
+  [nUpdateUserUID] decimal(18,0) NULL, [Reason] nvarchar(max) NULL)
+-- Above, unless already there: the audit trail's tables (filled by the database's audit triggers; no model maps them).
+-- Cloning a type or a validation stamps the reason on the rows logged for its new records (AuditModel.UpdateReason).
+GO
+-- Grid contexts (see the grid block's header; this area's UIDs are 300-399).
+-- FindType: the instrument types, with manufacturer, category and sub-category (Type/Find, Type/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (300, N'FindType')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30000, N'SQL', N'SELECT ty.nTypeUID AS [UID], mf.cFacilityName AS [Manufacturer], ty.cModelNumber AS [Model Number], ty.cDescription AS [Description], cat.cCategory AS [Category], sub.cSubCategory AS [Sub Category], ty.cPartNumber AS [Part Number], ty.lActive AS [Active] FROM Types ty LEFT JOIN Facilities mf ON mf.nFacilityUID = ty.nManufacturerUID LEFT JOIN (SELECT nCategoryUID, cDescription AS cCategory FROM Category) cat ON cat.nCategoryUID = ty.nCategoryUID LEFT JOIN (SELECT nSubCategoryUID, cDescription AS cSubCategory FROM SubCategory) sub ON sub.nSubCategoryUID = ty.nSubCategoryUID WHERE ty.lDeleted = 0 ORDER BY ty.cModelNumber', NULL, NULL),
+  (30001, N'Field', N'mf.cFacilityName', N'Manufacturer', 150),
+  (30002, N'Field', N'ty.cModelNumber', N'Model Number', 120),
+  (30003, N'Field', N'ty.cDescription', N'Description', 200),
+  (30004, N'Field', N'cat.cCategory', N'Category', 120),
+  (30005, N'Field', N'sub.cSubCategory', N'Sub Category', 120),
+  (30006, N'Field', N'ty.cPartNumber', N'Part Number', 100),
+  (30007, N'Field', N'ty.lActive', N'Active', 0),
+  (30008, N'Active', N'ty.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30000, 300, 30000, 0, -1), (30001, 300, 30001, 1, 0), (30002, 300, 30002, 2, 0), (30003, 300, 30003, 3, 0), (30004, 300, 30004, 4, 0),
+  (30005, 300, 30005, 5, 0), (30006, 300, 30006, 6, 0), (30007, 300, 30007, 7, -1), (30008, 300, 30008, 8, -1)
+GO
+-- FillgrdProcedures: the procedure defaults of one type (strReplace1), in their order (the Type screen's grid).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (301, N'FillgrdProcedures')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30100, N'SQL', N'SELECT tpd.nTypeProcedureDefaultUID AS [UID], tpd.cMaintenanceType AS [Service], pr.cProcedureName AS [Procedure], tpd.nStandardTime AS [Standard Time], tpd.nStandardPrice AS [Standard Price], tpd.cInterval AS [Interval], tpd.cIntervalUOM AS [Interval UOM], tpd.cCertFormat AS [Cert Format] FROM TypeProcedureDefaults tpd LEFT JOIN Procedures pr ON pr.nProcedureUID = tpd.nProcedureUID WHERE tpd.nTypeUID = strReplace1 AND tpd.lDeleted = 0 ORDER BY tpd.nOrder', NULL, NULL),
+  (30101, N'Field', N'tpd.cMaintenanceType', N'Service', 120),
+  (30102, N'Field', N'pr.cProcedureName', N'Procedure', 200),
+  (30103, N'Field', N'tpd.nStandardTime', N'Standard Time', 90),
+  (30104, N'Field', N'tpd.nStandardPrice', N'Standard Price', 90),
+  (30105, N'Field', N'tpd.cInterval', N'Interval', 70),
+  (30106, N'Field', N'tpd.cIntervalUOM', N'Interval UOM', 90),
+  (30107, N'Field', N'tpd.cCertFormat', N'Cert Format', 100)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30100, 301, 30100, 0, -1), (30101, 301, 30101, 1, 0), (30102, 301, 30102, 2, 0), (30103, 301, 30103, 3, 0), (30104, 301, 30104, 4, 0),
+  (30105, 301, 30105, 5, 0), (30106, 301, 30106, 6, 0), (30107, 301, 30107, 7, 0)
+GO
+-- FindServiceTypes: the service names and the service type each belongs to (ServiceType/Find, ServiceType/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (302, N'FindServiceTypes')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30200, N'SQL', N'SELECT st.nServiceTypeUID AS [UID], st.cServiceName AS [Service Name], st.cServiceType AS [Service Type], st.lRecalled AS [Recalled], st.lActive AS [Active] FROM ServiceTypes st WHERE st.lDeleted = 0 ORDER BY st.cServiceName', NULL, NULL),
+  (30201, N'Field', N'st.cServiceName', N'Service Name', 200),
+  (30202, N'Field', N'st.cServiceType', N'Service Type', 150),
+  (30203, N'Field', N'st.lRecalled', N'Recalled', 70),
+  (30204, N'Field', N'st.lActive', N'Active', 0),
+  (30205, N'Active', N'st.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30200, 302, 30200, 0, -1), (30201, 302, 30201, 1, 0), (30202, 302, 30202, 2, 0), (30203, 302, 30203, 3, 0), (30204, 302, 30204, 4, -1), (30205, 302, 30205, 5, -1)
+GO
+-- FindTypeProcedureDefaults: every type's procedure defaults (TypeProcedureDefault/Find, TypeProcedureDefault/List).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (303, N'FindTypeProcedureDefaults')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30300, N'SQL', N'SELECT tpd.nTypeProcedureDefaultUID AS [UID], ty.cModelNumber AS [Model Number], ty.cDescription AS [Type], tpd.cMaintenanceType AS [Service], pr.cProcedureName AS [Procedure], tpd.nStandardPrice AS [Standard Price], tpd.lActive AS [Active] FROM TypeProcedureDefaults tpd JOIN Types ty ON ty.nTypeUID = tpd.nTypeUID LEFT JOIN Procedures pr ON pr.nProcedureUID = tpd.nProcedureUID WHERE tpd.lDeleted = 0 ORDER BY ty.cModelNumber, tpd.nOrder', NULL, NULL),
+  (30301, N'Field', N'ty.cModelNumber', N'Model Number', 120),
+  (30302, N'Field', N'ty.cDescription', N'Type', 180),
+  (30303, N'Field', N'tpd.cMaintenanceType', N'Service', 120),
+  (30304, N'Field', N'pr.cProcedureName', N'Procedure', 180),
+  (30305, N'Field', N'tpd.nStandardPrice', N'Standard Price', 90),
+  (30306, N'Field', N'tpd.lActive', N'Active', 0),
+  (30307, N'Active', N'tpd.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30300, 303, 30300, 0, -1), (30301, 303, 30301, 1, 0), (30302, 303, 30302, 2, 0), (30303, 303, 30303, 3, 0), (30304, 303, 30304, 4, 0),
+  (30305, 303, 30305, 5, 0), (30306, 303, 30306, 6, -1), (30307, 303, 30307, 7, -1)
+GO
+-- FindQuickNotes: the quick notes and the field each is offered on (QuickNote/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (304, N'FindQuickNotes')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30400, N'SQL', N'SELECT qn.nQuickNoteUID AS [UID], qn.cNoteName AS [Name], qn.cControl AS [Field], qn.mNote AS [Note], qn.lActive AS [Active] FROM QuickNotes qn WHERE qn.lDeleted = 0 ORDER BY qn.cNoteName', NULL, NULL),
+  (30401, N'Field', N'qn.cNoteName', N'Name', 150),
+  (30402, N'Field', N'qn.cControl', N'Field', 120),
+  (30403, N'Field', N'qn.mNote', N'Note', 300),
+  (30404, N'Field', N'qn.lActive', N'Active', 0),
+  (30405, N'Active', N'qn.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30400, 304, 30400, 0, -1), (30401, 304, 30401, 1, 0), (30402, 304, 30402, 2, 0), (30403, 304, 30403, 3, 0), (30404, 304, 30404, 4, -1), (30405, 304, 30405, 5, -1)
+GO
+-- FindSystemDefaults: the system defaults (SystemDefault/List through LocalizedAjaxContextGrid, whose filters on
+-- cProperty and mNotes name the columns without a table alias).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (305, N'FindSystemDefaults')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30500, N'SQL', N'SELECT nSystemDefaultUID AS [UID], cProperty AS [Property], cValue AS [Value], mNotes AS [Notes], cAuthority AS [Authority], lActive AS [Active] FROM SystemDefaults WHERE lDeleted = 0 ORDER BY cProperty', NULL, NULL),
+  (30501, N'Field', N'cProperty', N'Property', 250),
+  (30502, N'Field', N'cValue', N'Value', 200),
+  (30503, N'Field', N'mNotes', N'Notes', 300),
+  (30504, N'Field', N'cAuthority', N'Authority', 100),
+  (30505, N'Field', N'lActive', N'Active', 0),
+  (30506, N'Active', N'lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30500, 305, 30500, 0, -1), (30501, 305, 30501, 1, 0), (30502, 305, 30502, 2, 0), (30503, 305, 30503, 3, 0), (30504, 305, 30504, 4, 0),
+  (30505, 305, 30505, 5, -1), (30506, 305, 30506, 6, -1)
+GO
+-- FindCategory: the categories of every kind (Category/List, Category/Find, Category/Select).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (306, N'FindCategory')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30600, N'SQL', N'SELECT cat.nCategoryUID AS [UID], cat.cType AS [Type], cat.cDescription AS [Description], cat.cCode AS [Code], cat.nNumber AS [Number], cat.lActive AS [Active] FROM Category cat WHERE cat.lDeleted = 0 ORDER BY cat.cType, cat.cDescription', NULL, NULL),
+  (30601, N'Field', N'cat.cType', N'Type', 100),
+  (30602, N'Field', N'cat.cDescription', N'Description', 200),
+  (30603, N'Field', N'cat.cCode', N'Code', 80),
+  (30604, N'Field', N'cat.nNumber', N'Number', 80),
+  (30605, N'Field', N'cat.lActive', N'Active', 0),
+  (30606, N'Active', N'cat.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30600, 306, 30600, 0, -1), (30601, 306, 30601, 1, 0), (30602, 306, 30602, 2, 0), (30603, 306, 30603, 3, 0), (30604, 306, 30604, 4, 0), (30605, 306, 30605, 5, -1), (30606, 306, 30606, 6, -1)
+GO
+-- FindSubCategory: the sub-categories with their category (SubCategory/List, SubCategory/Find, SubCategory/Select).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (307, N'FindSubCategory')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30700, N'SQL', N'SELECT sub.nSubCategoryUID AS [UID], cat.cCategory AS [Category], cat.cType AS [Type], sub.cDescription AS [Description], sub.lActive AS [Active] FROM SubCategory sub LEFT JOIN (SELECT nCategoryUID, cDescription AS cCategory, cType FROM Category) cat ON cat.nCategoryUID = sub.nCategoryUID WHERE sub.lDeleted = 0 ORDER BY cat.cCategory, sub.cDescription', NULL, NULL),
+  (30701, N'Field', N'cat.cCategory', N'Category', 200),
+  (30702, N'Field', N'cat.cType', N'Type', 100),
+  (30703, N'Field', N'sub.cDescription', N'Description', 200),
+  (30704, N'Field', N'sub.lActive', N'Active', 0),
+  (30705, N'Active', N'sub.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30700, 307, 30700, 0, -1), (30701, 307, 30701, 1, 0), (30702, 307, 30702, 2, 0), (30703, 307, 30703, 3, 0), (30704, 307, 30704, 4, -1), (30705, 307, 30705, 5, -1)
+GO
+-- FindAvailableComboData: the entries drop-down lists choose from (AvailableComboData/List, AvailableComboData/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (308, N'FindAvailableComboData')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30800, N'SQL', N'SELECT acd.nAvailableComboDataUID AS [UID], acd.cText AS [Text], acd.cItemData AS [Item Data], acd.lActive AS [Active] FROM AvailableComboData acd WHERE acd.lDeleted = 0 ORDER BY acd.cText', NULL, NULL),
+  (30801, N'Field', N'acd.cText', N'Text', 250),
+  (30802, N'Field', N'acd.cItemData', N'Item Data', 150),
+  (30803, N'Field', N'acd.lActive', N'Active', 0),
+  (30804, N'Active', N'acd.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30800, 308, 30800, 0, -1), (30801, 308, 30801, 1, 0), (30802, 308, 30802, 2, 0), (30803, 308, 30803, 3, -1), (30804, 308, 30804, 4, -1)
+GO
+-- FindValidation: the validation rules by form (Validation/List, Validation/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (309, N'FindValidation')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (30900, N'SQL', N'SELECT val.nValidationUID AS [UID], val.cFormName AS [Form], val.cControlName AS [Control], val.cFunctionName AS [Function], val.cCode AS [Code], val.cMode AS [Mode], val.cMessage AS [Message], val.lActive AS [Active] FROM Validations val WHERE val.lDeleted = 0 ORDER BY val.cFormName, val.nOrder', NULL, NULL),
+  (30901, N'Field', N'val.cFormName', N'Form', 120),
+  (30902, N'Field', N'val.cControlName', N'Control', 120),
+  (30903, N'Field', N'val.cFunctionName', N'Function', 120),
+  (30904, N'Field', N'val.cCode', N'Code', 150),
+  (30905, N'Field', N'val.cMode', N'Mode', 70),
+  (30906, N'Field', N'val.cMessage', N'Message', 250),
+  (30907, N'Field', N'val.lActive', N'Active', 0),
+  (30908, N'Active', N'val.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (30900, 309, 30900, 0, -1), (30901, 309, 30901, 1, 0), (30902, 309, 30902, 2, 0), (30903, 309, 30903, 3, 0), (30904, 309, 30904, 4, 0), (30905, 309, 30905, 5, 0), (30906, 309, 30906, 6, 0), (30907, 309, 30907, 7, -1), (30908, 309, 30908, 8, -1)
+GO
+-- FillgrdTypeFiles: the files attached to one type (strReplace1), on the Type screen.
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (310, N'FillgrdTypeFiles')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (31000, N'SQL', N'SELECT tf.nTypeFileUID AS [UID], fl.cFileName AS [File Name], fl.cFileType AS [File Type], tf.lPrivate AS [Private] FROM TypeFiles tf JOIN Files fl ON fl.nFileUID = tf.nFileUID WHERE tf.nTypeUID = strReplace1 AND tf.lDeleted = 0 ORDER BY fl.cFileName', NULL, NULL),
+  (31001, N'Field', N'fl.cFileName', N'File Name', 250),
+  (31002, N'Field', N'fl.cFileType', N'File Type', 120),
+  (31003, N'Field', N'tf.lPrivate', N'Private', 70)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (31000, 310, 31000, 0, -1), (31001, 310, 31001, 1, 0), (31002, 310, 31002, 2, 0), (31003, 310, 31003, 3, 0)
+GO
+-- The main menu's entries of this area's screens that are not lists (Views/Shared/Site.Master), as the "Label" of model MainMenu.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (300, N'MainMenu', N'mnuQuickNote', N'Label', N'Quick Notes'),
+  (301, N'MainMenu', N'mnuExtendedData', N'Label', N'Extended Data'),
+  (302, N'MainMenu', N'mnuSystemDefaultGrid', N'Label', N'System Defaults Grid'),
+  (303, N'MainMenu', N'mnuConfig', N'Label', N'Field Configuration'),
+  (304, N'MainMenu', N'mnuConfigMetCal', N'Label', N'Calibration Software Settings')
+GO
+-- Screen configuration: the fields this area's screens need before saving ("Required", as the grid block's header says).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (305, N'SubCategory', N'nCategoryUID', N'Required', N'True'),
+  (306, N'SubCategory', N'cDescription', N'Required', N'True'),
+  (307, N'Type', N'cModelNumber', N'Required', N'True'),
+  (308, N'TypeProcedureDefault', N'cMaintenanceType', N'Required', N'True')
+GO
 -- ==== end of Area 3 ====
 
 -- ==== Area 4: Work orders and scheduling ====
