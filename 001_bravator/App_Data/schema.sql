@@ -4632,6 +4632,10 @@ GO
 -- ==== end of Area 3 ====
 
 -- ==== Area 4: Work orders and scheduling ====
+-- ---- Work orders: call sheets, their logs, parts and results, batch and bulk change (UIDs 400-449, 4000-4499) ----
+
+-- ---- Scheduling: tech assignment, my work, job numbers, tools, calendar, escalation, alerting, recall (UIDs 450-499, 4500-4999) ----
+
 -- ==== end of Area 4 ====
 
 -- ==== Area 5: Procedures, points and calibration ====
@@ -4760,6 +4764,10 @@ GO
 -- ==== end of Area 5 ====
 
 -- ==== Area 6: Receiving, shipping and commerce ====
+-- ---- Receiving, returning, shipments, labels, certificate batches (UIDs 600-649, 6000-6499) ----
+
+-- ---- Quotes, estimates, invoices, pricing, labor, parts (UIDs 650-699, 6500-6999) ----
+
 -- ==== end of Area 6 ====
 
 -- ==== Area 7: Reports, import, data tools, files and licences ====
