@@ -310,6 +310,7 @@ namespace SqlServerStandIn
         public List<Result> Execute(string sql, List<Param> ps, out int status)
         {
             status = 0;
+            if (Databases(sql, ps) is List<Result> done) return done;
             var statements = Statements(sql);
             if (!IsFlow(statements)) return Plain(sql, ps, out status);
             var b = new Flow { Vars = new List<Param>(ps) };
@@ -490,7 +491,7 @@ namespace SqlServerStandIn
             status = 0;
             lock (gate)
             {
-                var arg = ps.ToDictionary(p => p.Name.TrimStart('@'), p => p, StringComparer.OrdinalIgnoreCase);
+                var arg = ps.Where(p => !string.IsNullOrEmpty(p.Name)).ToDictionary(p => p.Name.TrimStart('@'), p => p, StringComparer.OrdinalIgnoreCase);
                 object Val(string n) => arg.TryGetValue(n, out Param p) ? p.Value : null;
                 void SetOut(string n, object v) { var p = ps.FirstOrDefault(x => x.Output && x.Name.TrimStart('@').Equals(n, StringComparison.OrdinalIgnoreCase)) ?? ps.LastOrDefault(x => x.Output); if (p != null) p.Value = v; }
 

@@ -186,7 +186,7 @@ namespace SqlServerStandIn
     /// <summary>One client connection: reads TDS messages and answers them.</summary>
     class Session
     {
-        readonly Stream s; readonly Engine db;
+        readonly Stream s; Engine db;
         int packetSize = 4096;
         MemoryStream outBuf = new MemoryStream();
         BinaryWriter w;
@@ -280,7 +280,7 @@ namespace SqlServerStandIn
             int size = BitConverter.ToInt32(d, 8);
             string dbName = Encoding.Unicode.GetString(d, BitConverter.ToUInt16(d, 68), BitConverter.ToUInt16(d, 70) * 2);
             if (dbName == "") dbName = "master";
-            db.AddDatabase(dbName);
+            db = db.Open(dbName);
             EnvChange(1, dbName, "master");
             EnvChange(2, "us_english", "");
             // collation

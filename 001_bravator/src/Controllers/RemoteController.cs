@@ -116,8 +116,11 @@ namespace bravator.Controllers
 			//		prevents us for waiting for this process to complete synchronously
 			//		even though it could normally take less than one minute to complete.
 
+			// The worker stamps the records it writes with this request's user, as the other background jobs do.
+			var user = NorbetraUser.CurrentUser;
 			Task.Factory.StartNew(() =>
 				{
+					System.Threading.Thread.CurrentPrincipal = new PrincipalWrapper(user);
 					try
 					{
 						int result = MetMobile.CheckInDataSet(name, outPackageUid, workstationName);

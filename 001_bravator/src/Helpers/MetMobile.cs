@@ -877,8 +877,11 @@ using File = System.IO.File;
             try
             {
                 SimpleLogger.Log("Spawning a worker thread...");
+                // The worker stamps the records it writes with this request's user, as the other background jobs do.
+                var user = NorbetraUser.CurrentUser;
                 Task.Factory.StartNew(delegate
                 {
+                    System.Threading.Thread.CurrentPrincipal = new PrincipalWrapper(user);
                     string th_prep = "[Worker Thread]  -  ";
                     string orig_path = "";
 

@@ -1,0 +1,30 @@
+// Part of the SQL Server stand-in (see Tds.cs): the procedures the mobile jobs call (Remote/GetBulkPointUids,
+// the check-out's and check-in's backup clean-up), written in C# where SQL Server has them built in or in T-SQL.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace SqlServerStandIn
+{
+    partial class Engine
+    {
+        /// <summary>splt_getBulkUIDS @cTableName, @nIterationCount: that many next keys of the table, one row each, as spl_NextUID counts them.</summary>
+        static readonly int getBulkUids = Written("splt_getBulkUIDS", (db, ps) =>
+        {
+            var res = new Result { Columns = new List<Column> { new Column { Name = "nUID", Type = ColType.Decimal(18, 0) } } };
+            int n = Convert.ToInt32(ps[1].Value);
+            for (int i = 0; i < n; i++) res.Rows.Add(new object[] { db.NextUid(Convert.ToString(ps[0].Value), "") });
+            res.Count = res.Rows.Count;
+            return new List<Result> { res };
+        });
+
+        /// <summary>xp_delete_file 0, @file, 'bak': deletes that backup file.</summary>
+        static readonly int deleteFile = Written("xp_delete_file", (db, ps) =>
+        {
+            string file = Convert.ToString(ps[1].Value).Replace('\\', '/');
+            if (File.Exists(file)) File.Delete(file);
+            return new List<Result> { new Result() };
+        });
+    }
+}
