@@ -64,12 +64,12 @@ namespace MetTeam_Mobile
                         //Go through and read all and pump into the global store.
                         foreach (string dataPair in datapairs)
                         {
-                            // Lines that start with a comma or have none are skipped. Only the
-                            // text up to the second comma is kept as the value, so "a,b,c" stores
-                            // "b".
+                            // Lines that start with a comma or have none are skipped. The value is
+                            // all the text after the first comma, so "a,b,c" stores "b,c" (a
+                            // connection string's "host,port" stays whole).
                             if (dataPair.IndexOf(',') > 0)
                             {
-                                string[] components = dataPair.Split(',');
+                                string[] components = dataPair.Split(new[] { ',' }, 2);
                                 string key = components[0];
                                 string value = components[1];
 

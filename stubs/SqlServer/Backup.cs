@@ -1,7 +1,8 @@
 // Part of the SQL Server stand-in (see Tds.cs): the databases a client makes beside the one schema.sql builds
 // (CREATE DATABASE, RESTORE DATABASE … FROM DISK, DROP DATABASE), each an engine of its own that a login to its name
 // works on, and BACKUP DATABASE … TO DISK, which writes a copy of the database's SQLite file (RESTORE reads one back).
-// ALTER DATABASE and DBCC (recovery model, single-user mode, shrinking) change nothing here. The catalog view
+// ALTER DATABASE and DBCC (recovery model, single-user mode, shrinking) change nothing here; SELECT @@VERSION names
+// this server. The catalog view
 // sys.master_files places each database's data file in this process's temporary folder, Windows-style
 // (<folder>\<name>.mdf), as the callers cut the folder off at the last backslash to place their backups beside it;
 // a backslash in a file's path is a folder separator, as on Windows (and as in Mono's MONO_IOMAP=all, which the callers run with).
@@ -59,12 +60,16 @@ namespace SqlServerStandIn
 
         object DbId(string name) => Query("SELECT rowid FROM sys.databases WHERE name = $n", ("$n", name))[0].Rows.FirstOrDefault()?[0];
 
-        /// <summary>Runs a CREATE, DROP, BACKUP, RESTORE or ALTER DATABASE statement or DBCC; null for any other batch.</summary>
+        /// <summary>Runs a CREATE, DROP, BACKUP, RESTORE or ALTER DATABASE statement, DBCC or SELECT @@VERSION; null for any other batch.</summary>
         List<Result> Databases(string sql, List<Param> ps)
         {
             string Arg(string v) => v.StartsWith("@") ? Convert.ToString(ps.First(p => p.Name.Equals(v, StringComparison.OrdinalIgnoreCase)).Value)
                 : Regex.Replace(v, @"^N?'|'$|^\[|\]$", "").Replace("''", "'");
             var m = Regex.Match(sql, @"^\s*(CREATE|DROP|BACKUP|RESTORE)\s+DATABASE\s+(@\w+|\[[^\]]+\]|\w+)(?:\s+(?:TO|FROM)\s+DISK\s*=\s*(@\w+|N?'(?:[^']|'')*'))?[^;]*;?\s*$", RegexOptions.IgnoreCase);
+            // @@VERSION: this server's name and version, as the login acknowledges it (11.0).
+            if (Regex.IsMatch(sql, @"^\s*SELECT\s+@@VERSION\s*;?\s*$", RegexOptions.IgnoreCase))
+                return new List<Result> { new Result { Columns = new List<Column> { new Column { Name = "", Type = ColType.NVarCharMax } }, Count = 1,
+                    Rows = { new object[] { "Microsoft SQL Server 2012 - 11.0.0.0 (X64) \n\tSQL Server stand-in over SQLite " + con.ServerVersion } } } };
             if (!m.Success)
                 return Regex.IsMatch(sql, @"^(\s*(ALTER\s+DATABASE|DBCC)\b[^\n]*(\n|$))+\s*$", RegexOptions.IgnoreCase) ? new List<Result> { new Result() } : null;
             string name = Arg(m.Groups[2].Value), verb = m.Groups[1].Value.ToUpperInvariant();

@@ -440,6 +440,8 @@ namespace SqlServerStandIn
             if (values.Count == 0) return decl == "TEXT" ? ColType.NVarCharMax : ColType.Int;
             if (values.All(v => v is long)) return values.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? ColType.Int : ColType.BigInt;
             if (values.All(v => v is long || v is double)) return ColType.Float;
+            // The time GETDATE() and GETUTCDATE() give, as the stand-in writes it.
+            if (values.All(v => v is string t && Regex.IsMatch(t, @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3}$"))) return ColType.DateTime;
             if (values.All(v => v is byte[])) return ColType.VarBinaryMax;
             return ColType.NVarCharMax;
         }

@@ -226,7 +226,8 @@ using File = System.IO.File;
                             bool skip = false;
                             foreach (string blackListItem in blackList)
                             {
-                                if (requiredResource.ToLower().Contains(blackListItem.ToLower()))
+                                // Paths are compared Windows-style, as the list spells them ("Mobile\\").
+                                if (requiredResource.Replace('/', '\\').ToLower().Contains(blackListItem.ToLower()))
                                 {
                                     skip = true;
                                 }

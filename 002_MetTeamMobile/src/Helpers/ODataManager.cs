@@ -23,6 +23,8 @@ namespace MetTeam_Mobile.Helpers
             StreamReader reader = new StreamReader(response.GetResponseStream());
 
             string output = reader.ReadToEnd();
+            // Closing the response hands its connection back; Mono keeps two per server and waits for a free one.
+            response.Close();
             // The full response body is written to the log.
             SimpleLogger.Log("Returned data: " + output);
 
