@@ -5223,4 +5223,11 @@ INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALU
   (886, N'en', N'THERE_ARE_NO_MORE_METTEAM_MOBILE_LICENSES_AVAILABLE', N'There are no more MET/TEAM Mobile licenses available.'),
   (887, N'en', N'YOU_HAVE_ALREADY_RESERVED_MOBILE_ACCOUNT', N'You have already reserved a MET/TEAM Mobile license.')
 GO
+-- The tables a mobile check-in merges back (MetMobile.CheckInDataSet: transfer type 4, in this order; add action 1 retries
+-- a failed insert after the table's other rows, as a row may point at one added after it).
+INSERT INTO [PackageTables] ([nPackageTableUID], [nTransferType], [cTableName], [nOrder], [nAddAction]) VALUES
+  (800, 4, N'Assets', 1, 1),
+  (801, 4, N'CallSheets', 2, 1),
+  (802, 4, N'CallSheetResults', 3, 1)
+GO
 -- ==== end of Area 8 ====

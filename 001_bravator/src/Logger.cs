@@ -468,8 +468,9 @@ namespace bravator
 
         public static void Serialize()
         {
-            // Outside a request (the check-in and check-out workers) Mono's MapPath gives null: the folder is then taken from the application's root.
-            var resultsDirectory = System.Web.Hosting.HostingEnvironment.MapPath("~/Mobile") ?? System.IO.Path.Combine(System.Web.HttpRuntime.AppDomainAppPath, "Mobile");
+            // Outside a request (the check-in and check-out workers) Mono's MapPath gives null: the folder is then taken from the
+            // application's root (outside a web application, the temporary folder).
+            var resultsDirectory = System.Web.Hosting.HostingEnvironment.MapPath("~/Mobile") ?? System.IO.Path.Combine(System.Web.HttpRuntime.AppDomainAppPath ?? System.IO.Path.GetTempPath(), "Mobile");
             // CreateDirectory does nothing when the folder exists. It runs outside the try, so a
             // failure here reaches the caller.
             System.IO.Directory.CreateDirectory(resultsDirectory);

@@ -210,7 +210,9 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\)(\s*\n\s*)(SELECT|INSERT|UPDATE|DELETE)\b", ");$1$2", RegexOptions.IgnoreCase);
             sql = Plus(sql);
             sql = Top(sql);
-            return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => lits[int.Parse(m.Groups[1].Value)]);
+            // A date literal as us_english writes it ('12/14/2026 2:33:12 AM') is the date, written as the stand-in keeps dates.
+            return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => Regex.Replace(lits[int.Parse(m.Groups[1].Value)], @"^'(\d{1,2}/\d{1,2}/\d{4}( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( [AP]M)?)?)'$",
+                d => "'" + ToText(DateTime.Parse(d.Groups[1].Value, Inv)) + "'"));
         }
 
         /// <summary>Replaces each call NAME(a, b, …) by what make gives for its arguments.</summary>
