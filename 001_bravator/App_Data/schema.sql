@@ -5223,11 +5223,33 @@ INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALU
   (886, N'en', N'THERE_ARE_NO_MORE_METTEAM_MOBILE_LICENSES_AVAILABLE', N'There are no more MET/TEAM Mobile licenses available.'),
   (887, N'en', N'YOU_HAVE_ALREADY_RESERVED_MOBILE_ACCOUNT', N'You have already reserved a MET/TEAM Mobile license.')
 GO
+-- The mobile system defaults, for the administrator to set: the check-out and check-in folders (shared with the laptops),
+-- the calibration software's shared files, how many closed work orders of an asset a check-out keeps; and the modules a
+-- checked-out laptop is licensed for, which the check-out writes into its copy (NorbetraLicense.GenerateMobileLicenseSetting).
+INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue]) VALUES
+  (800, N'Mobile - Check Out Directory', N''),
+  (801, N'Mobile - Check In Directory', N''),
+  (802, N'Mobile - METCAL Shared Files Path', N''),
+  (803, N'Mobile - Check Out Work Order History', N'999'),
+  (804, N'Mobile Licenses', N'')
+GO
 -- The tables a mobile check-in merges back (MetMobile.CheckInDataSet: transfer type 4, in this order; add action 1 retries
 -- a failed insert after the table's other rows, as a row may point at one added after it).
 INSERT INTO [PackageTables] ([nPackageTableUID], [nTransferType], [cTableName], [nOrder], [nAddAction]) VALUES
   (800, 4, N'Assets', 1, 1),
   (801, 4, N'CallSheets', 2, 1),
   (802, 4, N'CallSheetResults', 3, 1)
+GO
+-- sp_checkout @facilities (the chosen facilities' UIDs, comma-separated), @wocount: the statements MetMobile.GenerateDataset
+-- runs on its copy of the database before handing it to the laptop. The copy keeps the chosen facilities' assets and work
+-- orders (with their results), and of each asset's closed work orders the newest @wocount.
+CREATE PROCEDURE [dbo].[sp_checkout] @facilities nvarchar(max), @wocount int
+AS
+BEGIN
+  SELECT N'DELETE FROM [CallSheetResults] WHERE [nCallSheetUID] IN (SELECT [nCallSheetUID] FROM [CallSheets] WHERE ISNULL([nWorkingFacilityUID], 0) NOT IN (' + @facilities + N'))' AS [cSql]
+  UNION ALL SELECT N'DELETE FROM [CallSheets] WHERE ISNULL([nWorkingFacilityUID], 0) NOT IN (' + @facilities + N')'
+  UNION ALL SELECT N'DELETE FROM [Assets] WHERE ISNULL([nFacilityUID], 0) NOT IN (' + @facilities + N')'
+  UNION ALL SELECT N'DELETE FROM [CallSheets] WHERE [lClosed] <> 0 AND [nCallSheetUID] NOT IN (SELECT [nCallSheetUID] FROM (SELECT [nCallSheetUID], ROW_NUMBER() OVER (PARTITION BY [nAssetUID] ORDER BY [tClosedDate] DESC) AS [nRow] FROM [CallSheets] WHERE [lClosed] <> 0) AS [h] WHERE [nRow] <= ' + CAST(@wocount AS nvarchar(10)) + N')'
+END
 GO
 -- ==== end of Area 8 ====
