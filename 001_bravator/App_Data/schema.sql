@@ -5242,13 +5242,15 @@ INSERT INTO [PackageTables] ([nPackageTableUID], [nTransferType], [cTableName], 
 GO
 -- sp_checkout @facilities (the chosen facilities' UIDs, comma-separated), @wocount: the statements MetMobile.GenerateDataset
 -- runs on its copy of the database before handing it to the laptop. The copy keeps the chosen facilities' assets and work
--- orders (with their results), and of each asset's closed work orders the newest @wocount.
+-- orders (with their results), and of each asset's closed work orders the newest @wocount; it leaves out the server's own
+-- record, as the laptop is a server of its own (the tool's Finish step writes its record, SQLHelper.CreateServerRecord).
 CREATE PROCEDURE [dbo].[sp_checkout] @facilities nvarchar(max), @wocount int
 AS
 BEGIN
   SELECT N'DELETE FROM [CallSheetResults] WHERE [nCallSheetUID] IN (SELECT [nCallSheetUID] FROM [CallSheets] WHERE ISNULL([nWorkingFacilityUID], 0) NOT IN (' + @facilities + N'))' AS [cSql]
   UNION ALL SELECT N'DELETE FROM [CallSheets] WHERE ISNULL([nWorkingFacilityUID], 0) NOT IN (' + @facilities + N')'
   UNION ALL SELECT N'DELETE FROM [Assets] WHERE ISNULL([nFacilityUID], 0) NOT IN (' + @facilities + N')'
+  UNION ALL SELECT N'DELETE FROM [Servers]'
   UNION ALL SELECT N'DELETE FROM [CallSheets] WHERE [lClosed] <> 0 AND [nCallSheetUID] NOT IN (SELECT [nCallSheetUID] FROM (SELECT [nCallSheetUID], ROW_NUMBER() OVER (PARTITION BY [nAssetUID] ORDER BY [tClosedDate] DESC) AS [nRow] FROM [CallSheets] WHERE [lClosed] <> 0) AS [h] WHERE [nRow] <= ' + CAST(@wocount AS nvarchar(10)) + N')'
 END
 GO

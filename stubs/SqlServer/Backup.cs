@@ -26,7 +26,8 @@ namespace SqlServerStandIn
         {
             Engine e;
             lock (made) if (!made.TryGetValue(name, out e)) e = this;
-            e.AddDatabase(name);
+            // master, the server's own database, is not the one the schema built (a session that names it works on that one).
+            if (!(e == this && dbName != null && name.Equals("master", StringComparison.OrdinalIgnoreCase))) e.AddDatabase(name);
             lock (e.gate)
                 if (!e.catalog)
                 {
