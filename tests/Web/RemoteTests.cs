@@ -138,14 +138,14 @@ namespace Tests.Web
             SetDefault("Mobile - Check In Directory", folder);
             try
             {
-                decimal outPackage = Call<RemoteController, decimal>(c => new PackageHistory { nServerUID = Server.Retrieve().nServerUID, nPackageType = 3, tExportDate = DateTime.UtcNow.AddHours(-1) }.Insert());
+                decimal outPackage = Call<RemoteController, decimal>(c => new PackageHistory { nServerUID = Server.Retrieve().nServerUID, nPackageType = 3, tExportDate = DateTime.UtcNow }.Insert());
                 Sql("INSERT INTO Workstations (nWorkstationUID, cWorkstationName, tCheckoutDate) VALUES (@p0, 'A8-LAPTOP', @p1)", "MetTrack", 8890m, DateTime.UtcNow.AddHours(-1));
-                // The laptop's database: a copy of the server's, with an asset added while checked out, backed up to the share.
+                // The laptop's database: a copy of the server's as exported, with an asset added since, backed up to the share.
                 string copy = Path.Combine(folder, "server.bak");
                 Sql("BACKUP DATABASE MetTrack TO DISK = @p0", "MetTrack", copy);
                 Sql("CREATE DATABASE A8Laptop");
                 Sql("RESTORE DATABASE A8Laptop FROM DISK = @p0 WITH REPLACE", "MetTrack", copy);
-                Sql("INSERT INTO Assets (nAssetUID, cBarcode, nFacilityUID, tAddTime, tUpdateTime, tMobileTime) VALUES (8891, 'A8-LAPTOP-1', 1, @p0, @p0, @p0)", "A8Laptop", DateTime.UtcNow);
+                Sql("INSERT INTO Assets (nAssetUID, cBarcode, nFacilityUID, tAddTime, tUpdateTime, tMobileTime) VALUES (8891, 'A8-LAPTOP-1', 1, @p0, @p0, @p0)", "A8Laptop", DateTime.UtcNow.AddMinutes(1));
                 Sql("BACKUP DATABASE A8Laptop TO DISK = @p0", "MetTrack", folder + "\\" + outPackage + ".bak");
                 Sql("DROP DATABASE A8Laptop");
 
