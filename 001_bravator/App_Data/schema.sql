@@ -4633,6 +4633,208 @@ GO
 
 -- ==== Area 4: Work orders and scheduling ====
 -- ---- Work orders: call sheets, their logs, parts and results, batch and bulk change (UIDs 400-449, 4000-4499) ----
+-- A work order with its asset (and the asset's next service, from vw_Assets), its facilities, category, procedure
+-- and type-procedure default, its people, job number, calendar task, attribute file and invoice (CallSheet/Edit,
+-- RetrieveView, RetrieveRange, CustomerCallSheetView; ProblemReport/RetrieveViewCallSheet).
+CREATE VIEW [vw_CallSheets] AS
+SELECT cs.*,
+  a.[cID], a.[cBarcode], a.[cModelNumber], a.[cSerialNumber], a.[cDescription], a.[cPhysicalLocation], a.[nQuantity] AS nAssetQuantity,
+  a.[tNextMaintDate] AS tAssetNextMaintDate, a.[cNextMaintType], a.[cInterval] AS cAssetInterval, a.[cIntervalUOM] AS cAssetIntervalUOM,
+  a.[nTypeUID] AS nAssetTypeUID, a.[cPartNumber] AS cAssetPartNumber, a.[cParentID], a.[cParentBarcode], a.[cManufacturer],
+  ty.[cDescription] AS cTyDescription, ty.[cAuthority] AS cTyAuthority,
+  f.[cFacilityName], f.[cFacilityNumber], CAST(NULL AS nvarchar(50)) AS RecallRule,
+  d.[cFacilityName] AS cDepartment, d.[cFacilityNumber] AS cDepartmentNumber,
+  w.[cFacilityName] AS cWorkingFacility, w.[cFacilityNumber] AS cWorkingFacilityNumber,
+  o.[cFacilityName] AS cOwningLab, o.[cFacilityNumber] AS cOwningLabNumber,
+  c.[cDescription] AS cCategory, sc.[cDescription] AS cSubCategory,
+  p.[cProcedureName], p.[cProcedureNumber], p.[cAuthority],
+  tpd.[cInterval] AS cTypeInterval, tpd.[cIntervalUOM] AS cTypeIntervalUOM, tpd.[cMaintenanceType], tpd.[nStandardTime], tpd.[nStandardPrice],
+  tpd.[nProcedureUID] AS TPDnProcedureUID,
+  at.[cFirstName] + ' ' + at.[cLastName] AS cAssignedTech, te.[cFirstName] + ' ' + te.[cLastName] AS cTechnician,
+  qc.[cFirstName] + ' ' + qc.[cLastName] AS cQCApprovedBy, rb.[cFirstName] + ' ' + rb.[cLastName] AS cReturnedBy,
+  s.[cFacilityName] AS cSubContractor, s.[cFacilityNumber] AS cSubContractorNumber,
+  j.[cJobOrderNumber], j.[lLevelOfEffort], cal.[tTaskDueDate], att.[cFileName], inv.[cInvoiceNo], inv.[tInvoiceDate] AS tInvoicedate,
+  cs.[mCallSheetNotes] AS mCallSheetNotesText, cs.[mAccuracyNotes] AS mAccuracyNotesText, cs.[mUncertaintyNotes] AS mUncertaintyNotesText,
+  cs.[mSubContractorNotes] AS mSubContractorNotesText, cs.[mOOTNotes] AS mOOTNotesText, cs.[mStickerNotes] AS mStickerNotesText
+FROM [CallSheets] cs
+JOIN [vw_Assets] a ON a.[nAssetUID] = cs.[nAssetUID]
+LEFT JOIN [Types] ty ON ty.[nTypeUID] = cs.[nTypeUID]
+LEFT JOIN [Facilities] f ON f.[nFacilityUID] = cs.[nFacilityUID]
+LEFT JOIN [Facilities] d ON d.[nFacilityUID] = cs.[nDepartmentUID]
+LEFT JOIN [Facilities] w ON w.[nFacilityUID] = cs.[nWorkingFacilityUID]
+LEFT JOIN [Facilities] o ON o.[nFacilityUID] = cs.[nOwningLabUID]
+LEFT JOIN [Facilities] s ON s.[nFacilityUID] = cs.[nSubContractorUID]
+LEFT JOIN [Category] c ON c.[nCategoryUID] = cs.[nCategoryUID]
+LEFT JOIN [SubCategory] sc ON sc.[nSubCategoryUID] = cs.[nSubCategoryUID]
+LEFT JOIN [Procedures] p ON p.[nProcedureUID] = cs.[nProcedureUID]
+LEFT JOIN [TypeProcedureDefaults] tpd ON tpd.[nTypeProcedureDefaultUID] = cs.[nTypeProcedureDefaultUID]
+LEFT JOIN [Users] at ON at.[nUserUID] = cs.[nAssignedTechUID]
+LEFT JOIN [Users] te ON te.[nUserUID] = cs.[nTechnicianUID]
+LEFT JOIN [Users] qc ON qc.[nUserUID] = cs.[nQCApprovedByUID]
+LEFT JOIN [Users] rb ON rb.[nUserUID] = cs.[nReturnedByUID]
+LEFT JOIN [JobNumbers] j ON j.[nJobNumberUID] = cs.[nJobNumberUID]
+LEFT JOIN [Calendar] cal ON cal.[nCalendarUID] = cs.[nCalendarUID]
+LEFT JOIN [CallSheetAttributes] att ON att.[nCallSheetAttributeUID] = cs.[nCallSheetAttributeUID]
+LEFT JOIN [Invoices] inv ON inv.[nInvoiceUID] = cs.[nInvoiceUID]
+GO
+-- A work order's readings (CallSheet/ListReadings, HasAttributes, DeleteAttributes): those entered on its data sheet
+-- (CallSheetReadings, no result yet) and the points of its processed results with their tolerance and statistics.
+CREATE VIEW [vw_CallSheetReadings] AS
+SELECT r.[nCallSheetReadingUID], r.[nCallSheetUID], r.[nTemplateItemUID], r.[cReadingName], r.[cStepNumber], r.[cMinimum], r.[cMaximum],
+  r.[cNominal], r.[cAsFound], r.[cAsLeft], r.[cItemNote], r.[cMeasurementType], r.[cMinimumAdj], r.[cMaximumAdj], r.[nOrder],
+  r.[cFoundInTolerance], r.[cLeftInTolerance], r.[lHeader], r.[tAddTime], CAST(NULL AS decimal(18,0)) AS nCallSheetResultUID,
+  CAST(NULL AS decimal(18,0)) AS nPointUID, CAST(NULL AS decimal(18,0)) AS nPointStatisticUID, CAST(NULL AS decimal(18,0)) AS nPointToleranceUID
+FROM [CallSheetReadings] r WHERE r.[lDeleted] = 0 AND r.[lActive] <> 0
+UNION ALL
+SELECT -pt.[nPointUID], res.[nCallSheetUID], pt.[nTemplateItemUID], pt.[cPointLabel], pt.[cDesignation],
+  CAST(pt.[nReference] - tol.[nToleranceNegative] AS nvarchar(1051)), CAST(pt.[nReference] + tol.[nTolerancePositive] AS nvarchar(1051)),
+  CAST(pt.[nReference] AS nvarchar(1051)), CAST(pt.[nUUT] AS nvarchar(1051)), CAST(pt.[nUUT] AS nvarchar(1051)), pt.[cRemarks],
+  pt.[cFunctionSelectCode], NULL, NULL, pt.[nPointOrdinal], pt.[cPointPassFailStatus], pt.[cPointPassFailStatus], pt.[lHeader], pt.[tAddTime],
+  res.[nCallSheetResultUID], pt.[nPointUID], st.[nPointStatisticUID], tol.[nPointToleranceUID]
+FROM [Points] pt
+JOIN [CallSheetResults] res ON res.[nCallSheetResultUID] = pt.[nCallSheetResultUID] AND res.[lDeleted] = 0 AND res.[lActive] <> 0
+LEFT JOIN [PointTolerances] tol ON tol.[nPointToleranceUID] = (SELECT MIN(t2.[nPointToleranceUID]) FROM [PointTolerances] t2 WHERE t2.[nPointUID] = pt.[nPointUID] AND t2.[lDeleted] = 0)
+LEFT JOIN [PointStatistics] st ON st.[nPointStatisticUID] = (SELECT MIN(s2.[nPointStatisticUID]) FROM [PointStatistics] s2 WHERE s2.[nPointUID] = pt.[nPointUID] AND s2.[lDeleted] = 0)
+WHERE pt.[lDeleted] = 0 AND pt.[lActive] <> 0
+GO
+-- The default procedures of a type for a service (vw_CallSheet.nDefaultProcedureUID, receiving, estimates): its
+-- type-procedure defaults whose maintenance type is the service's name, or, given a service type, the name of a
+-- service of that type; in their order.
+CREATE PROCEDURE [dbo].[spl_GetDefaultProcedure] @nTypeUID decimal(18,0), @cServiceName varchar(50), @cServiceType varchar(50)
+AS
+SELECT tpd.[cInterval], tpd.[cIntervalUOM], tpd.[cMaintenanceType], tpd.[nStandardTime], tpd.[nStandardPrice], p.[cProcedureName],
+  p.[cProcedureNumber], tpd.[nProcedureUID], tpd.[nTypeProcedureDefaultUID]
+FROM [TypeProcedureDefaults] tpd
+JOIN [Procedures] p ON p.[nProcedureUID] = tpd.[nProcedureUID] AND p.[lDeleted] = 0
+WHERE tpd.[nTypeUID] = @nTypeUID AND tpd.[lDeleted] = 0 AND tpd.[lActive] <> 0
+  AND (tpd.[cMaintenanceType] = @cServiceName OR (ISNULL(@cServiceType, '') <> '' AND tpd.[cMaintenanceType] IN
+    (SELECT st.[cServiceName] FROM [ServiceTypes] st WHERE st.[cServiceType] = @cServiceType AND st.[lDeleted] = 0)))
+ORDER BY tpd.[nOrder], tpd.[nTypeProcedureDefaultUID]
+GO
+-- How often a standard was used on work orders serviced from tMaintDate up to tNextMaintDate (CallSheet/CheckForOverdueAssets).
+CREATE PROCEDURE [dbo].[spl_GetStandardUseCount] @nAssetUID decimal(18,0), @tMaintDate datetime, @tNextMaintDate datetime, @UseCount int OUTPUT
+AS
+BEGIN
+  SELECT @UseCount = COUNT(*) FROM [CallSheetStandardLink] sl
+  JOIN [CallSheets] cs ON cs.[nCallSheetUID] = sl.[nCallSheetUID] AND cs.[lDeleted] = 0
+  WHERE sl.[nAssetUID] = @nAssetUID AND sl.[lDeleted] = 0 AND sl.[lActive] <> 0
+    AND cs.[tMaintDate] >= @tMaintDate AND (@tNextMaintDate IS NULL OR cs.[tMaintDate] <= @tNextMaintDate)
+END
+GO
+-- Grid contexts (UIDs 400-449; elements and links <context UID> * 100 + n).
+-- FindCallSheet: the work orders with their asset and facility (CallSheet/List, CallSheet/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (400, N'FindCallSheet')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40000, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Description], fac.cFacilityName AS [Facility], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.tOpenDate AS [Opened], cs.tRequiredDate AS [Required], cs.tMaintDate AS [Service Date], cs.lActive AS [Active] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID LEFT JOIN Facilities fac ON fac.nFacilityUID = cs.nFacilityUID WHERE cs.lDeleted = 0 ORDER BY cs.nCallSheetUID DESC', NULL, NULL),
+  (40001, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (40002, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (40003, N'Field', N'ast.cDescription', N'Description', 180),
+  (40004, N'Field', N'fac.cFacilityName', N'Facility', 140),
+  (40005, N'Field', N'cs.cCallSheetType', N'Type', 100),
+  (40006, N'Field', N'cs.cCallSheetStatus', N'Status', 90),
+  (40007, N'Field', N'cs.tOpenDate', N'Opened', 90),
+  (40008, N'Field', N'cs.tRequiredDate', N'Required', 90),
+  (40009, N'Field', N'cs.tMaintDate', N'Service Date', 90),
+  (40010, N'Field', N'cs.lActive', N'Active', 0),
+  (40011, N'Active', N'cs.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40000, 400, 40000, 0, -1), (40001, 400, 40001, 1, 0), (40002, 400, 40002, 2, 0), (40003, 400, 40003, 3, 0), (40004, 400, 40004, 4, 0), (40005, 400, 40005, 5, 0),
+  (40006, 400, 40006, 6, 0), (40007, 400, 40007, 7, 0), (40008, 400, 40008, 8, 0), (40009, 400, 40009, 9, 0), (40010, 400, 40010, 10, -1), (40011, 400, 40011, 11, -1)
+GO
+-- FindCallSheetLog: the work orders' log entries, newest first (CallSheetLog/List, CallSheetLog/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (401, N'FindCallSheetLog')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40100, N'SQL', N'SELECT lg.nCallSheetLogUID AS [UID], cs.cCallSheetNumber AS [Work Order], lg.tDate AS [Date], lg.cStatus AS [Status], lg.cType AS [Type], lg.cLocation AS [Location], usr.cUsername AS [User], lg.mLogNote AS [Log Note], lg.lActive AS [Active] FROM CallSheetLog lg JOIN CallSheets cs ON cs.nCallSheetUID = lg.nCallSheetUID LEFT JOIN Users usr ON usr.nUserUID = lg.nUserUID WHERE lg.lDeleted = 0 ORDER BY lg.tDate DESC', NULL, NULL),
+  (40101, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (40102, N'Field', N'lg.tDate', N'Date', 90),
+  (40103, N'Field', N'lg.cStatus', N'Status', 100),
+  (40104, N'Field', N'lg.cType', N'Type', 80),
+  (40105, N'Field', N'lg.cLocation', N'Location', 100),
+  (40106, N'Field', N'usr.cUsername', N'User', 90),
+  (40107, N'Field', N'lg.mLogNote', N'Log Note', 260),
+  (40108, N'Field', N'lg.lActive', N'Active', 0),
+  (40109, N'Active', N'lg.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40100, 401, 40100, 0, -1), (40101, 401, 40101, 1, 0), (40102, 401, 40102, 2, 0), (40103, 401, 40103, 3, 0), (40104, 401, 40104, 4, 0),
+  (40105, 401, 40105, 5, 0), (40106, 401, 40106, 6, 0), (40107, 401, 40107, 7, 0), (40108, 401, 40108, 8, -1), (40109, 401, 40109, 9, -1)
+GO
+-- FindCallSheetPartsLink: the parts used on work orders (CallSheetPartsLink/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (402, N'FindCallSheetPartsLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40200, N'SQL', N'SELECT pl.nCallSheetPartLinkUID AS [UID], cs.cCallSheetNumber AS [Work Order], prt.cPartNumber AS [Part Number], prt.cDescription AS [Part], pl.tUsedDate AS [Used], pl.nQuantity AS [Quantity], pl.nCost AS [Cost], pl.lActive AS [Active] FROM CallSheetPartsLink pl JOIN CallSheets cs ON cs.nCallSheetUID = pl.nCallSheetUID LEFT JOIN Parts prt ON prt.nPartUID = pl.nPartUID WHERE pl.lDeleted = 0 ORDER BY pl.tUsedDate DESC', NULL, NULL),
+  (40201, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (40202, N'Field', N'prt.cPartNumber', N'Part Number', 100),
+  (40203, N'Field', N'prt.cDescription', N'Part', 180),
+  (40204, N'Field', N'pl.tUsedDate', N'Used', 90),
+  (40205, N'Field', N'pl.nQuantity', N'Quantity', 70),
+  (40206, N'Field', N'pl.nCost', N'Cost', 70),
+  (40207, N'Field', N'pl.lActive', N'Active', 0),
+  (40208, N'Active', N'pl.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40200, 402, 40200, 0, -1), (40201, 402, 40201, 1, 0), (40202, 402, 40202, 2, 0), (40203, 402, 40203, 3, 0), (40204, 402, 40204, 4, 0),
+  (40205, 402, 40205, 5, 0), (40206, 402, 40206, 6, 0), (40207, 402, 40207, 7, -1), (40208, 402, 40208, 8, -1)
+GO
+-- CallSheetLogOfCallSheet, CallSheetPartsOfCallSheet, CallSheetResultsOfCallSheet, CallSheetStandardsOfCallSheet:
+-- one work order's log, parts, results and standards (the work order's screen; strReplace1 is the work order).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (403, N'CallSheetLogOfCallSheet'), (404, N'CallSheetPartsOfCallSheet'),
+  (405, N'CallSheetResultsOfCallSheet'), (406, N'CallSheetStandardsOfCallSheet')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40300, N'SQL', N'SELECT lg.nCallSheetLogUID AS [UID], lg.tDate AS [Date], lg.cStatus AS [Status], lg.cType AS [Type], lg.cLocation AS [Location], usr.cUsername AS [User], lg.mLogNote AS [Log Note] FROM CallSheetLog lg LEFT JOIN Users usr ON usr.nUserUID = lg.nUserUID WHERE lg.lDeleted = 0 AND lg.nCallSheetUID = ''strReplace1'' ORDER BY lg.tDate DESC', NULL, NULL),
+  (40301, N'Field', N'lg.tDate', N'Date', 90),
+  (40302, N'Field', N'lg.cStatus', N'Status', 100),
+  (40303, N'Field', N'lg.cType', N'Type', 80),
+  (40304, N'Field', N'lg.cLocation', N'Location', 100),
+  (40305, N'Field', N'usr.cUsername', N'User', 90),
+  (40306, N'Field', N'lg.mLogNote', N'Log Note', 300),
+  (40400, N'SQL', N'SELECT pl.nCallSheetPartLinkUID AS [UID], prt.cPartNumber AS [Part Number], prt.cDescription AS [Part], pl.tUsedDate AS [Used], pl.nQuantity AS [Quantity], pl.nCost AS [Cost] FROM CallSheetPartsLink pl LEFT JOIN Parts prt ON prt.nPartUID = pl.nPartUID WHERE pl.lDeleted = 0 AND pl.nCallSheetUID = ''strReplace1'' ORDER BY pl.tUsedDate DESC', NULL, NULL),
+  (40401, N'Field', N'prt.cPartNumber', N'Part Number', 100),
+  (40402, N'Field', N'prt.cDescription', N'Part', 200),
+  (40403, N'Field', N'pl.tUsedDate', N'Used', 90),
+  (40404, N'Field', N'pl.nQuantity', N'Quantity', 70),
+  (40405, N'Field', N'pl.nCost', N'Cost', 70),
+  (40500, N'SQL', N'SELECT res.nCallSheetResultUID AS [UID], res.nCallSheetResultOrdinal AS [Run], res.cDescription AS [Description], res.cStatus AS [Status], res.cDataOrigin AS [Origin], res.tStartTime AS [Started], res.tEndTime AS [Ended], (SELECT COUNT(*) FROM Points pt WHERE pt.nCallSheetResultUID = res.nCallSheetResultUID AND pt.lDeleted = 0) AS [Points] FROM CallSheetResults res WHERE res.lDeleted = 0 AND res.nCallSheetUID = ''strReplace1'' ORDER BY res.nCallSheetResultOrdinal', NULL, NULL),
+  (40501, N'Field', N'res.nCallSheetResultOrdinal', N'Run', 50),
+  (40502, N'Field', N'res.cDescription', N'Description', 180),
+  (40503, N'Field', N'res.cStatus', N'Status', 80),
+  (40504, N'Field', N'res.cDataOrigin', N'Origin', 90),
+  (40505, N'Field', N'res.tStartTime', N'Started', 110),
+  (40506, N'Field', N'res.tEndTime', N'Ended', 110),
+  (40507, N'Field', N'(SELECT COUNT(*) FROM Points pt WHERE pt.nCallSheetResultUID = res.nCallSheetResultUID AND pt.lDeleted = 0)', N'Points', 60),
+  (40600, N'SQL', N'SELECT sl.nCallSheetStandardLinkUID AS [UID], ast.cBarcode AS [Barcode], ast.cID AS [Asset ID], ast.cDescription AS [Description], sl.tMaintDate AS [Last Service], sl.tMaintNextDate AS [Due] FROM CallSheetStandardLink sl JOIN Assets ast ON ast.nAssetUID = sl.nAssetUID WHERE sl.lDeleted = 0 AND sl.lActive <> 0 AND sl.nCallSheetUID = ''strReplace1'' ORDER BY ast.cBarcode', NULL, NULL),
+  (40601, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (40602, N'Field', N'ast.cID', N'Asset ID', 100),
+  (40603, N'Field', N'ast.cDescription', N'Description', 200),
+  (40604, N'Field', N'sl.tMaintDate', N'Last Service', 90),
+  (40605, N'Field', N'sl.tMaintNextDate', N'Due', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40300, 403, 40300, 0, -1), (40301, 403, 40301, 1, 0), (40302, 403, 40302, 2, 0), (40303, 403, 40303, 3, 0), (40304, 403, 40304, 4, 0), (40305, 403, 40305, 5, 0), (40306, 403, 40306, 6, 0),
+  (40400, 404, 40400, 0, -1), (40401, 404, 40401, 1, 0), (40402, 404, 40402, 2, 0), (40403, 404, 40403, 3, 0), (40404, 404, 40404, 4, 0), (40405, 404, 40405, 5, 0),
+  (40500, 405, 40500, 0, -1), (40501, 405, 40501, 1, 0), (40502, 405, 40502, 2, 0), (40503, 405, 40503, 3, 0), (40504, 405, 40504, 4, 0), (40505, 405, 40505, 5, 0), (40506, 405, 40506, 6, 0), (40507, 405, 40507, 7, 0),
+  (40600, 406, 40600, 0, -1), (40601, 406, 40601, 1, 0), (40602, 406, 40602, 2, 0), (40603, 406, 40603, 3, 0), (40604, 406, 40604, 4, 0), (40605, 406, 40605, 5, 0)
+GO
+-- FillgrdCallSheetBatch: the work orders of a batch (CallSheet/Batch, RefreshBatchGrid; strReplace1 is their UIDs, comma-separated).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (407, N'FillgrdCallSheetBatch')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40700, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Description], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.tMaintDate AS [Service Date] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID WHERE cs.lDeleted = 0 AND cs.nCallSheetUID IN (strReplace1) ORDER BY cs.cCallSheetNumber', NULL, NULL),
+  (40701, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (40702, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (40703, N'Field', N'ast.cDescription', N'Description', 200),
+  (40704, N'Field', N'cs.cCallSheetType', N'Type', 100),
+  (40705, N'Field', N'cs.cCallSheetStatus', N'Status', 100),
+  (40706, N'Field', N'cs.tMaintDate', N'Service Date', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40700, 407, 40700, 0, -1), (40701, 407, 40701, 1, 0), (40702, 407, 40702, 2, 0), (40703, 407, 40703, 3, 0), (40704, 407, 40704, 4, 0), (40705, 407, 40705, 5, 0), (40706, 407, 40706, 6, 0)
+GO
+-- The fields a work order, its log entry and its part need to be saved (their edit screens mark them required).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (400, N'CallSheet', N'nAssetUID', N'Required', N'True'),
+  (401, N'CallSheet', N'nWorkingFacilityUID', N'Required', N'True'),
+  (402, N'CallSheet', N'nOwningLabUID', N'Required', N'True'),
+  (403, N'CallSheetLog', N'cStatus', N'Required', N'True'),
+  (404, N'CallSheetLog', N'tDate', N'Required', N'True'),
+  (405, N'CallSheetPartsLink', N'nQuantity', N'Required', N'True'),
+  (406, N'CallSheetPartsLink', N'tUsedDate', N'Required', N'True')
+GO
 
 -- ---- Scheduling: tech assignment, my work, job numbers, tools, calendar, escalation, alerting, recall (UIDs 450-499, 4500-4999) ----
 
