@@ -4825,6 +4825,20 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (40700, 407, 40700, 0, -1), (40701, 407, 40701, 1, 0), (40702, 407, 40702, 2, 0), (40703, 407, 40703, 3, 0), (40704, 407, 40704, 4, 0), (40705, 407, 40705, 5, 0), (40706, 407, 40706, 6, 0)
 GO
+-- GetGeneralResults: a result's points in their order (CallSheetResult/LoadResultViewContext; strReplace1 is the result).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (408, N'GetGeneralResults')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40800, N'SQL', N'SELECT pt.nPointUID AS [UID], pt.nPointOrdinal AS [Point], pt.cPointLabel AS [Label], pt.cPointDescription AS [Description], pt.nReference AS [Reference], pt.nUUT AS [UUT], pt.cPointPassFailStatus AS [Pass/Fail], pt.cRemarks AS [Remarks] FROM Points pt WHERE pt.lDeleted = 0 AND pt.nCallSheetResultUID = ''strReplace1'' ORDER BY pt.nPointOrdinal', NULL, NULL),
+  (40801, N'Field', N'pt.nPointOrdinal', N'Point', 50),
+  (40802, N'Field', N'pt.cPointLabel', N'Label', 100),
+  (40803, N'Field', N'pt.cPointDescription', N'Description', 200),
+  (40804, N'Field', N'pt.nReference', N'Reference', 90),
+  (40805, N'Field', N'pt.nUUT', N'UUT', 90),
+  (40806, N'Field', N'pt.cPointPassFailStatus', N'Pass/Fail', 70),
+  (40807, N'Field', N'pt.cRemarks', N'Remarks', 160)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40800, 408, 40800, 0, -1), (40801, 408, 40801, 1, 0), (40802, 408, 40802, 2, 0), (40803, 408, 40803, 3, 0), (40804, 408, 40804, 4, 0), (40805, 408, 40805, 5, 0), (40806, 408, 40806, 6, 0), (40807, 408, 40807, 7, 0)
+GO
 -- The fields a work order, its log entry and its part need to be saved (their edit screens mark them required).
 INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
   (400, N'CallSheet', N'nAssetUID', N'Required', N'True'),

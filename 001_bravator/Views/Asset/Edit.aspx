@@ -3,7 +3,8 @@
 <%--
     The asset's screen (Create, Clone and Edit): its fields in tabs, posted to the action that showed it; a saved
     new asset opens as itself. A stored asset also shows its services (grid context AssetServicesOfAsset) and leads
-    to its relationships, its log, its work orders (open the latest, receive, combine), a clone of it and Delete.
+    to its relationships, its log, its work orders (open the latest, receive, combine), a bulk change of other assets
+    after it, a clone of it and Delete.
 --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Asset") %> <%: Model.Asset.cBarcode %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -91,7 +92,12 @@
                 { text: 'Receive', itemId: 'receive', handler: function () {
                     app.post('<%= Url.Action("Receive") %>', { nAssetUID: id }, function (reply) { window.location = urls.workOrder + reply.CallSheetUID; });
                 } },
-                { text: 'Combine Work Orders', itemId: 'combine', handler: function () { window.location = '<%= Url.Action("CombineWorkOrders", new { id = a.nAssetUID }) %>'; } }
+                { text: 'Combine Work Orders', itemId: 'combine', handler: function () { window.location = '<%= Url.Action("CombineWorkOrders", new { id = a.nAssetUID }) %>'; } },
+                { text: 'Bulk Change', itemId: 'bulkChange', handler: function () {
+                    app.pick(app.root + 'Asset/Find', 'Find', function (records) {
+                        window.location = '<%= Url.Action("Manage", "BulkChange", new { masterAssetUID = a.nAssetUID }) %>' + Ext.Array.map(records, function (r) { return '&childrenAssets=' + r.get('UID'); }).join('');
+                    });
+                } }
             ] });
 <% } %>
         });

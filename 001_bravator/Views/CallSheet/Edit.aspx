@@ -4,8 +4,8 @@
     The work order's screen (Create and Edit): its fields in tabs, posted to the action that showed it; a new work
     order opens as itself once saved. A stored one also shows its log, parts, results and standards (grid contexts
     CallSheetLogOfCallSheet, CallSheetPartsOfCallSheet, CallSheetResultsOfCallSheet, CallSheetStandardsOfCallSheet)
-    and leads to its sticker note, the customer's view, a batch with other work orders, a batch change and Delete.
-    A closed work order opens locked (ViewData["locked"]); Unlock opens it for a revision.
+    and leads to its sticker note, the ambient conditions, a batch with other work orders, a batch change and Delete.
+    (The customer portal shows CustomerCallSheetView instead.) A closed work order opens locked (ViewData["locked"]); Unlock opens it for a revision.
 --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Work Order") %> <%: Model.cCallSheetNumber %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -157,7 +157,6 @@
             ]; });
             form.addDocked({ xtype: 'toolbar', dock: 'top', items: [
                 { text: 'Sticker Note', itemId: 'stickerNote', handler: function () { window.location = '<%= Url.Action("ViewStickerNote", new { id = cs.nCallSheetUID }) %>'; } },
-                { text: 'Customer View', itemId: 'customerView', handler: function () { window.location = '<%= Url.Action("CustomerCallSheetView", new { id = cs.nCallSheetUID }) %>'; } },
                 { text: 'Ambient Conditions', itemId: 'ambient', handler: function () { window.location = '<%= Url.Action("AmbientConditions") %>?nCallSheetUID=' + id; } },
                 { text: 'Batch', itemId: 'batch', handler: function () {
                     app.pick(app.root + 'CallSheet/Find', 'Find', function (records) {
