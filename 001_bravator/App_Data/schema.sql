@@ -4678,24 +4678,32 @@ LEFT JOIN [CallSheetAttributes] att ON att.[nCallSheetAttributeUID] = cs.[nCallS
 LEFT JOIN [Invoices] inv ON inv.[nInvoiceUID] = cs.[nInvoiceUID]
 GO
 -- A work order's readings (CallSheet/ListReadings, HasAttributes, DeleteAttributes): those entered on its data sheet
--- (CallSheetReadings, no result yet) and the points of its processed results with their tolerance and statistics.
+-- (CallSheetReadings, no result yet) and the points of its processed results with their tolerance and statistics
+-- (reading UID 0: no CallSheetReadings row). A view's column takes its type from the last part, whose point columns
+-- are therefore those of empty joins.
 CREATE VIEW [vw_CallSheetReadings] AS
-SELECT r.[nCallSheetReadingUID], r.[nCallSheetUID], r.[nTemplateItemUID], r.[cReadingName], r.[cStepNumber], r.[cMinimum], r.[cMaximum],
-  r.[cNominal], r.[cAsFound], r.[cAsLeft], r.[cItemNote], r.[cMeasurementType], r.[cMinimumAdj], r.[cMaximumAdj], r.[nOrder],
-  r.[cFoundInTolerance], r.[cLeftInTolerance], r.[lHeader], r.[tAddTime], CAST(NULL AS decimal(18,0)) AS nCallSheetResultUID,
-  CAST(NULL AS decimal(18,0)) AS nPointUID, CAST(NULL AS decimal(18,0)) AS nPointStatisticUID, CAST(NULL AS decimal(18,0)) AS nPointToleranceUID
-FROM [CallSheetReadings] r WHERE r.[lDeleted] = 0 AND r.[lActive] <> 0
-UNION ALL
-SELECT -pt.[nPointUID], res.[nCallSheetUID], pt.[nTemplateItemUID], pt.[cPointLabel], pt.[cDesignation],
-  CAST(pt.[nReference] - tol.[nToleranceNegative] AS nvarchar(1051)), CAST(pt.[nReference] + tol.[nTolerancePositive] AS nvarchar(1051)),
-  CAST(pt.[nReference] AS nvarchar(1051)), CAST(pt.[nUUT] AS nvarchar(1051)), CAST(pt.[nUUT] AS nvarchar(1051)), pt.[cRemarks],
-  pt.[cFunctionSelectCode], NULL, NULL, pt.[nPointOrdinal], pt.[cPointPassFailStatus], pt.[cPointPassFailStatus], pt.[lHeader], pt.[tAddTime],
+SELECT CAST(0 AS decimal(18,0)) AS nCallSheetReadingUID, res.[nCallSheetUID], pt.[nTemplateItemUID], pt.[cPointLabel] AS cReadingName,
+  pt.[cDesignation] AS cStepNumber, CAST(pt.[nReference] - tol.[nToleranceNegative] AS nvarchar(1051)) AS cMinimum,
+  CAST(pt.[nReference] + tol.[nTolerancePositive] AS nvarchar(1051)) AS cMaximum, CAST(pt.[nReference] AS nvarchar(1051)) AS cNominal,
+  CAST(pt.[nUUT] AS nvarchar(1051)) AS cAsFound, CAST(pt.[nUUT] AS nvarchar(1051)) AS cAsLeft, pt.[cRemarks] AS cItemNote,
+  pt.[cFunctionSelectCode] AS cMeasurementType, NULL AS cMinimumAdj, NULL AS cMaximumAdj, CAST(pt.[nPointOrdinal] AS int) AS nOrder,
+  pt.[cPointPassFailStatus] AS cFoundInTolerance, pt.[cPointPassFailStatus] AS cLeftInTolerance, pt.[lHeader], pt.[tAddTime],
   res.[nCallSheetResultUID], pt.[nPointUID], st.[nPointStatisticUID], tol.[nPointToleranceUID]
 FROM [Points] pt
 JOIN [CallSheetResults] res ON res.[nCallSheetResultUID] = pt.[nCallSheetResultUID] AND res.[lDeleted] = 0 AND res.[lActive] <> 0
 LEFT JOIN [PointTolerances] tol ON tol.[nPointToleranceUID] = (SELECT MIN(t2.[nPointToleranceUID]) FROM [PointTolerances] t2 WHERE t2.[nPointUID] = pt.[nPointUID] AND t2.[lDeleted] = 0)
 LEFT JOIN [PointStatistics] st ON st.[nPointStatisticUID] = (SELECT MIN(s2.[nPointStatisticUID]) FROM [PointStatistics] s2 WHERE s2.[nPointUID] = pt.[nPointUID] AND s2.[lDeleted] = 0)
 WHERE pt.[lDeleted] = 0 AND pt.[lActive] <> 0
+UNION ALL
+SELECT r.[nCallSheetReadingUID], r.[nCallSheetUID], r.[nTemplateItemUID], r.[cReadingName], r.[cStepNumber], r.[cMinimum], r.[cMaximum],
+  r.[cNominal], r.[cAsFound], r.[cAsLeft], r.[cItemNote], r.[cMeasurementType], r.[cMinimumAdj], r.[cMaximumAdj], r.[nOrder],
+  r.[cFoundInTolerance], r.[cLeftInTolerance], r.[lHeader], r.[tAddTime], np.[nCallSheetResultUID], np.[nPointUID], ns.[nPointStatisticUID],
+  nt.[nPointToleranceUID]
+FROM [CallSheetReadings] r
+LEFT JOIN [Points] np ON 1 = 0
+LEFT JOIN [PointStatistics] ns ON 1 = 0
+LEFT JOIN [PointTolerances] nt ON 1 = 0
+WHERE r.[lDeleted] = 0 AND r.[lActive] <> 0
 GO
 -- The default procedures of a type for a service (vw_CallSheet.nDefaultProcedureUID, receiving, estimates): its
 -- type-procedure defaults whose maintenance type is the service's name, or, given a service type, the name of a
@@ -4715,10 +4723,10 @@ GO
 CREATE PROCEDURE [dbo].[spl_GetStandardUseCount] @nAssetUID decimal(18,0), @tMaintDate datetime, @tNextMaintDate datetime, @UseCount int OUTPUT
 AS
 BEGIN
-  SELECT @UseCount = COUNT(*) FROM [CallSheetStandardLink] sl
-  JOIN [CallSheets] cs ON cs.[nCallSheetUID] = sl.[nCallSheetUID] AND cs.[lDeleted] = 0
-  WHERE sl.[nAssetUID] = @nAssetUID AND sl.[lDeleted] = 0 AND sl.[lActive] <> 0
-    AND cs.[tMaintDate] >= @tMaintDate AND (@tNextMaintDate IS NULL OR cs.[tMaintDate] <= @tNextMaintDate)
+  SET @UseCount = (SELECT COUNT(*) FROM [CallSheetStandardLink] sl
+    JOIN [CallSheets] cs ON cs.[nCallSheetUID] = sl.[nCallSheetUID] AND cs.[lDeleted] = 0
+    WHERE sl.[nAssetUID] = @nAssetUID AND sl.[lDeleted] = 0 AND sl.[lActive] <> 0
+      AND cs.[tMaintDate] >= @tMaintDate AND (@tNextMaintDate IS NULL OR cs.[tMaintDate] <= @tNextMaintDate))
 END
 GO
 -- Grid contexts (UIDs 400-449; elements and links <context UID> * 100 + n).

@@ -889,8 +889,7 @@ namespace bravator.Controllers
             bool revisionTrackingIsActive = SystemDefault.IsActive("Work Order - Revision Tracking");
             bool revisionAnswer = submitted["revisionAnswer"].ToString().ToLower() == "yes" ? true : false;
             string revisionSetting = SystemDefault.GetValue("Work Order - Revision Tracking", "");
-            if (model.IsClosed && !isUnlocked)
-                ModelState.AddModelError("cCallSheetStatus", L.__("THIS_WORK_ORDER_IS_LOCKED_MSG"));
+            bool locked = model.IsClosed && !isUnlocked;
 
             if (isUnlocked == true)
             {
@@ -938,6 +937,9 @@ namespace bravator.Controllers
             }
 
             this.UpdateModel<CallSheet>(model, submitted);
+            // UpdateModel starts the model state afresh, so the lock is reported after it.
+            if (locked)
+                ModelState.AddModelError("cCallSheetStatus", L.__("THIS_WORK_ORDER_IS_LOCKED_MSG"));
 
 
             if (string.IsNullOrEmpty(model.cCertificationNumber))
