@@ -4847,6 +4847,23 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (40800, 408, 40800, 0, -1), (40801, 408, 40801, 1, 0), (40802, 408, 40802, 2, 0), (40803, 408, 40803, 3, 0), (40804, 408, 40804, 4, 0), (40805, 408, 40805, 5, 0), (40806, 408, 40806, 6, 0), (40807, 408, 40807, 7, 0)
 GO
+-- CallSheetFilesOfCallSheet, CallSheetAccreditationsOfCallSheet: one work order's attached files and accreditations
+-- (the work order's screen; strReplace1 is the work order).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (409, N'CallSheetFilesOfCallSheet'), (410, N'CallSheetAccreditationsOfCallSheet')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40900, N'SQL', N'SELECT cf.nCallSheetFileUID AS [UID], fil.cFileName AS [File], fil.cFileType AS [Type], cf.lPrivate AS [Private], fil.tAddTime AS [Added] FROM CallSheetFiles cf JOIN Files fil ON fil.nFileUID = cf.nFileUID WHERE cf.lDeleted = 0 AND cf.nCallSheetUID = ''strReplace1'' ORDER BY fil.cFileName', NULL, NULL),
+  (40901, N'Field', N'fil.cFileName', N'File', 220),
+  (40902, N'Field', N'fil.cFileType', N'Type', 100),
+  (40903, N'Field', N'cf.lPrivate', N'Private', 60),
+  (40904, N'Field', N'fil.tAddTime', N'Added', 90),
+  (41000, N'SQL', N'SELECT al.nCallSheetAccreditationLinkUID AS [UID], acc.cCode AS [Code], acc.cDescription AS [Description], acc.cType AS [Type] FROM CallSheetAccreditationLink al JOIN Accreditations acc ON acc.nAccreditationUID = al.nAccreditationUID WHERE al.lDeleted = 0 AND al.lActive <> 0 AND al.nCallSheetUID = ''strReplace1'' ORDER BY acc.cCode', NULL, NULL),
+  (41001, N'Field', N'acc.cCode', N'Code', 100),
+  (41002, N'Field', N'acc.cDescription', N'Description', 220),
+  (41003, N'Field', N'acc.cType', N'Type', 100)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40900, 409, 40900, 0, -1), (40901, 409, 40901, 1, 0), (40902, 409, 40902, 2, 0), (40903, 409, 40903, 3, 0), (40904, 409, 40904, 4, 0),
+  (41000, 410, 41000, 0, -1), (41001, 410, 41001, 1, 0), (41002, 410, 41002, 2, 0), (41003, 410, 41003, 3, 0)
+GO
 -- The fields a work order, its log entry and its part need to be saved (their edit screens mark them required).
 INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
   (400, N'CallSheet', N'nAssetUID', N'Required', N'True'),

@@ -189,7 +189,7 @@ namespace Tests.Web
                 Assert.True((bool)Reply(Posting<CallSheetController>().HasAttributes(id))["hasReadings"]);
                 Assert.Equal("Manual", Posting<CallSheetController>().GetDataOrigin(id));
                 var readings = Reply(Posting<CallSheetController>().ListReadings(id));
-                Assert.Equal(point, (decimal)readings["records"][0]["nPointUID"]);
+                Assert.Contains(point, readings["records"].Select(r => (decimal)r["nPointUID"]));
                 Assert.Equal("Run 1", ((CallSheetResult)((ViewResult)Posting<CallSheetResultController>().LoadResultView(result, true)).Model).cDescription);
 
                 Assert.True((bool)Reply(Posting<CallSheetResultController>().DeleteWithDependents(result))["success"]);

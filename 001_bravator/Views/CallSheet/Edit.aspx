@@ -2,10 +2,12 @@
 <%@ Import Namespace="bravator.Helpers" %>
 <%--
     The work order's screen (Create and Edit): its fields in tabs, posted to the action that showed it; a new work
-    order opens as itself once saved. A stored one also shows its log, parts, results and standards (grid contexts
-    CallSheetLogOfCallSheet, CallSheetPartsOfCallSheet, CallSheetResultsOfCallSheet, CallSheetStandardsOfCallSheet)
-    and leads to its sticker note, the ambient conditions, a batch with other work orders, a batch change and Delete.
-    (The customer portal shows CustomerCallSheetView instead.) A closed work order opens locked (ViewData["locked"]); Unlock opens it for a revision.
+    order opens as itself once saved. A stored one also shows its log, parts, results, standards, files and
+    accreditations (grid contexts CallSheetLogOfCallSheet, CallSheetPartsOfCallSheet, CallSheetResultsOfCallSheet,
+    CallSheetStandardsOfCallSheet, CallSheetFilesOfCallSheet, CallSheetAccreditationsOfCallSheet) and leads to its
+    sticker note, the ambient conditions, a batch with other work orders, a batch change and Delete. (The customer
+    portal shows CustomerCallSheetView instead.) A closed work order opens locked (ViewData["locked"]); Unlock opens
+    it for a revision.
 --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Work Order") %> <%: Model.cCallSheetNumber %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -154,6 +156,30 @@
                     });
                 } },
                 { text: 'Remove', itemId: 'removeStandard', handler: function () { if (selected()) app.post('<%= Url.Action("RemoveStandard") %>', { id: selected() }, reload(standards)); } }
+            ]; });
+            var files = <%= Html.RenderGrid("CallSheetFilesOfCallSheet", "", null, new[] { id }) %>;
+            var openFile = function (uid) { window.open('<%= Url.Action("OpenFile") %>?FileID=' + uid); };
+            grid('<%= L.__("Files") %>', 'files', files, function (selected) { return [
+                { text: 'Attach', itemId: 'attachFile', handler: function () {
+                    app.pick(app.root + 'File/Find', 'Find', function (records) {
+                        app.post('<%= Url.Action("AttachFile") %>', { CallSheetID: id, FileID: records[0].get('UID') }, reload(files));
+                    });
+                } },
+                { text: 'Open', itemId: 'openFile', handler: function () { if (selected()) openFile(selected()); } },
+                { text: 'Private', itemId: 'privateFile', handler: function () {
+                    var r = files.getSelectionModel().getSelection()[0];
+                    if (r) app.post('<%= Url.Action("MarkFilePrivate") %>', { FileID: r.get('UID'), Private: !(+r.get('lPrivate')) }, reload(files));
+                } },
+                { text: 'Remove', itemId: 'removeFile', handler: function () { if (selected()) app.post('<%= Url.Action("RemoveFile") %>', { CallSheetID: id, FileID: selected() }, reload(files)); } }
+            ]; }, openFile);
+            var accreditations = <%= Html.RenderGrid("CallSheetAccreditationsOfCallSheet", "", null, new[] { id }) %>;
+            grid('<%= L.__("Accreditations") %>', 'accreditations', accreditations, function (selected) { return [
+                { text: 'Add', itemId: 'addAccreditation', handler: function () {
+                    app.pick(app.root + 'Accreditation/Find', 'Find', function (records) {
+                        app.post('<%= Url.Action("AddAccreditations") %>', { nCallSheetUID: id, nAccreditationUIDS: Ext.Array.map(records, function (r) { return r.get('UID'); }) }, reload(accreditations));
+                    });
+                } },
+                { text: 'Remove', itemId: 'removeAccreditation', handler: function () { if (selected()) app.post('<%= Url.Action("RemoveAccreditation") %>', { id: selected() }, reload(accreditations)); } }
             ]; });
             form.addDocked({ xtype: 'toolbar', dock: 'top', items: [
                 { text: 'Sticker Note', itemId: 'stickerNote', handler: function () { window.location = '<%= Url.Action("ViewStickerNote", new { id = cs.nCallSheetUID }) %>'; } },
