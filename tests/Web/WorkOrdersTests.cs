@@ -297,6 +297,8 @@ namespace Tests.Web
                 controller.RemoveWorkOrder(second);
                 controller.ResetWorkOrders();
                 Assert.Equal("", HttpContext.Current.Session["CallSheetList"]);
+                controller.AddWorkOrder(first); // the first of an empty list stands alone
+                Assert.Equal(first.ToString(), HttpContext.Current.Session["CallSheetList"]);
             });
         }
 

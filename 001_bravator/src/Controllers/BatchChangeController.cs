@@ -54,7 +54,7 @@ namespace bravator.Controllers {
         [HttpPost]
         public ActionResult AddWorkOrder(decimal uid) {
             if (!UpdatedViewData.Contains(uid.ToString())) {
-                UpdatedViewData = UpdatedViewData + "," + uid.ToString();
+                UpdatedViewData = UpdatedViewData == "" ? uid.ToString() : UpdatedViewData + "," + uid.ToString();
             }
             return Json(new { success = true });
         }
