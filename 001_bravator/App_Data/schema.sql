@@ -4765,6 +4765,78 @@ GO
 
 -- ==== Area 6: Receiving, shipping and commerce ====
 -- ---- Receiving, returning, shipments, labels, certificate batches (UIDs 600-649, 6000-6499) ----
+-- Grid contexts (UIDs 600-649; elements and links <context UID> * 100 + n, as the grid block describes).
+-- FindShipments: the shipments, with the facilities they go from and to (Shipment/List, Shipment/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (600, N'FindShipments')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (60000, N'SQL', N'SELECT sh.nShipmentUID AS [UID], sh.cRequisitionNumber AS [Requisition Number], sh.cShipmentName AS [Shipment Name], sh.cShipmentType AS [Type], sfr.cFacilityName AS [From], sto.cFacilityName AS [To], sh.tRequisitionDate AS [Requisition Date], sh.tShippedDate AS [Shipped], sh.tReceivedDate AS [Received], sh.lActive AS [Active] FROM Shipments sh LEFT JOIN Facilities sfr ON sfr.nFacilityUID = sh.nFromUID LEFT JOIN Facilities sto ON sto.nFacilityUID = sh.nToUID WHERE sh.lDeleted = 0 ORDER BY sh.cRequisitionNumber', NULL, NULL),
+  (60001, N'Field', N'sh.cRequisitionNumber', N'Requisition Number', 120),
+  (60002, N'Field', N'sh.cShipmentName', N'Shipment Name', 160),
+  (60003, N'Field', N'sh.cShipmentType', N'Type', 100),
+  (60004, N'Field', N'sfr.cFacilityName', N'From', 140),
+  (60005, N'Field', N'sto.cFacilityName', N'To', 140),
+  (60006, N'Field', N'sh.tRequisitionDate', N'Requisition Date', 100),
+  (60007, N'Field', N'sh.tShippedDate', N'Shipped', 90),
+  (60008, N'Field', N'sh.tReceivedDate', N'Received', 90),
+  (60009, N'Field', N'sh.lActive', N'Active', 0),
+  (60010, N'Active', N'sh.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (60000, 600, 60000, 0, -1), (60001, 600, 60001, 1, 0), (60002, 600, 60002, 2, 0), (60003, 600, 60003, 3, 0), (60004, 600, 60004, 4, 0), (60005, 600, 60005, 5, 0), (60006, 600, 60006, 6, 0), (60007, 600, 60007, 7, 0), (60008, 600, 60008, 8, 0), (60009, 600, 60009, 9, -1), (60010, 600, 60010, 10, -1)
+GO
+-- FindShipmentItems: the items of every shipment (ShipmentItem/List, ShipmentItem/Find); the hidden Shipment column
+-- is the shipment an item opens with. FillgrdShipmentItems: one shipment's items (Shipment/Edit and GetGridData;
+-- strReplace1 is the shipment).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (601, N'FindShipmentItems'), (602, N'FillgrdShipmentItems')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (60100, N'SQL', N'SELECT si.nShipmentItemUID AS [UID], si.nShipmentUID AS [Shipment], sh.cRequisitionNumber AS [Requisition Number], si.cBarcode AS [Barcode], si.cNomenclature AS [Nomenclature], si.cModelNumber AS [Model Number], si.cSerialNumber AS [Serial Number], si.nQuantity AS [Quantity], si.nUnitPrice AS [Unit Price], si.nTotalCost AS [Total Cost], si.lActive AS [Active] FROM ShipmentItems si JOIN Shipments sh ON sh.nShipmentUID = si.nShipmentUID WHERE si.lDeleted = 0 AND sh.lDeleted = 0 ORDER BY sh.cRequisitionNumber, si.cBarcode', NULL, NULL),
+  (60101, N'Field', N'si.nShipmentUID', N'Shipment', 0),
+  (60102, N'Field', N'sh.cRequisitionNumber', N'Requisition Number', 120),
+  (60103, N'Field', N'si.cBarcode', N'Barcode', 100),
+  (60104, N'Field', N'si.cNomenclature', N'Nomenclature', 160),
+  (60105, N'Field', N'si.cModelNumber', N'Model Number', 100),
+  (60106, N'Field', N'si.cSerialNumber', N'Serial Number', 100),
+  (60107, N'Field', N'si.nQuantity', N'Quantity', 60),
+  (60108, N'Field', N'si.nUnitPrice', N'Unit Price', 80),
+  (60109, N'Field', N'si.nTotalCost', N'Total Cost', 80),
+  (60110, N'Field', N'si.lActive', N'Active', 0),
+  (60111, N'Active', N'si.lActive', NULL, NULL),
+  (60200, N'SQL', N'SELECT si.nShipmentItemUID AS [UID], si.cBarcode AS [Barcode], si.cNomenclature AS [Nomenclature], si.cModelNumber AS [Model Number], si.cSerialNumber AS [Serial Number], si.cNSN AS [NSN], si.nQuantity AS [Quantity], si.nUnitPrice AS [Unit Price], si.nTotalCost AS [Total Cost] FROM ShipmentItems si WHERE si.lDeleted = 0 AND si.nShipmentUID = ''strReplace1'' ORDER BY si.cBarcode', NULL, NULL),
+  (60201, N'Field', N'si.cBarcode', N'Barcode', 100),
+  (60202, N'Field', N'si.cNomenclature', N'Nomenclature', 160),
+  (60203, N'Field', N'si.cModelNumber', N'Model Number', 100),
+  (60204, N'Field', N'si.cSerialNumber', N'Serial Number', 100),
+  (60205, N'Field', N'si.cNSN', N'NSN', 80),
+  (60206, N'Field', N'si.nQuantity', N'Quantity', 60),
+  (60207, N'Field', N'si.nUnitPrice', N'Unit Price', 80),
+  (60208, N'Field', N'si.nTotalCost', N'Total Cost', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (60100, 601, 60100, 0, -1), (60101, 601, 60101, 1, -1), (60102, 601, 60102, 2, 0), (60103, 601, 60103, 3, 0), (60104, 601, 60104, 4, 0), (60105, 601, 60105, 5, 0), (60106, 601, 60106, 6, 0), (60107, 601, 60107, 7, 0), (60108, 601, 60108, 8, 0), (60109, 601, 60109, 9, 0), (60110, 601, 60110, 10, -1), (60111, 601, 60111, 11, -1),
+  (60200, 602, 60200, 0, -1), (60201, 602, 60201, 1, 0), (60202, 602, 60202, 2, 0), (60203, 602, 60203, 3, 0), (60204, 602, 60204, 4, 0), (60205, 602, 60205, 5, 0), (60206, 602, 60206, 6, 0), (60207, 602, 60207, 7, 0), (60208, 602, 60208, 8, 0)
+GO
+-- FindReceivings: the assets to receive (Receiving/Find; the screen's Receive opens Receiving/Edit with those chosen).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (603, N'FindReceivings')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (60300, N'SQL', N'SELECT ast.nAssetUID AS [UID], ast.cBarcode AS [Barcode], ast.cID AS [Asset ID], ast.cDescription AS [Description], ast.cSerialNumber AS [Serial Number], ast.cModelNumber AS [Model Number], typ.cDescription AS [Type], fac.cFacilityName AS [Facility], ast.lActive AS [Active] FROM Assets ast LEFT JOIN Types typ ON typ.nTypeUID = ast.nTypeUID LEFT JOIN Facilities fac ON fac.nFacilityUID = ast.nFacilityUID WHERE ast.lDeleted = 0 ORDER BY ast.cBarcode', NULL, NULL),
+  (60301, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (60302, N'Field', N'ast.cID', N'Asset ID', 100),
+  (60303, N'Field', N'ast.cDescription', N'Description', 180),
+  (60304, N'Field', N'ast.cSerialNumber', N'Serial Number', 100),
+  (60305, N'Field', N'ast.cModelNumber', N'Model Number', 100),
+  (60306, N'Field', N'typ.cDescription', N'Type', 140),
+  (60307, N'Field', N'fac.cFacilityName', N'Facility', 140),
+  (60308, N'Field', N'ast.lActive', N'Active', 0),
+  (60309, N'Active', N'ast.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (60300, 603, 60300, 0, -1), (60301, 603, 60301, 1, 0), (60302, 603, 60302, 2, 0), (60303, 603, 60303, 3, 0), (60304, 603, 60304, 4, 0), (60305, 603, 60305, 5, 0), (60306, 603, 60306, 6, 0), (60307, 603, 60307, 7, 0), (60308, 603, 60308, 8, -1), (60309, 603, 60309, 9, -1)
+GO
+-- Menu entries (Site.Master) and the fields the shipment and item screens require (UCIData UIDs 600-649).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (600, N'MainMenu', N'mnuReceiving', N'Label', N'Receiving'),
+  (601, N'MainMenu', N'mnuReturning', N'Label', N'Returning and Certificates'),
+  (610, N'Shipment', N'cRequisitionNumber', N'Required', N'True'),
+  (611, N'ShipmentItem', N'nShipmentUID', N'Required', N'True'),
+  (612, N'ShipmentItem', N'cNomenclature', N'Required', N'True')
+GO
 
 -- ---- Quotes, estimates, invoices, pricing, labor, parts (UIDs 650-699, 6500-6999) ----
 

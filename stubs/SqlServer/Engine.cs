@@ -193,8 +193,8 @@ namespace SqlServerStandIn
             sql = sql.Replace("DATEADD_(", "DATEADD(").Replace("DATEDIFF_(", "DATEDIFF(").Replace("DATEPART_(", "DATEPART(");
             if (Regex.IsMatch(sql, @"^\s*CREATE\s+TABLE", RegexOptions.IgnoreCase))
             {
-                // Text columns compare without case, as under the default collation; SQLite takes no (max).
-                sql = Regex.Replace(sql, @"\b(n?varchar|n?char|n?text)\b(\s*\(\s*(\d+|max)\s*\))?", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
+                // Text columns compare without case, as under the default collation (a column named [Text] is no type); SQLite takes no (max).
+                sql = Regex.Replace(sql, @"(?<!\[)\b(n?varchar|n?char|n?text)\b(?!\])(\s*\(\s*(\d+|max)\s*\))?", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
                 sql = Regex.Replace(sql, @"\b(NON)?CLUSTERED\b", "", RegexOptions.IgnoreCase);
                 // An IDENTITY column takes the row's rowid, so last_insert_rowid() gives it.
                 string table = Regex.Match(sql, @"CREATE\s+TABLE\s+\[?(\w+)", RegexOptions.IgnoreCase).Groups[1].Value, ident = null;
