@@ -4766,22 +4766,21 @@ GO
 -- ==== Area 6: Receiving, shipping and commerce ====
 -- ---- Receiving, returning, shipments, labels, certificate batches (UIDs 600-649, 6000-6499) ----
 -- Grid contexts (UIDs 600-649; elements and links <context UID> * 100 + n, as the grid block describes).
--- FindShipments: the shipments, with the facilities they go from and to (Shipment/List, Shipment/Find).
+-- FindShipments: the shipments, with the facility they go to (Shipment/List, Shipment/Find).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (600, N'FindShipments')
 INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
-  (60000, N'SQL', N'SELECT sh.nShipmentUID AS [UID], sh.cRequisitionNumber AS [Requisition Number], sh.cShipmentName AS [Shipment Name], sh.cShipmentType AS [Type], sfr.cFacilityName AS [From], sto.cFacilityName AS [To], sh.tRequisitionDate AS [Requisition Date], sh.tShippedDate AS [Shipped], sh.tReceivedDate AS [Received], sh.lActive AS [Active] FROM Shipments sh LEFT JOIN Facilities sfr ON sfr.nFacilityUID = sh.nFromUID LEFT JOIN Facilities sto ON sto.nFacilityUID = sh.nToUID WHERE sh.lDeleted = 0 ORDER BY sh.cRequisitionNumber', NULL, NULL),
+  (60000, N'SQL', N'SELECT sh.nShipmentUID AS [UID], sh.cRequisitionNumber AS [Requisition Number], sh.cShipmentName AS [Shipment Name], sh.cShipmentType AS [Type], sto.cFacilityName AS [Destination], sh.tRequisitionDate AS [Requisition Date], sh.tShippedDate AS [Shipped], sh.tReceivedDate AS [Received], sh.lActive AS [Active] FROM Shipments sh LEFT JOIN Facilities sto ON sto.nFacilityUID = sh.nToUID WHERE sh.lDeleted = 0 ORDER BY sh.cRequisitionNumber', NULL, NULL),
   (60001, N'Field', N'sh.cRequisitionNumber', N'Requisition Number', 120),
   (60002, N'Field', N'sh.cShipmentName', N'Shipment Name', 160),
   (60003, N'Field', N'sh.cShipmentType', N'Type', 100),
-  (60004, N'Field', N'sfr.cFacilityName', N'From', 140),
-  (60005, N'Field', N'sto.cFacilityName', N'To', 140),
+  (60005, N'Field', N'sto.cFacilityName', N'Destination', 140),
   (60006, N'Field', N'sh.tRequisitionDate', N'Requisition Date', 100),
   (60007, N'Field', N'sh.tShippedDate', N'Shipped', 90),
   (60008, N'Field', N'sh.tReceivedDate', N'Received', 90),
   (60009, N'Field', N'sh.lActive', N'Active', 0),
   (60010, N'Active', N'sh.lActive', NULL, NULL)
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
-  (60000, 600, 60000, 0, -1), (60001, 600, 60001, 1, 0), (60002, 600, 60002, 2, 0), (60003, 600, 60003, 3, 0), (60004, 600, 60004, 4, 0), (60005, 600, 60005, 5, 0), (60006, 600, 60006, 6, 0), (60007, 600, 60007, 7, 0), (60008, 600, 60008, 8, 0), (60009, 600, 60009, 9, -1), (60010, 600, 60010, 10, -1)
+  (60000, 600, 60000, 0, -1), (60001, 600, 60001, 1, 0), (60002, 600, 60002, 2, 0), (60003, 600, 60003, 3, 0), (60005, 600, 60005, 5, 0), (60006, 600, 60006, 6, 0), (60007, 600, 60007, 7, 0), (60008, 600, 60008, 8, 0), (60009, 600, 60009, 9, -1), (60010, 600, 60010, 10, -1)
 GO
 -- FindShipmentItems: the items of every shipment (ShipmentItem/List, ShipmentItem/Find); the hidden Shipment column
 -- is the shipment an item opens with. FillgrdShipmentItems: one shipment's items (Shipment/Edit and GetGridData;
@@ -4810,7 +4809,7 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
   (60207, N'Field', N'si.nUnitPrice', N'Unit Price', 80),
   (60208, N'Field', N'si.nTotalCost', N'Total Cost', 80)
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
-  (60100, 601, 60100, 0, -1), (60101, 601, 60101, 1, -1), (60102, 601, 60102, 2, 0), (60103, 601, 60103, 3, 0), (60104, 601, 60104, 4, 0), (60105, 601, 60105, 5, 0), (60106, 601, 60106, 6, 0), (60107, 601, 60107, 7, 0), (60108, 601, 60108, 8, 0), (60109, 601, 60109, 9, 0), (60110, 601, 60110, 10, -1), (60111, 601, 60111, 11, -1),
+  (60100, 601, 60100, 0, -1), (60101, 601, 60101, 1, 0), (60102, 601, 60102, 2, 0), (60103, 601, 60103, 3, 0), (60104, 601, 60104, 4, 0), (60105, 601, 60105, 5, 0), (60106, 601, 60106, 6, 0), (60107, 601, 60107, 7, 0), (60108, 601, 60108, 8, 0), (60109, 601, 60109, 9, 0), (60110, 601, 60110, 10, -1), (60111, 601, 60111, 11, -1),
   (60200, 602, 60200, 0, -1), (60201, 602, 60201, 1, 0), (60202, 602, 60202, 2, 0), (60203, 602, 60203, 3, 0), (60204, 602, 60204, 4, 0), (60205, 602, 60205, 5, 0), (60206, 602, 60206, 6, 0), (60207, 602, 60207, 7, 0), (60208, 602, 60208, 8, 0)
 GO
 -- FindReceivings: the assets to receive (Receiving/Find; the screen's Receive opens Receiving/Edit with those chosen).
