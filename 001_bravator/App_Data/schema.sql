@@ -4836,6 +4836,15 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   (611, N'ShipmentItem', N'nShipmentUID', N'Required', N'True'),
   (612, N'ShipmentItem', N'cNomenclature', N'Required', N'True')
 GO
+-- What receiving and returning print, in order (nOrder 0 once for the group, else once per work order), and the days a
+-- receiving priority (nOrder) gives a work order until it is required (SystemDefaults UIDs 620-649).
+INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrder], [lActive]) VALUES
+  (620, N'Receiving', N'Worksheet_UID.rpt', 1, -1),
+  (621, N'Returning', N'CalCert.rpt', 1, -1),
+  (622, N'Receiving - Priority', N'1', 1, -1),
+  (623, N'Receiving - Priority', N'7', 2, -1),
+  (624, N'Receiving - Priority', N'14', 3, -1)
+GO
 
 -- ---- Quotes, estimates, invoices, pricing, labor, parts (UIDs 650-699, 6500-6999) ----
 
