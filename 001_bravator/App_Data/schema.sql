@@ -4845,6 +4845,14 @@ INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrde
   (623, N'Receiving - Priority', N'7', 2, -1),
   (624, N'Receiving - Priority', N'14', 3, -1)
 GO
+-- The messages of these screens, in English (Translations UIDs 630-649).
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
+  (630, N'en', N'SUCCESSFULLY_PROCESSED_WORKORDERS_MSG', N'{0} work order(s) were opened.'),
+  (631, N'en', N'RECORDS_WERE_PROCESSED_MSG', N'{0} work order(s) were returned.'),
+  (632, N'en', N'SHIPMENT_SAVED_MSG', N'The shipment is saved.'),
+  (633, N'en', N'SHIPMENTITEM_SAVED_MSG', N'The shipment item is saved.'),
+  (634, N'en', N'REVIEW_NOTES_BEFORE_CONTINUING', N'Review the receiving notes of these assets before continuing:')
+GO
 
 -- ---- Quotes, estimates, invoices, pricing, labor, parts (UIDs 650-699, 6500-6999) ----
 
