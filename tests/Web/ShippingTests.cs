@@ -59,9 +59,9 @@ namespace Tests.Web
 
         static JObject Reply(ActionResult result) { return JObject.FromObject(((JsonResult)result).Data); }
 
-        static decimal NewAsset(string barcode)
+        static decimal NewAsset(string barcode, decimal type = 1)
         {
-            return new Asset { cBarcode = barcode, cDescription = barcode + " meter", nFacilityUID = 1, nTypeUID = 1, nQuantity = 1, nItemCost = 5, lActive = -1 }.Insert();
+            return new Asset { cBarcode = barcode, cDescription = barcode + " meter", nFacilityUID = 1, nTypeUID = type, nQuantity = 1, nItemCost = 5, lActive = -1 }.Insert();
         }
 
         // Receives the assets as one group and gives the group's work orders.
@@ -81,7 +81,8 @@ namespace Tests.Web
         {
             SignedIn(() =>
             {
-                decimal first = NewAsset("RCV-1"), second = NewAsset("RCV-2"), dropped = NewAsset("RCV-3");
+                decimal type = new bravator.Models.Type { cDescription = "Receiving meter", lActive = -1 }.Insert();
+                decimal first = NewAsset("RCV-1"), second = NewAsset("RCV-2", type), dropped = NewAsset("RCV-3");
                 Posting<ReceivingController>().Edit(new[] { first, second, dropped });
                 // The screen's list without an asset takes it out of the session.
                 Assert.Equal(2, JArray.Parse(Posting<ReceivingController>().RefactorIds(new[] { first, second })).Count);
@@ -90,6 +91,13 @@ namespace Tests.Web
 
                 Assert.True((bool)Reply(Posting<ReceivingController>().SetProperty(first, "cLocation", new object[] { "Bench 1" }))["success"]);
                 Assert.False((bool)Reply(Posting<ReceivingController>().SetProperty(first, "cLocation", new object[0]))["success"]);
+                // A form's fields go into the draft, with a procedure default of the asset's type.
+                new TypeProcedureDefault { nTypeUID = type, nProcedureUID = 1, nOrder = 0, lActive = -1 }.Insert();
+                Posting<ReceivingController>().UpdateMemoryCallsheet(new CallSheet { nAssetUID = second, cServiceReason = "Due" },
+                    new FormCollection(HttpUtility.ParseQueryString("nAssetUID=" + second + "&cServiceReason=Due")));
+                var draft = JObject.Parse(Posting<ReceivingController>().RetrieveMemoryCallsheet(second));
+                Assert.Equal("Due", (string)draft["cServiceReason"]);
+                Assert.NotEqual(JTokenType.Null, draft["nTypeProcedureDefaultUID"].Type);
                 long group = Receiving.GenerateGroupGuid();
                 Assert.True((bool)Reply(Posting<ReceivingController>().Process(group))["success"]);
                 CallSheet[] opened;
@@ -97,6 +105,7 @@ namespace Tests.Web
                     opened = db.CallSheets.Where(c => c.nGroupUID == group).OrderBy(c => c.nAssetUID).ToArray();
                 Assert.Equal(new[] { first, second }, opened.Select(c => c.nAssetUID));
                 Assert.Equal("Bench 1", opened[0].cLocation);
+                Assert.Equal("Due", opened[1].cServiceReason);
                 Assert.All(opened, c => Assert.False(string.IsNullOrEmpty(c.cCallSheetNumber)));
 
                 // Returning: each work order with its cost, then both closed in one return group named by the reply.
