@@ -5077,14 +5077,11 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   (611, N'ShipmentItem', N'nShipmentUID', N'Required', N'True'),
   (612, N'ShipmentItem', N'cNomenclature', N'Required', N'True')
 GO
--- What receiving and returning print, in order (nOrder 0 once for the group, else once per work order), and the days a
--- receiving priority (nOrder) gives a work order until it is required (SystemDefaults UIDs 620-649).
+-- What receiving and returning print, in order (nOrder 0 once for the group, else once per work order); the days a
+-- receiving priority gives a work order are the lab's own "Receiving - Priority" rows (SystemDefaults UIDs 620-649).
 INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrder], [lActive]) VALUES
   (620, N'Receiving', N'Worksheet_UID.rpt', 1, -1),
-  (621, N'Returning', N'CalCert.rpt', 1, -1),
-  (622, N'Receiving - Priority', N'1', 1, -1),
-  (623, N'Receiving - Priority', N'7', 2, -1),
-  (624, N'Receiving - Priority', N'14', 3, -1)
+  (621, N'Returning', N'CalCert.rpt', 1, -1)
 GO
 -- The messages of these screens, in English (Translations UIDs 630-649).
 INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES

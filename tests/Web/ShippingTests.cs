@@ -131,7 +131,8 @@ namespace Tests.Web
                 decimal asset = NewAsset("RCV-NOTE");
                 Assert.False((bool)Reply(Posting<ReceivingController>().GetReceivingNoteMessage(new[] { asset }))["success"]);
 
-                // Priority 2 is seeded as seven days; a priority without a row gives no date.
+                // Priority 2 set as seven days; a priority without a row gives no date.
+                new SystemDefault { cProperty = "Receiving - Priority", cValue = "7", nOrder = 2, lActive = -1 }.Insert();
                 var open = new DateTime(2027, 1, 10, 0, 0, 0, DateTimeKind.Utc);
                 long ms = (long)(open - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
                 var reply = Reply(Posting<ReceivingController>().ProcessPriority(2, ms));
