@@ -92,12 +92,13 @@ namespace Tests.Web
                 Assert.True((bool)Reply(Posting<ReceivingController>().SetProperty(first, "cLocation", new object[] { "Bench 1" }))["success"]);
                 Assert.False((bool)Reply(Posting<ReceivingController>().SetProperty(first, "cLocation", new object[0]))["success"]);
                 // A form's fields go into the draft, with a procedure default of the asset's type.
-                new TypeProcedureDefault { nTypeUID = type, nProcedureUID = 1, nOrder = 0, lActive = -1 }.Insert();
+                new TypeProcedureDefault { nTypeUID = 1, nProcedureUID = 1, nOrder = 0, lActive = -1 }.Insert(); // another type's
+                decimal tpd = new TypeProcedureDefault { nTypeUID = type, nProcedureUID = 1, nOrder = 0, lActive = -1 }.Insert();
                 Posting<ReceivingController>().UpdateMemoryCallsheet(new CallSheet { nAssetUID = second, cServiceReason = "Due" },
                     new FormCollection(HttpUtility.ParseQueryString("nAssetUID=" + second + "&cServiceReason=Due")));
                 var draft = JObject.Parse(Posting<ReceivingController>().RetrieveMemoryCallsheet(second));
                 Assert.Equal("Due", (string)draft["cServiceReason"]);
-                Assert.NotEqual(JTokenType.Null, draft["nTypeProcedureDefaultUID"].Type);
+                Assert.Equal(tpd, (decimal)draft["nTypeProcedureDefaultUID"]);
                 long group = Receiving.GenerateGroupGuid();
                 Assert.True((bool)Reply(Posting<ReceivingController>().Process(group))["success"]);
                 CallSheet[] opened;

@@ -228,7 +228,7 @@ namespace bravator.Controllers
                     var type = Models.Type.Retrieve(asset.nTypeUID);
                     if (type != null)
                     {
-                        var procedures = TypeProcedureDefault.GetList(x => x.lActive != 0);
+                        var procedures = TypeProcedureDefault.GetList(x => x.lActive != 0 && x.nTypeUID == type.nTypeUID);
                         if (procedures.Count() == 1)
                         {
                             ConfigHelper.SetPropertyByName(
@@ -244,7 +244,7 @@ namespace bravator.Controllers
                                     cs, "nTypeProcedureDefaultUID", retest.First().nTypeProcedureDefaultUID
                                     );
                             }
-                            else
+                            else if (procedures.Any())
                             {
                                 ConfigHelper.SetPropertyByName(
                                     cs, "nTypeProcedureDefaultUID", procedures.OrderBy(x => x.nOrder).First().nTypeProcedureDefaultUID
