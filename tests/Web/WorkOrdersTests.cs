@@ -354,7 +354,7 @@ namespace Tests.Web
         }
 
         [Fact]
-        public void CustomerSeesTheWorkOrderLockedAndAmbientConditionsNeedTheirFile()
+        public void CustomerSeesTheWorkOrderLockedFromThePortalsLinkAndAmbientConditionsNeedTheirFile()
         {
             decimal id = 0;
             SignedIn(() => id = NewWorkOrder(NewAsset("WO-CUS-1")));
@@ -363,6 +363,12 @@ namespace Tests.Web
                 var view = (ViewResult)Posting<CallSheetController>().CustomerCallSheetView(id);
                 Assert.Equal("WO-CUS-1", ((vw_CallSheet)view.Model).cBarcode);
                 Assert.NotNull(view.ViewData["locked"]);
+                // The portal's link to a work order (its Edit, from the customer's asset) opens the customer's view.
+                var controller = Posting<CallSheetController>();
+                var edit = new ActionExecutingContext(controller.ControllerContext, new ReflectedActionDescriptor(typeof(CallSheetController).GetMethod("Edit", new[] { typeof(decimal) }),
+                    "Edit", new ReflectedControllerDescriptor(typeof(CallSheetController))), new Dictionary<string, object> { { "id", id } });
+                ((IActionFilter)controller).OnActionExecuting(edit);
+                Assert.Equal("CustomerCallSheetView", ((RedirectToRouteResult)edit.Result).RouteValues["action"]);
                 Assert.False((bool)Reply(Posting<CallSheetController>().getAmbConditionsGridData())["success"]);
             }, mode: ModuleType.METTeamCustomerPortal);
         }

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<bravator.Models.AssetEditModel>" %>
 <%@ Import Namespace="bravator.Helpers" %>
 <%-- The customer portal's asset (the screen is locked): what the lab holds of it, with its services; the customer keeps its
-     location and notes, posted to CustomerEdit. --%>
+     location and notes, posted to CustomerEdit. A work order opens (double-click) in the portal's view of it. --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Asset") %> <%: Model.Asset.cBarcode %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <% var a = Model.Asset; %>
@@ -11,6 +11,8 @@
         Ext.onReady(function () {
             var list = '<%= Url.Action("List") %>';
             var services = <%= Html.RenderGrid("AssetServicesOfAsset", "", null, new[] { a.nAssetUID.ToString() }) %>;
+            var workOrders = <%= Html.RenderGrid("AssetWorkOrders", "", null, new[] { a.nAssetUID.ToString() }) %>;
+            workOrders.on('rowdblclick', function (view, record) { window.location = '<%= Url.Action("Edit", "CallSheet") %>/' + record.get('UID'); });
             var form = Ext.create('Ext.form.Panel', {
                 renderTo: 'asset', itemId: 'assetForm', width: 760, bodyPadding: 10, defaults: { anchor: '100%', labelWidth: 160 },
                 items: [
@@ -25,7 +27,8 @@
                     <%= Html.Field(m => m.Asset.cStatus) %>,
                     <%= Html.Field(m => m.Asset.cPhysicalLocation, new { ReadOnly = false }) %>,
                     <%= Html.Field(m => m.Asset.mNotes, new { ReadOnly = false }) %>,
-                    { xtype: 'panel', title: '<%= L.__("Services") %>', layout: 'fit', height: 200, items: [services] }
+                    { xtype: 'panel', title: '<%= L.__("Services") %>', layout: 'fit', height: 200, items: [services] },
+                    { xtype: 'panel', title: '<%= L.__("Work Orders") %>', layout: 'fit', height: 200, items: [workOrders] }
                 ],
                 buttons: [
                     { text: 'Save', itemId: 'save', handler: function () { app.submit(form, '<%= Request.Path %>', function (reply) { Ext.Msg.alert('Saved', reply.message); }); } },
