@@ -4874,6 +4874,16 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   (405, N'CallSheetPartsLink', N'nQuantity', N'Required', N'True'),
   (406, N'CallSheetPartsLink', N'tUsedDate', N'Required', N'True')
 GO
+-- The work order's status list (CallSheets.cCallSheetStatus, which the saves map their status through): the statuses
+-- the code sets and compares against. The work order screen (vw_CallSheet) and the log screen show it as a combo.
+INSERT INTO [AvailableComboData] ([nAvailableComboDataUID], [cText]) VALUES (400, N'Received'), (401, N'Complete'), (402, N'Closed')
+INSERT INTO [ComboData] ([nComboDataUID], [nAvailableComboDataUID], [cModel], [cField], [nOrder]) VALUES
+  (400, 400, N'CallSheets', N'cCallSheetStatus', 0), (401, 401, N'CallSheets', N'cCallSheetStatus', 1), (402, 402, N'CallSheets', N'cCallSheetStatus', 2)
+INSERT INTO [ComboDataLink] ([nLinkUID], [cModel], [cField], [cLinkModel], [cLinkField]) VALUES
+  (400, N'vw_CallSheet', N'cCallSheetStatus', N'CallSheets', N'cCallSheetStatus'), (401, N'CallSheetLog', N'cStatus', N'CallSheets', N'cCallSheetStatus')
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (407, N'vw_CallSheet', N'cCallSheetStatus', N'ControlType', N'Combo'), (408, N'CallSheetLog', N'cStatus', N'ControlType', N'Combo')
+GO
 
 -- ---- Scheduling: tech assignment, my work, job numbers, tools, calendar, escalation, alerting, recall (UIDs 450-499, 4500-4999) ----
 

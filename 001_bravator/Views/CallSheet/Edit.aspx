@@ -41,7 +41,7 @@
                     Html.Lookup(m => m.nFacilityUID, "cFacilityName"),
                     Html.Lookup(m => m.nWorkingFacilityUID, "cFacilityName"),
                     Html.Lookup(m => m.nOwningLabUID, "cFacilityName"),
-                    Html.Field(m => m.cCallSheetType),
+                    Html.DataCombo(m => m.cCallSheetType, "ServiceType", "cServiceName"),
                     Html.Field(m => m.cCallSheetStatus),
                     Html.Field(m => m.cServiceReason),
                     Html.Field(m => m.cInitialCondition),
