@@ -4767,6 +4767,147 @@ GO
 -- ---- Receiving, returning, shipments, labels, certificate batches (UIDs 600-649, 6000-6499) ----
 
 -- ---- Quotes, estimates, invoices, pricing, labor, parts (UIDs 650-699, 6500-6999) ----
+-- A type with its fields under the cTy… names the type views share, and the names of its category, sub-category and
+-- manufacturer (the Pricing and quote-default screens show the type of a price or of an estimate item).
+CREATE VIEW [vw_Types] AS
+SELECT t.[nTypeUID] AS nTyTypeUID, t.[nCategoryUID] AS nTyCategoryUID, t.[nSubCategoryUID] AS nTySubCategoryUID, t.[nImageUID] AS nTyImageUID,
+  t.[nManufacturerUID] AS nTyManufacturerUID, t.[nItemCost] AS nTyItemCost, t.[nReplacementCost] AS nTyReplacementCost,
+  t.[cModelNumber] AS cTyModelNumber, t.[cDescription] AS cTyDescription, t.[cPartNumber] AS cTyPartNumber, t.[cStockNumber] AS cTyStockNumber,
+  t.[cAuthority] AS cTyAuthority, t.[cClass] AS cTyClass, t.[cFamily] AS cTyFamily, t.[cWeight] AS cTyWeight, t.[cWeightUOM] AS cTyWeightUOM,
+  t.[cDimension] AS cTyDimension, t.[cArea] AS cTyArea, t.[mAccuracy] AS mTyAccuracy, t.[mUncertaintyNotes] AS mTyUncertaintyNotes,
+  t.[mReceivingNotes] AS mTyReceivingNotes, t.[mNotes] AS mTyNotes, t.[lActive] AS lTyActive, t.[lDeleted] AS lTyDeleted,
+  t.[lApproved] AS lTyApproved, t.[lAdded] AS lTyAdded, t.[nAddFacilityUID] AS nTyAddFacilityUID, t.[nAddUserUID] AS nTyAddUserUID,
+  t.[tAddTime] AS tTyAddTime, t.[nUpdateFacilityUID] AS nTyUpdateFacilityUID, t.[nUpdateUserUID] AS nTyUpdateUserUID, t.[tUpdateTime] AS tTyUpdateTime,
+  tc.[cDescription] AS cTyCategory, tsc.[cDescription] AS cTySubCategory, tm.[cFacilityName] AS cTyManufacturer,
+  t.[mAccuracy] AS mTyAccuracyText, t.[mUncertaintyNotes] AS mTyUncertaintyNotesText, t.[mReceivingNotes] AS mTyReceivingNotesText, t.[mNotes] AS mTyNotesText
+FROM [Types] t
+LEFT JOIN [Category] tc ON tc.[nCategoryUID] = t.[nCategoryUID]
+LEFT JOIN [SubCategory] tsc ON tsc.[nSubCategoryUID] = t.[nSubCategoryUID]
+LEFT JOIN [Facilities] tm ON tm.[nFacilityUID] = t.[nManufacturerUID]
+GO
+-- Grid contexts (UIDs 650-699; elements and links <context UID> * 100 + n, as the grid block describes).
+-- FindQuotes: the quotes, with their customer (Quote/Find, the quote lookups).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (650, N'FindQuotes')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (65000, N'SQL', N'SELECT est.nEstimateUID AS [UID], est.cEstimateNumber AS [Estimate Number], fac.cFacilityName AS [Customer], est.cEstimateStatus AS [Status], est.tEstimateDate AS [Estimate Date], est.tExpirationDate AS [Expiration Date], est.nTotal AS [Total], est.lActive AS [Active] FROM Estimates est LEFT JOIN Facilities fac ON fac.nFacilityUID = est.nFacilityUID WHERE est.lDeleted = 0 ORDER BY est.cEstimateNumber', NULL, NULL),
+  (65001, N'Field', N'est.cEstimateNumber', N'Estimate Number', 120),
+  (65002, N'Field', N'fac.cFacilityName', N'Customer', 180),
+  (65003, N'Field', N'est.cEstimateStatus', N'Status', 100),
+  (65004, N'Field', N'est.tEstimateDate', N'Estimate Date', 90),
+  (65005, N'Field', N'est.tExpirationDate', N'Expiration Date', 90),
+  (65006, N'Field', N'est.nTotal', N'Total', 80),
+  (65007, N'Field', N'est.lActive', N'Active', 0),
+  (65008, N'Active', N'est.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (65000, 650, 65000, 0, -1), (65001, 650, 65001, 1, 0), (65002, 650, 65002, 2, 0), (65003, 650, 65003, 3, 0), (65004, 650, 65004, 4, 0),
+  (65005, 650, 65005, 5, 0), (65006, 650, 65006, 6, 0), (65007, 650, 65007, 7, -1), (65008, 650, 65008, 8, -1)
+GO
+-- FindEstimateItems: the estimate items, with their quote (EstimateItem/List, EstimateItem/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (651, N'FindEstimateItems')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (65100, N'SQL', N'SELECT ei.nEstimateItemUID AS [UID], est.cEstimateNumber AS [Estimate Number], ei.cReference AS [Reference], ei.cDescription AS [Description], ei.nQuantity AS [Quantity], ei.nCost AS [Cost], ei.nTotal AS [Total], ei.lActive AS [Active] FROM EstimateItems ei LEFT JOIN Estimates est ON est.nEstimateUID = ei.nEstimateUID WHERE ei.lDeleted = 0 ORDER BY est.cEstimateNumber, ei.nEstimateItemUID', NULL, NULL),
+  (65101, N'Field', N'est.cEstimateNumber', N'Estimate Number', 120),
+  (65102, N'Field', N'ei.cReference', N'Reference', 100),
+  (65103, N'Field', N'ei.cDescription', N'Description', 200),
+  (65104, N'Field', N'ei.nQuantity', N'Quantity', 70),
+  (65105, N'Field', N'ei.nCost', N'Cost', 80),
+  (65106, N'Field', N'ei.nTotal', N'Total', 80),
+  (65107, N'Field', N'ei.lActive', N'Active', 0),
+  (65108, N'Active', N'ei.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (65100, 651, 65100, 0, -1), (65101, 651, 65101, 1, 0), (65102, 651, 65102, 2, 0), (65103, 651, 65103, 3, 0), (65104, 651, 65104, 4, 0),
+  (65105, 651, 65105, 5, 0), (65106, 651, 65106, 6, 0), (65107, 651, 65107, 7, -1), (65108, 651, 65108, 8, -1)
+GO
+-- FillgrdEstimateItems: one quote's live items (the quote's screen and Quote/RefreshEstimateItemGrid; strReplace1 is the quote).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (652, N'FillgrdEstimateItems')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (65200, N'SQL', N'SELECT ei.nEstimateItemUID AS [UID], ei.cReference AS [Reference], ei.cDescription AS [Description], prt.cPartNumber AS [Part Number], ei.nQuantity AS [Quantity], ei.nCost AS [Cost], ei.nTotal AS [Total], ei.lEstISOCert AS [ISO Cert], ei.nPartUID AS [Part], ei.nTypeUID AS [Type] FROM EstimateItems ei LEFT JOIN Parts prt ON prt.nPartUID = ei.nPartUID WHERE ei.lDeleted = 0 AND ei.lActive <> 0 AND ei.nEstimateUID = ''strReplace1'' ORDER BY ei.nEstimateItemUID', NULL, NULL),
+  (65201, N'Field', N'ei.cReference', N'Reference', 100),
+  (65202, N'Field', N'ei.cDescription', N'Description', 200),
+  (65203, N'Field', N'prt.cPartNumber', N'Part Number', 100),
+  (65204, N'Field', N'ei.nQuantity', N'Quantity', 70),
+  (65205, N'Field', N'ei.nCost', N'Cost', 80),
+  (65206, N'Field', N'ei.nTotal', N'Total', 80),
+  (65207, N'Field', N'ei.lEstISOCert', N'ISO Cert', 0),
+  (65208, N'Field', N'ei.nPartUID', N'Part', 0),
+  (65209, N'Field', N'ei.nTypeUID', N'Type', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (65200, 652, 65200, 0, -1), (65201, 652, 65201, 1, 0), (65202, 652, 65202, 2, 0), (65203, 652, 65203, 3, 0), (65204, 652, 65204, 4, 0),
+  (65205, 652, 65205, 5, 0), (65206, 652, 65206, 6, 0), (65207, 652, 65207, 7, -1), (65208, 652, 65208, 8, -1), (65209, 652, 65209, 9, -1)
+GO
+-- FindPricings: the contract prices, with the type, procedure and customer each is for (Pricing/Find, the contract lookups).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (653, N'FindPricings')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (65300, N'SQL', N'SELECT pr.nPricingUID AS [UID], ty.cDescription AS [Type], ty.cModelNumber AS [Model Number], prc.cProcedureName AS [Procedure], fac.cFacilityName AS [Customer], pr.nPrice AS [Price], pr.tEffectiveDate AS [Effective Date], pr.tExpireDate AS [Expire Date], pr.lActive AS [Active] FROM Pricing pr LEFT JOIN TypeProcedureDefaults tpd ON tpd.nTypeProcedureDefaultUID = pr.nTypeProcedureDefaultUID LEFT JOIN Types ty ON ty.nTypeUID = tpd.nTypeUID LEFT JOIN Procedures prc ON prc.nProcedureUID = tpd.nProcedureUID LEFT JOIN Facilities fac ON fac.nFacilityUID = pr.nFacilityUID WHERE pr.lDeleted = 0 ORDER BY ty.cDescription, pr.tEffectiveDate', NULL, NULL),
+  (65301, N'Field', N'ty.cDescription', N'Type', 160),
+  (65302, N'Field', N'ty.cModelNumber', N'Model Number', 100),
+  (65303, N'Field', N'prc.cProcedureName', N'Procedure', 140),
+  (65304, N'Field', N'fac.cFacilityName', N'Customer', 140),
+  (65305, N'Field', N'pr.nPrice', N'Price', 80),
+  (65306, N'Field', N'pr.tEffectiveDate', N'Effective Date', 90),
+  (65307, N'Field', N'pr.tExpireDate', N'Expire Date', 90),
+  (65308, N'Field', N'pr.lActive', N'Active', 0),
+  (65309, N'Active', N'pr.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (65300, 653, 65300, 0, -1), (65301, 653, 65301, 1, 0), (65302, 653, 65302, 2, 0), (65303, 653, 65303, 3, 0), (65304, 653, 65304, 4, 0),
+  (65305, 653, 65305, 5, 0), (65306, 653, 65306, 6, 0), (65307, 653, 65307, 7, 0), (65308, 653, 65308, 8, -1), (65309, 653, 65309, 9, -1)
+GO
+-- FindLabor: the labor entries, with their work order and technician (Labor/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (654, N'FindLabor')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (65400, N'SQL', N'SELECT lb.nLaborUID AS [UID], cs.cCallSheetNumber AS [Work Order], usr.cLastName AS [Last Name], usr.cFirstName AS [First Name], lb.tStartTime AS [Start Time], lb.nDuration AS [Duration], lb.nRate AS [Rate], lb.nCost AS [Cost], lb.cLaborAccount AS [Labor Account], lb.lActive AS [Active] FROM Labor lb LEFT JOIN CallSheets cs ON cs.nCallSheetUID = lb.nCallSheetUID LEFT JOIN Users usr ON usr.nUserUID = lb.nUserUID WHERE lb.lDeleted = 0 ORDER BY lb.tStartTime DESC', NULL, NULL),
+  (65401, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (65402, N'Field', N'usr.cLastName', N'Last Name', 100),
+  (65403, N'Field', N'usr.cFirstName', N'First Name', 100),
+  (65404, N'Field', N'lb.tStartTime', N'Start Time', 120),
+  (65405, N'Field', N'lb.nDuration', N'Duration', 70),
+  (65406, N'Field', N'lb.nRate', N'Rate', 70),
+  (65407, N'Field', N'lb.nCost', N'Cost', 70),
+  (65408, N'Field', N'lb.cLaborAccount', N'Labor Account', 100),
+  (65409, N'Field', N'lb.lActive', N'Active', 0),
+  (65410, N'Active', N'lb.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (65400, 654, 65400, 0, -1), (65401, 654, 65401, 1, 0), (65402, 654, 65402, 2, 0), (65403, 654, 65403, 3, 0), (65404, 654, 65404, 4, 0),
+  (65405, 654, 65405, 5, 0), (65406, 654, 65406, 6, 0), (65407, 654, 65407, 7, 0), (65408, 654, 65408, 8, 0), (65409, 654, 65409, 9, -1), (65410, 654, 65410, 10, -1)
+GO
+-- FindProcedureParts: the parts, with their manufacturer (Part/Find, the part lookups).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (655, N'FindProcedureParts')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (65500, N'SQL', N'SELECT prt.nPartUID AS [UID], prt.cPartNumber AS [Part Number], prt.cDescription AS [Description], prt.cStockNumber AS [Stock Number], prt.cSupplier AS [Supplier], mfr.cFacilityName AS [Manufacturer], prt.nQuantityonhand AS [On Hand], prt.nItemPrice AS [Price], prt.lActive AS [Active] FROM Parts prt LEFT JOIN Facilities mfr ON mfr.nFacilityUID = prt.nManufacturerUID WHERE prt.lDeleted = 0 ORDER BY prt.cPartNumber', NULL, NULL),
+  (65501, N'Field', N'prt.cPartNumber', N'Part Number', 110),
+  (65502, N'Field', N'prt.cDescription', N'Description', 200),
+  (65503, N'Field', N'prt.cStockNumber', N'Stock Number', 100),
+  (65504, N'Field', N'prt.cSupplier', N'Supplier', 120),
+  (65505, N'Field', N'mfr.cFacilityName', N'Manufacturer', 140),
+  (65506, N'Field', N'prt.nQuantityonhand', N'On Hand', 70),
+  (65507, N'Field', N'prt.nItemPrice', N'Price', 70),
+  (65508, N'Field', N'prt.lActive', N'Active', 0),
+  (65509, N'Active', N'prt.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (65500, 655, 65500, 0, -1), (65501, 655, 65501, 1, 0), (65502, 655, 65502, 2, 0), (65503, 655, 65503, 3, 0), (65504, 655, 65504, 4, 0),
+  (65505, 655, 65505, 5, 0), (65506, 655, 65506, 6, 0), (65507, 655, 65507, 7, 0), (65508, 655, 65508, 8, -1), (65509, 655, 65509, 9, -1)
+GO
+-- The fields these screens need filled before saving (UCIData UIDs 650-699), and their menu entries.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (650, N'Estimate', N'cEstimateNumber', N'Required', N'True'),
+  (651, N'Estimate', N'nFacilityUID', N'Required', N'True'),
+  (652, N'EstimateItem', N'nQuantity', N'Required', N'True'),
+  (653, N'EstimateItem', N'nCost', N'Required', N'True'),
+  (654, N'Pricing', N'nTypeProcedureDefaultUID', N'Required', N'True'),
+  (655, N'Pricing', N'nFacilityUID', N'Required', N'True'),
+  (656, N'Pricing', N'nPrice', N'Required', N'True'),
+  (657, N'Pricing', N'tEffectiveDate', N'Required', N'True'),
+  (658, N'Pricing', N'tExpireDate', N'Required', N'True'),
+  (659, N'Labor', N'nUserUID', N'Required', N'True'),
+  (660, N'Labor', N'tStartTime', N'Required', N'True'),
+  (661, N'Labor', N'nDuration', N'Required', N'True'),
+  (662, N'Part', N'cPartNumber', N'Required', N'True'),
+  (663, N'Part', N'cDescription', N'Required', N'True'),
+  (664, N'Invoice', N'cInvoiceNo', N'Required', N'True'),
+  (665, N'Invoice', N'nFacilityUID', N'Required', N'True'),
+  (670, N'MainMenu', N'mnuInvoice', N'Label', N'New Invoice'),
+  (671, N'MainMenu', N'mnuLabor', N'Label', N'Labor')
+GO
 
 -- ==== end of Area 6 ====
 

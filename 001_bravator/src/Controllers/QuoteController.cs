@@ -238,7 +238,7 @@ namespace bravator.Controllers
                 items = query.Paginate(recordStart, recordCount)
             };
 
-            return Json(data);
+            return Json(data, JsonRequestBehavior.AllowGet);
         }
 
         #endregion
