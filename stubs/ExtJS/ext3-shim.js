@@ -167,7 +167,7 @@
     Ext.define(null, {
         override: 'Ext.form.field.Date',
         setValue: function (v) {
-            if (typeof v === 'number' || (typeof v === 'string' && /^-?\d+$/.test(v))) v = new Date(+v);
+            if (typeof v === 'number' || (typeof v === 'string' && /^-?\d+(\.\d+)?$/.test(v))) v = new Date(+v);
             return this.callParent([v]);
         },
         getSubmitValue: function () {
