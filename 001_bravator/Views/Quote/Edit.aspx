@@ -20,7 +20,7 @@
             var items = <%= Html.RenderGrid("FillgrdEstimateItems", "", null, new[] { Model.nEstimateUID.ToString() }) %>;
             var form = Ext.ComponentQuery.query('#editForm')[0];
             var refresh = function () {
-                app.post('<%= Url.Action("RefreshEstimateItemGrid") %>', { nEstimateUID: id }, function (rows) { items.getStore().loadData(rows); });
+                app.post('<%= Url.Action("RefreshEstimateItemGrid") %>', { nEstimateUID: id }, function (data) { items.getStore().loadData(data.records); });
             };
             var open = function (r) {
                 if (!r) return;
