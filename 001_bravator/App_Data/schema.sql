@@ -4887,6 +4887,17 @@ INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nCon
   (65500, 655, 65500, 0, -1), (65501, 655, 65501, 1, 0), (65502, 655, 65502, 2, 0), (65503, 655, 65503, 3, 0), (65504, 655, 65504, 4, 0),
   (65505, 655, 65505, 5, 0), (65506, 655, 65506, 6, 0), (65507, 655, 65507, 7, 0), (65508, 655, 65508, 8, -1), (65509, 655, 65509, 9, -1)
 GO
+-- PartFilesOfPart: the files attached to one part (the part's screen; strReplace1 is the part).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (656, N'PartFilesOfPart')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (65600, N'SQL', N'SELECT pf.nPartFileUID AS [UID], fil.cFileName AS [File Name], fil.cFileType AS [File Type], pf.lPrivate AS [Private], fil.nFileUID AS [File] FROM PartFiles pf JOIN Files fil ON fil.nFileUID = pf.nFileUID WHERE pf.lDeleted = 0 AND pf.nPartUID = ''strReplace1'' ORDER BY fil.cFileName', NULL, NULL),
+  (65601, N'Field', N'fil.cFileName', N'File Name', 240),
+  (65602, N'Field', N'fil.cFileType', N'File Type', 100),
+  (65603, N'Field', N'pf.lPrivate', N'Private', 60),
+  (65604, N'Field', N'fil.nFileUID', N'File', 0)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (65600, 656, 65600, 0, -1), (65601, 656, 65601, 1, 0), (65602, 656, 65602, 2, 0), (65603, 656, 65603, 3, 0), (65604, 656, 65604, 4, -1)
+GO
 -- The fields these screens need filled before saving (UCIData UIDs 650-699), and their menu entries.
 INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
   (650, N'Estimate', N'cEstimateNumber', N'Required', N'True'),
