@@ -4919,6 +4919,10 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   (670, N'MainMenu', N'mnuInvoice', N'Label', N'New Invoice'),
   (671, N'MainMenu', N'mnuLabor', N'Label', N'Labor')
 GO
+-- The quote screen's question before an item takes a contract price ({0} the price).
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
+  (650, N'en', N'ARE_YOU_SURE_YOU_WANT_TO_UPDATE_PRICE_MSG', N'Update the item to the contract price of {0}?')
+GO
 
 -- ==== end of Area 6 ====
 

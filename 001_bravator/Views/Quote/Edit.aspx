@@ -4,7 +4,8 @@
     A quote (QuoteController.Edit): the estimate's fields in the shared edit form and, once stored, its items (grid context
     FillgrdEstimateItems, reloaded by Quote/RefreshEstimateItemGrid): a type's service (EstimateItem/EditQuoteDefault) or a
     part picked on the part find screen (EstimateItem/EditQuotePart) is added, an item opens in the screen of its kind,
-    and Calculate totals the items less the customer discount (Quote/CalculateValues) into the quote's total.
+    takes a contract price picked on the pricing find screen once confirmed (Quote/GetWarningMessageForContractConversion,
+    UpdateContractPrice), and Calculate totals the items less the customer discount (Quote/CalculateValues) into the quote's total.
 --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Quote") %> <%: Model.cEstimateNumber %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -43,6 +44,17 @@
                     { text: 'Delete', itemId: 'deleteItem', handler: function () {
                         var r = selected();
                         if (r) app.post('<%= Url.Action("Delete", "EstimateItem") %>/' + r.get('UID'), {}, refresh);
+                    } },
+                    { text: 'Contract Price', itemId: 'contractPrice', handler: function () {
+                        var r = selected();
+                        if (r) app.pick(app.root + 'Pricing/Find', 'Find', function (records) {
+                            var pricing = records[0].get('UID');
+                            app.post('<%= Url.Action("GetWarningMessageForContractConversion") %>', { id: pricing }, function (reply) {
+                                Ext.Msg.confirm('<%= L.__("Contract Price") %>', reply.cMessage, function (b) {
+                                    if (b === 'yes') app.post('<%= Url.Action("UpdateContractPrice") %>', { nEstimateItemUID: r.get('UID'), nContractPricingUID: pricing }, refresh);
+                                });
+                            });
+                        });
                     } },
                     '-',
                     { text: 'Calculate', itemId: 'calculate', handler: function () {
