@@ -144,6 +144,12 @@ namespace Tests.Web
                 Assert.Equal(65.0, (double)contract["nCost"]);
                 Assert.Equal(pricing, (decimal)contract["nPricingUID"]);
 
+                // A work order of that customer and procedure is invoiced at the contract price.
+                decimal workOrder = new CallSheet { nFacilityUID = customer, nTypeProcedureDefaultUID = tpd, nQuantity = 2, tOpenDate = DateTime.Today, lActive = 1 }.Insert();
+                var detail = JArray.FromObject(((JsonResult)Posting<InvoiceController>().PopulateDetailsGrid(0, workOrder)).Data)[0];
+                Assert.Equal("Contract price", (string)detail["cDescription"]);
+                Assert.Equal(130m, (decimal)detail["nExtendedAmount"]);
+
                 Succeeds(Post<PricingController>(form.Replace("nPrice=65", "nPrice=70"), (c, f) => c.Edit(pricing, f)));
                 Assert.Equal(70m, Pricing.Retrieve(pricing).nPrice);
                 Succeeds(Reply(Posting<PricingController>().Delete(pricing)));

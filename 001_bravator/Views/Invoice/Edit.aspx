@@ -5,7 +5,7 @@
     part's line is picked on the part find screen), edited in place. Save posts the form with the items as InvoiceItems
     (JSON); then Invoice/CalcAmounts gives the tax and VAT of the stored items and Invoice/updateAmount stores the
     invoice's amount (items + tax + VAT + shipping + handling - discount) and balance (less the paid amount). A stored
-    item is removed with InvoiceItem/Delete. Tax Rate takes the customer's rate (Invoice/GetFacilityTaxRate).
+    item is removed with InvoiceItem/Delete; a work order's line shows its cost details. Tax Rate takes the customer's rate (Invoice/GetFacilityTaxRate).
 --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Invoice") %> <%: Model.cInvoiceNo %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -40,6 +40,27 @@
                             var p = records[0];
                             store.add({ nInvoiceItemUID: 0, nInvoiceUID: 0, nPartUID: p.get('UID'), cDescription: p.get('cDescription'), nQuantity: 1, nCost: p.get('nItemPrice') || 0, lTaxable: 0, lActive: 1, cTransActionType: 'Part' });
                             totals();
+                        });
+                    } },
+                    { text: 'Details', itemId: 'details', handler: function () {
+                        // A work order's line: its cost details (Invoice/PopulateDetailsGrid); a stored detail's amount is
+                        // changed in place (Invoice/UpdateLineItem), which sets the line to the details' total.
+                        var r = grid.getSelectionModel().getSelection()[0];
+                        if (!r || !r.get('nCallSheetUID')) return;
+                        app.post('<%= Url.Action("PopulateDetailsGrid") %>', { nInvoiceUID: <%= Model.nInvoiceUID %>, nCallSheetUID: r.get('nCallSheetUID') }, function (details) {
+                            var detailGrid = Ext.create('Ext.grid.Panel', {
+                                store: Ext.create('Ext.data.Store', { fields: ['nInvoiceItemDetailUID', 'cDescription', 'nQuantity', 'nCost', 'nExtendedAmount'], data: details }),
+                                plugins: [{ ptype: 'cellediting', clicksToEdit: 1, listeners: {
+                                    beforeedit: function (ed, e) { return e.record.get('nInvoiceItemDetailUID') > 0; },
+                                    edit: function (ed, e) {
+                                        app.post('<%= Url.Action("UpdateLineItem") %>', { nInvoiceItemDetailsUID: e.record.get('nInvoiceItemDetailUID'), nExtendedAmount: e.value }, function (total) {
+                                            r.set({ nCost: total, nQuantity: 1 });
+                                        });
+                                    } } }],
+                                columns: [{ text: 'Description', dataIndex: 'cDescription', flex: 1 }, { text: 'Quantity', dataIndex: 'nQuantity', width: 80 },
+                                    { text: 'Cost', dataIndex: 'nCost', width: 80 }, { text: 'Amount', dataIndex: 'nExtendedAmount', width: 90, editor: 'numberfield' }]
+                            });
+                            Ext.create('Ext.window.Window', { title: 'Details', itemId: 'detailsWindow', width: 600, height: 300, layout: 'fit', modal: true, items: [detailGrid] }).show();
                         });
                     } },
                     { text: 'Delete Item', itemId: 'deleteItem', handler: function () {
