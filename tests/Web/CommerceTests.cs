@@ -203,6 +203,40 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void WorkOrderLineIsDetailedWhenBillingCreatesDetailsAndADetailsAmountSetsTheLine()
+        {
+            SignedIn(() =>
+            {
+                var setting = SystemDefault.GetList(true).FirstOrDefault(d => d.cProperty == "Billing - Create Detail") ?? new SystemDefault { cProperty = "Billing - Create Detail", cValue = "" };
+                setting.lActive = -1;
+                if (setting.nSystemDefaultUID > 0) setting.Update(); else setting.Insert();
+                SystemDefaultHelper.RefreshValues();
+                try
+                {
+                    decimal customer;
+                    decimal tpd = PricedProcedure("Detail", out customer);
+                    decimal workOrder = new CallSheet { nFacilityUID = customer, nWorkingFacilityUID = 1, nTypeProcedureDefaultUID = tpd, tOpenDate = DateTime.Today, lActive = 1 }.Insert();
+                    string items = "[{\"nInvoiceItemUID\":0,\"nInvoiceUID\":0,\"cDescription\":\"Work order\",\"nQuantity\":1,\"nCost\":80,\"nExtendedAmount\":80,\"nCallSheetUID\":" + workOrder + ",\"lActive\":1}]";
+                    decimal invoice = decimal.Parse((string)Post<InvoiceController>("cInvoiceNo=IV-3&nFacilityUID=" + customer + "&lActive=1", (c, f) => c.Edit(null, items, f))["message"]);
+
+                    // The standard price and the (nil) ISO certificate fee of the work order.
+                    var details = InvoiceItemDetail.GetList(w => w.nInvoiceUID == invoice).ToList();
+                    Assert.Equal(new[] { "Standard price", "ISO Cert fee" }, details.Select(d => d.cTransActionType));
+                    var detail = details[0];
+                    Assert.Equal(80m, detail.nExtendedAmount);
+                    Assert.Equal(50m, (decimal)((JsonResult)Posting<InvoiceController>().UpdateLineItem(detail.nInvoiceItemDetailUID, 50)).Data);
+                    Assert.Equal(50m, InvoiceItem.GetList(w => w.nInvoiceUID == invoice).Single().nExtendedAmount);
+                }
+                finally
+                {
+                    setting.lActive = 0;
+                    setting.Update();
+                    SystemDefaultHelper.RefreshValues();
+                }
+            });
+        }
+
+        [Fact]
         public void LaborIsCostedAtTheFacilityRateAndADayIsItsLongestEntry()
         {
             decimal facility = 0;

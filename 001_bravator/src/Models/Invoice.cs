@@ -1040,7 +1040,7 @@ namespace bravator.Models
                             var details = new List<InvoiceItemDetail>();
                             // The called method fills the list passed by ref. An empty result adds
                             // no details for that item.
-                            Funding.GetCallSheetCost(invoiceItem.nCallSheetUID.Value, ref details);
+                            Funding.GetCallSheetCost(invoiceItem.nCallSheetUID.Value, ref details, true);
                             foreach (var detail in details)
                             {
                                 // Each detail gets this invoice's key before Insert and is stored
