@@ -3,7 +3,8 @@
 <%--
     An invoice (InvoiceController.Edit, Create): its fields and its line items (description, quantity, cost, taxable; a
     part's line is picked on the part find screen), edited in place. Save posts the form with the items as InvoiceItems
-    (JSON); then Invoice/CalcAmounts gives the tax and VAT of the stored items and Invoice/updateAmount stores the
+    (JSON); a work order's line, picked on the work order find screen, costs the total of its cost details
+    (Invoice/PopulateDetailsGrid). Then Invoice/CalcAmounts gives the tax and VAT of the stored items and Invoice/updateAmount stores the
     invoice's amount (items + tax + VAT + shipping + handling - discount) and balance (less the paid amount). A stored
     item is removed with InvoiceItem/Delete; a work order's line shows its cost details. Tax Rate takes the customer's rate (Invoice/GetFacilityTaxRate).
 --%>
@@ -40,6 +41,18 @@
                             var p = records[0];
                             store.add({ nInvoiceItemUID: 0, nInvoiceUID: 0, nPartUID: p.get('UID'), cDescription: p.get('cDescription'), nQuantity: 1, nCost: p.get('nItemPrice') || 0, lTaxable: 0, lActive: 1, cTransActionType: 'Part' });
                             totals();
+                        });
+                    } },
+                    { text: 'Add Work Order', itemId: 'addWorkOrder', handler: function () {
+                        // A work order's line costs the total of its cost details (Invoice/PopulateDetailsGrid).
+                        app.pick(app.root + 'CallSheet/Find', 'Find', function (records) {
+                            var w = records[0];
+                            app.post('<%= Url.Action("PopulateDetailsGrid") %>', { nInvoiceUID: <%= Model.nInvoiceUID %>, nCallSheetUID: w.get('UID') }, function (details) {
+                                var cost = 0;
+                                Ext.each(details, function (d) { cost += d.nExtendedAmount || 0; });
+                                store.add({ nInvoiceItemUID: 0, nInvoiceUID: 0, nCallSheetUID: w.get('UID'), cDescription: w.get('cCallSheetNumber'), nQuantity: 1, nCost: cost, lTaxable: 0, lActive: 1, cTransActionType: 'Work order' });
+                                totals();
+                            });
                         });
                     } },
                     { text: 'Details', itemId: 'details', handler: function () {
