@@ -5243,11 +5243,23 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   (664, N'Invoice', N'cInvoiceNo', N'Required', N'True'),
   (665, N'Invoice', N'nFacilityUID', N'Required', N'True'),
   (670, N'MainMenu', N'mnuInvoice', N'Label', N'New Invoice'),
-  (671, N'MainMenu', N'mnuLabor', N'Label', N'Labor')
+  (671, N'MainMenu', N'mnuLabor', N'Label', N'Labor'),
+  (672, N'MainMenu', N'mnuLaborCreate', N'Label', N'New Labor Entry')
 GO
--- The quote screen's question before an item takes a contract price ({0} the price).
+-- The messages of these screens, in English (Translations UIDs 650-669); the quote screen asks before an item takes a
+-- contract price ({0} the price).
 INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
-  (650, N'en', N'ARE_YOU_SURE_YOU_WANT_TO_UPDATE_PRICE_MSG', N'Update the item to the contract price of {0}?')
+  (650, N'en', N'ARE_YOU_SURE_YOU_WANT_TO_UPDATE_PRICE_MSG', N'Update the item to the contract price of {0}?'),
+  (651, N'en', N'QUOTE_SAVED_MSG', N'The quote is saved.'),
+  (652, N'en', N'ESTIMATEITEM_SAVED_MSG', N'The estimate item is saved.'),
+  (653, N'en', N'PRICING_SAVED_MSG', N'The price is saved.'),
+  (654, N'en', N'LABOR_SAVED', N'The labor entry is saved.'),
+  (655, N'en', N'PART_SAVED_MSG', N'The part is saved.'),
+  (656, N'en', N'CANNOT_BE_MORE_THAN_24_HOURS_MSG', N'Cannot be more than 24 hours.'),
+  (657, N'en', N'MUST_BE_GREATER_THAN_0_MSG', N'Must be greater than 0.'),
+  (658, N'en', N'CANNOT_BE_IN_THE_FUTURE_MSG', N'Cannot be in the future.'),
+  (659, N'en', N'ERROR_WHILE_UPDATING_QUANTITY_MSG', N'The quantity on hand was not updated.'),
+  (660, N'en', N'COULD_NOT_FIND_INVOICE_PLEASE_TRY_AGAIN', N'The invoice was not found.')
 GO
 
 -- ==== end of Area 6 ====
