@@ -5224,6 +5224,20 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (65600, 656, 65600, 0, -1), (65601, 656, 65601, 1, 0), (65602, 656, 65602, 2, 0), (65603, 656, 65603, 3, 0), (65604, 656, 65604, 4, -1)
 GO
+-- FindInvoices: the invoices, with their customer (the invoice screen lists them to open one).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (657, N'FindInvoices')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (65700, N'SQL', N'SELECT inv.nInvoiceUID AS [UID], inv.cInvoiceNo AS [Invoice No], inv.tInvoiceDate AS [Invoice Date], fac.cFacilityName AS [Customer], inv.cStatus AS [Status], inv.nInvoiceAmount AS [Amount], inv.nBalance AS [Balance] FROM Invoices inv LEFT JOIN Facilities fac ON fac.nFacilityUID = inv.nFacilityUID WHERE inv.lDeleted = 0 ORDER BY inv.nInvoiceUID DESC', NULL, NULL),
+  (65701, N'Field', N'inv.cInvoiceNo', N'Invoice No', 110),
+  (65702, N'Field', N'inv.tInvoiceDate', N'Invoice Date', 90),
+  (65703, N'Field', N'fac.cFacilityName', N'Customer', 180),
+  (65704, N'Field', N'inv.cStatus', N'Status', 80),
+  (65705, N'Field', N'inv.nInvoiceAmount', N'Amount', 80),
+  (65706, N'Field', N'inv.nBalance', N'Balance', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (65700, 657, 65700, 0, -1), (65701, 657, 65701, 1, 0), (65702, 657, 65702, 2, 0), (65703, 657, 65703, 3, 0), (65704, 657, 65704, 4, 0),
+  (65705, 657, 65705, 5, 0), (65706, 657, 65706, 6, 0)
+GO
 -- The fields these screens need filled before saving (UCIData UIDs 650-699), and their menu entries.
 INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
   (650, N'Estimate', N'cEstimateNumber', N'Required', N'True'),

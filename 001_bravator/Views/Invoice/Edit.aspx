@@ -7,6 +7,7 @@
     (Invoice/PopulateDetailsGrid). Then Invoice/CalcAmounts gives the tax and VAT of the stored items and Invoice/updateAmount stores the
     invoice's amount (items + tax + VAT + shipping + handling - discount) and balance (less the paid amount). A stored
     item is removed with InvoiceItem/Delete; a work order's line shows its cost details. Tax Rate takes the customer's rate (Invoice/GetFacilityTaxRate).
+    Below, the invoices (grid context FindInvoices) open with a double-click.
 --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Invoice") %> <%: Model.cInvoiceNo %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -172,6 +173,11 @@
                 app.submit(form, urls.edit + '<%= Model.nInvoiceUID > 0 ? Model.nInvoiceUID.ToString() : "" %>', done);
             };
             app.required(form, ['Invoice']);
+            // The invoices (grid context FindInvoices), one opened with a double-click.
+            var invoices = <%= Html.RenderGrid("FindInvoices") %>;
+            invoices.on('rowdblclick', function (view, record) { window.location = urls.edit + record.get('UID'); });
+            Ext.create('Ext.panel.Panel', { renderTo: 'invoices', itemId: 'invoicesPanel', title: '<%= L.__("Invoices") %>', width: 760, height: 260, layout: 'fit', items: [invoices] });
         });
     </script>
+    <div id="invoices" style="margin-top: 10px"></div>
 </asp:Content>
