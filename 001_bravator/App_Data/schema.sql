@@ -5639,4 +5639,127 @@ GO
 -- ==== end of Area 7 ====
 
 -- ==== Area 8: Mobile ====
+-- The mobile tool's texts (MetTeam_Mobile.Lang, whose defaults they are; MetMobile/RequestExe hands them to the tool in its
+-- settings, a key without a translation going as the key itself) and the hand-out's messages, in English.
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
+  (800, N'en', N'ERROR_TITLE', N'Error'),
+  (801, N'en', N'ATTENTION_TITLE', N'Attention'),
+  (802, N'en', N'SUCCESS', N'Success!'),
+  (803, N'en', N'WARNING_TITLE', N'Warning'),
+  (804, N'en', N'COMPLETE', N'Complete'),
+  (805, N'en', N'CLOSE', N'Close'),
+  (806, N'en', N'MOBILE_APP_CHECK_IN_TITLE', N'MET/TEAM™ Mobile Check-In'),
+  (807, N'en', N'MOBILE_APP_CHECK_OUT_TITLE', N'MET/TEAM™ Mobile Check-Out'),
+  (808, N'en', N'MOBILE_APP_CHECK_IN', N'Check-In'),
+  (809, N'en', N'MOBILE_APP_CHECK_OUT', N'Check-Out'),
+  (810, N'en', N'MOBILE_APP_SFT_CHECK_OUT_TITLE', N'Software Check-Out'),
+  (811, N'en', N'MOBILE_APP_SFT_CHECK_IN_TITLE', N'Software Check-In'),
+  (812, N'en', N'MOBILE_ROLL_BACK_MSG', N'Rolling back changes...'),
+  (813, N'en', N'MOBILE_SHORTCUT_DESCRIPTION', N'Launch the MET/TEAM™ Mobile Website.'),
+  (814, N'en', N'MOBILE_TASK_CLEAN_ENVIRONMENT', N'Clean Environment'),
+  (815, N'en', N'MOBILE_TASK_RM_ENVIRONMENT', N'Verify Environment'),
+  (816, N'en', N'MOBILE_TASK_CHECKIIS', N'Check IIS Prerequisites'),
+  (817, N'en', N'MOBILE_TASK_CHECKSQL', N'Check SQL Prerequisites'),
+  (818, N'en', N'MOBILE_TASK_CLEANIIS', N'Clean-Up IIS'),
+  (819, N'en', N'MOBILE_TASK_CONFIGUREIIS', N'Configure IIS'),
+  (820, N'en', N'MOBILE_TASK_CONFIGURE_TEAM', N'Configure MET/TEAM™'),
+  (821, N'en', N'MOBILE_TASK_CONFIGURESQL', N'Configure SQL Server'),
+  (822, N'en', N'MOBILE_TASK_CLEANSQL', N'Clean-Up SQL Server'),
+  (823, N'en', N'MOBILE_TASK_DOWNLOAD_TEAM', N'Install MET/TEAM™ Mobile'),
+  (824, N'en', N'MOBILE_TASK_RM_TEAM', N'Un-Install MET/TEAM™ Mobile'),
+  (825, N'en', N'MOBILE_TASK_FINISH_UNINSTALL', N'Finalize Check-In'),
+  (826, N'en', N'MOBILE_TASK_FINISH_INSTALL', N'Finalize Check-Out'),
+  (827, N'en', N'MOBILE_TASK_TRANSFER_SQL', N'Transfer SQL Data'),
+  (828, N'en', N'MOBILE_TASK_UPDATE_CAL', N'Update MET/CAL®'),
+  (829, N'en', N'MOBILE_TASK_UPLOAD_DATABASE', N'Upload Database'),
+  (830, N'en', N'MOBILE_ERROR_MC1', N'There was an error reserving a MET/CAL® license. Do you still wish to Check-Out?'),
+  (831, N'en', N'MOBILE_ERROR_WANT_TO_RESERVE_MC', N'MET/CAL® is installed on this system. Would you like to reserve a license?  NOTE: If you choose ''NO'', you will be unable to run MET/CAL® while Checked-Out.'),
+  (832, N'en', N'MOBILE_ERROR_SETTINGS_FILE_GENERIC', N'The MET/TEAM™ Mobile Installer appears to be malformed. Please re-generate thet utility and try again.'),
+  (833, N'en', N'MOBILE_ERROR_CHECK_IN_SYS_DEFAULT', N'Couldn''t find Check-In Directory. Please make sure this information is configured in the appropriate System Defaults and try again.'),
+  (834, N'en', N'MOBILE_ERROR_CHECK_OUT_SYS_DEFAULT', N'Couldn''t find Check-Out Directory. Please make sure this information is configured in the appropriate System Defaults and try again.'),
+  (835, N'en', N'MOBILE_ERROR_ADMIN_PRIV', N'Administrator access cannot be verified. Please contact a local administrator to resolve this problem.'),
+  (836, N'en', N'MOBILE_ERROR_CONNECTION', N'Cannot connect to the MET/TEAM™ database. Installation cannot continue.'),
+  (837, N'en', N'MOBILE_ERROR_WORKSTATION_CHECKED_OUT', N'This workstation is already checked out. Please contact support to resolve this issue.'),
+  (838, N'en', N'MOBILE_ERROR_TIME_NOT_SYNCED', N'The server time couldn''t be determined. Please ensure you have internet connectivity and try again.'),
+  (839, N'en', N'MOBILE_ERROR_TIME_NOT_SYNCED_2', N'The difference between server/client is greater than 10 minutes. Please synchronize your clock with the MET/TEAM™ server clock and try again.'),
+  (840, N'en', N'MOBILE_ERROR_NO_MVC', N'You must have ASP.NET MVC 4 installed . Please contact a local administrator.'),
+  (841, N'en', N'MOBILE_ERROR_NO_DOT_NET_4', N'The .NET Framework 4.0 is not currently installed. Please contact a local administrator to resolve this issue.'),
+  (842, N'en', N'MOBILE_ERROR_NO_CRYSTAL', N'You must have Crystal Reports installed prior to installing MET/TEAM™ Mobile. Please contact a local administrator to resolve this issue.'),
+  (843, N'en', N'MOBILE_ERROR_FAILURE_RESERVING_LICENSE', N'Failed to reserve Mobile License. Please ensure you have access to the original MET/TEAM™ server.'),
+  (844, N'en', N'MOBILE_ERROR_NO_IIS', N'IIS 7.0 or greater cannot be located. Please contact a local administrator to resolve this problem.'),
+  (845, N'en', N'MOBILE_ERROR_NO_SQL_2008', N'SQL Server could not be located on this machine. Please contact a local administrator to resolve this problem.'),
+  (846, N'en', N'MOBILE_ERROR_SQL_SERVER_VERSION_MISMATCH', N'The version of SQL Server on the server ({0}) does not match the version of SQL Server on this workstation ({1}). Aborting Install.'),
+  (847, N'en', N'MOBILE_ERROR_NO_SQL_FOUND', N'Could not find an acceptable version of SQL. Aborting Install.'),
+  (848, N'en', N'MOBILE_ERROR_SQL_BROWSER_SERVICE_NOT_STARTED', N'Failed to start SQL Server Browser service. Ensure SQL Server is installed and that the SQL Server Browser service is not disabled.'),
+  (849, N'en', N'MOBILE_ERROR_EXISTING_DATABASE', N'You have an existing MET/TEAM™ Mobile database. Would you like to erase this database and continue the installation?'),
+  (850, N'en', N'MOBILE_ERROR_COULD_NOT_DELETE_DATABASE', N'Failed to delete MET/TEAM™ Mobile database. Please contact a system administrator.'),
+  (851, N'en', N'MOBILE_ERROR_COULDNT_LOCATE_WEBSITE', N'Couldn''t find website location. Was it copied over properly?'),
+  (852, N'en', N'MOBILE_ERROR_COULDNT_LOCATE_DATABASE', N'Couldn''t locate new database name. Are you sure it was created successfully?'),
+  (853, N'en', N'MOBILE_ERROR_COULDNT_LOCATE_WEB_CONFIG', N'Couldn''t locate Web.Config file. MET/TEAM™ Mobile cannot be configured properly.'),
+  (854, N'en', N'MOBILE_ERROR_NO_SAVE_FILE', N'Couldn''t locate saved file. Please try again.'),
+  (855, N'en', N'MOBILE_ERROR_NO_WEBSITE_DIRECTORY', N'Error. Cannot find local path to website directory. Cannot update database settings.'),
+  (856, N'en', N'MOBILE_ERROR_NO_METTEAM_WEBSITE_RESOURCE', N'Couldn''t load the MET/TEAM™ Website Zip File.'),
+  (857, N'en', N'MOBILE_ERROR_FAILED_WORKSTATION', N'Failed to create a PackageHistory record. Aborting install.'),
+  (858, N'en', N'MOBILE_ERROR_FAILED_TO_CREATE_SHORTCUT', N'Failed to create shortcut files. Finishing installation...'),
+  (859, N'en', N'MOBILE_ERROR_DATABASE_FAILED_GENERATION', N'The database failed to generate.'),
+  (860, N'en', N'MOBILE_ERROR_FAILED_TO_FIND_WEBSITE_DIRECTORY', N'Failed to find the local path to the website directory. Please regenerate the application and try again.'),
+  (861, N'en', N'MOBILE_ERROR_FAILED_TO_FIND_ROOT_DIRECTORY', N'Root website directory doesn''t exist! Cannot determine a good location for temporary files. Database transfer failed.'),
+  (862, N'en', N'MOBILE_ERROR_FAILED_TRANSFER_GENERIC', N'A failure occured while transferring the data.'),
+  (863, N'en', N'MOBILE_ERROR_FAILED_TO_UPDATE_METCAL', N'Failed to update MET/CAL®. Please make sure the Mobile - METCAL Shared Files Path information is appropriately configured in the System Defaults and try again.'),
+  (864, N'en', N'MOBILE_ERROR_DATA_TRANSFER_FAILED', N'Failed to Check In the Mobile workstation data. You may attempt the Check In again. If failures persist, contact Technical Support for assistance. Reason: {0}'),
+  (865, N'en', N'MOBILE_ERROR_DATA_TRANSFER_ISSUES', N'Check In is complete, however there were some issues transferring data to the Check In server. The mobile log files contain more detailed information. Reason: {0}'),
+  (866, N'en', N'MOBILE_ERROR_FAILED_TO_ACCESS_SERVER', N'Couldn''t access the Check-In server. Please ensure you have access to the domain you checked out from. The Mobile license for this system may have been released on the server.'),
+  (867, N'en', N'MOBILE_ERROR_FAILED_TO_COPY', N'Failed to copy backup file. Aborting Check-In.'),
+  (868, N'en', N'MOBILE_ERROR_MET_CAL_LICENSE_ERROR', N'There was a problem releasing the MET/CAL® license. Please try again.'),
+  (869, N'en', N'MOBILE_ERROR_CANNOT_USE_EXPRESS', N'The database exceeds the size limit allowed by SQL Server Express. You must either reduce the number of facilities being checked out or upgrade SQL Server on this computer. Check Out will abort.'),
+  (870, N'en', N'MOBILE_WARN_NEED_FULL_SQL', N'Warning: The database is approaching the size limit allowed by SQL Server Express. You may need to upgrade SQL Server on this computer soon or consider reducing the number of facilities being checked out. Do you wish to continue with this check out?'),
+  (871, N'en', N'MOBILE_WARN_ERR_CREATING_DB', N'Warning: It appears there were some problems selecting the database records to be checked out. These problems may be inconsequential, but should be investigated. Refer to the log file for more information. Do you wish to continue with this check out?'),
+  (872, N'en', N'MOBILE_ERROR_FAILED_TRANSFER_SQL', N'Failed to transfer the data because the database size is too large.'),
+  (873, N'en', N'MOBILE_ERROR_FAILED_TRANSFER_ERRORS', N'Failed to transfer the data because errors were generated when creating the database.'),
+  (874, N'en', N'MOBILE_ERROR_ESTIMATED_TIME', N'This process could take up to {0} minutes to complete, depending on network performance. Do you wish to continue?'),
+  (875, N'en', N'MOBILE_APP_START_SQL_BROWSER', N'Unable to start the local SQL Browser service automatically. Use the SQL Server Configuration Manager to start this service now. Click OK to continue or Cancel to abort.'),
+  (876, N'en', N'MOBILE_APP_SUCCESSFUL_CHECKOUT', N'Congratulations! You have successfully checked-out MET/TEAM™ Mobile!'),
+  (877, N'en', N'MOBILE_APP_SUCCESSFUL_CHECKIN', N'Congratulations! You have successfully checked-in MET/TEAM™ Mobile!'),
+  (878, N'en', N'ATTENTION_THE_CHECK_OUT_IN_SYSTEM_DEFAULTS_ARE_NOT_CONFIGURED', N'Attention: the Mobile - Check Out Directory and Mobile - Check In Directory system defaults are not configured, or their folders cannot be found.'),
+  (879, N'en', N'ATTENTION_THE_METCAL_SHARED_FILES_UNC_PATH_SYSTEM_DEFAULT_SETTING_IS_NOT_CONFIGURED', N'Attention: the Mobile - METCAL Shared Files Path system default is not configured.'),
+  (880, N'en', N'COULD_NOT_CREATE_METTEAMMOBILE_EXE_CHECKOUT_FILE_PLEASE_TRY_AGAIN', N'Could not create the MET/TEAM Mobile check-out file. Please try again.'),
+  (881, N'en', N'ERROR_DEFAULT_MOBILE_CHECK_IN_DIRECTORY_INCORRECTLY_CONFIGURED', N'Error: the Mobile - Check In Directory system default is incorrectly configured.'),
+  (882, N'en', N'ERROR_DEFAULT_MOBILE_CHECK_OUT_DIRECTORY_INCORRECTLY_CONFIGURED', N'Error: the Mobile - Check Out Directory system default is incorrectly configured.'),
+  (883, N'en', N'IT_APPEARS_THIS_LICENSE_MODULE_HAS_EXPIRED', N'It appears this license module has expired.'),
+  (884, N'en', N'IT_APPEARS_THIS_MODULE_HAS_NOT_YET_BEEN_LICENSED', N'It appears this module has not yet been licensed.'),
+  (885, N'en', N'MOBILE_APPLICATIONS_RUNNING_MSG', N'Please close these applications before you continue:'),
+  (886, N'en', N'THERE_ARE_NO_MORE_METTEAM_MOBILE_LICENSES_AVAILABLE', N'There are no more MET/TEAM Mobile licenses available.'),
+  (887, N'en', N'YOU_HAVE_ALREADY_RESERVED_MOBILE_ACCOUNT', N'You have already reserved a MET/TEAM Mobile license.')
+GO
+-- The mobile system defaults, for the administrator to set: the check-out and check-in folders (shared with the laptops),
+-- the calibration software's shared files, how many closed work orders of an asset a check-out keeps; and the modules a
+-- checked-out laptop is licensed for, which the check-out writes into its copy (NorbetraLicense.GenerateMobileLicenseSetting).
+INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue]) VALUES
+  (800, N'Mobile - Check Out Directory', N''),
+  (801, N'Mobile - Check In Directory', N''),
+  (802, N'Mobile - METCAL Shared Files Path', N''),
+  (803, N'Mobile - Check Out Work Order History', N'999'),
+  (804, N'Mobile Licenses', N'')
+GO
+-- The tables a mobile check-in merges back (MetMobile.CheckInDataSet: transfer type 4, in this order; add action 1 retries
+-- a failed insert after the table's other rows, as a row may point at one added after it).
+INSERT INTO [PackageTables] ([nPackageTableUID], [nTransferType], [cTableName], [nOrder], [nAddAction]) VALUES
+  (800, 4, N'Assets', 1, 1),
+  (801, 4, N'CallSheets', 2, 1),
+  (802, 4, N'CallSheetResults', 3, 1)
+GO
+-- sp_checkout @facilities (the chosen facilities' UIDs, comma-separated), @wocount: the statements MetMobile.GenerateDataset
+-- runs on its copy of the database before handing it to the laptop. The copy keeps the chosen facilities' assets and work
+-- orders (with their results), and of each asset's closed work orders the newest @wocount; it leaves out the server's own
+-- record, as the laptop is a server of its own (the tool's Finish step writes its record, SQLHelper.CreateServerRecord).
+CREATE PROCEDURE [dbo].[sp_checkout] @facilities nvarchar(max), @wocount int
+AS
+BEGIN
+  SELECT N'DELETE FROM [CallSheetResults] WHERE [nCallSheetUID] IN (SELECT [nCallSheetUID] FROM [CallSheets] WHERE ISNULL([nWorkingFacilityUID], 0) NOT IN (' + @facilities + N'))' AS [cSql]
+  UNION ALL SELECT N'DELETE FROM [CallSheets] WHERE ISNULL([nWorkingFacilityUID], 0) NOT IN (' + @facilities + N')'
+  UNION ALL SELECT N'DELETE FROM [Assets] WHERE ISNULL([nFacilityUID], 0) NOT IN (' + @facilities + N')'
+  UNION ALL SELECT N'DELETE FROM [Servers]'
+  UNION ALL SELECT N'DELETE FROM [CallSheets] WHERE [lClosed] <> 0 AND [nCallSheetUID] NOT IN (SELECT [nCallSheetUID] FROM (SELECT [nCallSheetUID], ROW_NUMBER() OVER (PARTITION BY [nAssetUID] ORDER BY [tClosedDate] DESC) AS [nRow] FROM [CallSheets] WHERE [lClosed] <> 0) AS [h] WHERE [nRow] <= ' + CAST(@wocount AS nvarchar(10)) + N')'
+END
+GO
 -- ==== end of Area 8 ====
