@@ -4635,6 +4635,330 @@ GO
 -- ---- Work orders: call sheets, their logs, parts and results, batch and bulk change (UIDs 400-449, 4000-4499) ----
 
 -- ---- Scheduling: tech assignment, my work, job numbers, tools, calendar, escalation, alerting, recall (UIDs 450-499, 4500-4999) ----
+-- A tool assignment with its asset (vw_Assets: owner, department, type, next service) and the contact it went to
+-- (ToolAssignmentController's grid rows, vw_ToolAssignment).
+CREATE VIEW [vw_ToolAssignments] AS
+SELECT ta.[nToolAssignmentUID], ta.[nAssetUID], ta.[nContactUID], ta.[cAssignmentNumber], ta.[cAssignedLocation], ta.[tLoanDate],
+  ta.[tExpectedReturnDate], ta.[tReturnDate], ta.[nUseCount], ta.[mNotes], ta.[lActive], ta.[lDeleted], ta.[lApproved], ta.[lAdded],
+  ta.[nAddFacilityUID], ta.[nAddUserUID], ta.[tAddTime], ta.[nUpdateFacilityUID], ta.[nUpdateUserUID], ta.[tUpdateTime], ta.[tMobileTime],
+  ta.[tSystemUpdateTime], c.[cFirstName], c.[cLastName], c.[cEmail2], a.[cFacilityName] AS cOwnerName, a.[cFacilityNumber] AS cOwnerNumber,
+  a.[cManufacturer], a.[cDepartment], a.[cDepartmentNumber], a.[nTypeUID], a.[cBarcode], a.[cID], a.[cSerialNumber], a.[cModelNumber],
+  a.[cPartNumber], a.[cDescription], a.[cPhysicalLocation], a.[cNextMaintType], a.[cInterval], a.[cIntervalUOM], a.[tNextMaintDate],
+  a.[cParentBarcode] AS cAssetParentBarcode, a.[cParentID] AS cAssetParentID, a.[cTyModelNumber], a.[cTyDescription], a.[cTyPartNumber],
+  a.[cTyManufacturer], ta.[mNotes] AS mNotesText
+FROM [ToolAssignments] ta
+LEFT JOIN [vw_Assets] a ON a.[nAssetUID] = ta.[nAssetUID]
+LEFT JOIN [Contacts] c ON c.[nContactUID] = ta.[nContactUID]
+GO
+-- The active services of active assets whose service type is recalled: what recall and escalation count and list
+-- (their grid contexts filter it on the asset's columns and tNextMaintDate).
+CREATE VIEW [vw_RecallServicesDue] AS
+SELECT * FROM [vw_AssetsWithServices]
+WHERE [nAssetServiceUID] IS NOT NULL AND [ASV_lActive] <> 0 AND [lRecalled] <> 0 AND [lDeleted] = 0 AND [lActive] <> 0
+GO
+-- 1 when the facility @nFacilityUID is @nParentUID or lies below it (nParentFacilityUID, at most 100 levels), else 0
+-- (the recall screen's "include children"; @lSelf 0 counts the facility itself as well).
+CREATE FUNCTION [dbo].[IsRelated] (@nParentUID decimal(18,0), @nFacilityUID decimal(18,0), @lSelf int)
+RETURNS int
+AS
+RETURN (SELECT CASE WHEN EXISTS (
+  WITH [up] ([nFacilityUID], [nParentFacilityUID], [Level]) AS (
+    SELECT f.[nFacilityUID], f.[nParentFacilityUID], 0 FROM [Facilities] f WHERE f.[nFacilityUID] = @nFacilityUID
+    UNION ALL
+    SELECT p.[nFacilityUID], p.[nParentFacilityUID], u.[Level] + 1 FROM [Facilities] p JOIN [up] u ON p.[nFacilityUID] = u.[nParentFacilityUID] WHERE u.[Level] < 100
+  ) SELECT 1 FROM [up] WHERE [nFacilityUID] = @nParentUID) THEN 1 ELSE 0 END)
+GO
+-- Grid contexts (UIDs 450-499; elements and links <context UID> * 100 + n, as the grid block describes).
+-- FillgrdTechs: the active users a work order can be assigned to, with their open assigned work orders (TechAssign/Edit).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (450, N'FillgrdTechs')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45000, N'SQL', N'SELECT us.nUserUID AS [UID], us.cUsername AS [User Name], us.cFirstName AS [First Name], us.cLastName AS [Last Name], (SELECT COUNT(*) FROM CallSheets cs WHERE cs.nAssignedTechUID = us.nUserUID AND cs.lDeleted = 0 AND cs.lActive <> 0 AND cs.lClosed = 0) AS [Assigned] FROM Users us WHERE us.lDeleted = 0 AND us.lActive <> 0 ORDER BY us.cLastName, us.cFirstName', NULL, NULL),
+  (45001, N'Field', N'us.cUsername', N'User Name', 100),
+  (45002, N'Field', N'us.cFirstName', N'First Name', 100),
+  (45003, N'Field', N'us.cLastName', N'Last Name', 100),
+  (45004, N'Field', N'nAssigned', N'Assigned', 70)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45000, 450, 45000, 0, -1), (45001, 450, 45001, 1, 0), (45002, 450, 45002, 2, 0), (45003, 450, 45003, 3, 0), (45004, 450, 45004, 4, 0)
+GO
+-- FillTechCallsheets: the open work orders assigned to the technician strReplace1 (TechAssign/Edit, MyWork/Edit).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (451, N'FillTechCallsheets')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45100, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], fac.cFacilityName AS [Facility], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.nPriority AS [Priority], cs.tOpenDate AS [Opened], cs.tRequiredDate AS [Required] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID LEFT JOIN Facilities fac ON fac.nFacilityUID = cs.nFacilityUID WHERE cs.lDeleted = 0 AND cs.lActive <> 0 AND cs.lClosed = 0 AND cs.nAssignedTechUID = ''strReplace1'' ORDER BY cs.nPriority DESC, cs.tRequiredDate, cs.cCallSheetNumber', NULL, NULL),
+  (45101, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (45102, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (45103, N'Field', N'ast.cDescription', N'Asset', 160),
+  (45104, N'Field', N'fac.cFacilityName', N'Facility', 140),
+  (45105, N'Field', N'cs.cCallSheetType', N'Type', 90),
+  (45106, N'Field', N'cs.cCallSheetStatus', N'Status', 90),
+  (45107, N'Field', N'cs.nPriority', N'Priority', 60),
+  (45108, N'Field', N'cs.tOpenDate', N'Opened', 90),
+  (45109, N'Field', N'cs.tRequiredDate', N'Required', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45100, 451, 45100, 0, -1), (45101, 451, 45101, 1, 0), (45102, 451, 45102, 2, 0), (45103, 451, 45103, 3, 0), (45104, 451, 45104, 4, 0), (45105, 451, 45105, 5, 0), (45106, 451, 45106, 6, 0), (45107, 451, 45107, 7, 0), (45108, 451, 45108, 8, 0), (45109, 451, 45109, 9, 0)
+GO
+-- UnassignedCallSheets: the open work orders no technician is assigned to (TechAssign/Edit).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (452, N'UnassignedCallSheets')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45200, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], fac.cFacilityName AS [Facility], cs.cCallSheetStatus AS [Status], cs.tRequiredDate AS [Required] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID LEFT JOIN Facilities fac ON fac.nFacilityUID = cs.nFacilityUID WHERE cs.lDeleted = 0 AND cs.lActive <> 0 AND cs.lClosed = 0 AND cs.nAssignedTechUID IS NULL ORDER BY cs.tRequiredDate, cs.cCallSheetNumber', NULL, NULL),
+  (45201, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (45202, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (45203, N'Field', N'ast.cDescription', N'Asset', 160),
+  (45204, N'Field', N'fac.cFacilityName', N'Facility', 140),
+  (45205, N'Field', N'cs.cCallSheetStatus', N'Status', 90),
+  (45206, N'Field', N'cs.tRequiredDate', N'Required', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45200, 452, 45200, 0, -1), (45201, 452, 45201, 1, 0), (45202, 452, 45202, 2, 0), (45203, 452, 45203, 3, 0), (45204, 452, 45204, 4, 0), (45205, 452, 45205, 5, 0), (45206, 452, 45206, 6, 0)
+GO
+-- FillgrdLabor: the labor the technician strReplace2 booked (MyWork/Edit; the caller filters on tStartTime).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (453, N'FillgrdLabor')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45300, N'SQL', N'SELECT lb.nLaborUID AS [UID], cs.cCallSheetNumber AS [Work Order], lb.tStartTime AS [Start], lb.tEndTime AS [End], lb.nDuration AS [Hours], lb.cLaborAccount AS [Account], lb.nCost AS [Cost] FROM Labor lb LEFT JOIN CallSheets cs ON cs.nCallSheetUID = lb.nCallSheetUID WHERE lb.lDeleted = 0 AND lb.nUserUID = ''strReplace2'' ORDER BY lb.tStartTime', NULL, NULL),
+  (45301, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (45302, N'Field', N'lb.tStartTime', N'Start', 120),
+  (45303, N'Field', N'lb.tEndTime', N'End', 120),
+  (45304, N'Field', N'lb.nDuration', N'Hours', 60),
+  (45305, N'Field', N'lb.cLaborAccount', N'Account', 100),
+  (45306, N'Field', N'lb.nCost', N'Cost', 70)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45300, 453, 45300, 0, -1), (45301, 453, 45301, 1, 0), (45302, 453, 45302, 2, 0), (45303, 453, 45303, 3, 0), (45304, 453, 45304, 4, 0), (45305, 453, 45305, 5, 0), (45306, 453, 45306, 6, 0)
+GO
+-- FillGrdCalendarTasks: the calendar tasks where strReplace1 holds (Calendar/GetTasks; the caller filters on tTaskDueDate).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (454, N'FillGrdCalendarTasks')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45400, N'SQL', N'SELECT ca.nCalendarUID AS [UID], ca.tTaskDueDate AS [Due], ca.cTaskSubject AS [Subject], ca.lTaskComplete AS [Complete], ca.lNonWorkday AS [Non Workday], ca.mNotes AS [Notes] FROM Calendar ca WHERE ca.lDeleted = 0 AND ca.lActive <> 0 AND strReplace1 ORDER BY ca.tTaskDueDate', NULL, NULL),
+  (45401, N'Field', N'ca.tTaskDueDate', N'Due', 120),
+  (45402, N'Field', N'ca.cTaskSubject', N'Subject', 200),
+  (45403, N'Field', N'ca.lTaskComplete', N'Complete', 60),
+  (45404, N'Field', N'ca.lNonWorkday', N'Non Workday', 60),
+  (45405, N'Field', N'ca.mNotes', N'Notes', 200)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45400, 454, 45400, 0, -1), (45401, 454, 45401, 1, 0), (45402, 454, 45402, 2, 0), (45403, 454, 45403, 3, 0), (45404, 454, 45404, 4, 0), (45405, 454, 45405, 5, 0)
+GO
+-- FindJobNumbers: the job numbers (JobNumber/List, JobNumber/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (455, N'FindJobNumbers')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45500, N'SQL', N'SELECT jn.nJobNumberUID AS [UID], jn.cJobOrderNumber AS [Job Order Number], jn.cClientAuthCode AS [Client Auth Code], jn.nAmount AS [Amount], jn.nUsedAmount AS [Used Amount], jn.tStartDate AS [Start Date], jn.tEndDate AS [End Date], jn.lActive AS [Active] FROM JobNumbers jn WHERE jn.lDeleted = 0 ORDER BY jn.cJobOrderNumber', NULL, NULL),
+  (45501, N'Field', N'jn.cJobOrderNumber', N'Job Order Number', 130),
+  (45502, N'Field', N'jn.cClientAuthCode', N'Client Auth Code', 120),
+  (45503, N'Field', N'jn.nAmount', N'Amount', 80),
+  (45504, N'Field', N'jn.nUsedAmount', N'Used Amount', 80),
+  (45505, N'Field', N'jn.tStartDate', N'Start Date', 90),
+  (45506, N'Field', N'jn.tEndDate', N'End Date', 90),
+  (45507, N'Field', N'jn.lActive', N'Active', 0),
+  (45508, N'Active', N'jn.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45500, 455, 45500, 0, -1), (45501, 455, 45501, 1, 0), (45502, 455, 45502, 2, 0), (45503, 455, 45503, 3, 0), (45504, 455, 45504, 4, 0), (45505, 455, 45505, 5, 0), (45506, 455, 45506, 6, 0), (45507, 455, 45507, 7, -1), (45508, 455, 45508, 8, -1)
+GO
+-- FindCalendar: the calendar tasks (Calendar/List, Calendar/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (456, N'FindCalendar')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45600, N'SQL', N'SELECT ca.nCalendarUID AS [UID], ca.tTaskDueDate AS [Due], ca.cTaskSubject AS [Subject], ca.lTaskComplete AS [Complete], ca.lNonWorkday AS [Non Workday], ca.lActive AS [Active] FROM Calendar ca WHERE ca.lDeleted = 0 ORDER BY ca.tTaskDueDate DESC', NULL, NULL),
+  (45601, N'Field', N'ca.tTaskDueDate', N'Due', 120),
+  (45602, N'Field', N'ca.cTaskSubject', N'Subject', 240),
+  (45603, N'Field', N'ca.lTaskComplete', N'Complete', 60),
+  (45604, N'Field', N'ca.lNonWorkday', N'Non Workday', 70),
+  (45605, N'Field', N'ca.lActive', N'Active', 0),
+  (45606, N'Active', N'ca.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45600, 456, 45600, 0, -1), (45601, 456, 45601, 1, 0), (45602, 456, 45602, 2, 0), (45603, 456, 45603, 3, 0), (45604, 456, 45604, 4, 0), (45605, 456, 45605, 5, -1), (45606, 456, 45606, 6, -1)
+GO
+-- FindToolAssignments: the tool assignments, with their asset and contact (ToolAssignment/List, ToolAssignment/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (457, N'FindToolAssignments')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45700, N'SQL', N'SELECT ta.nToolAssignmentUID AS [UID], ta.cAssignmentNumber AS [Assignment Number], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], con.cFirstName + '' '' + con.cLastName AS [Assigned To], ta.cAssignedLocation AS [Assigned Location], ta.tLoanDate AS [Loan Date], ta.tExpectedReturnDate AS [Expected Return], ta.tReturnDate AS [Returned], ta.lActive AS [Active] FROM ToolAssignments ta LEFT JOIN Assets ast ON ast.nAssetUID = ta.nAssetUID LEFT JOIN Contacts con ON con.nContactUID = ta.nContactUID WHERE ta.lDeleted = 0 ORDER BY ta.tLoanDate DESC', NULL, NULL),
+  (45701, N'Field', N'ta.cAssignmentNumber', N'Assignment Number', 120),
+  (45702, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (45703, N'Field', N'ast.cDescription', N'Asset', 160),
+  (45704, N'Field', N'cAssignedTo', N'Assigned To', 120),
+  (45705, N'Field', N'ta.cAssignedLocation', N'Assigned Location', 110),
+  (45706, N'Field', N'ta.tLoanDate', N'Loan Date', 90),
+  (45707, N'Field', N'ta.tExpectedReturnDate', N'Expected Return', 90),
+  (45708, N'Field', N'ta.tReturnDate', N'Returned', 90),
+  (45709, N'Field', N'ta.lActive', N'Active', 0),
+  (45710, N'Active', N'ta.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45700, 457, 45700, 0, -1), (45701, 457, 45701, 1, 0), (45702, 457, 45702, 2, 0), (45703, 457, 45703, 3, 0), (45704, 457, 45704, 4, 0), (45705, 457, 45705, 5, 0), (45706, 457, 45706, 6, 0), (45707, 457, 45707, 7, 0), (45708, 457, 45708, 8, 0), (45709, 457, 45709, 9, -1), (45710, 457, 45710, 10, -1)
+GO
+-- FillgrdToolAssignmentFiles: the files attached to the tool assignment strReplace1 (ToolAssignment/GetToolAssignmentFilesGridData).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (458, N'FillgrdToolAssignmentFiles')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45800, N'SQL', N'SELECT taf.nToolAssignmentFileUID AS [UID], fi.nFileUID AS [File UID], fi.cFileName AS [File Name], fi.cFileType AS [File Type], taf.lPrivate AS [Private], taf.tAddTime AS [Added] FROM ToolAssignmentFiles taf JOIN Files fi ON fi.nFileUID = taf.nFileUID WHERE taf.lDeleted = 0 AND taf.nToolAssignmentUID = ''strReplace1'' ORDER BY taf.tAddTime', NULL, NULL),
+  (45801, N'Field', N'fi.nFileUID', N'File UID', 0),
+  (45802, N'Field', N'fi.cFileName', N'File Name', 200),
+  (45803, N'Field', N'fi.cFileType', N'File Type', 100),
+  (45804, N'Field', N'taf.lPrivate', N'Private', 60),
+  (45805, N'Field', N'taf.tAddTime', N'Added', 120)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45800, 458, 45800, 0, -1), (45801, 458, 45801, 1, 0), (45802, 458, 45802, 2, 0), (45803, 458, 45803, 3, 0), (45804, 458, 45804, 4, 0), (45805, 458, 45805, 5, 0)
+GO
+-- fillGrdAssignments: the tool assignments the printout lists (ToolAssignment/Print; strReplace1 ends the key comparison with the chosen keys).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (459, N'fillGrdAssignments')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (45900, N'SQL', N'SELECT nToolAssignmentUID AS [UID], cAssignmentNumber AS [Assignment Number], cBarcode AS [Barcode], cID AS [Asset ID], cDescription AS [Description], cFirstName AS [First Name], cLastName AS [Last Name], cAssignedLocation AS [Assigned Location], tLoanDate AS [Loan Date], tExpectedReturnDate AS [Expected Return], tReturnDate AS [Returned] FROM vw_ToolAssignments WHERE lDeleted = 0 AND (nToolAssignmentUID = strReplace1) ORDER BY cAssignmentNumber', NULL, NULL),
+  (45901, N'Field', N'cAssignmentNumber', N'Assignment Number', 120),
+  (45902, N'Field', N'cBarcode', N'Barcode', 100),
+  (45903, N'Field', N'cID', N'Asset ID', 100),
+  (45904, N'Field', N'cDescription', N'Description', 160),
+  (45905, N'Field', N'cFirstName', N'First Name', 90),
+  (45906, N'Field', N'cLastName', N'Last Name', 90),
+  (45907, N'Field', N'cAssignedLocation', N'Assigned Location', 110),
+  (45908, N'Field', N'tLoanDate', N'Loan Date', 90),
+  (45909, N'Field', N'tExpectedReturnDate', N'Expected Return', 90),
+  (45910, N'Field', N'tReturnDate', N'Returned', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (45900, 459, 45900, 0, -1), (45901, 459, 45901, 1, 0), (45902, 459, 45902, 2, 0), (45903, 459, 45903, 3, 0), (45904, 459, 45904, 4, 0), (45905, 459, 45905, 5, 0), (45906, 459, 45906, 6, 0), (45907, 459, 45907, 7, 0), (45908, 459, 45908, 8, 0), (45909, 459, 45909, 9, 0), (45910, 459, 45910, 10, 0)
+GO
+-- FindAlerts: the alerts (Alerting/ListAll).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (460, N'FindAlerts')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46000, N'SQL', N'SELECT al.nAlertUID AS [UID], al.cAlertName AS [Alert Name], al.cAlertDescription AS [Description], al.cReportName AS [Report], al.cEmailSubject AS [Email Subject], (SELECT COUNT(*) FROM AlertRecipients ar WHERE ar.nAlertUID = al.nAlertUID AND ar.lDeleted = 0) AS [Recipients], (SELECT MIN(ae.tNextRunTime) FROM AlertEvents ae WHERE ae.nAlertUID = al.nAlertUID AND ae.lDeleted = 0 AND ae.lActive <> 0) AS [Next Run], al.lActive AS [Active] FROM Alerts al WHERE al.lDeleted = 0 ORDER BY al.cAlertName', NULL, NULL),
+  (46001, N'Field', N'al.cAlertName', N'Alert Name', 140),
+  (46002, N'Field', N'al.cAlertDescription', N'Description', 200),
+  (46003, N'Field', N'al.cReportName', N'Report', 120),
+  (46004, N'Field', N'al.cEmailSubject', N'Email Subject', 160),
+  (46005, N'Field', N'nRecipients', N'Recipients', 70),
+  (46006, N'Field', N'tNextRun', N'Next Run', 120),
+  (46007, N'Field', N'al.lActive', N'Active', 0),
+  (46008, N'Active', N'al.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46000, 460, 46000, 0, -1), (46001, 460, 46001, 1, 0), (46002, 460, 46002, 2, 0), (46003, 460, 46003, 3, 0), (46004, 460, 46004, 4, 0), (46005, 460, 46005, 5, 0), (46006, 460, 46006, 6, 0), (46007, 460, 46007, 7, -1), (46008, 460, 46008, 8, -1)
+GO
+-- AlertSchedules: the schedules of the alert strReplace1 (Alerting/Edit).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (461, N'AlertSchedules')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46100, N'SQL', N'SELECT ae.nAlertEventUID AS [UID], ae.nIntervalType AS [Interval], ae.nIntervalTarget AS [Target], ae.cDayOfWeek AS [Days], ae.tDeliveryTime AS [Delivery Time], ae.tNextRunTime AS [Next Run], ae.tPriorRunTime AS [Prior Run] FROM AlertEvents ae WHERE ae.lDeleted = 0 AND ae.nAlertUID = ''strReplace1'' ORDER BY ae.tNextRunTime', NULL, NULL),
+  (46101, N'Field', N'cInterval', N'Interval', 80),
+  (46102, N'Field', N'ae.nIntervalTarget', N'Target', 60),
+  (46103, N'Field', N'ae.cDayOfWeek', N'Days', 70),
+  (46104, N'Field', N'ae.tDeliveryTime', N'Delivery Time', 120),
+  (46105, N'Field', N'ae.tNextRunTime', N'Next Run', 120),
+  (46106, N'Field', N'ae.tPriorRunTime', N'Prior Run', 120)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46100, 461, 46100, 0, -1), (46101, 461, 46101, 1, 0), (46102, 461, 46102, 2, 0), (46103, 461, 46103, 3, 0), (46104, 461, 46104, 4, 0), (46105, 461, 46105, 5, 0), (46106, 461, 46106, 6, 0)
+GO
+-- AlertRecipientsOfAlert: the recipients of the alert strReplace1 (Alerting/Edit).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (462, N'AlertRecipientsOfAlert')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46200, N'SQL', N'SELECT ar.nAlertRecipientUID AS [UID], con.cFirstName AS [First Name], con.cLastName AS [Last Name], con.cEmail1 AS [E-mail], ar.cEmailType AS [Type] FROM AlertRecipients ar JOIN Contacts con ON con.nContactUID = ar.nContactUID WHERE ar.lDeleted = 0 AND ar.lActive <> 0 AND ar.nAlertUID = ''strReplace1'' ORDER BY con.cLastName, con.cFirstName', NULL, NULL),
+  (46201, N'Field', N'con.cFirstName', N'First Name', 100),
+  (46202, N'Field', N'con.cLastName', N'Last Name', 100),
+  (46203, N'Field', N'con.cEmail1', N'E-mail', 160),
+  (46204, N'Field', N'ar.cEmailType', N'Type', 50)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46200, 462, 46200, 0, -1), (46201, 462, 46201, 1, 0), (46202, 462, 46202, 2, 0), (46203, 462, 46203, 3, 0), (46204, 462, 46204, 4, 0)
+GO
+-- FillGrdRecallCustomers: the recalled services due, one row each (Recall/Filter and Print; the caller filters, strReplace2 orders).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (463, N'FillGrdRecallCustomers')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46300, N'SQL', N'SELECT nAssetServiceUID AS [UID], nAssetUID AS [Asset UID], nFacilityUID AS [Facility UID], cFacilityName AS [Owner], cDepartment AS [Department], cID AS [Asset ID], cBarcode AS [Barcode], cDescription AS [Description], cSerialNumber AS [Serial Number], cPhysicalLocation AS [Location], cServiceName AS [Service], tMaintDate AS [Last Service], tNextMaintDate AS [Due] FROM vw_RecallServicesDue WHERE 1 = 1 strReplace1 strReplace2', NULL, NULL),
+  (46301, N'Field', N'nAssetUID', N'Asset UID', 0),
+  (46302, N'Field', N'nFacilityUID', N'Facility UID', 0),
+  (46303, N'Field', N'cFacilityName', N'Owner', 140),
+  (46304, N'Field', N'cDepartment', N'Department', 100),
+  (46305, N'Field', N'cID', N'Asset ID', 90),
+  (46306, N'Field', N'cBarcode', N'Barcode', 90),
+  (46307, N'Field', N'cDescription', N'Description', 160),
+  (46308, N'Field', N'cSerialNumber', N'Serial Number', 90),
+  (46309, N'Field', N'cPhysicalLocation', N'Location', 90),
+  (46310, N'Field', N'cServiceName', N'Service', 100),
+  (46311, N'Field', N'tMaintDate', N'Last Service', 90),
+  (46312, N'Field', N'tNextMaintDate', N'Due', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46300, 463, 46300, 0, -1), (46301, 463, 46301, 1, 0), (46302, 463, 46302, 2, 0), (46303, 463, 46303, 3, 0), (46304, 463, 46304, 4, 0), (46305, 463, 46305, 5, 0), (46306, 463, 46306, 6, 0), (46307, 463, 46307, 7, 0), (46308, 463, 46308, 8, 0), (46309, 463, 46309, 9, 0), (46310, 463, 46310, 10, 0), (46311, 463, 46311, 11, 0), (46312, 463, 46312, 12, 0)
+GO
+-- FillgrdServicesDue-Band0: the owners with recalled services due, with their count (Recall/Print; strReplace1 adds the conditions).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (464, N'FillgrdServicesDue-Band0')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46400, N'SQL', N'SELECT nFacilityUID AS [UID], nFacilityUID AS [Facility UID], cFacilityName AS [Owner], cFacilityNumber AS [Owner Number], COUNT(*) AS [Due] FROM vw_RecallServicesDue WHERE 1 = 1 strReplace1 GROUP BY nFacilityUID, cFacilityName, cFacilityNumber ORDER BY cFacilityName', NULL, NULL),
+  (46401, N'Field', N'nFacilityUID', N'Facility UID', 0),
+  (46402, N'Field', N'cFacilityName', N'Owner', 200),
+  (46403, N'Field', N'cFacilityNumber', N'Owner Number', 100),
+  (46404, N'Field', N'nDue', N'Due', 60)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46400, 464, 46400, 0, -1), (46401, 464, 46401, 1, 0), (46402, 464, 46402, 2, 0), (46403, 464, 46403, 3, 0), (46404, 464, 46404, 4, 0)
+GO
+-- FillgrdServicesDue-Band1: the recalled services due under one owner (Recall/ReloadPlugin, Escalation/ReloadPlugin; filtered on nFacilityUID, strReplace2 orders).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (465, N'FillgrdServicesDue-Band1')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46500, N'SQL', N'SELECT nAssetServiceUID AS [UID], nFacilityUID AS [Facility UID], cID AS [Asset ID], cBarcode AS [Barcode], cDescription AS [Description], cPhysicalLocation AS [Location], cServiceName AS [Service], tNextMaintDate AS [Due] FROM vw_RecallServicesDue WHERE 1 = 1 strReplace1 strReplace2', NULL, NULL),
+  (46501, N'Field', N'nFacilityUID', N'Facility UID', 0),
+  (46502, N'Field', N'cID', N'Asset ID', 90),
+  (46503, N'Field', N'cBarcode', N'Barcode', 90),
+  (46504, N'Field', N'cDescription', N'Description', 160),
+  (46505, N'Field', N'cPhysicalLocation', N'Location', 90),
+  (46506, N'Field', N'cServiceName', N'Service', 100),
+  (46507, N'Field', N'tNextMaintDate', N'Due', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46500, 465, 46500, 0, -1), (46501, 465, 46501, 1, 0), (46502, 465, 46502, 2, 0), (46503, 465, 46503, 3, 0), (46504, 465, 46504, 4, 0), (46505, 465, 46505, 5, 0), (46506, 465, 46506, 6, 0), (46507, 465, 46507, 7, 0)
+GO
+-- GetEscalationContacts: the contacts recall escalation writes to: facility contact links with recall on (Escalation/Process; filtered on ec.cGroup).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (466, N'GetEscalationContacts')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46600, N'SQL', N'SELECT ec.nFacilityContactLinkUID AS [UID], ec.nContactUID, ec.nFacilityUID, fa.cFacilityName, co.cFirstName, co.cLastName, co.cEmail1, ec.cGroup, ec.nStartOffset, ec.nEndOffset FROM FacilityContactLink ec JOIN Contacts co ON co.nContactUID = ec.nContactUID JOIN Facilities fa ON fa.nFacilityUID = ec.nFacilityUID WHERE ec.lDeleted = 0 AND ec.lActive <> 0 AND ec.lEnableRecall <> 0 AND co.lDeleted = 0 ORDER BY ec.nContactUID', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46600, 466, 46600, 0, -1)
+GO
+-- BuildEmailSummary: how many recalled services fall due in a window (Escalation/Process; the caller filters).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (467, N'BuildEmailSummary')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46700, N'SQL', N'SELECT COUNT(*) AS [Count] FROM vw_RecallServicesDue WHERE 1 = 1', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46700, 467, 46700, 0, -1)
+GO
+-- BuildEmailSummaryPastDue: how many recalled services are past due in a window (Escalation/Process; the caller filters).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (468, N'BuildEmailSummaryPastDue')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46800, N'SQL', N'SELECT COUNT(*) AS [Count] FROM vw_RecallServicesDue WHERE 1 = 1', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46800, 468, 46800, 0, -1)
+GO
+-- BuildEmailReport: the recalled services due in a window, as the e-mailed report lists them (Escalation/Process; the caller filters and orders).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (469, N'BuildEmailReport')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (46900, N'SQL', N'SELECT cID, cBarcode, cDescription, cSerialNumber, cPhysicalLocation, cServiceName, tNextMaintDate FROM vw_RecallServicesDue WHERE 1 = 1', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (46900, 469, 46900, 0, -1)
+GO
+-- FillgrdRecipients-Band0: the recall escalation recipients, one row each (Escalation/Index; filtered on cGroup).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (470, N'FillgrdRecipients-Band0')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (47000, N'SQL', N'SELECT ec.nFacilityContactLinkUID AS [UID], ec.nFacilityUID AS [Facility UID], fa.cFacilityName AS [Facility], co.cFirstName AS [First Name], co.cLastName AS [Last Name], co.cEmail1 AS [E-mail], ec.cGroup AS [Group], ec.nStartOffset AS [Start Offset], ec.nEndOffset AS [End Offset] FROM FacilityContactLink ec JOIN Contacts co ON co.nContactUID = ec.nContactUID JOIN Facilities fa ON fa.nFacilityUID = ec.nFacilityUID WHERE ec.lDeleted = 0 AND ec.lActive <> 0 AND ec.lEnableRecall <> 0 AND co.lDeleted = 0 ORDER BY fa.cFacilityName, co.cLastName', NULL, NULL),
+  (47001, N'Field', N'ec.nFacilityUID', N'Facility UID', 0),
+  (47002, N'Field', N'fa.cFacilityName', N'Facility', 160),
+  (47003, N'Field', N'co.cFirstName', N'First Name', 100),
+  (47004, N'Field', N'co.cLastName', N'Last Name', 100),
+  (47005, N'Field', N'co.cEmail1', N'E-mail', 160),
+  (47006, N'Field', N'ec.cGroup', N'Group', 80),
+  (47007, N'Field', N'ec.nStartOffset', N'Start Offset', 70),
+  (47008, N'Field', N'ec.nEndOffset', N'End Offset', 70)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (47000, 470, 47000, 0, -1), (47001, 470, 47001, 1, 0), (47002, 470, 47002, 2, 0), (47003, 470, 47003, 3, 0), (47004, 470, 47004, 4, 0), (47005, 470, 47005, 5, 0), (47006, 470, 47006, 6, 0), (47007, 470, 47007, 7, 0), (47008, 470, 47008, 8, 0)
+GO
+-- FillgrdRecipients-Band1: the recalled services due under one recipient facility (Escalation/ReloadPlugin; filtered on nFacilityUID).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (471, N'FillgrdRecipients-Band1')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (47100, N'SQL', N'SELECT nAssetServiceUID AS [UID], nFacilityUID AS [Facility UID], cID AS [Asset ID], cBarcode AS [Barcode], cDescription AS [Description], cServiceName AS [Service], tNextMaintDate AS [Due] FROM vw_RecallServicesDue WHERE 1 = 1 ORDER BY tNextMaintDate', NULL, NULL),
+  (47101, N'Field', N'nFacilityUID', N'Facility UID', 0),
+  (47102, N'Field', N'cID', N'Asset ID', 90),
+  (47103, N'Field', N'cBarcode', N'Barcode', 90),
+  (47104, N'Field', N'cDescription', N'Description', 160),
+  (47105, N'Field', N'cServiceName', N'Service', 100),
+  (47106, N'Field', N'tNextMaintDate', N'Due', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (47100, 471, 47100, 0, -1), (47101, 471, 47101, 1, 0), (47102, 471, 47102, 2, 0), (47103, 471, 47103, 3, 0), (47104, 471, 47104, 4, 0), (47105, 471, 47105, 5, 0), (47106, 471, 47106, 6, 0)
+GO
+-- The scheduling screens in the main menu (Site.Master items next to this area's list screens); UCIData UIDs 450-499.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (450, N'MainMenu', N'mnuTechAssign', N'Label', N'Technician Assignment'),
+  (451, N'MainMenu', N'mnuMyWork', N'Label', N'My Work'),
+  (452, N'MainMenu', N'mnuAlerting', N'Label', N'Alerts'),
+  (453, N'MainMenu', N'mnuRecall', N'Label', N'Recall'),
+  (454, N'Calendar', N'tTaskDueDate', N'Required', N'True'),
+  (455, N'Calendar', N'cTaskSubject', N'Required', N'True'),
+  (456, N'JobNumber', N'cJobOrderNumber', N'Required', N'True'),
+  (457, N'Alert', N'cAlertName', N'Required', N'True'),
+  (458, N'ToolAssignment', N'tLoanDate', N'Required', N'True')
+GO
 
 -- ==== end of Area 4 ====
 
