@@ -4656,17 +4656,17 @@ CREATE VIEW [vw_RecallServicesDue] AS
 SELECT * FROM [vw_AssetsWithServices]
 WHERE [nAssetServiceUID] IS NOT NULL AND [ASV_lActive] <> 0 AND [lRecalled] <> 0 AND [lDeleted] = 0 AND [lActive] <> 0
 GO
--- 1 when the facility @nFacilityUID is @nParentUID or lies below it (nParentFacilityUID, at most 100 levels), else 0
--- (the recall screen's "include children"; @lSelf 0 counts the facility itself as well).
+-- 1 when the facility @nFacilityUID lies below @nParentUID (up to four levels of nParentFacilityUID), or is it and
+-- @lSelf is not 0; else 0 (the recall screen's "include children"). The facilities are read under other column names so
+-- that a column passed in as @nFacilityUID refers to the caller's row.
 CREATE FUNCTION [dbo].[IsRelated] (@nParentUID decimal(18,0), @nFacilityUID decimal(18,0), @lSelf int)
 RETURNS int
 AS
-RETURN (SELECT CASE WHEN EXISTS (
-  WITH [up] ([nFacilityUID], [nParentFacilityUID], [Level]) AS (
-    SELECT f.[nFacilityUID], f.[nParentFacilityUID], 0 FROM [Facilities] f WHERE f.[nFacilityUID] = @nFacilityUID
-    UNION ALL
-    SELECT p.[nFacilityUID], p.[nParentFacilityUID], u.[Level] + 1 FROM [Facilities] p JOIN [up] u ON p.[nFacilityUID] = u.[nParentFacilityUID] WHERE u.[Level] < 100
-  ) SELECT 1 FROM [up] WHERE [nFacilityUID] = @nParentUID) THEN 1 ELSE 0 END)
+BEGIN
+RETURN (CASE WHEN (@lSelf <> 0 AND @nFacilityUID = @nParentUID) OR EXISTS (SELECT 1 FROM (SELECT [nFacilityUID] AS fid, [nParentFacilityUID] AS pid FROM [Facilities] WHERE [lDeleted] = 0) f1
+  LEFT JOIN (SELECT [nFacilityUID] AS fid, [nParentFacilityUID] AS pid FROM [Facilities] WHERE [lDeleted] = 0) f2 ON f2.fid = f1.pid LEFT JOIN (SELECT [nFacilityUID] AS fid, [nParentFacilityUID] AS pid FROM [Facilities] WHERE [lDeleted] = 0) f3 ON f3.fid = f2.pid LEFT JOIN (SELECT [nFacilityUID] AS fid, [nParentFacilityUID] AS pid FROM [Facilities] WHERE [lDeleted] = 0) f4 ON f4.fid = f3.pid
+  WHERE f1.fid = @nFacilityUID AND @nParentUID IN (f1.pid, f2.pid, f3.pid, f4.pid)) THEN 1 ELSE 0 END)
+END
 GO
 -- Grid contexts (UIDs 450-499; elements and links <context UID> * 100 + n, as the grid block describes).
 -- FillgrdTechs: the active users a work order can be assigned to, with their open assigned work orders (TechAssign/Edit).

@@ -172,7 +172,7 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"--[^\n]*|(\bN)?'(?:[^']|'')*'", m =>
             {
                 if (m.Value.StartsWith("--")) return "";
-                lits.Add(m.Value.StartsWith("N") ? m.Value.Substring(1) : m.Value);
+                lits.Add(DateLiteral(m.Value.StartsWith("N") ? m.Value.Substring(1) : m.Value));
                 return "\u0001" + (lits.Count - 1) + "\u0002";
             });
             sql = Regex.Replace(sql, @"(\[dbo\]|\bdbo)\.", "", RegexOptions.IgnoreCase);
@@ -211,6 +211,13 @@ namespace SqlServerStandIn
             sql = Plus(sql);
             sql = Top(sql);
             return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => lits[int.Parse(m.Groups[1].Value)]);
+        }
+
+        /// <summary>A date literal as SQL Server reads it under us_english (m/d/y, or y/m/d) in the text form the dates are kept in, so that it compares with them.</summary>
+        static string DateLiteral(string lit)
+        {
+            var m = Regex.Match(lit, @"^'(\d{1,4})/\d{1,2}/\d{1,4}( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( ?[AP]M)?)?'$", RegexOptions.IgnoreCase);
+            return m.Success && DateTime.TryParse(lit.Trim('\''), m.Groups[1].Value.Length == 4 ? Inv : CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out var d) ? "'" + ToText(d) + "'" : lit;
         }
 
         /// <summary>Replaces each call NAME(a, b, …) by what make gives for its arguments.</summary>

@@ -130,7 +130,7 @@ namespace bravator.Controllers
             string csvArgs = JsonConvert.SerializeObject(filter, Formatting.Indented, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore });
 
 
-            GridPageData grd = GridHelper.GetJSONResults(GridHelper.GetContextQuery("GetEscalationContacts", csvArgs, null, ""));
+            GridPageData grd = GridHelper.GetJSONResults("GetEscalationContacts", csvArgs, 0, int.MaxValue, null, "");
             foreach (Dictionary<string, object> jsonObj in grd.records)
             {
                 customMsg = "";

@@ -356,7 +356,7 @@ namespace bravator.Controllers
             foreach (Asset asset in all)
             {
                 if ((nDepartmentUID.HasValue && (asset.nDepartmentUID == nDepartmentUID || nDepartmentUID == 0)) || !nDepartmentUID.HasValue)
-                    if (asset.cPhysicalLocation.Trim().Length > 0 && !locations.Contains(asset.cPhysicalLocation.Trim())) locations.Add(asset.cPhysicalLocation.Trim());
+                    if ((asset.cPhysicalLocation ?? "").Trim().Length > 0 && !locations.Contains(asset.cPhysicalLocation.Trim())) locations.Add(asset.cPhysicalLocation.Trim());
             }
 
             string str = "{ \"Values\": [";
