@@ -4672,7 +4672,7 @@ GO
 -- FillgrdTechs: the active users a work order can be assigned to, with their open assigned work orders (TechAssign/Edit).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (450, N'FillgrdTechs')
 INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
-  (45000, N'SQL', N'SELECT us.nUserUID AS [UID], us.cUsername AS [User Name], us.cFirstName AS [First Name], us.cLastName AS [Last Name], (SELECT COUNT(*) FROM CallSheets cs WHERE cs.nAssignedTechUID = us.nUserUID AND cs.lDeleted = 0 AND cs.lActive <> 0 AND cs.lClosed = 0) AS [Assigned] FROM Users us WHERE us.lDeleted = 0 AND us.lActive <> 0 ORDER BY us.cLastName, us.cFirstName', NULL, NULL),
+  (45000, N'SQL', N'SELECT us.nUserUID AS [UID], us.cUsername AS [User Name], us.cFirstName AS [First Name], us.cLastName AS [Last Name], (SELECT COUNT(*) FROM CallSheets cs WHERE cs.nAssignedTechUID = us.nUserUID AND cs.lDeleted = 0 AND cs.lActive <> 0 AND ISNULL(cs.lClosed, 0) = 0) AS [Assigned] FROM Users us WHERE us.lDeleted = 0 AND us.lActive <> 0 ORDER BY us.cLastName, us.cFirstName', NULL, NULL),
   (45001, N'Field', N'us.cUsername', N'User Name', 100),
   (45002, N'Field', N'us.cFirstName', N'First Name', 100),
   (45003, N'Field', N'us.cLastName', N'Last Name', 100),
@@ -4683,7 +4683,7 @@ GO
 -- FillTechCallsheets: the open work orders assigned to the technician strReplace1 (TechAssign/Edit, MyWork/Edit).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (451, N'FillTechCallsheets')
 INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
-  (45100, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], fac.cFacilityName AS [Facility], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.nPriority AS [Priority], cs.tOpenDate AS [Opened], cs.tRequiredDate AS [Required] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID LEFT JOIN Facilities fac ON fac.nFacilityUID = cs.nFacilityUID WHERE cs.lDeleted = 0 AND cs.lActive <> 0 AND cs.lClosed = 0 AND cs.nAssignedTechUID = ''strReplace1'' ORDER BY cs.nPriority DESC, cs.tRequiredDate, cs.cCallSheetNumber', NULL, NULL),
+  (45100, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], fac.cFacilityName AS [Facility], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.nPriority AS [Priority], cs.tOpenDate AS [Opened], cs.tRequiredDate AS [Required] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID LEFT JOIN Facilities fac ON fac.nFacilityUID = cs.nFacilityUID WHERE cs.lDeleted = 0 AND cs.lActive <> 0 AND ISNULL(cs.lClosed, 0) = 0 AND cs.nAssignedTechUID = ''strReplace1'' ORDER BY cs.nPriority DESC, cs.tRequiredDate, cs.cCallSheetNumber', NULL, NULL),
   (45101, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
   (45102, N'Field', N'ast.cBarcode', N'Barcode', 100),
   (45103, N'Field', N'ast.cDescription', N'Asset', 160),
@@ -4699,7 +4699,7 @@ GO
 -- UnassignedCallSheets: the open work orders no technician is assigned to (TechAssign/Edit).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (452, N'UnassignedCallSheets')
 INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
-  (45200, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], fac.cFacilityName AS [Facility], cs.cCallSheetStatus AS [Status], cs.tRequiredDate AS [Required] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID LEFT JOIN Facilities fac ON fac.nFacilityUID = cs.nFacilityUID WHERE cs.lDeleted = 0 AND cs.lActive <> 0 AND cs.lClosed = 0 AND cs.nAssignedTechUID IS NULL ORDER BY cs.tRequiredDate, cs.cCallSheetNumber', NULL, NULL),
+  (45200, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Asset], fac.cFacilityName AS [Facility], cs.cCallSheetStatus AS [Status], cs.tRequiredDate AS [Required] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID LEFT JOIN Facilities fac ON fac.nFacilityUID = cs.nFacilityUID WHERE cs.lDeleted = 0 AND cs.lActive <> 0 AND ISNULL(cs.lClosed, 0) = 0 AND cs.nAssignedTechUID IS NULL ORDER BY cs.tRequiredDate, cs.cCallSheetNumber', NULL, NULL),
   (45201, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
   (45202, N'Field', N'ast.cBarcode', N'Barcode', 100),
   (45203, N'Field', N'ast.cDescription', N'Asset', 160),

@@ -216,8 +216,8 @@ namespace SqlServerStandIn
         /// <summary>A date literal as SQL Server reads it under us_english (m/d/y, or y/m/d) in the text form the dates are kept in, so that it compares with them.</summary>
         static string DateLiteral(string lit)
         {
-            var m = Regex.Match(lit, @"^'(\d{1,4})/\d{1,2}/\d{1,4}( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( ?[AP]M)?)?'$", RegexOptions.IgnoreCase);
-            return m.Success && DateTime.TryParse(lit.Trim('\''), m.Groups[1].Value.Length == 4 ? Inv : CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out var d) ? "'" + ToText(d) + "'" : lit;
+            var m = Regex.Match(lit, @"^'\d{1,4}/\d{1,2}/\d{1,4}( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( ?[AP]M)?)?'$", RegexOptions.IgnoreCase);
+            return m.Success && DateTime.TryParse(lit.Trim('\''), Inv, DateTimeStyles.None, out var d) ? "'" + ToText(d) + "'" : lit;
         }
 
         /// <summary>Replaces each call NAME(a, b, …) by what make gives for its arguments.</summary>
