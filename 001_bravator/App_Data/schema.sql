@@ -4947,7 +4947,8 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (47100, 471, 47100, 0, -1), (47101, 471, 47101, 1, 0), (47102, 471, 47102, 2, 0), (47103, 471, 47103, 3, 0), (47104, 471, 47104, 4, 0), (47105, 471, 47105, 5, 0), (47106, 471, 47106, 6, 0)
 GO
--- The scheduling screens in the main menu (Site.Master items next to this area's list screens); UCIData UIDs 450-499.
+-- The scheduling screens in the main menu (Site.Master items next to this area's list screens) and the fields their
+-- records need ("Required": the screens mark them and refuse them empty); UCIData UIDs 450-499.
 INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
   (450, N'MainMenu', N'mnuTechAssign', N'Label', N'Technician Assignment'),
   (451, N'MainMenu', N'mnuMyWork', N'Label', N'My Work'),
@@ -4957,7 +4958,14 @@ INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue])
   (455, N'Calendar', N'cTaskSubject', N'Required', N'True'),
   (456, N'JobNumber', N'cJobOrderNumber', N'Required', N'True'),
   (457, N'Alert', N'cAlertName', N'Required', N'True'),
-  (458, N'ToolAssignment', N'tLoanDate', N'Required', N'True')
+  (458, N'ToolAssignment', N'tLoanDate', N'Required', N'True'),
+  (459, N'Alert', N'cEmailSubject', N'Required', N'True'),
+  (460, N'Alert', N'cEmailBody', N'Required', N'True'),
+  (461, N'AlertEvent', N'nIntervalType', N'Required', N'True'),
+  (462, N'AlertEvent', N'tDeliveryTime', N'Required', N'True'),
+  (463, N'AlertEvent', N'nIntervalType', N'ControlType', N'Textbox'),
+  (464, N'AlertEvent', N'nIntervalType', N'Label', N'Interval (Daily, Weekly or Monthly)'),
+  (465, N'AlertEvent', N'cDayOfWeek', N'Label', N'Days of the week (1 or 0 for each, Monday first)')
 GO
 
 -- ==== end of Area 4 ====

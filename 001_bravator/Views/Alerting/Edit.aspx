@@ -28,20 +28,23 @@
             Ext.each([['AlertEventsToClone', <%= clone.ElementAtOrDefault(1).ToJSON() %>], ['AlertParametersToClone', <%= clone.ElementAtOrDefault(2).ToJSON() %>], ['AlertRecipientsToClone', <%= clone.ElementAtOrDefault(3).ToJSON() %>]],
                 function (f) { form.add({ xtype: 'hiddenfield', name: f[0], value: f[1] || '' }); });
 <% } %>
+            // The type is the controller's to set (it stores an empty one).
+            var type = form.getForm().findField('cAlertType');
+            if (type) { type.allowBlank = true; type.hide(); }
             // A saved new alert opens again, now with its schedules and recipients.
             form.down('#save').setHandler(function () {
-                app.submit(form, '<%= HttpUtility.JavaScriptStringEncode(Request.Path) %>', function (reply) { window.location = '<%= Url.Action("Edit") %>/' + reply.message; });
+                app.submit(form, '<%= HttpUtility.JavaScriptStringEncode(Request.Path) %>', function (reply) { window.location = '<%= Url.Content("~/Alerting/Edit/") %>' + reply.message; });
             });
             if (id <= 0) return;
             var schedules = <%= Html.RenderGrid("AlertSchedules", new { PageSize = 1500000 }, alert.nAlertUID) %>;
             var recipients = <%= Html.RenderGrid("AlertRecipientsOfAlert", new { PageSize = 1500000 }, alert.nAlertUID) %>;
             var selected = function (grid) { var r = grid.getSelectionModel().getSelection()[0]; return r && r.get('UID'); };
-            schedules.on('rowdblclick', function (view, record) { window.location = '<%= Url.Action("EditSchedule") %>/' + record.get('UID'); });
+            schedules.on('rowdblclick', function (view, record) { window.location = '<%= Url.Content("~/Alerting/EditSchedule/") %>' + record.get('UID'); });
             Ext.create('Ext.panel.Panel', {
                 renderTo: 'children', width: 900, height: 420, layout: { type: 'vbox', align: 'stretch' },
                 items: [
                     { xtype: 'panel', title: 'Schedules', layout: 'fit', flex: 1, items: [schedules], tbar: [
-                        { text: 'Add', itemId: 'addSchedule', handler: function () { window.location = '<%= Url.Action("CreateSchedule") %>?nAlertUID=' + id; } },
+                        { text: 'Add', itemId: 'addSchedule', handler: function () { window.location = '<%= Url.Content("~/Alerting/CreateSchedule") %>?nAlertUID=' + id; } },
                         { text: 'Remove', itemId: 'removeSchedule', handler: function () { var s = selected(schedules); if (s != null) app.post('<%= Url.Action("RemoveSchedule") %>', { id: s }, function () { schedules.getStore().reload(); }); } }] },
                     { xtype: 'panel', title: 'Recipients', layout: 'fit', flex: 1, items: [recipients], tbar: [
                         { text: 'Add', itemId: 'addRecipient', handler: function () {

@@ -9,6 +9,8 @@
     <script>
         Ext.onReady(function () {
             var form = Ext.ComponentQuery.query('#editForm')[0], back = function () { window.location = '<%= Url.Action("Edit", new { id = Model.nAlertUID }) %>'; };
+            // The run times are the controller's to work out.
+            Ext.each(['tNextRunTime', 'tPriorRunTime'], function (n) { var f = form.getForm().findField(n); if (f) { f.allowBlank = true; f.hide(); } });
             form.down('#save').setHandler(function () { app.submit(form, '<%= HttpUtility.JavaScriptStringEncode(Request.Path) %>', back); });
             form.down('#cancel').setHandler(back);
         });
