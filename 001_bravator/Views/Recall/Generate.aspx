@@ -42,7 +42,7 @@
             });
             var values = function () {
                 var v = form.getForm().getValues();
-                v.startDate = v.startDate || ''; v.endDate = v.endDate || '';
+                Ext.each(['startDate', 'endDate'], function (n) { var d = form.getForm().findField(n).getValue(); v[n] = d ? Ext.Date.format(d, 'Y-m-d') : ''; });
                 if (!v.owner) delete v.owner; if (!v.department) delete v.department;
                 return v;
             };
