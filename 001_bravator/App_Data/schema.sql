@@ -4668,6 +4668,21 @@ RETURN (CASE WHEN (@lSelf <> 0 AND @nFacilityUID = @nParentUID) OR EXISTS (SELEC
   WHERE f1.fid = @nFacilityUID AND @nParentUID IN (f1.pid, f2.pid, f3.pid, f4.pid)) THEN 1 ELSE 0 END)
 END
 GO
+-- A report parameter's value (AlertingController.GetParameters, Edit): a parameter sheet's values are saved before any
+-- alert is (Edit ties them to the alert afterwards), so a parameter with no alert yet is stored with alert 0.
+CREATE PROCEDURE [spl_AlertParameters_INSERT] @nAlertUID decimal(18,0), @nAlertRecipientUID decimal(18,0), @nAlertParameterSheetUID decimal(18,1),
+  @cName nvarchar(50), @cValue nvarchar(50), @cType nvarchar(50), @lAcceptsMultipleValues int, @lActive int, @lDeleted int, @lApproved int,
+  @lAdded int, @nAddFacilityUID decimal(18,0), @nAddUserUID decimal(18,0), @nImportUID decimal(18,0), @nAlertParameterUID decimal(18,0) OUTPUT
+AS
+BEGIN
+  SET @nAlertParameterUID = (SELECT ISNULL(MAX([nAlertParameterUID]), 0) + 1 FROM [AlertParameters])
+  INSERT INTO [AlertParameters] ([nAlertParameterUID], [nAlertUID], [nAlertRecipientUID], [nAlertParameterSheetUID], [cName], [cValue], [cType],
+    [lAcceptsMultipleValues], [lActive], [lDeleted], [lApproved], [lAdded], [nAddFacilityUID], [nAddUserUID], [nUpdateFacilityUID], [nUpdateUserUID], [nImportUID])
+  VALUES (@nAlertParameterUID, ISNULL(@nAlertUID, 0), @nAlertRecipientUID, @nAlertParameterSheetUID, ISNULL(@cName, ''), ISNULL(@cValue, ''), ISNULL(@cType, ''),
+    ISNULL(@lAcceptsMultipleValues, 0), ISNULL(@lActive, 1), ISNULL(@lDeleted, 0), ISNULL(@lApproved, 0), ISNULL(@lAdded, 0), ISNULL(@nAddFacilityUID, 0),
+    ISNULL(@nAddUserUID, 0), ISNULL(@nAddFacilityUID, 0), ISNULL(@nAddUserUID, 0), @nImportUID)
+END
+GO
 -- Grid contexts (UIDs 450-499; elements and links <context UID> * 100 + n, as the grid block describes).
 -- FillgrdTechs: the active users a work order can be assigned to, with their open assigned work orders (TechAssign/Edit).
 INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (450, N'FillgrdTechs')

@@ -237,6 +237,21 @@ namespace Tests.Web
             });
         }
 
+        // A report's parameter values go on a new sheet before any alert has them; posting a name again overwrites it.
+        [Fact]
+        public void ReportParametersAreKeptOnTheirSheetOncePerName()
+        {
+            SignedIn(() =>
+            {
+                var made = Reply(Post<AlertingController>("nAlertParameterSheetUID=0&cDescription=Sheet&Lab=Main", (c, f) => c.GetParameters(0, f)));
+                decimal sheet = decimal.Parse((string)made["message"]);
+                Post<AlertingController>("nAlertParameterSheetUID=" + sheet + "&Lab=Second", (c, f) => c.GetParameters(0, f));
+                var lab = AlertParameter.GetList(p => p.nAlertParameterSheetUID == sheet && p.cName == "Lab").Single();
+                Assert.Equal("Second", lab.cValue);
+                Assert.Equal(0m, lab.nAlertUID);
+            });
+        }
+
         [Fact]
         public void RecallListsTheServicesDueOfAnOwnerAndItsChildren()
         {
