@@ -6,7 +6,7 @@
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h2 id="edit-title"><% Html.RenderPartial("Title"); %></h2>
     <ul id="assets"><% foreach (var a in Model.Where(a => a != null)) { %><li><%: a.cBarcode %> <%: a.cDescription %></li><% } %></ul>
-    <% Html.RenderPartial("EditForm", new bravator.Models.ToolAssignment { tLoanDate = DateTime.Now, lActive = -1, cAssignmentNumber = L.__("NEW") }); %>
+    <% Html.RenderPartial("EditForm", new bravator.Models.ToolAssignment { tLoanDate = DateTime.Today, lActive = -1, cAssignmentNumber = L.__("NEW") }); %>
     <script>
         Ext.onReady(function () {
             var form = Ext.ComponentQuery.query('#editForm')[0];
