@@ -2,7 +2,7 @@
 <%@ Import Namespace="bravator.Helpers" %>
 <%-- An alert: its edit form (saved by Edit, or by Clone for a copy), then its schedules (grid context AlertSchedules:
      CreateSchedule, EditSchedule, RemoveSchedule) and recipients (AlertRecipientsOfAlert: AddRecipient picks contacts,
-     RemoveRecipient). A copy (Clone, id -1) arrives as the source alert, its schedules, parameters and recipients in
+     RemoveRecipient) and the values its report runs with (GetParameters). A copy (Clone, id -1) arrives as the source alert, its schedules, parameters and recipients in
      cEmailBody, joined by ")::(", and posts the last three back as the "…ToClone" fields. --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Alert") %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -41,7 +41,10 @@
             var selected = function (grid) { var r = grid.getSelectionModel().getSelection()[0]; return r && r.get('UID'); };
             schedules.on('rowdblclick', function (view, record) { window.location = '<%= Url.Content("~/Alerting/EditSchedule/") %>' + record.get('UID'); });
             Ext.create('Ext.panel.Panel', {
-                renderTo: 'children', width: 900, height: 420, layout: { type: 'vbox', align: 'stretch' },
+                renderTo: 'children', width: 900, height: 450, layout: { type: 'vbox', align: 'stretch' },
+                tbar: [{ text: 'Report parameters', itemId: 'parameters', hidden: <%= string.IsNullOrEmpty(alert.cReportName).ToJSON() %>, handler: function () {
+                    window.location = '<%= Url.Content("~/Alerting/GetParameters/") %>' + encodeURIComponent(<%= (alert.cReportName ?? "").ToJSON() %>) + '?nAlertParameterSheetUID=' + <%= (alert.nAlertParameterSheetUID ?? 0).ToJSON() %>;
+                } }],
                 items: [
                     { xtype: 'panel', title: 'Schedules', layout: 'fit', flex: 1, items: [schedules], tbar: [
                         { text: 'Add', itemId: 'addSchedule', handler: function () { window.location = '<%= Url.Content("~/Alerting/CreateSchedule") %>?nAlertUID=' + id; } },
