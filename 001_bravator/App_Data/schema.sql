@@ -4633,6 +4633,247 @@ GO
 
 -- ==== Area 4: Work orders and scheduling ====
 -- ---- Work orders: call sheets, their logs, parts and results, batch and bulk change (UIDs 400-449, 4000-4499) ----
+-- A work order with its asset (and the asset's next service, from vw_Assets), its facilities, category, procedure
+-- and type-procedure default, its people, job number, calendar task, attribute file and invoice (CallSheet/Edit,
+-- RetrieveView, RetrieveRange, CustomerCallSheetView; ProblemReport/RetrieveViewCallSheet).
+CREATE VIEW [vw_CallSheets] AS
+SELECT cs.*,
+  a.[cID], a.[cBarcode], a.[cModelNumber], a.[cSerialNumber], a.[cDescription], a.[cPhysicalLocation], a.[nQuantity] AS nAssetQuantity,
+  a.[tNextMaintDate] AS tAssetNextMaintDate, a.[cNextMaintType], a.[cInterval] AS cAssetInterval, a.[cIntervalUOM] AS cAssetIntervalUOM,
+  a.[nTypeUID] AS nAssetTypeUID, a.[cPartNumber] AS cAssetPartNumber, a.[cParentID], a.[cParentBarcode], a.[cManufacturer],
+  ty.[cDescription] AS cTyDescription, ty.[cAuthority] AS cTyAuthority,
+  f.[cFacilityName], f.[cFacilityNumber], CAST(NULL AS nvarchar(50)) AS RecallRule,
+  d.[cFacilityName] AS cDepartment, d.[cFacilityNumber] AS cDepartmentNumber,
+  w.[cFacilityName] AS cWorkingFacility, w.[cFacilityNumber] AS cWorkingFacilityNumber,
+  o.[cFacilityName] AS cOwningLab, o.[cFacilityNumber] AS cOwningLabNumber,
+  c.[cDescription] AS cCategory, sc.[cDescription] AS cSubCategory,
+  p.[cProcedureName], p.[cProcedureNumber], p.[cAuthority],
+  tpd.[cInterval] AS cTypeInterval, tpd.[cIntervalUOM] AS cTypeIntervalUOM, tpd.[cMaintenanceType], tpd.[nStandardTime], tpd.[nStandardPrice],
+  tpd.[nProcedureUID] AS TPDnProcedureUID,
+  at.[cFirstName] + ' ' + at.[cLastName] AS cAssignedTech, te.[cFirstName] + ' ' + te.[cLastName] AS cTechnician,
+  qc.[cFirstName] + ' ' + qc.[cLastName] AS cQCApprovedBy, rb.[cFirstName] + ' ' + rb.[cLastName] AS cReturnedBy,
+  s.[cFacilityName] AS cSubContractor, s.[cFacilityNumber] AS cSubContractorNumber,
+  j.[cJobOrderNumber], j.[lLevelOfEffort], cal.[tTaskDueDate], att.[cFileName], inv.[cInvoiceNo], inv.[tInvoiceDate] AS tInvoicedate,
+  cs.[mCallSheetNotes] AS mCallSheetNotesText, cs.[mAccuracyNotes] AS mAccuracyNotesText, cs.[mUncertaintyNotes] AS mUncertaintyNotesText,
+  cs.[mSubContractorNotes] AS mSubContractorNotesText, cs.[mOOTNotes] AS mOOTNotesText, cs.[mStickerNotes] AS mStickerNotesText
+FROM [CallSheets] cs
+JOIN [vw_Assets] a ON a.[nAssetUID] = cs.[nAssetUID]
+LEFT JOIN [Types] ty ON ty.[nTypeUID] = cs.[nTypeUID]
+LEFT JOIN [Facilities] f ON f.[nFacilityUID] = cs.[nFacilityUID]
+LEFT JOIN [Facilities] d ON d.[nFacilityUID] = cs.[nDepartmentUID]
+LEFT JOIN [Facilities] w ON w.[nFacilityUID] = cs.[nWorkingFacilityUID]
+LEFT JOIN [Facilities] o ON o.[nFacilityUID] = cs.[nOwningLabUID]
+LEFT JOIN [Facilities] s ON s.[nFacilityUID] = cs.[nSubContractorUID]
+LEFT JOIN [Category] c ON c.[nCategoryUID] = cs.[nCategoryUID]
+LEFT JOIN [SubCategory] sc ON sc.[nSubCategoryUID] = cs.[nSubCategoryUID]
+LEFT JOIN [Procedures] p ON p.[nProcedureUID] = cs.[nProcedureUID]
+LEFT JOIN [TypeProcedureDefaults] tpd ON tpd.[nTypeProcedureDefaultUID] = cs.[nTypeProcedureDefaultUID]
+LEFT JOIN [Users] at ON at.[nUserUID] = cs.[nAssignedTechUID]
+LEFT JOIN [Users] te ON te.[nUserUID] = cs.[nTechnicianUID]
+LEFT JOIN [Users] qc ON qc.[nUserUID] = cs.[nQCApprovedByUID]
+LEFT JOIN [Users] rb ON rb.[nUserUID] = cs.[nReturnedByUID]
+LEFT JOIN [JobNumbers] j ON j.[nJobNumberUID] = cs.[nJobNumberUID]
+LEFT JOIN [Calendar] cal ON cal.[nCalendarUID] = cs.[nCalendarUID]
+LEFT JOIN [CallSheetAttributes] att ON att.[nCallSheetAttributeUID] = cs.[nCallSheetAttributeUID]
+LEFT JOIN [Invoices] inv ON inv.[nInvoiceUID] = cs.[nInvoiceUID]
+GO
+-- A work order's readings (CallSheet/ListReadings, HasAttributes, DeleteAttributes): those entered on its data sheet
+-- (CallSheetReadings, no result yet) and the points of its processed results with their tolerance and statistics
+-- (reading UID 0: no CallSheetReadings row). A view's column takes its type from the last part, whose point columns
+-- are therefore those of empty joins.
+CREATE VIEW [vw_CallSheetReadings] AS
+SELECT CAST(0 AS decimal(18,0)) AS nCallSheetReadingUID, res.[nCallSheetUID], pt.[nTemplateItemUID], pt.[cPointLabel] AS cReadingName,
+  pt.[cDesignation] AS cStepNumber, CAST(pt.[nReference] - tol.[nToleranceNegative] AS nvarchar(1051)) AS cMinimum,
+  CAST(pt.[nReference] + tol.[nTolerancePositive] AS nvarchar(1051)) AS cMaximum, CAST(pt.[nReference] AS nvarchar(1051)) AS cNominal,
+  CAST(pt.[nUUT] AS nvarchar(1051)) AS cAsFound, CAST(pt.[nUUT] AS nvarchar(1051)) AS cAsLeft, pt.[cRemarks] AS cItemNote,
+  pt.[cFunctionSelectCode] AS cMeasurementType, NULL AS cMinimumAdj, NULL AS cMaximumAdj, CAST(pt.[nPointOrdinal] AS int) AS nOrder,
+  pt.[cPointPassFailStatus] AS cFoundInTolerance, pt.[cPointPassFailStatus] AS cLeftInTolerance, pt.[lHeader], pt.[tAddTime],
+  res.[nCallSheetResultUID], pt.[nPointUID], st.[nPointStatisticUID], tol.[nPointToleranceUID]
+FROM [Points] pt
+JOIN [CallSheetResults] res ON res.[nCallSheetResultUID] = pt.[nCallSheetResultUID] AND res.[lDeleted] = 0 AND res.[lActive] <> 0
+LEFT JOIN [PointTolerances] tol ON tol.[nPointToleranceUID] = (SELECT MIN(t2.[nPointToleranceUID]) FROM [PointTolerances] t2 WHERE t2.[nPointUID] = pt.[nPointUID] AND t2.[lDeleted] = 0)
+LEFT JOIN [PointStatistics] st ON st.[nPointStatisticUID] = (SELECT MIN(s2.[nPointStatisticUID]) FROM [PointStatistics] s2 WHERE s2.[nPointUID] = pt.[nPointUID] AND s2.[lDeleted] = 0)
+WHERE pt.[lDeleted] = 0 AND pt.[lActive] <> 0
+UNION ALL
+SELECT r.[nCallSheetReadingUID], r.[nCallSheetUID], r.[nTemplateItemUID], r.[cReadingName], r.[cStepNumber], r.[cMinimum], r.[cMaximum],
+  r.[cNominal], r.[cAsFound], r.[cAsLeft], r.[cItemNote], r.[cMeasurementType], r.[cMinimumAdj], r.[cMaximumAdj], r.[nOrder],
+  r.[cFoundInTolerance], r.[cLeftInTolerance], r.[lHeader], r.[tAddTime], np.[nCallSheetResultUID], np.[nPointUID], ns.[nPointStatisticUID],
+  nt.[nPointToleranceUID]
+FROM [CallSheetReadings] r
+LEFT JOIN [Points] np ON 1 = 0
+LEFT JOIN [PointStatistics] ns ON 1 = 0
+LEFT JOIN [PointTolerances] nt ON 1 = 0
+WHERE r.[lDeleted] = 0 AND r.[lActive] <> 0
+GO
+-- The default procedures of a type for a service (vw_CallSheet.nDefaultProcedureUID, receiving, estimates): its
+-- type-procedure defaults whose maintenance type is the service's name, or, given a service type, the name of a
+-- service of that type; in their order.
+CREATE PROCEDURE [dbo].[spl_GetDefaultProcedure] @nTypeUID decimal(18,0), @cServiceName varchar(50), @cServiceType varchar(50)
+AS
+SELECT tpd.[cInterval], tpd.[cIntervalUOM], tpd.[cMaintenanceType], tpd.[nStandardTime], tpd.[nStandardPrice], p.[cProcedureName],
+  p.[cProcedureNumber], tpd.[nProcedureUID], tpd.[nTypeProcedureDefaultUID]
+FROM [TypeProcedureDefaults] tpd
+JOIN [Procedures] p ON p.[nProcedureUID] = tpd.[nProcedureUID] AND p.[lDeleted] = 0
+WHERE tpd.[nTypeUID] = @nTypeUID AND tpd.[lDeleted] = 0 AND tpd.[lActive] <> 0
+  AND (tpd.[cMaintenanceType] = @cServiceName OR (ISNULL(@cServiceType, '') <> '' AND tpd.[cMaintenanceType] IN
+    (SELECT st.[cServiceName] FROM [ServiceTypes] st WHERE st.[cServiceType] = @cServiceType AND st.[lDeleted] = 0)))
+ORDER BY tpd.[nOrder], tpd.[nTypeProcedureDefaultUID]
+GO
+-- How often a standard was used on work orders serviced from tMaintDate up to tNextMaintDate (CallSheet/CheckForOverdueAssets).
+CREATE PROCEDURE [dbo].[spl_GetStandardUseCount] @nAssetUID decimal(18,0), @tMaintDate datetime, @tNextMaintDate datetime, @UseCount int OUTPUT
+AS
+BEGIN
+  SET @UseCount = (SELECT COUNT(*) FROM [CallSheetStandardLink] sl
+    JOIN [CallSheets] cs ON cs.[nCallSheetUID] = sl.[nCallSheetUID] AND cs.[lDeleted] = 0
+    WHERE sl.[nAssetUID] = @nAssetUID AND sl.[lDeleted] = 0 AND sl.[lActive] <> 0
+      AND cs.[tMaintDate] >= @tMaintDate AND (@tNextMaintDate IS NULL OR cs.[tMaintDate] <= @tNextMaintDate))
+END
+GO
+-- Grid contexts (UIDs 400-449; elements and links <context UID> * 100 + n).
+-- FindCallSheet: the work orders with their asset and facility (CallSheet/List, CallSheet/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (400, N'FindCallSheet')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40000, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Description], fac.cFacilityName AS [Facility], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.tOpenDate AS [Opened], cs.tRequiredDate AS [Required], cs.tMaintDate AS [Service Date], cs.lActive AS [Active] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID LEFT JOIN Facilities fac ON fac.nFacilityUID = cs.nFacilityUID WHERE cs.lDeleted = 0 ORDER BY cs.nCallSheetUID DESC', NULL, NULL),
+  (40001, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (40002, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (40003, N'Field', N'ast.cDescription', N'Description', 180),
+  (40004, N'Field', N'fac.cFacilityName', N'Facility', 140),
+  (40005, N'Field', N'cs.cCallSheetType', N'Type', 100),
+  (40006, N'Field', N'cs.cCallSheetStatus', N'Status', 90),
+  (40007, N'Field', N'cs.tOpenDate', N'Opened', 90),
+  (40008, N'Field', N'cs.tRequiredDate', N'Required', 90),
+  (40009, N'Field', N'cs.tMaintDate', N'Service Date', 90),
+  (40010, N'Field', N'cs.lActive', N'Active', 0),
+  (40011, N'Active', N'cs.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40000, 400, 40000, 0, -1), (40001, 400, 40001, 1, 0), (40002, 400, 40002, 2, 0), (40003, 400, 40003, 3, 0), (40004, 400, 40004, 4, 0), (40005, 400, 40005, 5, 0),
+  (40006, 400, 40006, 6, 0), (40007, 400, 40007, 7, 0), (40008, 400, 40008, 8, 0), (40009, 400, 40009, 9, 0), (40010, 400, 40010, 10, -1), (40011, 400, 40011, 11, -1)
+GO
+-- FindCallSheetLog: the work orders' log entries, newest first (CallSheetLog/List, CallSheetLog/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (401, N'FindCallSheetLog')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40100, N'SQL', N'SELECT lg.nCallSheetLogUID AS [UID], cs.cCallSheetNumber AS [Work Order], lg.tDate AS [Date], lg.cStatus AS [Status], lg.cType AS [Type], lg.cLocation AS [Location], usr.cUsername AS [User], lg.mLogNote AS [Log Note], lg.lActive AS [Active] FROM CallSheetLog lg JOIN CallSheets cs ON cs.nCallSheetUID = lg.nCallSheetUID LEFT JOIN Users usr ON usr.nUserUID = lg.nUserUID WHERE lg.lDeleted = 0 ORDER BY lg.tDate DESC', NULL, NULL),
+  (40101, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (40102, N'Field', N'lg.tDate', N'Date', 90),
+  (40103, N'Field', N'lg.cStatus', N'Status', 100),
+  (40104, N'Field', N'lg.cType', N'Type', 80),
+  (40105, N'Field', N'lg.cLocation', N'Location', 100),
+  (40106, N'Field', N'usr.cUsername', N'User', 90),
+  (40107, N'Field', N'lg.mLogNote', N'Log Note', 260),
+  (40108, N'Field', N'lg.lActive', N'Active', 0),
+  (40109, N'Active', N'lg.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40100, 401, 40100, 0, -1), (40101, 401, 40101, 1, 0), (40102, 401, 40102, 2, 0), (40103, 401, 40103, 3, 0), (40104, 401, 40104, 4, 0),
+  (40105, 401, 40105, 5, 0), (40106, 401, 40106, 6, 0), (40107, 401, 40107, 7, 0), (40108, 401, 40108, 8, -1), (40109, 401, 40109, 9, -1)
+GO
+-- FindCallSheetPartsLink: the parts used on work orders (CallSheetPartsLink/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (402, N'FindCallSheetPartsLink')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40200, N'SQL', N'SELECT pl.nCallSheetPartLinkUID AS [UID], cs.cCallSheetNumber AS [Work Order], prt.cPartNumber AS [Part Number], prt.cDescription AS [Part], pl.tUsedDate AS [Used], pl.nQuantity AS [Quantity], pl.nCost AS [Cost], pl.lActive AS [Active] FROM CallSheetPartsLink pl JOIN CallSheets cs ON cs.nCallSheetUID = pl.nCallSheetUID LEFT JOIN Parts prt ON prt.nPartUID = pl.nPartUID WHERE pl.lDeleted = 0 ORDER BY pl.tUsedDate DESC', NULL, NULL),
+  (40201, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (40202, N'Field', N'prt.cPartNumber', N'Part Number', 100),
+  (40203, N'Field', N'prt.cDescription', N'Part', 180),
+  (40204, N'Field', N'pl.tUsedDate', N'Used', 90),
+  (40205, N'Field', N'pl.nQuantity', N'Quantity', 70),
+  (40206, N'Field', N'pl.nCost', N'Cost', 70),
+  (40207, N'Field', N'pl.lActive', N'Active', 0),
+  (40208, N'Active', N'pl.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40200, 402, 40200, 0, -1), (40201, 402, 40201, 1, 0), (40202, 402, 40202, 2, 0), (40203, 402, 40203, 3, 0), (40204, 402, 40204, 4, 0),
+  (40205, 402, 40205, 5, 0), (40206, 402, 40206, 6, 0), (40207, 402, 40207, 7, -1), (40208, 402, 40208, 8, -1)
+GO
+-- CallSheetLogOfCallSheet, CallSheetPartsOfCallSheet, CallSheetResultsOfCallSheet, CallSheetStandardsOfCallSheet:
+-- one work order's log, parts, results and standards (the work order's screen; strReplace1 is the work order).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (403, N'CallSheetLogOfCallSheet'), (404, N'CallSheetPartsOfCallSheet'),
+  (405, N'CallSheetResultsOfCallSheet'), (406, N'CallSheetStandardsOfCallSheet')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40300, N'SQL', N'SELECT lg.nCallSheetLogUID AS [UID], lg.tDate AS [Date], lg.cStatus AS [Status], lg.cType AS [Type], lg.cLocation AS [Location], usr.cUsername AS [User], lg.mLogNote AS [Log Note] FROM CallSheetLog lg LEFT JOIN Users usr ON usr.nUserUID = lg.nUserUID WHERE lg.lDeleted = 0 AND lg.nCallSheetUID = ''strReplace1'' ORDER BY lg.tDate DESC', NULL, NULL),
+  (40301, N'Field', N'lg.tDate', N'Date', 90),
+  (40302, N'Field', N'lg.cStatus', N'Status', 100),
+  (40303, N'Field', N'lg.cType', N'Type', 80),
+  (40304, N'Field', N'lg.cLocation', N'Location', 100),
+  (40305, N'Field', N'usr.cUsername', N'User', 90),
+  (40306, N'Field', N'lg.mLogNote', N'Log Note', 300),
+  (40400, N'SQL', N'SELECT pl.nCallSheetPartLinkUID AS [UID], prt.cPartNumber AS [Part Number], prt.cDescription AS [Part], pl.tUsedDate AS [Used], pl.nQuantity AS [Quantity], pl.nCost AS [Cost] FROM CallSheetPartsLink pl LEFT JOIN Parts prt ON prt.nPartUID = pl.nPartUID WHERE pl.lDeleted = 0 AND pl.nCallSheetUID = ''strReplace1'' ORDER BY pl.tUsedDate DESC', NULL, NULL),
+  (40401, N'Field', N'prt.cPartNumber', N'Part Number', 100),
+  (40402, N'Field', N'prt.cDescription', N'Part', 200),
+  (40403, N'Field', N'pl.tUsedDate', N'Used', 90),
+  (40404, N'Field', N'pl.nQuantity', N'Quantity', 70),
+  (40405, N'Field', N'pl.nCost', N'Cost', 70),
+  (40500, N'SQL', N'SELECT res.nCallSheetResultUID AS [UID], res.nCallSheetResultOrdinal AS [Run], res.cDescription AS [Description], res.cStatus AS [Status], res.cDataOrigin AS [Origin], res.tStartTime AS [Started], res.tEndTime AS [Ended], (SELECT COUNT(*) FROM Points pt WHERE pt.nCallSheetResultUID = res.nCallSheetResultUID AND pt.lDeleted = 0) AS [Points] FROM CallSheetResults res WHERE res.lDeleted = 0 AND res.nCallSheetUID = ''strReplace1'' ORDER BY res.nCallSheetResultOrdinal', NULL, NULL),
+  (40501, N'Field', N'res.nCallSheetResultOrdinal', N'Run', 50),
+  (40502, N'Field', N'res.cDescription', N'Description', 180),
+  (40503, N'Field', N'res.cStatus', N'Status', 80),
+  (40504, N'Field', N'res.cDataOrigin', N'Origin', 90),
+  (40505, N'Field', N'res.tStartTime', N'Started', 110),
+  (40506, N'Field', N'res.tEndTime', N'Ended', 110),
+  (40507, N'Field', N'(SELECT COUNT(*) FROM Points pt WHERE pt.nCallSheetResultUID = res.nCallSheetResultUID AND pt.lDeleted = 0)', N'Points', 60),
+  (40600, N'SQL', N'SELECT sl.nCallSheetStandardLinkUID AS [UID], ast.cBarcode AS [Barcode], ast.cID AS [Asset ID], ast.cDescription AS [Description], sl.tMaintDate AS [Last Service], sl.tMaintNextDate AS [Due] FROM CallSheetStandardLink sl JOIN Assets ast ON ast.nAssetUID = sl.nAssetUID WHERE sl.lDeleted = 0 AND sl.lActive <> 0 AND sl.nCallSheetUID = ''strReplace1'' ORDER BY ast.cBarcode', NULL, NULL),
+  (40601, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (40602, N'Field', N'ast.cID', N'Asset ID', 100),
+  (40603, N'Field', N'ast.cDescription', N'Description', 200),
+  (40604, N'Field', N'sl.tMaintDate', N'Last Service', 90),
+  (40605, N'Field', N'sl.tMaintNextDate', N'Due', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40300, 403, 40300, 0, -1), (40301, 403, 40301, 1, 0), (40302, 403, 40302, 2, 0), (40303, 403, 40303, 3, 0), (40304, 403, 40304, 4, 0), (40305, 403, 40305, 5, 0), (40306, 403, 40306, 6, 0),
+  (40400, 404, 40400, 0, -1), (40401, 404, 40401, 1, 0), (40402, 404, 40402, 2, 0), (40403, 404, 40403, 3, 0), (40404, 404, 40404, 4, 0), (40405, 404, 40405, 5, 0),
+  (40500, 405, 40500, 0, -1), (40501, 405, 40501, 1, 0), (40502, 405, 40502, 2, 0), (40503, 405, 40503, 3, 0), (40504, 405, 40504, 4, 0), (40505, 405, 40505, 5, 0), (40506, 405, 40506, 6, 0), (40507, 405, 40507, 7, 0),
+  (40600, 406, 40600, 0, -1), (40601, 406, 40601, 1, 0), (40602, 406, 40602, 2, 0), (40603, 406, 40603, 3, 0), (40604, 406, 40604, 4, 0), (40605, 406, 40605, 5, 0)
+GO
+-- FillgrdCallSheetBatch: the work orders of a batch (CallSheet/Batch, RefreshBatchGrid; strReplace1 is their UIDs, comma-separated).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (407, N'FillgrdCallSheetBatch')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40700, N'SQL', N'SELECT cs.nCallSheetUID AS [UID], cs.cCallSheetNumber AS [Work Order], ast.cBarcode AS [Barcode], ast.cDescription AS [Description], cs.cCallSheetType AS [Type], cs.cCallSheetStatus AS [Status], cs.tMaintDate AS [Service Date] FROM CallSheets cs LEFT JOIN Assets ast ON ast.nAssetUID = cs.nAssetUID WHERE cs.lDeleted = 0 AND cs.nCallSheetUID IN (strReplace1) ORDER BY cs.cCallSheetNumber', NULL, NULL),
+  (40701, N'Field', N'cs.cCallSheetNumber', N'Work Order', 110),
+  (40702, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (40703, N'Field', N'ast.cDescription', N'Description', 200),
+  (40704, N'Field', N'cs.cCallSheetType', N'Type', 100),
+  (40705, N'Field', N'cs.cCallSheetStatus', N'Status', 100),
+  (40706, N'Field', N'cs.tMaintDate', N'Service Date', 90)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40700, 407, 40700, 0, -1), (40701, 407, 40701, 1, 0), (40702, 407, 40702, 2, 0), (40703, 407, 40703, 3, 0), (40704, 407, 40704, 4, 0), (40705, 407, 40705, 5, 0), (40706, 407, 40706, 6, 0)
+GO
+-- GetGeneralResults: a result's points in their order (CallSheetResult/LoadResultViewContext; strReplace1 is the result).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (408, N'GetGeneralResults')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40800, N'SQL', N'SELECT pt.nPointUID AS [UID], pt.nPointOrdinal AS [Point], pt.cPointLabel AS [Label], pt.cPointDescription AS [Description], pt.nReference AS [Reference], pt.nUUT AS [UUT], pt.cPointPassFailStatus AS [Pass/Fail], pt.cRemarks AS [Remarks] FROM Points pt WHERE pt.lDeleted = 0 AND pt.nCallSheetResultUID = ''strReplace1'' ORDER BY pt.nPointOrdinal', NULL, NULL),
+  (40801, N'Field', N'pt.nPointOrdinal', N'Point', 50),
+  (40802, N'Field', N'pt.cPointLabel', N'Label', 100),
+  (40803, N'Field', N'pt.cPointDescription', N'Description', 200),
+  (40804, N'Field', N'pt.nReference', N'Reference', 90),
+  (40805, N'Field', N'pt.nUUT', N'UUT', 90),
+  (40806, N'Field', N'pt.cPointPassFailStatus', N'Pass/Fail', 70),
+  (40807, N'Field', N'pt.cRemarks', N'Remarks', 160)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40800, 408, 40800, 0, -1), (40801, 408, 40801, 1, 0), (40802, 408, 40802, 2, 0), (40803, 408, 40803, 3, 0), (40804, 408, 40804, 4, 0), (40805, 408, 40805, 5, 0), (40806, 408, 40806, 6, 0), (40807, 408, 40807, 7, 0)
+GO
+-- CallSheetFilesOfCallSheet, CallSheetAccreditationsOfCallSheet: one work order's attached files and accreditations
+-- (the work order's screen; strReplace1 is the work order).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (409, N'CallSheetFilesOfCallSheet'), (410, N'CallSheetAccreditationsOfCallSheet')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (40900, N'SQL', N'SELECT cf.nCallSheetFileUID AS [UID], fil.cFileName AS [File], fil.cFileType AS [Type], cf.lPrivate AS [Private], fil.tAddTime AS [Added] FROM CallSheetFiles cf JOIN Files fil ON fil.nFileUID = cf.nFileUID WHERE cf.lDeleted = 0 AND cf.nCallSheetUID = ''strReplace1'' ORDER BY fil.cFileName', NULL, NULL),
+  (40901, N'Field', N'fil.cFileName', N'File', 220),
+  (40902, N'Field', N'fil.cFileType', N'Type', 100),
+  (40903, N'Field', N'cf.lPrivate', N'Private', 60),
+  (40904, N'Field', N'fil.tAddTime', N'Added', 90),
+  (41000, N'SQL', N'SELECT al.nCallSheetAccreditationLinkUID AS [UID], acc.cCode AS [Code], acc.cDescription AS [Description], acc.cType AS [Type] FROM CallSheetAccreditationLink al JOIN Accreditations acc ON acc.nAccreditationUID = al.nAccreditationUID WHERE al.lDeleted = 0 AND al.lActive <> 0 AND al.nCallSheetUID = ''strReplace1'' ORDER BY acc.cCode', NULL, NULL),
+  (41001, N'Field', N'acc.cCode', N'Code', 100),
+  (41002, N'Field', N'acc.cDescription', N'Description', 220),
+  (41003, N'Field', N'acc.cType', N'Type', 100)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (40900, 409, 40900, 0, -1), (40901, 409, 40901, 1, 0), (40902, 409, 40902, 2, 0), (40903, 409, 40903, 3, 0), (40904, 409, 40904, 4, 0),
+  (41000, 410, 41000, 0, -1), (41001, 410, 41001, 1, 0), (41002, 410, 41002, 2, 0), (41003, 410, 41003, 3, 0)
+GO
+-- The fields a work order, its log entry and its part need to be saved (their edit screens mark them required).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (400, N'CallSheet', N'nAssetUID', N'Required', N'True'),
+  (401, N'CallSheet', N'nWorkingFacilityUID', N'Required', N'True'),
+  (402, N'CallSheet', N'nOwningLabUID', N'Required', N'True'),
+  (403, N'CallSheetLog', N'cStatus', N'Required', N'True'),
+  (404, N'CallSheetLog', N'tDate', N'Required', N'True'),
+  (405, N'CallSheetPartsLink', N'nQuantity', N'Required', N'True'),
+  (406, N'CallSheetPartsLink', N'tUsedDate', N'Required', N'True')
+GO
 
 -- ---- Scheduling: tech assignment, my work, job numbers, tools, calendar, escalation, alerting, recall (UIDs 450-499, 4500-4999) ----
 -- A tool assignment with its asset (vw_Assets: owner, department, type, next service) and the contact it went to
@@ -5112,6 +5353,91 @@ GO
 
 -- ==== Area 6: Receiving, shipping and commerce ====
 -- ---- Receiving, returning, shipments, labels, certificate batches (UIDs 600-649, 6000-6499) ----
+-- Grid contexts (UIDs 600-649; elements and links <context UID> * 100 + n, as the grid block describes).
+-- FindShipments: the shipments, with the facility they go to (Shipment/List, Shipment/Find).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (600, N'FindShipments')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (60000, N'SQL', N'SELECT sh.nShipmentUID AS [UID], sh.cRequisitionNumber AS [Requisition Number], sh.cShipmentName AS [Shipment Name], sh.cShipmentType AS [Type], sto.cFacilityName AS [Destination], sh.tRequisitionDate AS [Requisition Date], sh.tShippedDate AS [Shipped], sh.tReceivedDate AS [Received], sh.lActive AS [Active] FROM Shipments sh LEFT JOIN Facilities sto ON sto.nFacilityUID = sh.nToUID WHERE sh.lDeleted = 0 ORDER BY sh.cRequisitionNumber', NULL, NULL),
+  (60001, N'Field', N'sh.cRequisitionNumber', N'Requisition Number', 120),
+  (60002, N'Field', N'sh.cShipmentName', N'Shipment Name', 160),
+  (60003, N'Field', N'sh.cShipmentType', N'Type', 100),
+  (60005, N'Field', N'sto.cFacilityName', N'Destination', 140),
+  (60006, N'Field', N'sh.tRequisitionDate', N'Requisition Date', 100),
+  (60007, N'Field', N'sh.tShippedDate', N'Shipped', 90),
+  (60008, N'Field', N'sh.tReceivedDate', N'Received', 90),
+  (60009, N'Field', N'sh.lActive', N'Active', 0),
+  (60010, N'Active', N'sh.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (60000, 600, 60000, 0, -1), (60001, 600, 60001, 1, 0), (60002, 600, 60002, 2, 0), (60003, 600, 60003, 3, 0), (60005, 600, 60005, 5, 0), (60006, 600, 60006, 6, 0), (60007, 600, 60007, 7, 0), (60008, 600, 60008, 8, 0), (60009, 600, 60009, 9, -1), (60010, 600, 60010, 10, -1)
+GO
+-- FindShipmentItems: the items of every shipment (ShipmentItem/List, ShipmentItem/Find); the hidden Shipment column
+-- is the shipment an item opens with. FillgrdShipmentItems: one shipment's items (Shipment/Edit and GetGridData;
+-- strReplace1 is the shipment).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (601, N'FindShipmentItems'), (602, N'FillgrdShipmentItems')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (60100, N'SQL', N'SELECT si.nShipmentItemUID AS [UID], si.nShipmentUID AS [Shipment], sh.cRequisitionNumber AS [Requisition Number], si.cBarcode AS [Barcode], si.cNomenclature AS [Nomenclature], si.cModelNumber AS [Model Number], si.cSerialNumber AS [Serial Number], si.nQuantity AS [Quantity], si.nUnitPrice AS [Unit Price], si.nTotalCost AS [Total Cost], si.lActive AS [Active] FROM ShipmentItems si JOIN Shipments sh ON sh.nShipmentUID = si.nShipmentUID WHERE si.lDeleted = 0 AND sh.lDeleted = 0 ORDER BY sh.cRequisitionNumber, si.cBarcode', NULL, NULL),
+  (60101, N'Field', N'si.nShipmentUID', N'Shipment', 0),
+  (60102, N'Field', N'sh.cRequisitionNumber', N'Requisition Number', 120),
+  (60103, N'Field', N'si.cBarcode', N'Barcode', 100),
+  (60104, N'Field', N'si.cNomenclature', N'Nomenclature', 160),
+  (60105, N'Field', N'si.cModelNumber', N'Model Number', 100),
+  (60106, N'Field', N'si.cSerialNumber', N'Serial Number', 100),
+  (60107, N'Field', N'si.nQuantity', N'Quantity', 60),
+  (60108, N'Field', N'si.nUnitPrice', N'Unit Price', 80),
+  (60109, N'Field', N'si.nTotalCost', N'Total Cost', 80),
+  (60110, N'Field', N'si.lActive', N'Active', 0),
+  (60111, N'Active', N'si.lActive', NULL, NULL),
+  (60200, N'SQL', N'SELECT si.nShipmentItemUID AS [UID], si.cBarcode AS [Barcode], si.cNomenclature AS [Nomenclature], si.cModelNumber AS [Model Number], si.cSerialNumber AS [Serial Number], si.cNSN AS [NSN], si.nQuantity AS [Quantity], si.nUnitPrice AS [Unit Price], si.nTotalCost AS [Total Cost] FROM ShipmentItems si WHERE si.lDeleted = 0 AND si.nShipmentUID = ''strReplace1'' ORDER BY si.cBarcode', NULL, NULL),
+  (60201, N'Field', N'si.cBarcode', N'Barcode', 100),
+  (60202, N'Field', N'si.cNomenclature', N'Nomenclature', 160),
+  (60203, N'Field', N'si.cModelNumber', N'Model Number', 100),
+  (60204, N'Field', N'si.cSerialNumber', N'Serial Number', 100),
+  (60205, N'Field', N'si.cNSN', N'NSN', 80),
+  (60206, N'Field', N'si.nQuantity', N'Quantity', 60),
+  (60207, N'Field', N'si.nUnitPrice', N'Unit Price', 80),
+  (60208, N'Field', N'si.nTotalCost', N'Total Cost', 80)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (60100, 601, 60100, 0, -1), (60101, 601, 60101, 1, 0), (60102, 601, 60102, 2, 0), (60103, 601, 60103, 3, 0), (60104, 601, 60104, 4, 0), (60105, 601, 60105, 5, 0), (60106, 601, 60106, 6, 0), (60107, 601, 60107, 7, 0), (60108, 601, 60108, 8, 0), (60109, 601, 60109, 9, 0), (60110, 601, 60110, 10, -1), (60111, 601, 60111, 11, -1),
+  (60200, 602, 60200, 0, -1), (60201, 602, 60201, 1, 0), (60202, 602, 60202, 2, 0), (60203, 602, 60203, 3, 0), (60204, 602, 60204, 4, 0), (60205, 602, 60205, 5, 0), (60206, 602, 60206, 6, 0), (60207, 602, 60207, 7, 0), (60208, 602, 60208, 8, 0)
+GO
+-- FindReceivings: the assets to receive (Receiving/Find; the screen's Receive opens Receiving/Edit with those chosen).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (603, N'FindReceivings')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (60300, N'SQL', N'SELECT ast.nAssetUID AS [UID], ast.cBarcode AS [Barcode], ast.cID AS [Asset ID], ast.cDescription AS [Description], ast.cSerialNumber AS [Serial Number], ast.cModelNumber AS [Model Number], typ.cDescription AS [Type], fac.cFacilityName AS [Facility], ast.lActive AS [Active] FROM Assets ast LEFT JOIN Types typ ON typ.nTypeUID = ast.nTypeUID LEFT JOIN Facilities fac ON fac.nFacilityUID = ast.nFacilityUID WHERE ast.lDeleted = 0 ORDER BY ast.cBarcode', NULL, NULL),
+  (60301, N'Field', N'ast.cBarcode', N'Barcode', 100),
+  (60302, N'Field', N'ast.cID', N'Asset ID', 100),
+  (60303, N'Field', N'ast.cDescription', N'Description', 180),
+  (60304, N'Field', N'ast.cSerialNumber', N'Serial Number', 100),
+  (60305, N'Field', N'ast.cModelNumber', N'Model Number', 100),
+  (60306, N'Field', N'typ.cDescription', N'Type', 140),
+  (60307, N'Field', N'fac.cFacilityName', N'Facility', 140),
+  (60308, N'Field', N'ast.lActive', N'Active', 0),
+  (60309, N'Active', N'ast.lActive', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (60300, 603, 60300, 0, -1), (60301, 603, 60301, 1, 0), (60302, 603, 60302, 2, 0), (60303, 603, 60303, 3, 0), (60304, 603, 60304, 4, 0), (60305, 603, 60305, 5, 0), (60306, 603, 60306, 6, 0), (60307, 603, 60307, 7, 0), (60308, 603, 60308, 8, -1), (60309, 603, 60309, 9, -1)
+GO
+-- Menu entries (Site.Master) and the fields the shipment and item screens require (UCIData UIDs 600-649).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (600, N'MainMenu', N'mnuReceiving', N'Label', N'Receiving'),
+  (601, N'MainMenu', N'mnuReturning', N'Label', N'Returning and Certificates'),
+  (610, N'Shipment', N'cRequisitionNumber', N'Required', N'True'),
+  (611, N'ShipmentItem', N'nShipmentUID', N'Required', N'True'),
+  (612, N'ShipmentItem', N'cNomenclature', N'Required', N'True')
+GO
+-- What receiving and returning print, in order (nOrder 0 once for the group, else once per work order); the days a
+-- receiving priority gives a work order are the lab's own "Receiving - Priority" rows (SystemDefaults UIDs 620-649).
+INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue], [nOrder], [lActive]) VALUES
+  (620, N'Receiving', N'Worksheet_UID.rpt', 1, -1),
+  (621, N'Returning', N'CalCert.rpt', 1, -1)
+GO
+-- The messages of these screens, in English (Translations UIDs 630-649).
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
+  (630, N'en', N'SUCCESSFULLY_PROCESSED_WORKORDERS_MSG', N'{0} work order(s) were opened.'),
+  (631, N'en', N'RECORDS_WERE_PROCESSED_MSG', N'{0} work order(s) were returned.'),
+  (632, N'en', N'SHIPMENT_SAVED_MSG', N'The shipment is saved.'),
+  (633, N'en', N'SHIPMENTITEM_SAVED_MSG', N'The shipment item is saved.'),
+  (634, N'en', N'REVIEW_NOTES_BEFORE_CONTINUING', N'Review the receiving notes of these assets before continuing:')
+GO
 
 -- ---- Quotes, estimates, invoices, pricing, labor, parts (UIDs 650-699, 6500-6999) ----
 
@@ -5478,4 +5804,127 @@ GO
 -- ==== end of Area 7 ====
 
 -- ==== Area 8: Mobile ====
+-- The mobile tool's texts (MetTeam_Mobile.Lang, whose defaults they are; MetMobile/RequestExe hands them to the tool in its
+-- settings, a key without a translation going as the key itself) and the hand-out's messages, in English.
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
+  (800, N'en', N'ERROR_TITLE', N'Error'),
+  (801, N'en', N'ATTENTION_TITLE', N'Attention'),
+  (802, N'en', N'SUCCESS', N'Success!'),
+  (803, N'en', N'WARNING_TITLE', N'Warning'),
+  (804, N'en', N'COMPLETE', N'Complete'),
+  (805, N'en', N'CLOSE', N'Close'),
+  (806, N'en', N'MOBILE_APP_CHECK_IN_TITLE', N'MET/TEAM™ Mobile Check-In'),
+  (807, N'en', N'MOBILE_APP_CHECK_OUT_TITLE', N'MET/TEAM™ Mobile Check-Out'),
+  (808, N'en', N'MOBILE_APP_CHECK_IN', N'Check-In'),
+  (809, N'en', N'MOBILE_APP_CHECK_OUT', N'Check-Out'),
+  (810, N'en', N'MOBILE_APP_SFT_CHECK_OUT_TITLE', N'Software Check-Out'),
+  (811, N'en', N'MOBILE_APP_SFT_CHECK_IN_TITLE', N'Software Check-In'),
+  (812, N'en', N'MOBILE_ROLL_BACK_MSG', N'Rolling back changes...'),
+  (813, N'en', N'MOBILE_SHORTCUT_DESCRIPTION', N'Launch the MET/TEAM™ Mobile Website.'),
+  (814, N'en', N'MOBILE_TASK_CLEAN_ENVIRONMENT', N'Clean Environment'),
+  (815, N'en', N'MOBILE_TASK_RM_ENVIRONMENT', N'Verify Environment'),
+  (816, N'en', N'MOBILE_TASK_CHECKIIS', N'Check IIS Prerequisites'),
+  (817, N'en', N'MOBILE_TASK_CHECKSQL', N'Check SQL Prerequisites'),
+  (818, N'en', N'MOBILE_TASK_CLEANIIS', N'Clean-Up IIS'),
+  (819, N'en', N'MOBILE_TASK_CONFIGUREIIS', N'Configure IIS'),
+  (820, N'en', N'MOBILE_TASK_CONFIGURE_TEAM', N'Configure MET/TEAM™'),
+  (821, N'en', N'MOBILE_TASK_CONFIGURESQL', N'Configure SQL Server'),
+  (822, N'en', N'MOBILE_TASK_CLEANSQL', N'Clean-Up SQL Server'),
+  (823, N'en', N'MOBILE_TASK_DOWNLOAD_TEAM', N'Install MET/TEAM™ Mobile'),
+  (824, N'en', N'MOBILE_TASK_RM_TEAM', N'Un-Install MET/TEAM™ Mobile'),
+  (825, N'en', N'MOBILE_TASK_FINISH_UNINSTALL', N'Finalize Check-In'),
+  (826, N'en', N'MOBILE_TASK_FINISH_INSTALL', N'Finalize Check-Out'),
+  (827, N'en', N'MOBILE_TASK_TRANSFER_SQL', N'Transfer SQL Data'),
+  (828, N'en', N'MOBILE_TASK_UPDATE_CAL', N'Update MET/CAL®'),
+  (829, N'en', N'MOBILE_TASK_UPLOAD_DATABASE', N'Upload Database'),
+  (830, N'en', N'MOBILE_ERROR_MC1', N'There was an error reserving a MET/CAL® license. Do you still wish to Check-Out?'),
+  (831, N'en', N'MOBILE_ERROR_WANT_TO_RESERVE_MC', N'MET/CAL® is installed on this system. Would you like to reserve a license?  NOTE: If you choose ''NO'', you will be unable to run MET/CAL® while Checked-Out.'),
+  (832, N'en', N'MOBILE_ERROR_SETTINGS_FILE_GENERIC', N'The MET/TEAM™ Mobile Installer appears to be malformed. Please re-generate thet utility and try again.'),
+  (833, N'en', N'MOBILE_ERROR_CHECK_IN_SYS_DEFAULT', N'Couldn''t find Check-In Directory. Please make sure this information is configured in the appropriate System Defaults and try again.'),
+  (834, N'en', N'MOBILE_ERROR_CHECK_OUT_SYS_DEFAULT', N'Couldn''t find Check-Out Directory. Please make sure this information is configured in the appropriate System Defaults and try again.'),
+  (835, N'en', N'MOBILE_ERROR_ADMIN_PRIV', N'Administrator access cannot be verified. Please contact a local administrator to resolve this problem.'),
+  (836, N'en', N'MOBILE_ERROR_CONNECTION', N'Cannot connect to the MET/TEAM™ database. Installation cannot continue.'),
+  (837, N'en', N'MOBILE_ERROR_WORKSTATION_CHECKED_OUT', N'This workstation is already checked out. Please contact support to resolve this issue.'),
+  (838, N'en', N'MOBILE_ERROR_TIME_NOT_SYNCED', N'The server time couldn''t be determined. Please ensure you have internet connectivity and try again.'),
+  (839, N'en', N'MOBILE_ERROR_TIME_NOT_SYNCED_2', N'The difference between server/client is greater than 10 minutes. Please synchronize your clock with the MET/TEAM™ server clock and try again.'),
+  (840, N'en', N'MOBILE_ERROR_NO_MVC', N'You must have ASP.NET MVC 4 installed . Please contact a local administrator.'),
+  (841, N'en', N'MOBILE_ERROR_NO_DOT_NET_4', N'The .NET Framework 4.0 is not currently installed. Please contact a local administrator to resolve this issue.'),
+  (842, N'en', N'MOBILE_ERROR_NO_CRYSTAL', N'You must have Crystal Reports installed prior to installing MET/TEAM™ Mobile. Please contact a local administrator to resolve this issue.'),
+  (843, N'en', N'MOBILE_ERROR_FAILURE_RESERVING_LICENSE', N'Failed to reserve Mobile License. Please ensure you have access to the original MET/TEAM™ server.'),
+  (844, N'en', N'MOBILE_ERROR_NO_IIS', N'IIS 7.0 or greater cannot be located. Please contact a local administrator to resolve this problem.'),
+  (845, N'en', N'MOBILE_ERROR_NO_SQL_2008', N'SQL Server could not be located on this machine. Please contact a local administrator to resolve this problem.'),
+  (846, N'en', N'MOBILE_ERROR_SQL_SERVER_VERSION_MISMATCH', N'The version of SQL Server on the server ({0}) does not match the version of SQL Server on this workstation ({1}). Aborting Install.'),
+  (847, N'en', N'MOBILE_ERROR_NO_SQL_FOUND', N'Could not find an acceptable version of SQL. Aborting Install.'),
+  (848, N'en', N'MOBILE_ERROR_SQL_BROWSER_SERVICE_NOT_STARTED', N'Failed to start SQL Server Browser service. Ensure SQL Server is installed and that the SQL Server Browser service is not disabled.'),
+  (849, N'en', N'MOBILE_ERROR_EXISTING_DATABASE', N'You have an existing MET/TEAM™ Mobile database. Would you like to erase this database and continue the installation?'),
+  (850, N'en', N'MOBILE_ERROR_COULD_NOT_DELETE_DATABASE', N'Failed to delete MET/TEAM™ Mobile database. Please contact a system administrator.'),
+  (851, N'en', N'MOBILE_ERROR_COULDNT_LOCATE_WEBSITE', N'Couldn''t find website location. Was it copied over properly?'),
+  (852, N'en', N'MOBILE_ERROR_COULDNT_LOCATE_DATABASE', N'Couldn''t locate new database name. Are you sure it was created successfully?'),
+  (853, N'en', N'MOBILE_ERROR_COULDNT_LOCATE_WEB_CONFIG', N'Couldn''t locate Web.Config file. MET/TEAM™ Mobile cannot be configured properly.'),
+  (854, N'en', N'MOBILE_ERROR_NO_SAVE_FILE', N'Couldn''t locate saved file. Please try again.'),
+  (855, N'en', N'MOBILE_ERROR_NO_WEBSITE_DIRECTORY', N'Error. Cannot find local path to website directory. Cannot update database settings.'),
+  (856, N'en', N'MOBILE_ERROR_NO_METTEAM_WEBSITE_RESOURCE', N'Couldn''t load the MET/TEAM™ Website Zip File.'),
+  (857, N'en', N'MOBILE_ERROR_FAILED_WORKSTATION', N'Failed to create a PackageHistory record. Aborting install.'),
+  (858, N'en', N'MOBILE_ERROR_FAILED_TO_CREATE_SHORTCUT', N'Failed to create shortcut files. Finishing installation...'),
+  (859, N'en', N'MOBILE_ERROR_DATABASE_FAILED_GENERATION', N'The database failed to generate.'),
+  (860, N'en', N'MOBILE_ERROR_FAILED_TO_FIND_WEBSITE_DIRECTORY', N'Failed to find the local path to the website directory. Please regenerate the application and try again.'),
+  (861, N'en', N'MOBILE_ERROR_FAILED_TO_FIND_ROOT_DIRECTORY', N'Root website directory doesn''t exist! Cannot determine a good location for temporary files. Database transfer failed.'),
+  (862, N'en', N'MOBILE_ERROR_FAILED_TRANSFER_GENERIC', N'A failure occured while transferring the data.'),
+  (863, N'en', N'MOBILE_ERROR_FAILED_TO_UPDATE_METCAL', N'Failed to update MET/CAL®. Please make sure the Mobile - METCAL Shared Files Path information is appropriately configured in the System Defaults and try again.'),
+  (864, N'en', N'MOBILE_ERROR_DATA_TRANSFER_FAILED', N'Failed to Check In the Mobile workstation data. You may attempt the Check In again. If failures persist, contact Technical Support for assistance. Reason: {0}'),
+  (865, N'en', N'MOBILE_ERROR_DATA_TRANSFER_ISSUES', N'Check In is complete, however there were some issues transferring data to the Check In server. The mobile log files contain more detailed information. Reason: {0}'),
+  (866, N'en', N'MOBILE_ERROR_FAILED_TO_ACCESS_SERVER', N'Couldn''t access the Check-In server. Please ensure you have access to the domain you checked out from. The Mobile license for this system may have been released on the server.'),
+  (867, N'en', N'MOBILE_ERROR_FAILED_TO_COPY', N'Failed to copy backup file. Aborting Check-In.'),
+  (868, N'en', N'MOBILE_ERROR_MET_CAL_LICENSE_ERROR', N'There was a problem releasing the MET/CAL® license. Please try again.'),
+  (869, N'en', N'MOBILE_ERROR_CANNOT_USE_EXPRESS', N'The database exceeds the size limit allowed by SQL Server Express. You must either reduce the number of facilities being checked out or upgrade SQL Server on this computer. Check Out will abort.'),
+  (870, N'en', N'MOBILE_WARN_NEED_FULL_SQL', N'Warning: The database is approaching the size limit allowed by SQL Server Express. You may need to upgrade SQL Server on this computer soon or consider reducing the number of facilities being checked out. Do you wish to continue with this check out?'),
+  (871, N'en', N'MOBILE_WARN_ERR_CREATING_DB', N'Warning: It appears there were some problems selecting the database records to be checked out. These problems may be inconsequential, but should be investigated. Refer to the log file for more information. Do you wish to continue with this check out?'),
+  (872, N'en', N'MOBILE_ERROR_FAILED_TRANSFER_SQL', N'Failed to transfer the data because the database size is too large.'),
+  (873, N'en', N'MOBILE_ERROR_FAILED_TRANSFER_ERRORS', N'Failed to transfer the data because errors were generated when creating the database.'),
+  (874, N'en', N'MOBILE_ERROR_ESTIMATED_TIME', N'This process could take up to {0} minutes to complete, depending on network performance. Do you wish to continue?'),
+  (875, N'en', N'MOBILE_APP_START_SQL_BROWSER', N'Unable to start the local SQL Browser service automatically. Use the SQL Server Configuration Manager to start this service now. Click OK to continue or Cancel to abort.'),
+  (876, N'en', N'MOBILE_APP_SUCCESSFUL_CHECKOUT', N'Congratulations! You have successfully checked-out MET/TEAM™ Mobile!'),
+  (877, N'en', N'MOBILE_APP_SUCCESSFUL_CHECKIN', N'Congratulations! You have successfully checked-in MET/TEAM™ Mobile!'),
+  (878, N'en', N'ATTENTION_THE_CHECK_OUT_IN_SYSTEM_DEFAULTS_ARE_NOT_CONFIGURED', N'Attention: the Mobile - Check Out Directory and Mobile - Check In Directory system defaults are not configured, or their folders cannot be found.'),
+  (879, N'en', N'ATTENTION_THE_METCAL_SHARED_FILES_UNC_PATH_SYSTEM_DEFAULT_SETTING_IS_NOT_CONFIGURED', N'Attention: the Mobile - METCAL Shared Files Path system default is not configured.'),
+  (880, N'en', N'COULD_NOT_CREATE_METTEAMMOBILE_EXE_CHECKOUT_FILE_PLEASE_TRY_AGAIN', N'Could not create the MET/TEAM Mobile check-out file. Please try again.'),
+  (881, N'en', N'ERROR_DEFAULT_MOBILE_CHECK_IN_DIRECTORY_INCORRECTLY_CONFIGURED', N'Error: the Mobile - Check In Directory system default is incorrectly configured.'),
+  (882, N'en', N'ERROR_DEFAULT_MOBILE_CHECK_OUT_DIRECTORY_INCORRECTLY_CONFIGURED', N'Error: the Mobile - Check Out Directory system default is incorrectly configured.'),
+  (883, N'en', N'IT_APPEARS_THIS_LICENSE_MODULE_HAS_EXPIRED', N'It appears this license module has expired.'),
+  (884, N'en', N'IT_APPEARS_THIS_MODULE_HAS_NOT_YET_BEEN_LICENSED', N'It appears this module has not yet been licensed.'),
+  (885, N'en', N'MOBILE_APPLICATIONS_RUNNING_MSG', N'Please close these applications before you continue:'),
+  (886, N'en', N'THERE_ARE_NO_MORE_METTEAM_MOBILE_LICENSES_AVAILABLE', N'There are no more MET/TEAM Mobile licenses available.'),
+  (887, N'en', N'YOU_HAVE_ALREADY_RESERVED_MOBILE_ACCOUNT', N'You have already reserved a MET/TEAM Mobile license.')
+GO
+-- The mobile system defaults, for the administrator to set: the check-out and check-in folders (shared with the laptops),
+-- the calibration software's shared files, how many closed work orders of an asset a check-out keeps; and the modules a
+-- checked-out laptop is licensed for, which the check-out writes into its copy (NorbetraLicense.GenerateMobileLicenseSetting).
+INSERT INTO [SystemDefaults] ([nSystemDefaultUID], [cProperty], [cValue]) VALUES
+  (800, N'Mobile - Check Out Directory', N''),
+  (801, N'Mobile - Check In Directory', N''),
+  (802, N'Mobile - METCAL Shared Files Path', N''),
+  (803, N'Mobile - Check Out Work Order History', N'999'),
+  (804, N'Mobile Licenses', N'')
+GO
+-- The tables a mobile check-in merges back (MetMobile.CheckInDataSet: transfer type 4, in this order; add action 1 retries
+-- a failed insert after the table's other rows, as a row may point at one added after it).
+INSERT INTO [PackageTables] ([nPackageTableUID], [nTransferType], [cTableName], [nOrder], [nAddAction]) VALUES
+  (800, 4, N'Assets', 1, 1),
+  (801, 4, N'CallSheets', 2, 1),
+  (802, 4, N'CallSheetResults', 3, 1)
+GO
+-- sp_checkout @facilities (the chosen facilities' UIDs, comma-separated), @wocount: the statements MetMobile.GenerateDataset
+-- runs on its copy of the database before handing it to the laptop. The copy keeps the chosen facilities' assets and work
+-- orders (with their results), and of each asset's closed work orders the newest @wocount; it leaves out the server's own
+-- record, as the laptop is a server of its own (the tool's Finish step writes its record, SQLHelper.CreateServerRecord).
+CREATE PROCEDURE [dbo].[sp_checkout] @facilities nvarchar(max), @wocount int
+AS
+BEGIN
+  SELECT N'DELETE FROM [CallSheetResults] WHERE [nCallSheetUID] IN (SELECT [nCallSheetUID] FROM [CallSheets] WHERE ISNULL([nWorkingFacilityUID], 0) NOT IN (' + @facilities + N'))' AS [cSql]
+  UNION ALL SELECT N'DELETE FROM [CallSheets] WHERE ISNULL([nWorkingFacilityUID], 0) NOT IN (' + @facilities + N')'
+  UNION ALL SELECT N'DELETE FROM [Assets] WHERE ISNULL([nFacilityUID], 0) NOT IN (' + @facilities + N')'
+  UNION ALL SELECT N'DELETE FROM [Servers]'
+  UNION ALL SELECT N'DELETE FROM [CallSheets] WHERE [lClosed] <> 0 AND [nCallSheetUID] NOT IN (SELECT [nCallSheetUID] FROM (SELECT [nCallSheetUID], ROW_NUMBER() OVER (PARTITION BY [nAssetUID] ORDER BY [tClosedDate] DESC) AS [nRow] FROM [CallSheets] WHERE [lClosed] <> 0) AS [h] WHERE [nRow] <= ' + CAST(@wocount AS nvarchar(10)) + N')'
+END
+GO
 -- ==== end of Area 8 ====

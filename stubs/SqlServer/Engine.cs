@@ -193,8 +193,8 @@ namespace SqlServerStandIn
             sql = sql.Replace("DATEADD_(", "DATEADD(").Replace("DATEDIFF_(", "DATEDIFF(").Replace("DATEPART_(", "DATEPART(");
             if (Regex.IsMatch(sql, @"^\s*CREATE\s+TABLE", RegexOptions.IgnoreCase))
             {
-                // Text columns compare without case, as under the default collation; SQLite takes no (max).
-                sql = Regex.Replace(sql, @"\b(n?varchar|n?char|n?text)\b(\s*\(\s*(\d+|max)\s*\))?", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
+                // Text columns compare without case, as under the default collation (a column named [Text] is no type); SQLite takes no (max).
+                sql = Regex.Replace(sql, @"(?<!\[)\b(n?varchar|n?char|n?text)\b(?!\])(\s*\(\s*(\d+|max)\s*\))?", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
                 sql = Regex.Replace(sql, @"\b(NON)?CLUSTERED\b", "", RegexOptions.IgnoreCase);
                 // An IDENTITY column takes the row's rowid, so last_insert_rowid() gives it.
                 string table = Regex.Match(sql, @"CREATE\s+TABLE\s+\[?(\w+)", RegexOptions.IgnoreCase).Groups[1].Value, ident = null;
@@ -210,7 +210,9 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\)(\s*\n\s*)(SELECT|INSERT|UPDATE|DELETE)\b", ");$1$2", RegexOptions.IgnoreCase);
             sql = Plus(sql);
             sql = Top(sql);
-            return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => lits[int.Parse(m.Groups[1].Value)]);
+            // A date literal as us_english writes it ('12/14/2026 2:33:12 AM') is the date, written as the stand-in keeps dates.
+            return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => Regex.Replace(lits[int.Parse(m.Groups[1].Value)], @"^'(\d{1,2}/\d{1,2}/\d{4}( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( [AP]M)?)?)'$",
+                d => "'" + ToText(DateTime.Parse(d.Groups[1].Value, Inv)) + "'"));
         }
 
         /// <summary>A date literal as SQL Server reads it under us_english (m/d/y, or y/m/d) in the text form the dates are kept in, so that it compares with them.</summary>
@@ -317,6 +319,7 @@ namespace SqlServerStandIn
         public List<Result> Execute(string sql, List<Param> ps, out int status)
         {
             status = 0;
+            if (Databases(sql, ps) is List<Result> done) return done;
             var statements = Statements(sql);
             if (!IsFlow(statements)) return Plain(sql, ps, out status);
             var b = new Flow { Vars = new List<Param>(ps) };
@@ -446,6 +449,8 @@ namespace SqlServerStandIn
             if (values.Count == 0) return decl == "TEXT" ? ColType.NVarCharMax : ColType.Int;
             if (values.All(v => v is long)) return values.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? ColType.Int : ColType.BigInt;
             if (values.All(v => v is long || v is double)) return ColType.Float;
+            // The time GETDATE() and GETUTCDATE() give, as the stand-in writes it.
+            if (values.All(v => v is string t && Regex.IsMatch(t, @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3}$"))) return ColType.DateTime;
             if (values.All(v => v is byte[])) return ColType.VarBinaryMax;
             return ColType.NVarCharMax;
         }
@@ -497,7 +502,7 @@ namespace SqlServerStandIn
             status = 0;
             lock (gate)
             {
-                var arg = ps.ToDictionary(p => p.Name.TrimStart('@'), p => p, StringComparer.OrdinalIgnoreCase);
+                var arg = ps.Where(p => !string.IsNullOrEmpty(p.Name)).ToDictionary(p => p.Name.TrimStart('@'), p => p, StringComparer.OrdinalIgnoreCase);
                 object Val(string n) => arg.TryGetValue(n, out Param p) ? p.Value : null;
                 void SetOut(string n, object v) { var p = ps.FirstOrDefault(x => x.Output && x.Name.TrimStart('@').Equals(n, StringComparison.OrdinalIgnoreCase)) ?? ps.LastOrDefault(x => x.Output); if (p != null) p.Value = v; }
 

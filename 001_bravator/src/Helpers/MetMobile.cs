@@ -226,7 +226,8 @@ using File = System.IO.File;
                             bool skip = false;
                             foreach (string blackListItem in blackList)
                             {
-                                if (requiredResource.ToLower().Contains(blackListItem.ToLower()))
+                                // Paths are compared Windows-style, as the list spells them ("Mobile\\").
+                                if (requiredResource.Replace('/', '\\').ToLower().Contains(blackListItem.ToLower()))
                                 {
                                     skip = true;
                                 }
@@ -877,8 +878,11 @@ using File = System.IO.File;
             try
             {
                 SimpleLogger.Log("Spawning a worker thread...");
+                // The worker stamps the records it writes with this request's user, as the other background jobs do.
+                var user = NorbetraUser.CurrentUser;
                 Task.Factory.StartNew(delegate
                 {
+                    System.Threading.Thread.CurrentPrincipal = new PrincipalWrapper(user);
                     string th_prep = "[Worker Thread]  -  ";
                     string orig_path = "";
 
