@@ -172,7 +172,7 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"--[^\n]*|(\bN)?'(?:[^']|'')*'", m =>
             {
                 if (m.Value.StartsWith("--")) return "";
-                lits.Add(DateLiteral(m.Value.StartsWith("N") ? m.Value.Substring(1) : m.Value));
+                lits.Add(m.Value.StartsWith("N") ? m.Value.Substring(1) : m.Value);
                 return "\u0001" + (lits.Count - 1) + "\u0002";
             });
             sql = Regex.Replace(sql, @"(\[dbo\]|\bdbo)\.", "", RegexOptions.IgnoreCase);
@@ -210,16 +210,9 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\)(\s*\n\s*)(SELECT|INSERT|UPDATE|DELETE)\b", ");$1$2", RegexOptions.IgnoreCase);
             sql = Plus(sql);
             sql = Top(sql);
-            // A date literal as us_english writes it ('12/14/2026 2:33:12 AM') is the date, written as the stand-in keeps dates.
-            return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => Regex.Replace(lits[int.Parse(m.Groups[1].Value)], @"^'(\d{1,2}/\d{1,2}/\d{4}( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( [AP]M)?)?)'$",
+            // A date literal as us_english writes it ('12/14/2026 2:33:12 AM', or y/m/d) is the date, written as the stand-in keeps dates.
+            return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => Regex.Replace(lits[int.Parse(m.Groups[1].Value)], @"^'((\d{1,2}/\d{1,2}/\d{4}|\d{4}/\d{1,2}/\d{1,2})( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( [AP]M)?)?)'$",
                 d => "'" + ToText(DateTime.Parse(d.Groups[1].Value, Inv)) + "'"));
-        }
-
-        /// <summary>A date literal as SQL Server reads it under us_english (m/d/y, or y/m/d) in the text form the dates are kept in, so that it compares with them.</summary>
-        static string DateLiteral(string lit)
-        {
-            var m = Regex.Match(lit, @"^'\d{1,4}/\d{1,2}/\d{1,4}( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( ?[AP]M)?)?'$", RegexOptions.IgnoreCase);
-            return m.Success && DateTime.TryParse(lit.Trim('\''), Inv, DateTimeStyles.None, out var d) ? "'" + ToText(d) + "'" : lit;
         }
 
         /// <summary>Replaces each call NAME(a, b, …) by what make gives for its arguments.</summary>
