@@ -91,13 +91,13 @@ namespace Tests.Web
 
                 var assigned = Grid("FillTechCallsheets", null, tech.ToString(), "");
                 Assert.Equal(new[] { "TA-1", "TA-2" }, assigned.Select(r => (string)r["cCallSheetNumber"]).OrderBy(n => n));
-                Assert.Contains(Grid("FillgrdTechs", null, ""), r => (decimal)r["UID"] == tech && Convert.ToInt32(r["nAssigned"]) == 2);
+                Assert.Contains(Grid("FillgrdTechs", null, ""), r => Convert.ToDecimal(r["UID"]) == tech && Convert.ToInt32(r["nAssigned"]) == 2);
 
                 // Keeping only the first gives the second back to no one.
                 Posting<TechAssignController>().AssignCallSheets(new[] { first }, tech);
                 Assert.Single(Grid("FillTechCallsheets", null, tech.ToString(), ""));
                 Assert.Null(CallSheet.Retrieve(second).nAssignedTechUID);
-                Assert.Contains(Grid("UnassignedCallSheets", null), r => (string)r["cCallSheetNumber"] == "TA-2");
+                Assert.Contains(Grid("UnassignedCallSheets", null), r => "TA-2".Equals(r["cCallSheetNumber"]));
             });
         }
 
