@@ -3,10 +3,9 @@
 -- separated by GO lines; column names and types follow the models' [Table]/[Column] mappings.
 -- Seed sign-in (in facility 1, group Administrators): user "admin", password "admin" (cPassword is User.HashPassword("admin", 1)).
 -- Every table the data context maps ([Table(Name=…)] classes in Models/) is created here; the views the models map are
--- written by the area that first reaches them, in its block at the end (still to come: vw_Assets, vw_AssetsWithServices,
--- vw_CallSheetReadings, vw_CallSheetResultEx, vw_CallSheets, vw_ConfigTableColumns, vw_DataToolConflictWIP,
--- vw_DataToolDelWIP, vw_DataToolDupsWIP, vw_DataToolDupsWIPLabels, vw_PointExNumerics, vw_PointReadings, vw_Points,
--- vw_PointStatistics, vw_PointTolerances, vw_PointUncertainties, vw_ToolAssignments, vw_Types).
+-- written by the area that first reaches them, in its block at the end. Mapped views that no job reaches are not written:
+-- vw_CallSheetResultEx, vw_DataToolConflictWIP, vw_DataToolDupsWIPLabels, vw_PointExNumerics, vw_PointReadings,
+-- vw_Points, vw_PointStatistics, vw_PointTolerances, vw_PointUncertainties.
 -- Procedures and functions that are not the spl_<Table>_INSERT/UPDATE/DELETE/LIST/RETRIEVE ones are written in
 -- T-SQL as CREATE PROCEDURE / CREATE FUNCTION batches (the stand-in keeps and runs them, see stubs/SqlServer/Routines.cs).
 
