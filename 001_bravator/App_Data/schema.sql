@@ -5590,4 +5590,7 @@ BEGIN
   UNION ALL SELECT N'DELETE FROM [CallSheets] WHERE [lClosed] <> 0 AND [nCallSheetUID] NOT IN (SELECT [nCallSheetUID] FROM (SELECT [nCallSheetUID], ROW_NUMBER() OVER (PARTITION BY [nAssetUID] ORDER BY [tClosedDate] DESC) AS [nRow] FROM [CallSheets] WHERE [lClosed] <> 0) AS [h] WHERE [nRow] <= ' + CAST(@wocount AS nvarchar(10)) + N')'
 END
 GO
+-- The main menu's entry to the facility find screen, whose toolbar requests the mobile tool (FindCustomization/FindFacilities.ascx).
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES (800, N'MainMenu', N'mnuMobile', N'Label', N'Mobile Check-Out and Check-In')
+GO
 -- ==== end of Area 8 ====
