@@ -6085,7 +6085,8 @@ INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALU
   (884, N'en', N'IT_APPEARS_THIS_MODULE_HAS_NOT_YET_BEEN_LICENSED', N'It appears this module has not yet been licensed.'),
   (885, N'en', N'MOBILE_APPLICATIONS_RUNNING_MSG', N'Please close these applications before you continue:'),
   (886, N'en', N'THERE_ARE_NO_MORE_METTEAM_MOBILE_LICENSES_AVAILABLE', N'There are no more MET/TEAM Mobile licenses available.'),
-  (887, N'en', N'YOU_HAVE_ALREADY_RESERVED_MOBILE_ACCOUNT', N'You have already reserved a MET/TEAM Mobile license.')
+  (887, N'en', N'YOU_HAVE_ALREADY_RESERVED_MOBILE_ACCOUNT', N'You have already reserved a MET/TEAM Mobile license.'),
+  (888, N'en', N'IS_REQUIRED_MSG', N'{0} is required.')
 GO
 -- The mobile system defaults, for the administrator to set: the check-out and check-in folders (shared with the laptops),
 -- the calibration software's shared files, how many closed work orders of an asset a check-out keeps; and the modules a

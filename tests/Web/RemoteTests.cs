@@ -105,7 +105,9 @@ namespace Tests.Web
             Assert.False((bool)Reply(Call<RemoteController, ActionResult>(c => c.Retrieve("Unit", -5)))["lSuccess"]);
             Assert.Equal("Invalid Type", (string)Reply(Call<RemoteController, ActionResult>(c => c.Insert("NoSuchModel", Form(""))))["msg"]);
             // An empty required field gets the model's required message.
-            Assert.False((bool)Reply(Call<RemoteController, ActionResult>(c => c.Insert("Unit", Form("nCode=9&nConversionFactor=0")), "nCode=9&nConversionFactor=0"))["lSuccess"]);
+            var refused = Reply(Call<RemoteController, ActionResult>(c => c.Insert("Unit", Form("nCode=9&nConversionFactor=0")), "nCode=9&nConversionFactor=0"));
+            Assert.False((bool)refused["lSuccess"]);
+            Assert.Contains("cUnitSymbol is required.", refused["errors"].Values<string>());
 
             Assert.Equal(SystemDefault.IsActive("Work Order - Allow MET/CAL from Desktop").ToString(), Call<RemoteController, string>(c => c.AllowMCFromDesktop()));
             Assert.Equal("", Call<RemoteController, string>(c => c.GetCheckInFailureMessage(-1)));
