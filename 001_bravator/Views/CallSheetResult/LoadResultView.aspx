@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<bravator.Models.CallSheetResult>" %>
 <%@ Import Namespace="bravator.Helpers" %>
 <%-- One result of a work order: what ran, and its points (LoadResultViewContext with grid context GetGeneralResults);
-     when editing is allowed, a point can be cloned or deleted. --%>
+     when editing is allowed, a point can be cloned or deleted; a double-click opens its readings (Point/PointReadingsViewer). --%>
 <asp:Content ContentPlaceHolderID="TitleContent" runat="server"><%: L.__("Work Order Result") %></asp:Content>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h2 id="result-title"><%: L.__("Work Order Result") %> <%: Model.cDescription %></h2>
@@ -30,6 +30,7 @@
                         if (!response.responseText) return;
                         var grid = eval('new Ext.grid.EditorGridPanel(' + response.responseText + ')');
                         var selected = function () { var r = grid.getSelectionModel().getSelection()[0]; return r; };
+                        grid.on('rowdblclick', function (view, r) { window.location = '<%= Url.Action("PointReadingsViewer", "Point") %>?nPointUID=' + r.get('UID') + '&allowEditing=' + editing; });
                         Ext.create('Ext.panel.Panel', { renderTo: 'points', itemId: 'pointGrid', width: 900, height: 360, layout: 'fit', items: [grid],
                             tbar: [
                                 { text: 'Clone', itemId: 'clonePoint', disabled: !editing, handler: function () {
