@@ -11,9 +11,9 @@
     <script>
         Ext.onReady(function () {
             var root = '<%= Url.Content("~/Auditing/") %>';
-            app.post(root + 'AuditingEnabled', {}, function (reply) {
-                Ext.get('auditing-state').setHtml(reply.success ? 'Changes to this table are audited.' : 'The database audits no table: changes are not logged.');
-            });
+            Ext.Ajax.request({ url: root + 'AuditingEnabled', method: 'POST', success: function (response) {
+                Ext.get('auditing-state').setHtml(Ext.decode(response.responseText).success ? 'Changes to this table are audited.' : 'The database audits no table: changes are not logged.');
+            } });
             var grid = <%= Html.RenderGrid("AuditHistory-Band0", null, null, new[] { Model.Table ?? "", Model.RowKey ?? "" }) %>;
             grid.addDocked({ xtype: 'toolbar', dock: 'top', items: [{ text: 'Print', itemId: 'print', handler: function () {
                 window.location = root + 'DoPrint?' + Ext.Object.toQueryString({ table: <%= (Model.Table ?? "").ToJSON() %>, rowkey: <%= (Model.RowKey ?? "").ToJSON() %>,

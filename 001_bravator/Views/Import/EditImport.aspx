@@ -15,7 +15,7 @@
     <script>
         Ext.onReady(function () {
             var root = '<%= Url.Content("~/Import/") %>', running = null;
-            app.post(root + 'VerifyImportDataDirectorySet', {}, function (reply) { if (!reply.success) Ext.get('directory-warning').show(); });
+            Ext.Ajax.request({ url: root + 'VerifyImportDataDirectorySet', method: 'POST', success: function (response) { if (!Ext.decode(response.responseText).success) Ext.get('directory-warning').show(); } });
             var setup = Ext.create('Ext.form.field.ComboBox', { name: 'nImportSetupUID', fieldLabel: 'Setup', store: <%= setups.ToJSON() %>, queryMode: 'local', forceSelection: true,
                 allowBlank: false, value: <%= (Model.nImportSetupUID > 0 ? Model.nImportSetupUID.ToEnString() : Request.QueryString["nImportSetupUID"] ?? "").ToJSON() %> || null, flex: 1 });
             var form = Ext.create('Ext.form.Panel', {
