@@ -11,6 +11,7 @@ using bravator.Json;
 using bravator.Models;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.Web.SignedInRequest;
 
 namespace Tests.Web
 {
@@ -22,51 +23,13 @@ namespace Tests.Web
     public class AssetsTests
     {
         // Signed in as admin in facility 1 (the session's user, as after LogOn), in the given mode.
-        static void SignedIn(Action test, ModuleType mode = ModuleType.METTeam, decimal facility = 1)
-        {
-            var context = new HttpContext(new HttpRequest("", "http://localhost/Asset", ""), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = context;
-            try
-            {
-                var user = new NorbetraUser(new User { nUserUID = 1, cUsername = "admin" });
-                user.SetActiveFacility(facility);
-                context.Session["user"] = user;
-                context.Session["ApplicationMode"] = mode;
-                test();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        // A controller of the request, with the posted form as its values.
-        static T Posting<T>(string form = "") where T : Controller, new()
-        {
-            var controller = new T();
-            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(HttpContext.Current), new RouteData(), controller);
-            var values = new FormCollection(HttpUtility.ParseQueryString(form));
-            controller.ValueProvider = values;
-            return controller;
-        }
-
-        static JObject Reply(ActionResult result)
-        {
-            return JObject.FromObject(((JsonResult)result).Data);
-        }
+        static void SignedIn(Action test, ModuleType mode = ModuleType.METTeam, decimal facility = 1) { SignedInRequest.SignedIn(test, "Asset", "", mode, facility); }
 
         static decimal NewAsset(string barcode, string more = "")
         {
             string form = "cBarcode=" + barcode + "&nFacilityUID=1&nTypeUID=1&AssetServicesToClone=" + more;
             var reply = Reply(Posting<AssetController>(form).Create(new FormCollection(HttpUtility.ParseQueryString(form))));
             return (decimal)reply["mainkey"];
-        }
-
-        static ActionResult Post<T>(string form, Func<T, FormCollection, ActionResult> action) where T : Controller, new()
-        {
-            return action(Posting<T>(form), new FormCollection(HttpUtility.ParseQueryString(form)));
         }
 
         [Fact]

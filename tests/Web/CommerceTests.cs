@@ -10,6 +10,7 @@ using bravator.Helpers;
 using bravator.Models;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.Web.SignedInRequest;
 
 namespace Tests.Web
 {
@@ -19,43 +20,11 @@ namespace Tests.Web
     public class CommerceTests
     {
         // Signed in as admin (the session's user, as after LogOn), working in the given facility.
-        static void SignedIn(Action test, decimal facility = 1)
-        {
-            var context = new HttpContext(new HttpRequest("", "http://localhost/Quote", ""), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = context;
-            try
-            {
-                var user = new NorbetraUser(new User { nUserUID = 1, cUsername = "admin" });
-                user.SetActiveFacility(facility);
-                context.Session["user"] = user;
-                context.Session["ApplicationMode"] = ModuleType.METTeam;
-                test();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        // A controller of the request, with the posted form as its values.
-        static T Posting<T>(string form = "") where T : Controller, new()
-        {
-            var controller = new T();
-            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(HttpContext.Current), new RouteData(), controller);
-            controller.ValueProvider = new FormCollection(HttpUtility.ParseQueryString(form));
-            return controller;
-        }
+        static void SignedIn(Action test, decimal facility = 1) { SignedInRequest.SignedIn(test, "Quote", facility: facility); }
 
         static JObject Post<T>(string form, Func<T, FormCollection, ActionResult> action) where T : Controller, new()
         {
-            return Reply(action(Posting<T>(form), new FormCollection(HttpUtility.ParseQueryString(form))));
-        }
-
-        static JObject Reply(ActionResult result)
-        {
-            return JObject.FromObject(((JsonResult)result).Data);
+            return Reply(SignedInRequest.Post(form, action));
         }
 
         static void Succeeds(JObject reply)

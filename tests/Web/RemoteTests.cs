@@ -14,6 +14,7 @@ using bravator.Json;
 using bravator.Models;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.Web.SignedInRequest;
 
 namespace Tests.Web
 {
@@ -49,8 +50,6 @@ namespace Tests.Web
         }
 
         static FormCollection Form(string form) { return new FormCollection(HttpUtility.ParseQueryString(form)); }
-
-        static JObject Reply(ActionResult result) { return JObject.FromObject(((JsonResult)result).Data); }
 
         static string Connection(string database = "MetTrack")
         {

@@ -12,6 +12,7 @@ using bravator.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.Web.SignedInRequest;
 
 namespace Tests.Web
 {
@@ -23,43 +24,7 @@ namespace Tests.Web
     [Collection("SqlServer"), Trait("Host", "AspNet")] // sets HttpContext.Current: run apart, see .ci/test
     public class SchedulingTests
     {
-        static void SignedIn(Action test)
-        {
-            var context = new HttpContext(new HttpRequest("", "http://localhost/TechAssign", ""), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = context;
-            try
-            {
-                var user = new NorbetraUser(new User { nUserUID = 1, cUsername = "admin" });
-                user.SetActiveFacility(1);
-                context.Session["user"] = user;
-                context.Session["ApplicationMode"] = ModuleType.METTeam;
-                test();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        static T Posting<T>(string form = "") where T : Controller, new()
-        {
-            var controller = new T();
-            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(HttpContext.Current), new RouteData(), controller);
-            controller.ValueProvider = new FormCollection(HttpUtility.ParseQueryString(form));
-            return controller;
-        }
-
-        static ActionResult Post<T>(string form, Func<T, FormCollection, ActionResult> action) where T : Controller, new()
-        {
-            return action(Posting<T>(form), new FormCollection(HttpUtility.ParseQueryString(form)));
-        }
-
-        static JObject Reply(ActionResult result)
-        {
-            return JObject.FromObject(((JsonResult)result).Data);
-        }
+        static void SignedIn(Action test) { SignedInRequest.SignedIn(test, "TechAssign"); }
 
         // The rows of a grid context, with the filter (DataFilters) and tokens its action gives it.
         static List<Dictionary<string, object>> Grid(string context, DataFilter[] filter, params string[] tokens)

@@ -11,6 +11,7 @@ using bravator.Helpers;
 using bravator.Models;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.Web.SignedInRequest;
 
 namespace Tests.Web
 {
@@ -43,21 +44,6 @@ namespace Tests.Web
             try { test(); }
             finally { HttpContext.Current = null; Thread.CurrentPrincipal = null; }
         }
-
-        static T Posting<T>(string form = "") where T : Controller, new()
-        {
-            var controller = new T();
-            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(HttpContext.Current), new RouteData(), controller);
-            controller.ValueProvider = new FormCollection(HttpUtility.ParseQueryString(form));
-            return controller;
-        }
-
-        static ActionResult Post<T>(string form, Func<T, FormCollection, ActionResult> action) where T : Controller, new()
-        {
-            return action(Posting<T>(form), new FormCollection(HttpUtility.ParseQueryString(form)));
-        }
-
-        static JObject Reply(ActionResult result) { return JObject.FromObject(((JsonResult)result).Data); }
 
         static decimal NewAsset(string barcode, decimal type = 1)
         {

@@ -11,6 +11,7 @@ using bravator.Helpers;
 using bravator.Models;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.Web.SignedInRequest;
 
 namespace Tests.Web
 {
@@ -21,43 +22,7 @@ namespace Tests.Web
     public class WorkOrdersTests
     {
         // Signed in as admin in facility 1, with the request's query string given.
-        static void SignedIn(Action test, string query = "", ModuleType mode = ModuleType.METTeam)
-        {
-            var context = new HttpContext(new HttpRequest("", "http://localhost/CallSheet", query), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = context;
-            try
-            {
-                var user = new NorbetraUser(new User { nUserUID = 1, cUsername = "admin" });
-                user.SetActiveFacility(1);
-                context.Session["user"] = user;
-                context.Session["ApplicationMode"] = mode;
-                test();
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
-
-        static T Posting<T>(string form = "") where T : Controller, new()
-        {
-            var controller = new T();
-            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(HttpContext.Current), new RouteData(), controller);
-            controller.ValueProvider = new FormCollection(HttpUtility.ParseQueryString(form));
-            return controller;
-        }
-
-        static ActionResult Post<T>(string form, Func<T, FormCollection, ActionResult> action) where T : Controller, new()
-        {
-            return action(Posting<T>(form), new FormCollection(HttpUtility.ParseQueryString(form)));
-        }
-
-        static JObject Reply(ActionResult result)
-        {
-            return JObject.FromObject(((JsonResult)result).Data);
-        }
+        static void SignedIn(Action test, string query = "", ModuleType mode = ModuleType.METTeam) { SignedInRequest.SignedIn(test, "CallSheet", query, mode); }
 
         static decimal NewAsset(string barcode)
         {

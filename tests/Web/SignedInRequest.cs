@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.SessionState;
+using bravator.Helpers;
+using bravator.Models;
+using Newtonsoft.Json.Linq;
+
+namespace Tests.Web
+{
+    // What the controller tests share: a request signed in as admin, a controller of that request with a posted form,
+    // and the JSON an action answers.
+    static class SignedInRequest
+    {
+        // Signed in as admin (the session's user, as after LogOn) in the facility and mode given, on a request for
+        // http://localhost/<path>?<query>.
+        public static void SignedIn(Action test, string path, string query = "", ModuleType mode = ModuleType.METTeam, decimal facility = 1)
+        {
+            var context = new HttpContext(new HttpRequest("", "http://localhost/" + path, query), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = context;
+            try
+            {
+                var user = new NorbetraUser(new User { nUserUID = 1, cUsername = "admin" });
+                user.SetActiveFacility(facility);
+                context.Session["user"] = user;
+                context.Session["ApplicationMode"] = mode;
+                test();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        // A controller of the request, with the posted form as its values.
+        public static T Posting<T>(string form = "") where T : Controller, new()
+        {
+            var controller = new T();
+            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(HttpContext.Current), new RouteData(), controller);
+            controller.ValueProvider = new FormCollection(HttpUtility.ParseQueryString(form));
+            return controller;
+        }
+
+        public static ActionResult Post<T>(string form, Func<T, FormCollection, ActionResult> action) where T : Controller, new()
+        {
+            return action(Posting<T>(form), new FormCollection(HttpUtility.ParseQueryString(form)));
+        }
+
+        public static JObject Reply(ActionResult result)
+        {
+            return JObject.FromObject(((JsonResult)result).Data);
+        }
+    }
+}
