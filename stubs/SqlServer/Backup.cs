@@ -36,7 +36,6 @@ namespace SqlServerStandIn
                     e.con.CreateFunction<string, object>("DB_ID", n => e.DbId(n));
                     e.con.CreateFunction("db_pages", () => (long)e.Query("PRAGMA main.page_count")[0].Rows[0][0]);
                     e.con.CreateFunction<long, string>("TYPE_NAME", id => catalogTypes.Values.FirstOrDefault(t => t.Id == id).Name);
-                    e.Catalog();
                     e.Query(("CREATE VIEW sys.master_files AS SELECT rowid AS database_id, 0 AS type, name, $dir || '\\' || name || '.mdf' AS physical_name, " +
                         "db_pages() * 4096 / 8192 AS size FROM sys.databases").Replace("$dir", "'" + Path.GetTempPath().TrimEnd('/').Replace("'", "''") + "'"));
                 }

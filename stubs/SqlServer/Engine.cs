@@ -48,9 +48,8 @@ namespace SqlServerStandIn
             foreach (var batch in Regex.Split(schema, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
                 try { if (!Define(batch)) Execute(batch, new List<Param>(), out _); }
                 catch (SqliteException e) { throw new Exception(e.Message + " in:\n" + batch); }
-            // The catalog views sys.tables and sys.columns, of the tables schema.sql made; a table's object_id is what OBJECT_ID gives.
-            Query("CREATE TABLE sys.tables AS SELECT rowid AS object_id, name FROM main.sqlite_master WHERE type = 'table'; " +
-                "CREATE TABLE sys.columns AS SELECT m.rowid AS object_id, p.name AS name, p.cid + 1 AS column_id FROM main.sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table'");
+            // The catalog views sys.tables and sys.columns, of the tables schema.sql made (see Catalog).
+            Catalog();
         }
 
         /// <summary>Registers a database the client names at login, with its own service broker id and data file.</summary>
