@@ -111,7 +111,7 @@ namespace bravator.Json
                 return (DateTime)reader.Value;
             if (reader.TokenType == JsonToken.StartConstructor)
             {
-                // "new Date(ticks)", as ExtJsonDateConverter writes it
+                // "new Date(ticks)", as ExtJsonDateConverter writes it (AssetHelper clones an asset through it)
                 reader.Read();
                 var ticks = Convert.ToDouble(reader.Value);
                 reader.Read();
@@ -130,19 +130,6 @@ namespace bravator.Json
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
             writer.WriteRawValue("new Date(" + (long)((DateTime)value).GetJavaScriptTicks() + ")");
-        }
-
-        /// <summary>
-        /// Reads back what WriteJson writes (AssetHelper clones an asset's services through it).
-        /// </summary>
-        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
-        {
-            if (reader.TokenType != JsonToken.StartConstructor)
-                return base.ReadJson(reader, objectType, existingValue, serializer);
-            reader.Read();
-            double ticks = Convert.ToDouble(reader.Value);
-            reader.Read();
-            return ticks.ParseTicksUTC();
         }
     }
 }
