@@ -6123,3 +6123,12 @@ GO
 INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES (800, N'MainMenu', N'mnuMobile', N'Label', N'Mobile Check-Out and Check-In')
 GO
 -- ==== end of Area 8 ====
+
+-- ==== Ambient conditions: the readings file's messages ====
+-- The messages of the ambient conditions' readings file (CallSheet/getAmbConditionsGridData, checkForSingleSection), in
+-- English (Translations UIDs 2400-2409).
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
+  (2400, N'en', N'RHT_INI_FILE_NOT_FOUND_MSG', N'The temperature and humidity data file was not found. Check the system default Work Order – Temperature and Humidity Data.'),
+  (2401, N'en', N'RHT_INI_FILE_INVALID_FORMAT_OR_NO_DATA', N'The temperature and humidity data file has an invalid format or holds no data.')
+GO
+-- ==== end of Ambient conditions ====

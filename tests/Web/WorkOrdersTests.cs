@@ -16,8 +16,8 @@ using static Tests.Web.SignedInRequest;
 namespace Tests.Web
 {
     // The work orders' jobs through their controllers against the stand-in: work orders (list, create, edit, batch,
-    // dynamic forms, sticker notes, the customer's view), their log, parts, results and standards, batch change and
-    // bulk change.
+    // dynamic forms, sticker notes, the customer's view, ambient conditions), their log, parts, results and standards,
+    // batch change and bulk change.
     [Collection("SqlServer"), Trait("Host", "AspNet")] // sets HttpContext.Current: run apart, see .ci/test
     public class WorkOrdersTests
     {
@@ -336,6 +336,45 @@ namespace Tests.Web
                 Assert.Equal("CustomerCallSheetView", ((RedirectToRouteResult)edit.Result).RouteValues["action"]);
                 Assert.False((bool)Reply(Posting<CallSheetController>().getAmbConditionsGridData())["success"]);
             }, mode: ModuleType.METTeamCustomerPortal);
+        }
+
+        [Fact]
+        public void AmbientConditionsListTheReadingsFilesSensorsAndTakeTheOneSensorOfASingleSectionFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rht-" + Guid.NewGuid().ToString("N") + ".ini");
+            Action<string> point = value =>
+            {
+                var row = SystemDefault.GetList(true).FirstOrDefault(d => d.cProperty == "Work Order – Temperature and Humidity Data")
+                    ?? new SystemDefault { cProperty = "Work Order – Temperature and Humidity Data", lActive = -1 };
+                row.cValue = value;
+                if (row.nSystemDefaultUID > 0) row.Update(); else row.Insert();
+                SystemDefaultHelper.RefreshValues();
+            };
+            SignedIn(() =>
+            {
+                point(file);
+                try
+                {
+                    System.IO.File.WriteAllText(file, "; by hand\n[Bench]\ntimestamp=1718000000\ntemperature = 21.4\nhumidity=43.0\n\n[ North ]\ntimestamp=1718003600\ntemperature=20.9\nhumidity=47.5\n");
+                    var grid = Reply(Posting<CallSheetController>().getAmbConditionsGridData());
+                    Assert.Equal(new[] { "Bench 21.4 43.0 2024-06-10 06:13", "North 20.9 47.5 2024-06-10 07:13" }, grid["data"].Select(r =>
+                        r["Sensor"] + " " + r["Temperature"] + " " + r["Humidity"] + " " + ((DateTime)r["AmbientTime"]).ToString("yyyy-MM-dd HH:mm")));
+                    string invalid = "The temperature and humidity data file has an invalid format or holds no data.";
+                    Assert.Equal(invalid, (string)Reply(Posting<CallSheetController>().checkForSingleSection())["error"]);
+                    System.IO.File.WriteAllText(file, "[Bench]\ntemperature=21.4\nhumidity=43.0\n");
+                    var one = Reply(Posting<CallSheetController>().checkForSingleSection())["data"].Single();
+                    Assert.Equal("Bench 21.4 43.0", one["Sensor"] + " " + one["Temperature"] + " " + one["Humidity"]);
+                    System.IO.File.WriteAllText(file, "");
+                    Assert.Equal(invalid, (string)Reply(Posting<CallSheetController>().getAmbConditionsGridData())["error"]);
+                    System.IO.File.Delete(file);
+                    Assert.StartsWith("The temperature and humidity data file was not found.", (string)Reply(Posting<CallSheetController>().getAmbConditionsGridData())["error"]);
+                }
+                finally
+                {
+                    point("");
+                    System.IO.File.Delete(file);
+                }
+            });
         }
     }
 }
