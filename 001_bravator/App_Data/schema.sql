@@ -6123,3 +6123,16 @@ GO
 INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES (800, N'MainMenu', N'mnuMobile', N'Label', N'Mobile Check-Out and Check-In')
 GO
 -- ==== end of Area 8 ====
+
+-- ==== Help: the Help menu's entries and the help tree's message ====
+-- The Help menu (Views/Shared/Site.Master): help for the current screen (Help/GetHelp with its controller and action, which
+-- opens Content/help_doc/index.html at the page it chose) and the help tree (Help/EditHelp). The tree's categories and
+-- entries are the lab's own Help/HelpNode rows; none are seeded. UCIData and Translations UIDs 2600-2609.
+INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES
+  (2600, N'MainMenu', N'mnuHelpScreen', N'Label', N'Help for This Screen'),
+  (2601, N'MainMenu', N'mnuEditHelp', N'Label', N'Help Topics')
+GO
+-- What Help/GetHelpNodeContent answers for an entry that is not there.
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES (2600, N'en', N'CONTENT_UNAVAILABLE_MSG', N'This help topic is not available.')
+GO
+-- ==== end of Help ====

@@ -11,7 +11,9 @@ using bravator.Controllers;
 using bravator.Helpers;
 using bravator.Json;
 using bravator.Models;
+using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.Web.SignedInRequest;
 
 namespace Tests.Web
 {
@@ -137,6 +139,62 @@ namespace Tests.Web
             Assert.Equal(10, assets.Split('{').Count(c => c.Contains("dataIndex") && !c.Contains("hidden: true")));
             Assert.Contains("dataIndex: 'tPurchaseDate', header: 'Purchase Date', width: 100, hidden: true, renderer: Ext.util.Format.date", assets);
             Assert.Equal("'nUnitUID'", html.GetTableIdField("Units"));
+        }
+
+        // The help tree screen: the lab's Help categories and HelpNode entries, stored by SQL (no screen saves them), a
+        // category's entries and those outside any category (Help/ListHelpTree), an entry's content (GetHelpNodeContent),
+        // and the screen and control it opens at.
+        [Fact]
+        public void HelpTreeListsTheStoredEntriesAndTheirContent()
+        {
+            using (var connection = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["MetTrack_Dev"].ConnectionString))
+            using (var command = new System.Data.SqlClient.SqlCommand("INSERT INTO [Help] ([nHelpUID], [cTitle]) VALUES (2601, N'Shipping'); " +
+                "INSERT INTO [HelpNode] ([nHelpNodeUID], [nHelpParentUID], [cModel], [cView], [cTitle], [cContent]) VALUES " +
+                "(2601, 2601, N'Shipment', N'List', N'Shipments', N'<p>Shipped</p>'), (2602, NULL, N'Quote', N'Edit', N'A quote', N'<p>Quoted</p>')", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            SignedIn(() =>
+            {
+                var help = Posting<HelpController>();
+                var tree = JArray.Parse(help.ListHelpTree());
+                Assert.Equal("Shipments", (string)tree.Single(n => (string)n["text"] == "Shipping")["children"].Single()["text"]);
+                Assert.Equal("Quote", (string)tree.Single(n => (string)n["nHelpNodeUID"] == "2602")["assetModel"]);
+                Assert.Equal("<p>Quoted</p>", help.GetHelpNodeContent(2602));
+                var screen = help.EditHelp("Quote", "Edit");
+                Assert.Equal("Quote", help.ViewData["Screen"]);
+                Assert.Equal("Edit", help.ViewData["Control"]);
+                Assert.Equal("~/Views/Help/EditHelp.aspx", ViewFile(help, "EditHelp", screen));
+            }, "Help/EditHelp");
+        }
+
+        // The request of a web application at "/" in 001_bravator, its paths mapped to the folder's files.
+        class WorkerRequest : System.Web.Hosting.SimpleWorkerRequest
+        {
+            static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkerRequest).Assembly.Location), "..", "..", "001_bravator"));
+            public WorkerRequest() : base("/", root, "Help/GetHelp", "", TextWriter.Null) { }
+            public override string MapPath(string virtualPath) { return Path.Combine(root, virtualPath.TrimStart('/')); }
+        }
+
+        // Help for a screen opens the help documentation (its placeholder page) at the page GetHelp chooses for the screen's
+        // controller and action from the documentation's files.
+        [Fact]
+        public void HelpForAScreenOpensTheHelpPageChosenForIt()
+        {
+            HttpContext.Current = new HttpContext(new WorkerRequest());
+            try
+            {
+                var help = new HelpController();
+                help.ControllerContext = new ControllerContext(new HttpContextWrapper(HttpContext.Current), new RouteData(), help);
+                Assert.Equal("~/Content/help_doc/index.html#!search=asset", ((RedirectResult)help.GetHelp("Asset", "List")).Url);
+                Assert.Equal("~/Content/help_doc/index.html#!search=workorder", ((RedirectResult)help.GetHelp("CallSheet", "Edit")).Url);
+                Assert.True(System.IO.File.Exists(help.Request.MapPath("~/Content/help_doc/index.html")));
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
         }
     }
 }

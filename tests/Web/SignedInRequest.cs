@@ -54,5 +54,25 @@ namespace Tests.Web
         {
             return JObject.FromObject(((JsonResult)result).Data);
         }
+
+        // The file of the view that an action's result renders, found as MVC's WebForm view engine finds it, among
+        // 001_bravator's files (null when there is none).
+        public static string ViewFile(Controller controller, string action, ActionResult result)
+        {
+            var route = new RouteData();
+            route.Values["controller"] = controller.GetType().Name.Replace("Controller", "");
+            route.Values["action"] = action;
+            string name = ((ViewResult)result).ViewName;
+            var found = new FilesViewEngine().FindView(new ControllerContext(controller.ControllerContext.HttpContext, route, controller),
+                string.IsNullOrEmpty(name) ? action : name, null, false);
+            return found.View == null ? null : ((WebFormView)found.View).ViewPath;
+        }
+
+        class FilesViewEngine : WebFormViewEngine
+        {
+            static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(FilesViewEngine).Assembly.Location), "..", "..", "001_bravator"));
+            public FilesViewEngine() { ViewLocationCache = DefaultViewLocationCache.Null; }
+            protected override bool FileExists(ControllerContext context, string virtualPath) { return System.IO.File.Exists(Path.Combine(root, virtualPath.TrimStart('~', '/'))); }
+        }
     }
 }

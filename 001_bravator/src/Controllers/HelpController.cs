@@ -44,6 +44,9 @@ namespace bravator.Controllers
         /// <returns></returns>
         public ActionResult EditHelp(string Screen, string Control)
         {
+            // The screen (a node's model) and control (its view) whose help node the tree opens at.
+            ViewBag.Screen = Screen;
+            ViewBag.Control = Control;
             return View();
         }
 
@@ -427,15 +430,8 @@ namespace bravator.Controllers
             {
                 result.Append(BuildTree(node.nHelpUID));
                 // Every entry is written with a trailing comma, and RemoveDelimiter trims the last
-                // one once the loop ends.
+                // one after the root content nodes.
                 result.Append(",");
-            }
-
-            if (parents.Count > 0)
-            {
-                // Only trim when something was appended; otherwise the "[" itself would be
-                // removed.
-                result = RemoveDelimiter(result);
             }
 
             /// Now get comprehensive list of children that have as their
@@ -443,11 +439,11 @@ namespace bravator.Controllers
             /// will simply exist as a "child" at the root
             var children = RenderChildrenList(null);
 
-            // Each root content node ends in a comma, which is trimmed below only when the list is
-            // non-empty.
+            // Each root content node ends in a comma too; the last comma is trimmed only when
+            // something was appended, otherwise the "[" itself would be removed.
             result.Append(children);
 
-            if (children.Length > 0)
+            if (parents.Count > 0 || children.Length > 0)
             {
                 result = RemoveDelimiter(result);
             }
@@ -516,7 +512,8 @@ namespace bravator.Controllers
         {
             var result = new StringBuilder();
 
-            var children = HelpNode.GetList(w => w.nHelpParentUID == HelpUID).ToList();
+            // A null HelpUID is asked for as IS NULL, which "== HelpUID" with a null value is not.
+            var children = (HelpUID == null ? HelpNode.GetList(w => w.nHelpParentUID == null) : HelpNode.GetList(w => w.nHelpParentUID == HelpUID)).ToList();
 
             foreach (var node in children)
             {
