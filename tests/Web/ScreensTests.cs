@@ -196,5 +196,18 @@ namespace Tests.Web
                 HttpContext.Current = null;
             }
         }
+
+        // The locale page shows the signed-in user's locale (here the one the request asks for).
+        [Fact]
+        public void LocalePageShowsTheUsersLocale()
+        {
+            SignedIn(() =>
+            {
+                var language = Posting<LanguageController>();
+                var page = language.GetClientLocaleInfo();
+                Assert.Equal("de-DE", ((System.Globalization.CultureInfo)((ViewResult)page).Model).Name);
+                Assert.Equal("~/Views/Language/GetClientLocaleInfo.aspx", ViewFile(language, "GetClientLocaleInfo", page));
+            }, "Language/GetClientLocaleInfo", "lang=de-DE");
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace bravator.Controllers
 
         public ActionResult GetClientLocaleInfo()
         {
-            return View();
+            return View(LocaleHelper.getUserLocale());
         }
 
         [HttpPost]
