@@ -40,7 +40,7 @@ namespace bravator
 		#region "Application/Session/Application Error Events"
 
         /// <summary>
-        /// Set only when Session_End fails to release a licence; the next Session_Start under
+        /// Set when a signed-in session ends (or Session_End fails); the next Session_Start under
         /// Windows authentication clears it and forces a log-off.
         /// </summary>
         private static bool logOffId = false;
@@ -123,6 +123,9 @@ namespace bravator
 
                 if (Session["auth_token"] != null)
                 {
+                    // Set before the release, which fails where Session_End runs without a request
+                    // (IIS) and succeeds inside the log-off request (Mono).
+                    logOffId = true;
                     Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"]);  // release license
                 }
             }

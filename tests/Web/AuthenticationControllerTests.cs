@@ -10,6 +10,7 @@ using bravator.Controllers;
 using bravator.Helpers;
 using bravator.Models;
 using Xunit;
+using static Tests.Web.SignedInRequest;
 
 namespace Tests.Web
 {
@@ -51,6 +52,18 @@ namespace Tests.Web
             Server.Retrieve();
             Assert.Equal("admin", Reply("admin", "admin"));
             Assert.Equal("INVALID_USER_NAME_OR_PASSWORD_MSG", Reply("admin", "wrong"));
+        }
+
+        // Under Windows authentication a new session after a signed-in one ended starts at the log-off page, which
+        // Global.asax's Session_Start runs as Authentication/LogOffRedirect.
+        [Fact]
+        public void LogOffRedirectOpensTheLogOffPage()
+        {
+            SignedIn(() =>
+            {
+                var authentication = Posting<AuthenticationController>();
+                Assert.Equal("~/Views/Authentication/LogOffRedirect.aspx", ViewFile(authentication, "LogOffRedirect", authentication.LogOffRedirect()));
+            }, "Authentication/LogOffRedirect");
         }
     }
 }
