@@ -24,10 +24,11 @@ namespace Tests.Web
     [Collection("SqlServer"), Trait("Host", "AspNet")] // sets HttpContext.Current: run apart, see .ci/test
     public class ReportsToolsTests
     {
-        // One request of the signed-in administrator, its response written to output: the controller gets its context.
-        static T Call<TController, T>(Func<TController, T> action, TextWriter output = null) where TController : Controller, new()
+        // One request of the signed-in administrator (what its response sends: SignedInRequest.WorkerRequest.Last): the
+        // controller gets its context.
+        static T Call<TController, T>(Func<TController, T> action) where TController : Controller, new()
         {
-            var context = new HttpContext(new WorkerRequest(output ?? TextWriter.Null));
+            var context = new HttpContext(new SignedInRequest.WorkerRequest());
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = context;
@@ -51,15 +52,6 @@ namespace Tests.Web
             }
         }
 
-        // The request of a web application at "/" in 001_bravator: its application path (HtmlGridHelper builds its store's
-        // address from it) and its paths mapped to the folder's files.
-        class WorkerRequest : System.Web.Hosting.SimpleWorkerRequest
-        {
-            static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkerRequest).Assembly.Location), "..", "..", "001_bravator"));
-            public WorkerRequest(TextWriter output) : base("/", root, "", "", output) { }
-            public override string MapPath(string virtualPath) { return Path.Combine(root, virtualPath.TrimStart('/')); }
-        }
-
         static object Data(ActionResult result) { return ((JsonResult)result).Data; }
 
         static object Get(object o, string name) { return o.GetType().GetProperty(name).GetValue(o, null); }
@@ -77,15 +69,7 @@ namespace Tests.Web
 
         static void SetDefault(string property, string value)
         {
-            Call<LicenseController, int>(c =>
-            {
-                var row = SystemDefault.GetList(true).FirstOrDefault(d => d.cProperty == property) ?? new SystemDefault { cProperty = property };
-                row.cValue = value;
-                row.lActive = -1;
-                if (row.nSystemDefaultUID > 0) row.Update(); else row.Insert();
-                SystemDefaultHelper.RefreshValues();
-                return 0;
-            });
+            Call<LicenseController, int>(c => { SignedInRequest.SetDefault(property, value); return 0; });
         }
 
         [Fact]
@@ -107,8 +91,9 @@ namespace Tests.Web
 
                 Assert.True(((SimpleAjaxResult)Data(Call<CrystalController, ActionResult>(c => c.DoesReportExist("Turnaround")))).success);
                 Assert.False(((SimpleAjaxResult)Data(Call<CrystalController, ActionResult>(c => c.DoesReportExist("Missing")))).success);
-                byte[] pdf = Call<ReportController, byte[]>(c => c.ReportToPdf("Calibrations Due"));
-                Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(pdf, 0, 4));
+                var typed = new Dictionary<string, object> { { "Lab", "North" } };
+                Assert.Contains("Lab = North", SignedInRequest.PdfText(Call<ReportController, byte[]>(c => c.ReportToPdf("Calibrations Due", typed))));
+                Assert.Contains("Lab = North", System.Text.Encoding.UTF8.GetString(Call<ReportController, byte[]>(c => c.ReportToExportExcel("Calibrations Due", typed))));
                 Assert.Equal("PreviewReport", ((ViewResult)Call<ReportController, ActionResult>(c => c.PreviewReport("Calibrations Due.rpt"))).ViewName);
             }
             finally
@@ -146,9 +131,10 @@ namespace Tests.Web
             System.IO.File.WriteAllText(Path.Combine(folder, "Productivity.rpt"), "report");
             foreach (var setting in new[] { "Reports - Default Reports directory", "Reports - Default System directory" }) SetDefault(setting, folder);
             foreach (var setting in new[] { "BusinessFacilityProd", "BusinessTechProd" }) SetDefault(setting, "Productivity.rpt");
-            var output = new StringWriter();
-            Call<BusinessStatusController, ActionResult>(c => c.PrintCombinedReport(new Dictionary<string, string> { { "Start", "" }, { "End", "" } }, "[]", null, false, null, "", null, 1), output);
-            Assert.StartsWith("%PDF", output.ToString());
+            Call<BusinessStatusController, ActionResult>(c => c.PrintCombinedReport(new Dictionary<string, string> { { "Start", "01/01/2031" }, { "End", "12/31/2031" } }, "[]", null, false, null, "", null, 1));
+            string page = SignedInRequest.PdfText(SignedInRequest.WorkerRequest.Last.Sent.ToArray());
+            Assert.Contains("Table Productivity-Band0, rows: ", page);
+            Assert.Contains("End = 12/31/2031", page);
             foreach (var setting in new[] { "Reports - Default Reports directory", "Reports - Default System directory", "BusinessFacilityProd", "BusinessTechProd" }) SetDefault(setting, "");
             Directory.Delete(folder, true);
         }
@@ -157,9 +143,8 @@ namespace Tests.Web
         public void FileManagerHandsOutTheFilesItKeeps()
         {
             long id = FileManager.AddFile("batch.txt", System.Text.Encoding.ASCII.GetBytes("kept for an hour"), "text/plain");
-            var output = new StringWriter();
-            Call<FileManagerController, ActionResult>(c => c.DownloadFile(id), output);
-            Assert.Equal("kept for an hour", output.ToString());
+            Call<FileManagerController, ActionResult>(c => c.DownloadFile(id));
+            Assert.Equal("kept for an hour", System.Text.Encoding.ASCII.GetString(SignedInRequest.WorkerRequest.Last.Sent.ToArray()));
             Assert.Equal(404, Call<FileManagerController, int>(c => { c.DownloadFile(id + 1000); return c.Response.StatusCode; }));
         }
 

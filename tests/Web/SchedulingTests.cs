@@ -217,6 +217,46 @@ namespace Tests.Web
             });
         }
 
+        // The tool room printout (the system report ToolRoom) lists the chosen assignments.
+        [Fact]
+        public void ToolRoomPrintsTheChosenAssignments()
+        {
+            SignedIn(() =>
+            {
+                var lent = new[] { "TOOL-P1", "TOOL-P2" }.Select(b => new ToolAssignment { nAssetUID = NewAsset(b), nContactUID = 1, cAssignmentNumber = b, tLoanDate = DateTime.UtcNow, lActive = -1 }.Insert());
+                Posting<ToolAssignmentController>().Print(lent.ToArray());
+                Assert.Contains("Table ToolRoom, rows: 2", Printed());
+            });
+        }
+
+        // The recall printout prints the report its default names (none at first: the code's message), with the lab and order.
+        [Fact]
+        public void RecallPrintsTheReportItsDefaultNames()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "recall-" + Guid.NewGuid().ToString("N"))).FullName;
+            System.IO.File.WriteAllText(Path.Combine(folder, "Recall list.rpt"), "");
+            SignedIn(() =>
+            {
+                Func<string> print = () => { Posting<RecallController>().Print(new DateTime(2033, 6, 1), new DateTime(2033, 6, 30), null, true, true, null, false, null, "", 0, 0, "", "By due date", "North"); return Printed(); };
+                Assert.Equal("COULD_NOT_LOCATE_THE_CRYSTAL_REPORT", Assert.ThrowsAny<Exception>(() => print()).Message);
+                SetDefault("Reports - Default Reports directory", folder);
+                SetDefault("Recall - No group", "Recall list.rpt");
+                try
+                {
+                    string page = print();
+                    Assert.Contains("Lab = North", page);
+                    Assert.Contains("Sort = By due date", page);
+                    Assert.Contains("Table Recall list, rows: ", page);
+                }
+                finally
+                {
+                    SetDefault("Reports - Default Reports directory", "");
+                    SetDefault("Recall - No group", "");
+                    Directory.Delete(folder, true);
+                }
+            });
+        }
+
         [Fact]
         public void RecallListsTheServicesDueOfAnOwnerAndItsChildren()
         {

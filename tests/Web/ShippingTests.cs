@@ -20,14 +20,6 @@ namespace Tests.Web
     [Collection("SqlServer"), Trait("Host", "AspNet")] // sets HttpContext.Current: run apart, see .ci/test
     public class ShippingTests
     {
-        // The request of a web application at "/" in 001_bravator, its paths mapped to the folder's files.
-        class WorkerRequest : System.Web.Hosting.SimpleWorkerRequest
-        {
-            static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkerRequest).Assembly.Location), "..", "..", "001_bravator"));
-            public WorkerRequest() : base("/", root, "", "", TextWriter.Null) { }
-            public override string MapPath(string virtualPath) { return Path.Combine(root, virtualPath.TrimStart('/')); }
-        }
-
         // Signed in as admin in facility 1, in one session for the whole test (receiving keeps its work in the session).
         static void SignedIn(Action test)
         {
@@ -172,17 +164,8 @@ namespace Tests.Web
         [Fact]
         public void CertificateBatchHoldsItsWorkOrdersAndPrintsThemIntoOneFile()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "a6-reports-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            System.IO.File.WriteAllText(Path.Combine(folder, "CalSticker.rpt"), "report");
             SignedIn(() =>
             {
-                var row = SystemDefault.GetList(true).FirstOrDefault(d => d.cProperty == "Reports - Default System directory") ?? new SystemDefault { cProperty = "Reports - Default System directory" };
-                row.cValue = folder;
-                row.lActive = -1;
-                if (row.nSystemDefaultUID > 0) row.Update(); else row.Insert();
-                SystemDefaultHelper.RefreshValues();
-
                 var sheets = Receive("Batch", NewAsset("CERT-1"), NewAsset("CERT-2")).Select(c => c.nCallSheetUID).ToArray();
                 decimal session = decimal.Parse((string)Reply(Posting<PrintCertBatchController>().GenerateBatchSession())["message"]);
                 Posting<PrintCertBatchController>().AddCallSheets(session, sheets);
@@ -192,10 +175,14 @@ namespace Tests.Web
                 Assert.Null(Posting<PrintCertBatchController>().Manage(session + 1));
                 Assert.Equal(2, ((JArray)Reply(Posting<PrintCertBatchController>().RetrieveCallSheets(sheets))["data"]).Count);
 
-                // Stickers (report 2) into one PDF (output 1), kept in the file manager.
+                // Stickers (report 2, the system report CalSticker) into one PDF (output 1), kept in the file manager.
                 var printed = Reply(Posting<PrintCertBatchController>().PrintData(session, 2, 1, "Print"));
                 Assert.True((bool)printed["success"]);
-                Assert.True(long.Parse((string)printed["message"]) > 0);
+                Posting<FileManagerController>().DownloadFile(long.Parse((string)printed["message"]));
+                string page = Printed();
+                Assert.Contains("Report \"CalSticker\"", page);
+                Assert.Contains("nCallSheetUID = " + sheets[0], page);
+                Assert.DoesNotContain("nCallSheetUID = " + sheets[1], page);
             });
         }
     }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -11,14 +13,26 @@ using Newtonsoft.Json.Linq;
 namespace Tests.Web
 {
     // What the controller tests share: a request signed in as admin, a controller of that request with a posted form,
-    // and the JSON an action answers.
+    // the JSON an action answers, and the text of what a print sends.
     static class SignedInRequest
     {
+        // The request of a web application at "/" in 001_bravator: its application path (HtmlGridHelper builds its store's
+        // address from it), its paths mapped to the folder's files, and what its response sends kept.
+        public class WorkerRequest : System.Web.Hosting.SimpleWorkerRequest
+        {
+            static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkerRequest).Assembly.Location), "..", "..", "001_bravator"));
+            public static WorkerRequest Last;
+            public readonly MemoryStream Sent = new MemoryStream();
+            public WorkerRequest(string page = "", string query = "") : base("/", root, page, query, TextWriter.Null) { Last = this; }
+            public override string MapPath(string virtualPath) { return Path.Combine(root, virtualPath.TrimStart('/')); }
+            public override void SendResponseFromMemory(byte[] data, int length) { Sent.Write(data, 0, length); }
+        }
+
         // Signed in as admin (the session's user, as after LogOn) in the facility and mode given, on a request for
         // http://localhost/<path>?<query>.
         public static void SignedIn(Action test, string path, string query = "", ModuleType mode = ModuleType.METTeam, decimal facility = 1)
         {
-            var context = new HttpContext(new HttpRequest("", "http://localhost/" + path, query), new HttpResponse(TextWriter.Null));
+            var context = new HttpContext(new WorkerRequest(path, query));
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = context;
@@ -53,6 +67,36 @@ namespace Tests.Web
         public static JObject Reply(ActionResult result)
         {
             return JObject.FromObject(((JsonResult)result).Data);
+        }
+
+        // Sets a system default (adding it when missing), as the System Defaults screen does.
+        public static void SetDefault(string property, string value)
+        {
+            var row = SystemDefault.GetList(true).FirstOrDefault(d => d.cProperty == property) ?? new SystemDefault { cProperty = property };
+            row.cValue = value;
+            row.lActive = -1;
+            if (row.nSystemDefaultUID > 0) row.Update(); else row.Insert();
+            SystemDefaultHelper.RefreshValues();
+        }
+
+        // The text of a PDF's pages: the report renderer's stand-in writes each line as one string.
+        public static string PdfText(byte[] pdf)
+        {
+            var reader = new iTextSharp.text.pdf.PdfReader(pdf);
+            var text = new StringBuilder();
+            for (int i = 1; i < reader.XrefSize; i++)
+            {
+                var stream = reader.GetPdfObject(i) as iTextSharp.text.pdf.PrStream;
+                if (stream != null) text.Append(Encoding.ASCII.GetString(iTextSharp.text.pdf.PdfReader.GetStreamBytes(stream)));
+            }
+            return text.ToString();
+        }
+
+        // The text of the PDF the last request's response sent.
+        public static string Printed()
+        {
+            if (HttpContext.Current != null) HttpContext.Current.Response.Flush();
+            return PdfText(WorkerRequest.Last.Sent.ToArray());
         }
     }
 }

@@ -102,6 +102,22 @@ namespace Tests.Web
             });
         }
 
+        // Unlocking prints the work order (the system report Worksheet_UID) into a file kept for its revision.
+        [Fact]
+        public void UnlockPrintsTheWorkOrderWithItsLabAndOwner()
+        {
+            SignedIn(() =>
+            {
+                decimal id = NewWorkOrder(NewAsset("WO-PRINT-1"));
+                Posting<CallSheetController>().Unlock(id);
+                string page = PdfText(bravator.Models.File.Retrieve((decimal)HttpContext.Current.Session["unlockedPdf"]).iFile.ToArray());
+                Assert.Contains("Report \"Worksheet_UID\"", page);
+                Assert.Contains("nCallSheetUID = " + id, page);
+                Assert.Contains("Lab = Main Facility", page);
+                Assert.Contains("Owner = Main Facility", page);
+            });
+        }
+
         [Fact]
         public void LogEntriesAreAddedListedEditedAndDeleted()
         {
