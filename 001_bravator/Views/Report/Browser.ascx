@@ -1,7 +1,8 @@
 <%@ Control Language="C#" Inherits="System.Web.Mvc.ViewUserControl" %>
 <%-- The report browser (ReportBrowser, CustomerReportBrowser): the report files of the report folders as a tree (the
      action ViewData["ListAction"] names, else GetReportList); a chosen report is checked (Crystal/DoesReportExist), its
-     parameters asked for (Crystal/GetMissingParameters) and it is previewed (PreviewReport) beside the tree. --%>
+     parameters asked for (Crystal/GetMissingParameters) and it is previewed (PreviewReport) beside the tree or exported
+     (Crystal/RenderReport as Excel). --%>
     <div id="reports"></div>
     <script>
         Ext.onReady(function () {
@@ -9,14 +10,19 @@
             var params = Ext.create('Ext.form.Panel', { region: 'north', itemId: 'parameters', height: 150, bodyPadding: 6, autoScroll: true, title: 'Parameters',
                 defaults: { anchor: '100%', labelWidth: 160 },
                 buttons: [{ text: 'Preview', itemId: 'preview', disabled: true, handler: function () {
-                    var q = ['id=' + encodeURIComponent(report)], i = 0;
-                    Ext.Object.each(params.getForm().getValues(), function (k, v) {
-                        if (v instanceof Date) v = Ext.Date.format(v, 'm/d/Y');
-                        q.push('parameters[' + i + '].Key=' + encodeURIComponent(k), 'parameters[' + (i++) + '].Value=' + encodeURIComponent(v));
-                    });
-                    Ext.get('report-frame').dom.src = '<%= Url.Action("PreviewReport") %>?' + q.join('&');
+                    Ext.get('report-frame').dom.src = '<%= Url.Action("PreviewReport") %>?' + query();
+                } }, { text: 'Export', itemId: 'export', disabled: true, handler: function () {
+                    window.location = crystal + 'RenderReport?reportType=Export&' + query();
                 } }]
             });
+            var query = function () {
+                var q = ['id=' + encodeURIComponent(report)], i = 0;
+                Ext.Object.each(params.getForm().getValues(), function (k, v) {
+                    if (v instanceof Date) v = Ext.Date.format(v, 'm/d/Y');
+                    q.push('parameters[' + i + '].Key=' + encodeURIComponent(k), 'parameters[' + (i++) + '].Value=' + encodeURIComponent(v));
+                });
+                return q.join('&');
+            };
             var choose = function (name) {
                 app.post(crystal + 'DoesReportExist', { id: name }, function () {
                     report = name;
@@ -28,6 +34,7 @@
                         });
                         params.setTitle('Parameters of ' + Ext.String.htmlEncode(name));
                         params.down('#preview').enable();
+                        params.down('#export').enable();
                     } });
                 });
             };
