@@ -5212,6 +5212,24 @@ INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDe
 INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
   (47100, 471, 47100, 0, -1), (47101, 471, 47101, 1, 0), (47102, 471, 47102, 2, 0), (47103, 471, 47103, 3, 0), (47104, 471, 47104, 4, 0), (47105, 471, 47105, 5, 0), (47106, 471, 47106, 6, 0)
 GO
+-- ---- Escalation mail (Escalation/Process, CheckSystemDefaults): context 495, Translations UIDs 490-499 ----
+-- EscalationSummaryContacts: a facility's contacts, one [Use] each, that a summary mail lists after its counts when the
+-- system default "Escalation - Summarize Message" names this context (strReplace1: the facility).
+INSERT INTO [Context] ([nContextUID], [cContext]) VALUES (495, N'EscalationSummaryContacts')
+INSERT INTO [ContextElements] ([nContextElementUID], [cProperty], [cValue], [cDefaultLabel], [nWidth]) VALUES
+  (49500, N'SQL', N'SELECT ec.nFacilityContactLinkUID AS [UID], co.cFirstName + '' '' + co.cLastName AS [Use] FROM FacilityContactLink ec JOIN Contacts co ON co.nContactUID = ec.nContactUID WHERE ec.lDeleted = 0 AND ec.lActive <> 0 AND co.lDeleted = 0 AND ec.nFacilityUID = strReplace1 ORDER BY co.cLastName, co.cFirstName', NULL, NULL)
+INSERT INTO [ContextElementLink] ([nContextElementLinkUID], [nContextUID], [nContextElementUID], [nOrder], [lHidden]) VALUES
+  (49500, 495, 49500, 0, -1)
+GO
+-- The escalation mail's subject, texts and the missing-settings message, in English.
+INSERT INTO [Translations] ([nTranslationUID], [cLocale], [cKey], [mValue]) VALUES
+  (490, N'en', N'AUTOMATED_RECALL_REPORT_MSG', N'Automated recall report'),
+  (491, N'en', N'EMAIL_ATTACHMENT_AUTOMATED_RECALL_PROCESS_MSG', N'The automated recall process attached the list of the assets due.'),
+  (492, N'en', N'ASSETS_DUE_BETWEEN_MSG', N'assets due between {0} and {1}'),
+  (493, N'en', N'ASSETS_DUE_BEFORE_MSG', N'assets due before {0}'),
+  (494, N'en', N'FACILITY_CONTACTS_TITLE', N'Facility contacts'),
+  (495, N'en', N'SYSTEM_DEFAULTS_NOT_PROPERLY_SET_MSG', N'These system defaults are not set (System Defaults screen):')
+GO
 -- The scheduling screens in the main menu (Site.Master items next to this area's list screens) and the fields their
 -- records need ("Required": the screens mark them and refuse them empty); UCIData UIDs 450-499.
 INSERT INTO [UCIData] ([nUCIDataUID], [cModel], [cField], [cProperty], [cValue]) VALUES

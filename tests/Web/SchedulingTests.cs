@@ -169,6 +169,7 @@ namespace Tests.Web
                 var missing = Reply(Posting<EscalationController>().CheckSystemDefaults());
                 Assert.False((bool)missing["success"]);
                 Assert.Contains("Alerts.Smtp.Host", (string)missing["message"]);
+                Assert.StartsWith("These system defaults are not set", (string)missing["message"]);
 
                 decimal contact = new Contact { cFirstName = "Esc", cLastName = "Alation", cEmail1 = "esc@example.com", cEmail2 = "esc@example.com", lActive = -1 }.Insert();
                 new FacilityContactLink { nFacilityUID = 1, nContactUID = contact, cGroup = "ESC", nStartOffset = 30, nEndOffset = 10, lEnableRecall = -1, lActive = -1 }.Insert();
@@ -177,6 +178,9 @@ namespace Tests.Web
                 var row = (Dictionary<string, object>)contacts.records.Single();
                 Assert.Equal(contact, (decimal)row["nContactUID"]);
                 Assert.Equal(30, (int)row["nStartOffset"]);
+                // A summary names the facility's contacts ([Use]) from the context that "Escalation - Summarize Message" names.
+                var uses = GridHelper.GetJSONResults("EscalationSummaryContacts", "", 0, int.MaxValue, null, "1").records;
+                Assert.Contains(uses, r => (string)((Dictionary<string, object>)r)["Use"] == "Esc Alation");
             });
         }
 
