@@ -277,14 +277,14 @@ namespace bravator.Controllers
 
                         endDate = date.AddDays(endOffset);
 
-                        // The coming-due count runs only when startDate lies after endDate, or
+                        // The coming-due count runs only when endDate lies after startDate, or
                         // when endOffset is zero.
-                        if (startDate.Subtract(endDate).Days > 0 || endOffset == 0)
+                        if (endDate.Subtract(startDate).Days > 0 || endOffset == 0)
                         {
                             dueMsg = String.Format(L.__("ASSETS_DUE_BETWEEN_MSG"), startDate.ToShortDateString(), endDate.ToShortDateString());
                             // 86399 seconds is one day less one second, so the bound is the last
-                            // second of date before it is formatted as a short date.
-                            endDate = date.AddSeconds(86399);
+                            // second of endDate before it is formatted as a short date.
+                            endDate = endDate.AddSeconds(86399);
 
                             filter = new List<DataFilter>();
                             filter.Add(new DataFilter() { Column = "tNextMaintDate", Conjunction = "AND", Operation = ">", Value = startDate.ToShortDateString() });
