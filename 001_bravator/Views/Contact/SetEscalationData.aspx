@@ -10,7 +10,8 @@
     <%
         var model = Model;
         var link = bravator.Models.FacilityContactLink.GetList(true).FirstOrDefault(l => l.nFacilityUID == model.nFacilityUID && l.nContactUID == model.nContactUID);
-        if (link != null) ViewData.Model = link;
+        // The page's Html helper holds its own copy of the view data, so the stored link is handed to both.
+        if (link != null) ViewData.Model = Html.ViewData.Model = link;
     %>
     <h2 id="escalation-title">Escalation</h2>
     <div id="escalation"></div>
