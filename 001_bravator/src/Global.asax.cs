@@ -123,8 +123,8 @@ namespace bravator
 
                 if (Session["auth_token"] != null)
                 {
-                    // Set before the release, which fails where Session_End runs without a request
-                    // (IIS) and succeeds inside the log-off request (Mono).
+                    // A signed-in session has ended: the next session start logs off, whether or not the
+                    // release below succeeds (under Mono it runs inside the log-off request and succeeds).
                     logOffId = true;
                     Licensing.ReleaseLicense(ApplicationMode.Current, (string)Session["auth_token"]);  // release license
                 }
