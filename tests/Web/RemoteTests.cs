@@ -69,15 +69,7 @@ namespace Tests.Web
 
         static void SetDefault(string property, string value)
         {
-            Call<RemoteController, int>(c =>
-            {
-                var row = SystemDefault.GetList(true).FirstOrDefault(d => d.cProperty == property) ?? new SystemDefault { cProperty = property };
-                row.cValue = value;
-                row.lActive = -1;
-                if (row.nSystemDefaultUID > 0) row.Update(); else row.Insert();
-                SystemDefaultHelper.RefreshValues();
-                return 0;
-            });
+            Call<RemoteController, int>(c => { SignedInRequest.SetDefault(property, value); return 0; });
         }
 
         static CheckLicenseResult Seat() { return Call<RemoteController, CheckLicenseResult>(c => Licensing.CheckLicenseAvailability(ModuleType.METTeamMobile, 1)); }

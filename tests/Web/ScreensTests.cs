@@ -169,20 +169,12 @@ namespace Tests.Web
             }, "Help/EditHelp");
         }
 
-        // The request of a web application at "/" in 001_bravator, its paths mapped to the folder's files.
-        class WorkerRequest : System.Web.Hosting.SimpleWorkerRequest
-        {
-            static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkerRequest).Assembly.Location), "..", "..", "001_bravator"));
-            public WorkerRequest() : base("/", root, "Help/GetHelp", "", TextWriter.Null) { }
-            public override string MapPath(string virtualPath) { return Path.Combine(root, virtualPath.TrimStart('/')); }
-        }
-
         // Help for a screen opens the help documentation (its placeholder page) at the page GetHelp chooses for the screen's
         // controller and action from the documentation's files.
         [Fact]
         public void HelpForAScreenOpensTheHelpPageChosenForIt()
         {
-            HttpContext.Current = new HttpContext(new WorkerRequest());
+            HttpContext.Current = new HttpContext(new WorkerRequest("Help/GetHelp"));
             try
             {
                 var help = new HelpController();

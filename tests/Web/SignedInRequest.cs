@@ -20,7 +20,7 @@ namespace Tests.Web
         // address from it), its paths mapped to the folder's files, and what its response sends kept.
         public class WorkerRequest : System.Web.Hosting.SimpleWorkerRequest
         {
-            static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkerRequest).Assembly.Location), "..", "..", "001_bravator"));
+            public static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkerRequest).Assembly.Location), "..", "..", "001_bravator"));
             public static WorkerRequest Last;
             public readonly MemoryStream Sent = new MemoryStream();
             public WorkerRequest(string page = "", string query = "") : base("/", root, page, query, TextWriter.Null) { Last = this; }
@@ -84,9 +84,8 @@ namespace Tests.Web
 
         class FilesViewEngine : WebFormViewEngine
         {
-            static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(FilesViewEngine).Assembly.Location), "..", "..", "001_bravator"));
             public FilesViewEngine() { ViewLocationCache = DefaultViewLocationCache.Null; }
-            protected override bool FileExists(ControllerContext context, string virtualPath) { return System.IO.File.Exists(Path.Combine(root, virtualPath.TrimStart('~', '/'))); }
+            protected override bool FileExists(ControllerContext context, string virtualPath) { return System.IO.File.Exists(Path.Combine(WorkerRequest.root, virtualPath.TrimStart('~', '/'))); }
         }
 
         // Sets a system default (adding it when missing), as the System Defaults screen does.

@@ -358,14 +358,7 @@ namespace Tests.Web
         public void AmbientConditionsListTheReadingsFilesSensorsAndTakeTheOneSensorOfASingleSectionFile()
         {
             string file = Path.Combine(Path.GetTempPath(), "rht-" + Guid.NewGuid().ToString("N") + ".ini");
-            Action<string> point = value =>
-            {
-                var row = SystemDefault.GetList(true).FirstOrDefault(d => d.cProperty == "Work Order – Temperature and Humidity Data")
-                    ?? new SystemDefault { cProperty = "Work Order – Temperature and Humidity Data", lActive = -1 };
-                row.cValue = value;
-                if (row.nSystemDefaultUID > 0) row.Update(); else row.Insert();
-                SystemDefaultHelper.RefreshValues();
-            };
+            Action<string> point = value => SetDefault("Work Order – Temperature and Humidity Data", value);
             SignedIn(() =>
             {
                 point(file);
