@@ -97,6 +97,17 @@ namespace bravator.Controllers {
             {
                 var faCopy = new bravator.Models.Address();
                 UpdateModel(faCopy, submitted);
+                using( var ldc = new NorbetraWebDataContext()){
+                    faCopy.cType = LocaleHelper.GetDropdownKey(ldc, "Addresses", "cType", faCopy.cType) ?? faCopy.cType;
+                }
+
+                faCopy.Validate(this.ModelState);
+
+                if(!this.ModelState.IsValid)
+                {
+                    return this.Json(new ExtValidationError(this.ModelState));
+                }
+
                 decimal iFacilityUID = faCopy.Insert();
 
                 return Json(new SimpleAjaxResult(true, iFacilityUID.ToEnString()));
@@ -129,6 +140,7 @@ namespace bravator.Controllers {
             return Json(new SimpleAjaxResult(true, dCopy.nAddressUID.ToEnString()));
         }
 
+        [HttpPost]
         public ActionResult Delete( decimal id )
         {
             var address = bravator.Models.Address.Retrieve( id );
