@@ -244,9 +244,10 @@ namespace bravator.Controllers
                     return Json(new ExtValidationError(ModelState));
 
             }
-            catch
+            catch (Exception e)
             {
-                return View();
+                LogError(e);
+                return Json(new SimpleAjaxResult(false, L.__("AN_OCCURED_PLEASE_TRY_AGAIN_MSG")));
             }
 
         }
@@ -326,6 +327,14 @@ namespace bravator.Controllers
         public ActionResult CustomerEdit(decimal id, FormCollection submitted)
         {
             var m = Asset.Retrieve(id);
+            var facilities = NorbetraUser.CurrentUser.ActiveFacility != -1 // as ListCustomerData lists them
+                ? new[] { NorbetraUser.CurrentUser.ActiveFacility }
+                : NorbetraUser.CurrentUser.GetAssignedFacilities().Select(f => f.nFacilityUID).ToArray();
+            if (m == null || !facilities.Contains(m.nFacilityUID))
+            {
+                return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
+            }
+
             UpdateModel(m, submitted);
 
             using (var ctx = new NorbetraWebDataContext())
