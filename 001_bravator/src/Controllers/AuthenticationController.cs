@@ -200,7 +200,8 @@ namespace bravator.Controllers
                                 string hashedPwd = string.Empty;
 
                                 // If the passwords don't match - then we need to check the legacy hash
-                                if (user.cPassword != model.Password)
+                                bool hashLogin = user.cPassword == model.Password && isWindowsAuthenticatedAs(user.cUsername);
+                                if (!hashLogin)
                                 {
                                     //always run a new hash
                                     hashedPwd = bravator.Models.User.HashPassword(decryptPassword(model.Password), user.nUserUID);
@@ -212,7 +213,7 @@ namespace bravator.Controllers
 
                                         //has the user tried to login with a legacy hash?
                                         hashedPwd = bravator.Models.User.LegacyHashPassword(decryptPassword(model.Password), user.nUserUID);
-                                        if (hashedPwd.Contains(user.cPassword))
+                                        if (!string.IsNullOrEmpty(user.cPassword) && hashedPwd.Split(';').Contains(user.cPassword))
                                         {
                                             //if so, then use the stored legacy hash
                                             hashedPwd = user.cPassword;
@@ -220,7 +221,7 @@ namespace bravator.Controllers
                                     }
                                 }
 
-                                if ((user.cPassword == model.Password) || (user.cPassword == hashedPwd))
+                                if (hashLogin || (user.cPassword == hashedPwd))
                                 {
                                     if (rehash)
                                         user.cPassword = rehashPwd;
@@ -308,12 +309,13 @@ namespace bravator.Controllers
                     string hashedLegacyMD5Pwd = string.Empty;
 
                     // If the passwords don't match - then we need to check the hash
-                    if (user.cPassword != model.Password)
+                    bool hashLogin = user.cPassword == model.Password && isWindowsAuthenticatedAs(user.cUsername);
+                    if (!hashLogin)
                     {
                         hashedLegacyMD5Pwd = bravator.Models.User.HashPassword(decryptPassword(model.Password), user.nUserUID);
                     }
 
-                    if ((user.cPassword == model.Password) || (user.cPassword == hashedLegacyMD5Pwd))
+                    if (hashLogin || (user.cPassword == hashedLegacyMD5Pwd))
                     {
                         user.tLastLogin = DateTime.UtcNow;
                         user.Update();
@@ -430,6 +432,16 @@ namespace bravator.Controllers
             {
                 return Json(new SimpleAjaxResult(false, L.__("NOT_VALIDATE_PASSWORD_MSG")));
             }
+        }
+
+        private bool isWindowsAuthenticatedAs(string userName)
+        {
+            if (!SystemDefault.IsActive("Login - Use Windows Authentication"))
+                return false;
+            string authUser = this.Request.ServerVariables["AUTH_USER"];
+            if (string.IsNullOrEmpty(authUser) || string.IsNullOrEmpty(userName))
+                return false;
+            return string.Equals(authUser.Split('\\').Last(), userName, StringComparison.OrdinalIgnoreCase);
         }
 
         private static byte[] HexStringToBytes(string hex)
