@@ -86,7 +86,7 @@ namespace bravator.Controllers
                 }
 
                 var expectedValues = values.Where(w => w.Key == model.Key).FirstOrDefault();
-                foreach (var field in expectedValues.Value)
+                foreach (var field in expectedValues.Value ?? new Dictionary<string, string>())
                 {
                     var exDef = exDefs.Where(w => w.cExName == field.Key).FirstOrDefault();
                     string fieldLabel = "";
@@ -1905,8 +1905,8 @@ namespace bravator.Controllers
             args.Add("nCallSheetUID", workO.nCallSheetUID);
             args.Add("WebReport", 0);
 
-            Facility labFacility = Facility.Retrieve((decimal)workO.nWorkingFacilityUID);
-            if (labFacility.cFacilityName != null)
+            Facility labFacility = workO.nWorkingFacilityUID == null ? null : Facility.Retrieve((decimal)workO.nWorkingFacilityUID);
+            if (labFacility != null && labFacility.cFacilityName != null)
             {
                 args.Add("Lab", labFacility.cFacilityName);
             } else
