@@ -192,6 +192,7 @@ namespace bravator.Controllers
 
             if ( context.HttpContext.Request.IsAjaxRequest() ) {
                 context.Result = base.Json( new SimpleAjaxResult( false, context.Exception.Message ) );
+                context.ExceptionHandled = true;
             } 
         }
 
@@ -343,6 +344,7 @@ namespace bravator.Controllers
             return Json( new SimpleAjaxResult( true, L.__("ACCREDITATION_SAVED") ) );
         }
 
+        [HttpPost]
         public ActionResult Delete( long id )
         {
             var department = Accreditation.Retrieve( id );
