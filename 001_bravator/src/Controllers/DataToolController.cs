@@ -439,44 +439,60 @@ namespace bravator.Controllers
 
             // The file store lives in application state and is shared by every user and request.
             // It keeps each export in memory until RetrieveFile collects it.
-            if (HttpContext.Application["files"] == null)
+            HttpContext.Application.Lock();
+            try
             {
-                HttpContext.Application["files"] = new Dictionary<int, byte[]>();
+                if (HttpContext.Application["files"] == null)
+                {
+                    HttpContext.Application["files"] = new Dictionary<int, byte[]>();
+                }
+
+                var files = HttpContext.Application["files"] as Dictionary<int, byte[]>;
+
+                while (files.ContainsKey(fileId))
+                    fileId = fileId + 1;
+
+                files.Add(fileId, file);
             }
-
-            var files = HttpContext.Application["files"] as Dictionary<int, byte[]>;
-
-            while (files.ContainsKey(fileId))
-                fileId = fileId + 1;
-
-            files.Add(fileId, file);
+            finally
+            {
+                HttpContext.Application.UnLock();
+            }
 
             return fileId;
         }
 
         public string RetrieveFile(int fileId)
         {
-            if (HttpContext.Application["files"] == null)
-            {
-                HttpContext.Application["files"] = new Dictionary<int, byte[]>();
-            }
-
-            var files = HttpContext.Application["files"] as Dictionary<int, byte[]>;
-
             byte[] file;
 
-            if (files.ContainsKey(fileId))
+            HttpContext.Application.Lock();
+            try
             {
-                file = files[fileId];
-            }
-            else
-            {
-                return null;
-            }
+                if (HttpContext.Application["files"] == null)
+                {
+                    HttpContext.Application["files"] = new Dictionary<int, byte[]>();
+                }
 
-            // Each export can be downloaded once only. The entry is removed before the response is
-            // written, so a repeated request for the same id returns null.
-            files.Remove(fileId);
+                var files = HttpContext.Application["files"] as Dictionary<int, byte[]>;
+
+                if (files.ContainsKey(fileId))
+                {
+                    file = files[fileId];
+                }
+                else
+                {
+                    return null;
+                }
+
+                // Each export can be downloaded once only. The entry is removed before the response is
+                // written, so a repeated request for the same id returns null.
+                files.Remove(fileId);
+            }
+            finally
+            {
+                HttpContext.Application.UnLock();
+            }
 
             Response.ContentType = "text/csv";
             Response.AddHeader("Content-Disposition", "attachment; filename=\"PrintReport.csv\"");
