@@ -237,6 +237,11 @@ namespace bravator.Controllers
         {
             EstimateItem item = EstimateItem.Retrieve( id );
 
+            if( item == null )
+            {
+                return Json( new SimpleAjaxResult( false, L.__("RECORD_NOT_LOCATED_MSG")) );
+            }
+
             switch ( item.Delete() )
             {
                 case 0:
