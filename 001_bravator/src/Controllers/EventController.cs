@@ -113,6 +113,11 @@ namespace bravator.Controllers
                         , string.Format( L.__("INITIATED_SYSTEM_WIDE_BROADCAST_MSG"), NorbetraUser.CurrentUser.cUsername, message ) );
             }
 
+            if( NorbetraUser.CurrentUser == null )
+            {
+                return;
+            }
+
             var test = new SystemEvent()
             {
                 title = L.__("ADMINISTRATION_EVENT_TITLE"),
