@@ -143,7 +143,7 @@ namespace bravator.Controllers
                     records = definitions
                 };
 
-                return Json( result );
+                return Json( result, JsonRequestBehavior.AllowGet );
             }
         }
 		
