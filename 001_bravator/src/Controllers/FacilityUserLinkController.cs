@@ -123,8 +123,12 @@ namespace bravator.Controllers
 			return Json(new SimpleAjaxResult(true, L.__("FACILITYUSERLINK_SAVED_MSG")));
 		}
 
+		[HttpPost]
 		public ActionResult Delete(decimal id)
 		{
+			if (!NorbetraUser.CurrentUser.CanConfigure)
+				return Json(new SimpleAjaxResult(false, L.__("YOU_MUST_BE_ADMINISTRATOR_PERFORM_ACTION_MSG")));
+
 			var model = FacilityUserLink.Retrieve(id);
 			List<FacilityUserLink> links = FacilityUserLink.GetList(w => w.nUserUID == model.nUserUID && w.lDeleted == 0 && w.lActive != 0, false).ToList();
 			if (links.Count <= 1)
@@ -184,7 +188,7 @@ namespace bravator.Controllers
 
 			if (!string.IsNullOrEmpty(sortColumn) && !string.IsNullOrEmpty(sortDirection))
 			{
-				list = list.OrderBy(sortColumn + " " + sortDirection);
+				list = list.OrderBy(sortColumn.AsDbIdentifier() + " " + (sortDirection.Trim().Equals("desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc"));
 			}
 
 			var results = new
