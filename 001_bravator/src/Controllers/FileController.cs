@@ -110,7 +110,7 @@ namespace bravator.Controllers
                         string path = file.cFilePath.ToLower();
                         if (path.StartsWith("http"))
                         {
-                            Response.Redirect(path);
+                            Response.Redirect(file.cFilePath);
                             Response.End();
                             return null;
                         }
@@ -139,6 +139,10 @@ namespace bravator.Controllers
                             else {
                                 throw new Exception(L.__("INDICATED_FILE_DOES_NOT_EXIST_MSG"));
                             }
+                        }
+                        else
+                        {
+                            throw new Exception(L.__("INDICATED_FILE_DOES_NOT_EXIST_MSG"));
                         }
                     }
 
