@@ -70,7 +70,7 @@ namespace bravator.Controllers
                         realCtx = contextQueries[realCtx];
                     }
                     
-                    string field = cField.aliased.IndexOf('.') > 0 ? cField.aliased.Substring(cField.aliased.IndexOf('.') + 1) : cField.aliased;
+                    string field = !string.IsNullOrEmpty(cField.aliased) && cField.aliased.IndexOf('.') > 0 ? cField.aliased.Substring(cField.aliased.IndexOf('.') + 1) : cField.aliased;
                     string table = realCtx;
 
                     if (string.IsNullOrEmpty(table) && contextQueries.Count == 1)
@@ -220,7 +220,7 @@ namespace bravator.Controllers
                 {
                     foreach (ContextElementLink ctxL in dc.ContextElementLink.Where(ctxL => ctxL.nContextUID == ctx.nContextUID && ctxL.lDeleted == 0))
                     {
-                        if (nContextElementUIDS.Contains(ctxL.nContextElementUID.ToString()))
+                        if (nContextElementUIDS != null && nContextElementUIDS.Contains(ctxL.nContextElementUID.ToString()))
                         {
                             if (ctxL.lDefault == 0)
                             {
@@ -241,7 +241,7 @@ namespace bravator.Controllers
         [HttpPost]
         public PartialViewResult GetFindCustomization(string context)
         {
-            if (System.IO.File.Exists(Request.MapPath("~/Views/Shared/FindCustomization/" + context + ".ascx")))
+            if (context == System.IO.Path.GetFileName(context) && System.IO.File.Exists(Request.MapPath("~/Views/Shared/FindCustomization/" + context + ".ascx")))
                 return PartialView("~/Views/Shared/FindCustomization/" + context + ".ascx");
             return null;
         }
