@@ -12,6 +12,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Schema;
 using System.Data.SqlClient;
 using System.Data;
+using System.Security.Cryptography;
 
 namespace bravator.Controllers
 {
@@ -54,15 +55,25 @@ namespace bravator.Controllers
 
         private int AddFile(byte[] file)
         {
-            int fileId = (int)(DateTime.UtcNow.Ticks / 1e+07);
+            byte[] idBytes = new byte[4];
+            using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(idBytes);
+            int fileId = BitConverter.ToInt32(idBytes, 0) & int.MaxValue;
+            HttpContext.Application.Lock();
             if (HttpContext.Application["files"] == null)
             {
                 HttpContext.Application["files"] = new Dictionary<int, byte[]>();
             }
             var fileCollection = HttpContext.Application["files"] as Dictionary<int, byte[]>;
+            if (HttpContext.Application["fileOwners"] == null)
+            {
+                HttpContext.Application["fileOwners"] = new Dictionary<int, string>();
+            }
+            var fileOwners = HttpContext.Application["fileOwners"] as Dictionary<int, string>;
 
             while (fileCollection.ContainsKey(fileId)) fileId++;
             fileCollection.Add(fileId, file);
+            fileOwners[fileId] = User.Identity.Name;
+            HttpContext.Application.UnLock();
 
             return fileId;
         }
@@ -70,21 +81,30 @@ namespace bravator.Controllers
         public string RetrieveFile(int fileId)
         {
 
+            HttpContext.Application.Lock();
             if (HttpContext.Application["files"] == null)
             {
                 HttpContext.Application["files"] = new Dictionary<int, byte[]>();
             }
             var fileCollection = HttpContext.Application["files"] as Dictionary<int, byte[]>;
+            if (HttpContext.Application["fileOwners"] == null)
+            {
+                HttpContext.Application["fileOwners"] = new Dictionary<int, string>();
+            }
+            var fileOwners = HttpContext.Application["fileOwners"] as Dictionary<int, string>;
             byte[] file;
-            if (fileCollection.ContainsKey(fileId))
+            if (fileCollection.ContainsKey(fileId) && fileOwners.ContainsKey(fileId) && fileOwners[fileId] == User.Identity.Name)
             {
                 file = fileCollection[fileId];
             }
             else
             {
+                HttpContext.Application.UnLock();
                 return null;
             }
             fileCollection.Remove(fileId);
+            fileOwners.Remove(fileId);
+            HttpContext.Application.UnLock();
 
             Response.ContentType = "text/csv";
             Response.AddHeader("Content-Disposition", "attachment; filename=\"" + "PrintReport.csv" + "\"");
