@@ -547,9 +547,10 @@ namespace bravator.Controllers
         {
             ImportSetup importsetup = ImportSetup.Retrieve(id) ?? new ImportSetup();
 
-            // lUseTab is read from the stored record before UpdateModel runs. This is why a tab
-            // separator is forced, and the cSeparator validation error cleared, based on the saved
-            // setting.
+            TryUpdateModel(importsetup, submitted);
+
+            // lUseTab is read after TryUpdateModel runs. This is why a tab separator is forced, and
+            // the cSeparator validation error cleared, based on the submitted setting.
             if (importsetup.lUseTab != 0)
             {
                 ModelState.Remove("cSeparator");
@@ -560,7 +561,6 @@ namespace bravator.Controllers
                 importsetup.cSeparator = (importsetup.cSeparator ?? "");
             }
 
-            UpdateModel(importsetup, submitted);
             importsetup.Validate(ModelState, null);
 
             if (ModelState.IsValid)
@@ -792,8 +792,10 @@ namespace bravator.Controllers
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        rollBackLog.Append("Failed to scan table [" + table + "]: " + ex.Message + Environment.NewLine);
+                        failed++;
                     }
 
                     rollBackLog.Append("\n");
@@ -1036,9 +1038,12 @@ namespace bravator.Controllers
                     gridheaders += "{\"index\":" + headerfields[i].nOrder + ", \"header\": \"" + HttpUtility.JavaScriptStringEncode(currentHeader) + "\"},";
                 }
                 
-                // This removes the trailing comma. With no fields it removes the "[" instead, and
-                // the result becomes "]".
-                gridheaders = gridheaders.Remove(gridheaders.Length - 1, 1);
+                // This removes the trailing comma. With no fields nothing is removed, and the
+                // result becomes "[]".
+                if (headerfields.Count() > 0)
+                {
+                    gridheaders = gridheaders.Remove(gridheaders.Length - 1, 1);
+                }
             }
             
             gridheaders += "]";
@@ -1088,9 +1093,12 @@ namespace bravator.Controllers
                 dataSource.Append("\"Column " + i + "\",");
             }
 
-            // This removes the trailing comma from the field list. With no columns it removes the
-            // "[" instead.
-            dataSource = dataSource.Remove(dataSource.Length - 1, 1);
+            // This removes the trailing comma from the field list. With no columns nothing is
+            // removed.
+            if (columns.Count() > 0)
+            {
+                dataSource = dataSource.Remove(dataSource.Length - 1, 1);
+            }
 
             dataSource.Append("], \"data\": [");
 
@@ -1199,7 +1207,7 @@ namespace bravator.Controllers
 
 			foreach (DataRow dr in ds.Tables[0].Rows)
 			{
-				var name = (string)dr[0];
+				var name = Convert.ToString(dr[0]);
 				var value = Helper.ToEnString(dr[1]);
 				tablevalues.Add(new formField { name = name, value = value });
 			}
