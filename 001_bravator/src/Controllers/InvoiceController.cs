@@ -207,6 +207,7 @@ namespace bravator.Controllers
                         catch (Exception ex)
                         {
                             Logger.Log(ex);
+                            return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));
                         }
                         invoice.CreateDetails();
                         return Json(new SimpleAjaxResult(true, nResult + ""));
