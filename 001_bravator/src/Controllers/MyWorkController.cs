@@ -78,8 +78,8 @@ namespace bravator.Controllers
 			if( Request.QueryString["reportType"] != null )
 				reportType = Request.QueryString["reportType"].ToString();
 
-			tStartDate = tStartDate.ToUniversalTime();
-			tEndDate = tEndDate.ToUniversalTime();
+			tStartDate = DateTime.SpecifyKind( tStartDate.AddHours( -utcOffsetInHours ), DateTimeKind.Utc );
+			tEndDate = DateTime.SpecifyKind( tEndDate.AddHours( -utcOffsetInHours ), DateTimeKind.Utc );
 
 			switch( context )
 			{
