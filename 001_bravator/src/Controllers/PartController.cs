@@ -62,7 +62,7 @@ namespace bravator.Controllers
 
         public ActionResult Create()
         {
-            return RedirectToAction("Edit", new Part());
+            return RedirectToAction("Edit", new { id = 0 });
         }
         
         [HttpPost]
@@ -93,7 +93,10 @@ namespace bravator.Controllers
             {
                 if (id > 0)
                 {
-                    model.Update();
+                    if (!model.Update())
+                    {
+                        return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_SAVING_THE_DAT_MSG")));
+                    }
 
                     string extendedData = submitted["ExtendedData"];
                     ExtendedData.SaveExtendedData("Part", id, extendedData);
