@@ -37,7 +37,7 @@ namespace bravator.Controllers
         [HttpPost]
         public ActionResult Create(FormCollection submitted)
         {
-            return RedirectToAction("Edit", submitted);
+            return RedirectToAction("Edit", new { id = 0 });
         }
 
         public ActionResult Edit(decimal id)
