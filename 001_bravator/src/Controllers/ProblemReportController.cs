@@ -223,6 +223,7 @@ namespace bravator.Controllers
 			}			
 		}
 		
+		[HttpPost]
 		public ActionResult Delete(decimal id)
 		{
 			var p = ProblemReport.Retrieve(id);
