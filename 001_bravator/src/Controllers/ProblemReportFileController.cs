@@ -83,6 +83,7 @@ namespace bravator.Controllers
 			}			
 		}
 		
+		[HttpPost]
 		public ActionResult Delete(decimal id)
 		{
 			var p = ProblemReportFile.Retrieve(id);
