@@ -165,6 +165,8 @@ namespace bravator.Controllers
                     {
                         return Json(new Json.SimpleAjaxResult(true, key.ToString()));
                     }
+
+                    return Json(new Json.SimpleAjaxResult(false, L.__("AN_ERROR_SAVING_THE_DAT_MSG")));
                 }
 
             }
