@@ -34,8 +34,8 @@ namespace bravator.Controllers
             {
                 endDate = DateTime.Now;
             }
-            filters.Add(new DataFilter() { Column = "tNextMaintDate", Operation = "<=", Conjunction = "AND", Value = endDate.Value.ToString(dateTimeFormatISO) });
-            filters.Add(new DataFilter() { Column = "tNextMaintDate", Operation = ">=", Conjunction = "AND", Value = startDate.Value.ToString(dateTimeFormatISO) });
+            filters.Add(new DataFilter() { Column = "tNextMaintDate", Operation = "<=", Conjunction = "AND", Value = endDate.Value.ToString(dateTimeFormatISO, CultureInfo.InvariantCulture) });
+            filters.Add(new DataFilter() { Column = "tNextMaintDate", Operation = ">=", Conjunction = "AND", Value = startDate.Value.ToString(dateTimeFormatISO, CultureInfo.InvariantCulture) });
 
             string strOrderBy = "";
             if (!allOwners && owner.HasValue && owner.HasValue)
@@ -225,8 +225,8 @@ namespace bravator.Controllers
 
             Thread.CurrentThread.CurrentCulture = Localization.LocalizationService.GetUserCulture();
 
-            filters.Add(new DataFilter() { Column = "tNextMaintDate", Operation = "<=", Conjunction = "AND", Quoted = true, Value = endDate.Value.ToString(dateTimeFormatISO) });
-            filters.Add(new DataFilter() { Column = "tNextMaintDate", Operation = ">=", Conjunction = "AND", Quoted = true, Value = startDate.Value.ToString(dateTimeFormatISO) });
+            filters.Add(new DataFilter() { Column = "tNextMaintDate", Operation = "<=", Conjunction = "AND", Quoted = true, Value = endDate.Value.ToString(dateTimeFormatISO, CultureInfo.InvariantCulture) });
+            filters.Add(new DataFilter() { Column = "tNextMaintDate", Operation = ">=", Conjunction = "AND", Quoted = true, Value = startDate.Value.ToString(dateTimeFormatISO, CultureInfo.InvariantCulture) });
 
             string filterFac = "";
             foreach (string fac in nFacilityUID)
