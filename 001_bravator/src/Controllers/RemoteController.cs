@@ -86,6 +86,8 @@ namespace bravator.Controllers
 				return "Could not locate original package history record.";
 
 			var ws = Workstation.GetList(w => w.cWorkstationName == workstationName).FirstOrDefault();
+			if (ws == null)
+				return "Could not locate workstation record.";
 			SimpleLogger.Log("Checking workstation record...");
 			SimpleLogger.Log("UID: " + ws.nWorkstationUID.ToString());
 			SimpleLogger.Log("MobileId: " + ws.cMobileId);
@@ -108,6 +110,9 @@ namespace bravator.Controllers
 				return "MET/TEAM Mobile check in directory not configured properly.";
 			if (!path.EndsWith("\\"))
 				path += "\\";
+
+			if (!Path.GetFullPath(path + name).StartsWith(Path.GetFullPath(path), StringComparison.OrdinalIgnoreCase))
+				return "UNC Path could not be located.";
 
 			if (!System.IO.File.Exists(path + name))
 				return "UNC Path could not be located.";
@@ -408,9 +413,16 @@ namespace bravator.Controllers
 				{
 					var q = db.GetTable( t ).AsQueryable();
 
-					var recordCount = q.Where( "lActive != 0 && lDeleted == 0" ).Count();
+					var filtered = q.Where( includeInactive ? "lDeleted == 0" : "lActive != 0 && lDeleted == 0" );
 
-					var records = q.Where( "lActive != 0 && lDeleted == 0" ).Skip( startRecord ).Take( pageSize ).Cast<object>().ToList();
+					if ( !string.IsNullOrEmpty( sortColumn ) )
+					{
+						filtered = filtered.OrderBy( sortColumn + ( string.Equals( sortDirection, "desc", StringComparison.OrdinalIgnoreCase ) ? " descending" : "" ) );
+					}
+
+					var recordCount = filtered.Count();
+
+					var records = filtered.Skip( startRecord ).Take( pageSize ).Cast<object>().ToList();
 
 					var obj = new { lSuccess = true, totalRecords = recordCount, records = records };
 
