@@ -132,7 +132,7 @@ namespace bravator.Controllers
                 {
                     foreach (var k in session)
                     {
-                        render_url += "&parameters[" + i + "].Key=" + k.Key + "&parameters[" + i++ + "].Value=" + k.Value;
+                        render_url += "&parameters[" + i + "].Key=" + HttpUtility.UrlEncode(k.Key) + "&parameters[" + i++ + "].Value=" + HttpUtility.UrlEncode(k.Value);
                     }
                 }
 
@@ -243,7 +243,7 @@ namespace bravator.Controllers
             }
 
             //SubFolder
-            if (System.IO.Directory.GetDirectories(customFolder).Length > 0)
+            if (!customIsRelativePath && System.IO.Directory.GetDirectories(customFolder).Length > 0)
             {
                 int SubFolderLength = 0;
                 json.Remove(json.Length - 1, 1);
@@ -260,9 +260,9 @@ namespace bravator.Controllers
                     SubFolderLength = SubInFolder.Length;
                     if (SubFolderLength > 0)
                     {
+                        json.Remove(json.Length - 2, 2);
                         foreach (var item1 in SubInFolder)
                         {
-                            json.Remove(json.Length - 2, 2);
                             string subInFolderName = item1.Name;
                             json.Append(",{");
                             json.Append(string.Format("\"text\": \"{0}\", \"leaf\": false, \"expandable\": true, \"expanded\": true, \"children\": ", subInFolderName));
@@ -277,7 +277,7 @@ namespace bravator.Controllers
                     }
                 }
             }
-            if (System.IO.Directory.GetDirectories(customFolder).Length > 0)
+            if (!customIsRelativePath && System.IO.Directory.GetDirectories(customFolder).Length > 0)
             {
                 json.Append("]}");
             }
@@ -330,7 +330,7 @@ namespace bravator.Controllers
             }
 
             //SubFolder
-            if (System.IO.Directory.GetDirectories(customFolder).Length > 0)
+            if (!customIsRelativePath && System.IO.Directory.GetDirectories(customFolder).Length > 0)
             {
                 int SubFolderLength = 0;
                 json.Remove(json.Length - 1, 1);
@@ -347,9 +347,9 @@ namespace bravator.Controllers
                     SubFolderLength = SubInFolder.Length;
                     if (SubFolderLength > 0)
                     {
+                        json.Remove(json.Length - 2, 2);
                         foreach (var item1 in SubInFolder)
                         {
-                            json.Remove(json.Length - 2, 2);
                             string subInFolderName = item1.Name;
                             json.Append(",{");
                             json.Append(string.Format("\"text\": \"{0}\", \"leaf\": false, \"expandable\": true, \"expanded\": true, \"children\": ", subInFolderName));
@@ -364,7 +364,7 @@ namespace bravator.Controllers
                     }
                 }
             }
-            if (System.IO.Directory.GetDirectories(customFolder).Length > 0)
+            if (!customIsRelativePath && System.IO.Directory.GetDirectories(customFolder).Length > 0)
             {
                 json.Append("]}");
             }
