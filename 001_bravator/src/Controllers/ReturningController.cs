@@ -38,7 +38,7 @@ namespace bravator.Controllers
                 // With no UIDs posted, the list kept in session by AddReturningWorkOrder is used
                 // instead.
                 var sessionData = (List<decimal>)Session["ReturningWorkOrders"];
-                nCallSheetUID = sessionData.ToArray();
+                nCallSheetUID = sessionData != null ? sessionData.ToArray() : new decimal[0];
             }
 
             using (var ctx = new NorbetraWebDataContext())
@@ -310,7 +310,7 @@ namespace bravator.Controllers
         /// </summary>
         public void CreateReturningWorkOrderStore()
         {
-            // Resets the selection; Edit then needs UIDs posted explicitly.
+            // Resets the selection; Edit then lists only the UIDs posted explicitly.
             Session["ReturningWorkOrders"] = null;
         }
     }
