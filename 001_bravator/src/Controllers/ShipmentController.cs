@@ -97,7 +97,7 @@ namespace bravator.Controllers
 
 				//fix any dropdown with Both translated and Untranslated values
 				using (var db = new NorbetraWebDataContext())
-					record.cShipMode = LocaleHelper.GetDropdownKey(db, "Facilities", "cDivision", record.cShipMode) ?? record.cShipMode;				
+					record.cShipMode = LocaleHelper.GetDropdownKey(db, "Shipments", "cShipMode", record.cShipMode) ?? record.cShipMode;				
 
 				record.Validate(ModelState);
 				if (!ModelState.IsValid)
@@ -145,7 +145,7 @@ namespace bravator.Controllers
 
 			//fix any dropdown with Both translated and Untranslated values
 			using (var db = new NorbetraWebDataContext())
-				record.cShipMode = LocaleHelper.GetDropdownKey(db, "Facilities", "cDivision", record.cShipMode) ?? record.cShipMode;
+				record.cShipMode = LocaleHelper.GetDropdownKey(db, "Shipments", "cShipMode", record.cShipMode) ?? record.cShipMode;
 
 			record.Validate(ModelState);
 			if (!ModelState.IsValid)
