@@ -28,7 +28,7 @@ namespace bravator.Controllers
         /// </summary> 
         public ActionResult Create()
         {
-            return RedirectToActionPermanent("Edit");
+            return RedirectToActionPermanent("Edit", new { id = 0m, nShipmentUID = 0m });
         }
 
         /// <summary>
@@ -91,6 +91,7 @@ namespace bravator.Controllers
         /// <summary>
         ///     Attempts to Delete a Record 
         /// </summary> 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             ShipmentItem shipmentItem = ShipmentItem.Retrieve(id);
