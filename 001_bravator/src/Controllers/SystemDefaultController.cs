@@ -125,9 +125,9 @@ namespace bravator.Controllers
                             foreach (var iData in gridData.records[i])
                             {
                                 var value = iData.Value;
-                                // A null value would throw here; the catch below then leaves every
-                                // record untranslated rather than failing the grid.
-                                if (value.GetType() == typeof(string))
+                                // A null value is kept as it is; any other failure is caught below and
+                                // leaves every record untranslated rather than failing the grid.
+                                if (value != null && value.GetType() == typeof(string))
                                 {
                                     value = L.__(value.ToString());
                                 }
