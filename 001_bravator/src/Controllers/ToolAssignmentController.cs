@@ -311,6 +311,7 @@ namespace bravator.Controllers
             return Json(m == null ? new ToolAssignment() : m); // if null return empty object because extjs is not handling success if object is null
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             ToolAssignment m = ToolAssignment.Retrieve(id);
