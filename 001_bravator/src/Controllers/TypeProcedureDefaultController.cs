@@ -120,6 +120,19 @@ namespace bravator.Controllers
                 {
                     model.nOrder = 0;
                 }
+                using (var context = new NorbetraWebDataContext())
+                {
+                    model.cStandardTimeType = LocaleHelper.GetDropdownKey(context, "TypeProcedureDefaults", "cStandardTimeType", model.cStandardTimeType) ?? model.cStandardTimeType;
+                    model.cCertFormat = LocaleHelper.GetDropdownKey(context, "CallSheets", "cCertFormat", model.cCertFormat) ?? model.cCertFormat;
+                    model.cIntervalUOM = LocaleHelper.GetDropdownKey(context, "CallSheets", "cIntervalUOM", model.cIntervalUOM) ?? model.cIntervalUOM;
+                }
+
+                model.Validate(ModelState);
+
+                if (!ModelState.IsValid)
+                {
+                    return Json(new ExtValidationError(ModelState));
+                }
                 decimal newTypeProcedureDefaultUID = model.Insert();
                 return Json(new SimpleAjaxResult(true, newTypeProcedureDefaultUID.ToString() ));
             }
