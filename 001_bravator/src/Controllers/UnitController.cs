@@ -109,6 +109,7 @@ namespace bravator.Controllers
             if (id == 0) return Create(submitted);
 
             var dbUnit = Unit.Retrieve(id);
+            if (dbUnit == null) return Json(new SimpleAjaxResult() { Success = false, Message = L.__("RECORD_NOT_LOCATED_MSG") });
             UpdateModel(dbUnit, submitted);
 
             dbUnit.Validate(ModelState);
@@ -132,7 +133,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             Unit unit = Unit.Retrieve(id);
-            byte deleteResult = unit.Delete();
+            byte deleteResult = unit == null ? (byte)2 : unit.Delete();
 
             switch (deleteResult)
             {
