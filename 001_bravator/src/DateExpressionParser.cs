@@ -301,14 +301,20 @@ namespace bravator
 
             switch (next.Value)
             {
+                case "day":
+                case "days":
+                    break;
                 case "week":
+                case "weeks":
                     current = current.AddDays(-(int)current.DayOfWeek);
                     break;
                 case "month":
+                case "months":
                     var firstDayOfCurrentMonth = current.AddDays(-current.Day);
                     current = firstDayOfCurrentMonth.AddDays(1);
                     break;
                 case "year":
+                case "years":
                     current = current.AddDays(-current.DayOfYear).AddDays(1);
                     break;
                 default:
