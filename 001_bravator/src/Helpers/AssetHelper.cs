@@ -107,11 +107,11 @@ namespace bravator.Helpers
             // serialize list of services as one big string
             var sb = new StringBuilder();
             // Services are joined with "|" as separator, none after the last; e.g. three services
-            // give "s1|s2|s3". A "|" inside any service's JSON text would split it wrongly when
-            // read back by AddAssetServices.
+            // give "s1|s2|s3". A "|" inside any service's JSON text is written as the JSON escape
+            // \u007c, so AddAssetServices splits only at the separators.
             for (int i = 0; i < assetServices.Count - 1; i++)
             {
-                sb.Append(assetServices[i].ToFullJSON());
+                sb.Append(assetServices[i].ToFullJSON().Replace("|", "\\u007c"));
                 sb.Append("|");
             }
 
@@ -119,7 +119,7 @@ namespace bravator.Helpers
             // an empty string.
             if (assetServices.Count > 0)
             {
-                sb.Append(assetServices[assetServices.Count - 1].ToFullJSON());
+                sb.Append(assetServices[assetServices.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
             }
 
             services = sb.ToString();
