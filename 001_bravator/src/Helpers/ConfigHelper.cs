@@ -110,7 +110,7 @@ namespace bravator.Helpers
                 pi = target.GetType().GetProperty( prop );
 
                 // property does not exist or is readonly
-                if ( pi == null || !pi.CanWrite )
+                if ( pi == null || !pi.CanWrite || pi.GetSetMethod() == null )
                     continue;
                 value = properties[ prop ];
 
