@@ -44,6 +44,10 @@ namespace bravator.Helpers
                 {
                     modelState.Errors.Add(e);
                 }
+                catch (OverflowException e)
+                {
+                    modelState.Errors.Add(e);
+                }
             }
 
             // Add throws if an entry for this name already exists, so this binder expects to be
@@ -146,6 +150,10 @@ namespace bravator.Helpers
 
             }
             catch (FormatException e)
+            {
+                modelState.Errors.Add(e);
+            }
+            catch (OverflowException e)
             {
                 modelState.Errors.Add(e);
             }
