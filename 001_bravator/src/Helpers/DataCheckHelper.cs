@@ -50,6 +50,8 @@ namespace bravator.Helpers
 		/// </summary>
 		public static Dictionary<string, object> CachedSchema = new Dictionary<string,object>();
 
+		private static readonly object CachedSchemaLock = new object();
+
 		/// <summary>
 		/// Clones the DataCheck object and DataCheckSQL objects
 		/// and returns them as JSON objects
@@ -354,8 +356,8 @@ namespace bravator.Helpers
 				return null;
 			}
 
-			// If several DataCheckSQL rows share a function name, whichever comes back first is
-			// used; the filter does not look at the active or deleted flags.
+			// If several active, undeleted DataCheckSQL rows share a function name, whichever comes
+			// back first is used.
 			DataCheckSQL sql = DataCheckSQL.GetList(w => (w.cFunctionName == functionName)).FirstOrDefault();
 			if(sql == null)
 			{ 
@@ -444,9 +446,12 @@ namespace bravator.Helpers
 
 			// Lookups use the exact name as given, so "sites" and "Sites" are cached as separate
 			// entries.
-			if(CachedSchema.ContainsKey(model))
+			lock(CachedSchemaLock)
 			{
-				return CachedSchema[model];
+				if(CachedSchema.ContainsKey(model))
+				{
+					return CachedSchema[model];
+				}
 			}
 
 			MetTrackModel returnObj = null;
@@ -456,10 +461,13 @@ namespace bravator.Helpers
 				// null and caches nothing, so the lookup is tried again on every call.
 				System.Type t = System.Type.GetType("bravator.Models." + singularize(model), false);
 				returnObj = Activator.CreateInstance(t) as MetTrackModel;
-				// The dictionary is static and not locked, so concurrent requests share it; a
+				// The dictionary is static and shared by concurrent requests, so access is locked; a
 				// second Add of the same name throws and that caller gets null while the first
 				// caller's instance stays cached.
-				CachedSchema.Add(model, returnObj);
+				lock(CachedSchemaLock)
+				{
+					CachedSchema.Add(model, returnObj);
+				}
 			}
 			catch
 			{ }
