@@ -14,7 +14,7 @@ namespace bravator.Helpers
          * Size of the Key    
          * The maximum length that we can encrypt is based of the KEY_SIZE!
          */
-        private const int KEY_SIZE = 768;
+        private const int KEY_SIZE = 2048;
 
         /**
          * Type of crypto provider we'll be using
@@ -117,7 +117,7 @@ namespace bravator.Helpers
          */
         internal static byte[] DecryptWithPrivateKey(byte[] cipherText) {
             using (var RSAService = Encryption.GetCryptoProvider()) {
-                int bytesBlockSize = 96;
+                int bytesBlockSize = RSAService.KeySize / 8;
 
                 int bytesLeft = cipherText.Length;
                 int numOfBlocks = bytesLeft / bytesBlockSize;
