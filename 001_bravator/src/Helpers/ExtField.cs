@@ -473,8 +473,8 @@ namespace bravator.Helpers
 
       using (var dataContext = new Models.NorbetraWebDataContext())
       {
-        // Only the stored-procedure arguments are rerouted; the facility query below still filters
-        // on this.Table and this.ID.
+        // The rerouted table and field are used both by the facility query and by the
+        // stored-procedure calls below.
         Customization.ResolveComboBoxRoute(ref table, ref field);
 
         List<decimal?> cmbDataFacility;
@@ -487,8 +487,8 @@ namespace bravator.Helpers
           decimal nFacilityUID = Models.NorbetraUser.CurrentUser.GetActiveFacility().nFacilityUID;
 
           cmbDataFacility = (from cmbData in dataContext.ComboData
-                             where cmbData.cModel == this.Table &&
-                                   cmbData.cField == this.ID &&
+                             where cmbData.cModel == table &&
+                                   cmbData.cField == field &&
                                    cmbData.nFacilityUID == nFacilityUID &&
                                    cmbData.lActive != 0 &&
                                    cmbData.lDeleted == 0
