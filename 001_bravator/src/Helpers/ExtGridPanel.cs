@@ -24,7 +24,7 @@ namespace bravator.Helpers
         /// True to initially set the grid's column widths such that all columns fit without a horizontal scrollbar
         /// </summary>
         [DefaultValue(false)]
-        [JsonProperty("isShaped", Required = Required.Default)]
+        [JsonProperty("forceFit", Required = Required.Default)]
         public bool? IsShaped { get; set; }
         /// <summary>
         /// Required. The Ext.grid.ColumnModel to use when rendering the grid (see 'columns' for more details)
