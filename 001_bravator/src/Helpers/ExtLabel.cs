@@ -139,11 +139,11 @@ namespace bravator.Helpers
                 readOnly = ReadOnly,
                 renderType = configuration.renderType,
                 table = Table,
-                column = ID
+                column = ForID
             };
-            // Merges a second render handler built from ID rather than Column, so its arguments
-            // differ from the one set in the constructor.
-            Listeners = ConfigHelper.ApplyConfig(Listeners, new { render = "function(e) { initField( e, '" + Table + "', '" + ID + "' ); }" });
+            // Merges a second render handler built from ForID, which holds the column, so its
+            // arguments match the one set in the constructor.
+            Listeners = ConfigHelper.ApplyConfig(Listeners, new { render = "function(e) { initField( e, '" + Table + "', '" + ForID + "' ); }" });
 		}
 	}
 }
