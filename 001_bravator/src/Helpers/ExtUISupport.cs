@@ -1,5 +1,6 @@
 namespace bravator.Helpers
 {
+	using System;
 	using System.Collections;
 	using System.Collections.Generic;
 	using System.ComponentModel;
@@ -224,9 +225,9 @@ namespace bravator.Helpers
 					IconClass = ConfigHelper.GetPropertyValueByName<string>( config, "EditIconClass", "btn-modify-sm" ),
 					CSSClass = ConfigHelper.GetPropertyValueByName<string>( config, "EditCSSClass", "lookup-edit-button" ),
 					Handler = ConfigHelper.GetPropertyValueByName<string>( config, "EditHandler", EditHandler ),
-					Disabled = isDisabled || value == null || string.IsNullOrEmpty( this.displayField.Value.ToString() ),
+					Disabled = isDisabled || value == null || string.IsNullOrEmpty( Convert.ToString( this.displayField.Value ) ),
 					Hidden = isHidden,
-					Tooltip = ( L.__( "EDIT" ) + ( string.IsNullOrEmpty( this.displayField.Value.ToString() ) ? "" : " " + this.displayField.Value.ToString() ) ).Trim()
+					Tooltip = ( L.__( "EDIT" ) + ( string.IsNullOrEmpty( Convert.ToString( this.displayField.Value ) ) ? "" : " " + Convert.ToString( this.displayField.Value ) ) ).Trim()
 				};
 				this.Items.Add( editButton );
 			}
