@@ -18,7 +18,7 @@ namespace bravator.Helpers
                 {
                     // The exception object itself is serialized as the JSON payload, so AJAX
                     // callers get data back instead of a redirect.
-                    filterContext.Result = new JsonResult { Data = ex };
+                    filterContext.Result = new JsonResult { Data = ex, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
                 }
                 else
                 {
@@ -45,7 +45,7 @@ namespace bravator.Helpers
 
                     if (filterContext.HttpContext.Request.IsAjaxRequest())
                     {
-                        filterContext.Result = new JsonResult { Data = ex };
+                        filterContext.Result = new JsonResult { Data = ex, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
                     }
                     else
                     {
