@@ -180,7 +180,6 @@ namespace bravator.Helpers
 			field.ForceSelection = true;
 			field.AutoSelect = false;
 			field.Minchars = 0;
-			field.AllowBlank = true;
 			field.TriggerAction = "all";
 			
 			return field.ToString();
