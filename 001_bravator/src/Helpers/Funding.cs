@@ -511,14 +511,17 @@ namespace bravator.Helpers
             nFacilityUID = nFacilityUID ?? CallSheet.nFacilityUID;
             var Facility = bravator.Models.Facility.Retrieve(nFacilityUID.Value);
             // The customer facility's labor rate wins when positive; otherwise the working
-            // facility's rate is used. In that branch the working facility UID must resolve to a
-            // value, or .Value throws.
+            // facility's rate is used, or 0 when there is no working facility.
             if (Facility.nRate1 != null && Facility.nRate1 > 0)
             {
                 return (double)(Facility.nRate1 ?? 0);
             }
             else
             {
+                if (nWorkingFacilityUID == null)
+                {
+                    return 0;
+                }
                 var workFac = bravator.Models.Facility.Retrieve(nWorkingFacilityUID.Value);
                 return (double)(workFac.nRate1 ?? 0);
             }
