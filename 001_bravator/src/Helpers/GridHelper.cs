@@ -463,7 +463,7 @@ namespace bravator.Helpers
                     DateTime dt;
                     if (DateTime.TryParse(str, out dt))
                     {
-                        if (columns[ind].ID.StartsWith("t"))
+                        if (columns1[ind].ColumnName.StartsWith("t"))
                         {
                             Handled = true;
                             obj = dt;
