@@ -101,7 +101,7 @@ namespace bravator.Helpers
         /// <returns></returns>
         public static string AsDbIdentifier( this string value )
         {
-            Regex regex = new Regex( @"[\p{L}{\p{Nd}}$#_][\p{L}{\p{Nd}}@$#_]+" );
+            Regex regex = new Regex( @"\A[\p{L}{\p{Nd}}$#_][\p{L}{\p{Nd}}@$#_]+\z" );
             if( !regex.IsMatch( value ) )
                 throw new Exception( L.__( "INVALID_IDENTIFIER" ) );
             return value;
