@@ -1,6 +1,7 @@
 using System.Web.Mvc;
 
 using System;
+using System.Globalization;
 using System.Text ;
 
 namespace bravator.Helpers {
@@ -67,8 +68,7 @@ namespace bravator.Helpers {
 		} // TabPanel
 
 		/// <summary>
-		/// The title is inserted between single quotes as is, so a title containing a quote breaks
-		/// the generated script.
+		/// The title is inserted between single quotes with backslashes and quotes escaped.
 		/// </summary>
 		public static string Tab( this HtmlHelper helper, string title, params string[] controls ) {
 			string strJson = @"{
@@ -82,7 +82,7 @@ namespace bravator.Helpers {
 
 			// Replace swaps every "@title" occurrence, including any inside the title value
 			// itself.
-			strJson = strJson.Replace( "@title", title ) ;
+			strJson = strJson.Replace( "@title", title == null ? null : title.Replace( "\\", "\\\\" ).Replace( "'", "\\'" ) ) ;
 
 			if( controls == null || controls.Length == 0 )
 				return strJson.Replace( "@controls", "// No controls" ) ;
@@ -131,10 +131,9 @@ namespace bravator.Helpers {
 					sb.Append(columns[i].Trim());
 					sb.Append(Environment.NewLine);
 				}
-				// float.ToString uses the current culture, so in locales with a comma decimal
-				// separator the width becomes, for example, 0,3333333 and is no longer a valid
-				// number.
-				return strJson.Replace( "@columns", sb.ToString() ).Replace( "@width", width.ToString() ); ;
+				// The width is formatted with the invariant culture so it is always a valid
+				// number, for example 0.3333333.
+				return strJson.Replace( "@columns", sb.ToString() ).Replace( "@width", width.ToString( CultureInfo.InvariantCulture ) ); ;
 			} // if
 		} // Column
 
