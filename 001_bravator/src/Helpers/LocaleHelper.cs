@@ -113,11 +113,12 @@ namespace bravator.Helpers
             var rtns = TryLookupStrings(culture, keys);
             if (rtns.Length == 0)
                 return "";
-            // Takes the first two characters of culture, so a null culture or one shorter than two
-            // characters throws here whenever a lookup comes back empty. Strips a "#XX# " marker,
+            // Takes the first two characters of culture; a null culture or one shorter than two
+            // characters strips nothing. Strips a "#XX# " marker,
             // e.g. "#DE# Save" becomes "Save" for "de-DE".
-            if (rtns[0] == null && key != null) return key.Replace("#" + culture.Substring(0,2).ToUpper() + "# ", "");
-            if (rtns[0] != null) return rtns[0].Replace("#" + culture.Substring(0, 2).ToUpper() + "# ", "");// Remove the deprecated locale
+            string marker = (culture != null && culture.Length >= 2) ? "#" + culture.Substring(0, 2).ToUpper() + "# " : null;
+            if (rtns[0] == null && key != null) return marker == null ? key : key.Replace(marker, "");
+            if (rtns[0] != null) return marker == null ? rtns[0] : rtns[0].Replace(marker, "");// Remove the deprecated locale
             return rtns[0];
         }
 
