@@ -209,8 +209,8 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\)(\s*\n\s*)(SELECT|INSERT|UPDATE|DELETE)\b", ");$1$2", RegexOptions.IgnoreCase);
             sql = Plus(sql);
             sql = Top(sql);
-            // A date literal as us_english writes it ('12/14/2026 2:33:12 AM', or y/m/d) is the date, written as the stand-in keeps dates.
-            return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => Regex.Replace(lits[int.Parse(m.Groups[1].Value)], @"^'((\d{1,2}/\d{1,2}/\d{4}|\d{4}/\d{1,2}/\d{1,2})( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( [AP]M)?)?)'$",
+            // A date literal as us_english writes it ('12/14/2026 2:33:12 AM', or y/m/d) or in ISO 8601 ('2026-12-14T02:33:12.000') is the date, written as the stand-in keeps dates.
+            return Regex.Replace(sql, "\u0001(\\d+)\u0002", m => Regex.Replace(lits[int.Parse(m.Groups[1].Value)], @"^'((\d{1,2}/\d{1,2}/\d{4}|\d{4}/\d{1,2}/\d{1,2})( \d{1,2}:\d\d(:\d\d(\.\d+)?)?( [AP]M)?)?|\d{4}-\d\d-\d\dT\d\d:\d\d:\d\d(\.\d+)?)'$",
                 d => "'" + ToText(DateTime.Parse(d.Groups[1].Value, Inv)) + "'"));
         }
 

@@ -549,7 +549,7 @@ using File = System.IO.File;
                 {
 
                     // Get all the records where the mobile time occured after the check out date.
-                    string sql = "SELECT * FROM " + pt.cTableName + " WHERE tMobileTime > '" + ph.tExportDate + "'";
+                    string sql = "SELECT * FROM " + pt.cTableName + " WHERE tMobileTime > '" + string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-ddTHH:mm:ss.fff}", ph.tExportDate) + "'";
                     SimpleLogger.Log(logPrepend + "EXECUTING SQL: " + sql);
 
                     byte addBehavior = pt.nAddAction;
@@ -656,9 +656,9 @@ using File = System.IO.File;
                                         }
                                     }
 
-                                    string sqlFix = "UPDATE " + pt.cTableName + " SET tUpdateTime='" + modelUpdateTime.ToString() + "', " +
-                                        "tAddTime='" + modelAddTime.ToString() + "', " +
-                                        "tMobileTime='" + modelMobileTime.ToString() + "' " +
+                                    string sqlFix = "UPDATE " + pt.cTableName + " SET tUpdateTime='" + modelUpdateTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "', " +
+                                        "tAddTime='" + modelAddTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "', " +
+                                        "tMobileTime='" + modelMobileTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "' " +
                                         "WHERE " + model.PrimaryKeyName + "=" + FormatSqlValue(model.PrimaryKey, true);
                                     using (SqlCommand sqlTimeFix = new SqlCommand(sqlFix, connection))
                                     {
@@ -1121,7 +1121,12 @@ using File = System.IO.File;
                     }
                     RemoveBackup(orig_path);
                     SimpleLogger.Log(th_prep + "Completely finished with the worker thread.");
-                });
+                }).ContinueWith(t =>
+                {
+                    SimpleLogger.Log(t.Exception);
+                    pack.nPackageType = 9;
+                    pack.Update();
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception ee)
             {
