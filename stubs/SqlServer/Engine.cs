@@ -39,7 +39,7 @@ namespace SqlServerStandIn
             con.CreateFunction("DB_NAME", () => dbName);
             con.CreateCollation("SQL_Latin1_General_CP1_CI_AS", (a, b) => string.Compare(a, b, StringComparison.OrdinalIgnoreCase));
             con.CreateCollation("SQL_Latin1_General_CP1_CS_AS", string.CompareOrdinal);
-            Query("CREATE TEMP VIEW sysobjects AS SELECT name COLLATE NOCASE AS name, name COLLATE NOCASE AS id, CASE type WHEN 'view' THEN 'V' ELSE 'U' END AS xtype FROM main.sqlite_master WHERE type IN ('table', 'view');" +
+            Query("CREATE TEMP VIEW sysobjects AS SELECT name COLLATE NOCASE AS name, name COLLATE NOCASE AS id, CASE type WHEN 'view' THEN 'V' ELSE 'U' END AS xtype FROM main.sqlite_master WHERE type IN ('table', 'view') UNION ALL SELECT DISTINCT id, id, 'FN' FROM syscomments;" +
                 "CREATE TEMP VIEW syscolumns AS SELECT m.name COLLATE NOCASE AS id, c.name COLLATE NOCASE AS name, c.cid + 1 AS colid, lower(CASE WHEN instr(c.type, '(') > 0 THEN trim(substr(c.type, 1, instr(c.type, '(') - 1)) ELSE c.type END) AS xtype " +
                 "FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type IN ('table', 'view');" +
                 "CREATE TEMP VIEW systypes AS SELECT DISTINCT xtype AS name, xtype FROM syscolumns;" +

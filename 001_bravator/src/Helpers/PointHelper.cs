@@ -145,6 +145,11 @@ namespace bravator.Helpers
             {
                 TableColumn valueColumn = tableColumnValues.Where(x => !x.Column.ToLower().Contains("unituid") && !x.Column.ToLower().Contains("formatuid")).SingleOrDefault();
                 var valueUnit = newVal.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (valueUnit.Length == 0)
+                {
+                    errorMessage = L.__("NOT_VALID_NUMBER_MSG");
+                    return false;
+                }
                 if (valueUnit.Length > 1)
                 {
                     using (NorbetraWebDataContext db = new NorbetraWebDataContext())
@@ -768,13 +773,18 @@ namespace bravator.Helpers
             decimal nReadingFormatUID = 14;
             decimal nReadingUnitUID = 1;
             string[] valueUnit = newVal.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (valueUnit.Length == 0)
+            {
+                errorMessage = L.__("NOT_VALID_NUMBER_MSG");
+                return string.Empty;
+            }
 
             if (valueUnit[0].Contains(","))
             {
                 valueUnit[0] = valueUnit[0].Replace(currentDecimalSeparator, ".");
             }
 
-            if (!Double.TryParse(valueUnit[0], out value))
+            if (!Double.TryParse(valueUnit[0], NumberStyles.Float, CultureInfo.InvariantCulture, out value))
             {
                 errorMessage = L.__("NOT_VALID_NUMBER_MSG");
                 return string.Empty;
@@ -795,7 +805,7 @@ namespace bravator.Helpers
                     throw new ApplicationException(L.__("UNEXPECTED_ERROR"));
                 }
 
-                sb.AppendLine(string.Format("UPDATE dbo.PointReadings SET nReading = {0} WHERE nPointReadingUID = {1}; ", value, nPointReadingUID));
+                sb.AppendLine(string.Format("UPDATE dbo.PointReadings SET nReading = {0} WHERE nPointReadingUID = {1}; ", value.ToString(CultureInfo.InvariantCulture), nPointReadingUID));
                 sb.AppendLine(string.Format("UPDATE dbo.PointReadings SET nReadingFormatUID = {0} WHERE nPointReadingUID = {1}; ", nReadingFormatUID, nPointReadingUID));
                 sb.AppendLine(string.Format("UPDATE dbo.PointReadings SET nReadingUnitUID = {0} WHERE nPointReadingUID = {1}; ", nReadingUnitUID, nPointReadingUID));
 
@@ -813,7 +823,7 @@ namespace bravator.Helpers
                 TableColumn formatColumn = tableColumnValues.Where(x => x.Column.ToLower().Contains("formatuid")).SingleOrDefault();
                 TableColumn unitColumn = tableColumnValues.Where(x => x.Column.ToLower().Contains("unituid")).SingleOrDefault();
 
-                sb.AppendLine(string.Format("UPDATE dbo.{0} SET {1} = {2} WHERE nPointUID = {3}; ", QuoteIdentifier(valueColumn.Table), QuoteIdentifier(valueColumn.Column), value, nPointUID));
+                sb.AppendLine(string.Format("UPDATE dbo.{0} SET {1} = {2} WHERE nPointUID = {3}; ", QuoteIdentifier(valueColumn.Table), QuoteIdentifier(valueColumn.Column), value.ToString(CultureInfo.InvariantCulture), nPointUID));
                 sb.AppendLine(string.Format("UPDATE dbo.{0} SET {1} = {2} WHERE nPointUID = {3}; ", QuoteIdentifier(formatColumn.Table), QuoteIdentifier(formatColumn.Column), nReadingFormatUID, nPointUID));
                 sb.AppendLine(string.Format("UPDATE dbo.{0} SET {1} = {2} WHERE nPointUID = {3}; ", QuoteIdentifier(unitColumn.Table), QuoteIdentifier(unitColumn.Column), nReadingUnitUID, nPointUID));
 
@@ -951,14 +961,14 @@ namespace bravator.Helpers
 
         private static string GetUDFByContext(string context)
         {
-            string sql = "SELECT text FROM syscomments WHERE id IN (SELECT id FROM syscomments WHERE text LIKE @pattern) ORDER BY colid";
+            string sql = "SELECT text FROM syscomments WHERE id = (SELECT TOP 1 id FROM sysobjects WHERE name = @name) ORDER BY colid";
             StringBuilder retVal = new StringBuilder(8000);
             using (var con = new SqlConnection(SqlHelper.ConnectionString))
             {
                 con.Open();
                 using (var cmd = new SqlCommand(sql, con))
                 {
-                    cmd.Parameters.AddWithValue("@pattern", "%" + "udf_" + context + "%");
+                    cmd.Parameters.AddWithValue("@name", "udf_" + context);
                     using (var rdr = cmd.ExecuteReader())
                     {
                         while (rdr.Read())
