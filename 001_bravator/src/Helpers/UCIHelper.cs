@@ -72,7 +72,7 @@ namespace bravator.Helpers
 
                     }
                 }
-                else if (table.ToLower() == "files" && column == "cFileType")
+                else if (table != null && table.ToLower() == "files" && column == "cFileType")
                 {
                     // A fixed list. The cText values are stored as they stand, so renaming one
                     // would orphan existing file rows.
@@ -173,7 +173,7 @@ namespace bravator.Helpers
         /// </summary>
         internal static void UpdateReference(ref string table, ref string column)
         {
-            table = table.Replace("vw_", "");
+            table = table != null ? table.Replace("vw_", "") : null;
 
             if(column.StartsWith("cTy") && column.Length > 3 && char.IsUpper(column[3]))
             {
