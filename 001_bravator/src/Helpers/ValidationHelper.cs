@@ -43,7 +43,9 @@ namespace bravator.Helpers
                 return 10;
 
             Match match = regex.Match(dbType);
-            int length = int.Parse(match.Groups["length"].Value);
+            int length;
+            if (!int.TryParse(match.Groups["length"].Value, out length))
+                return int.MaxValue;
             return length;
         }
 
@@ -108,9 +110,9 @@ namespace bravator.Helpers
                         {
                             // The length is read for every char column that reaches this point,
                             // including ones whose value is present.
-                            int length = int.Parse(match.Groups["length"].Value);
+                            int length;
 
-                            if (value.Length > length)
+                            if (int.TryParse(match.Groups["length"].Value, out length) && value.Length > length)
                             {
                                 returnValue.Add(new ExtValidationFieldError() { id = key, msg = string.Format(L.__("TOO_LONG_MAXIMUM_LENGTH_IS_MSG"), length) });
                             }
