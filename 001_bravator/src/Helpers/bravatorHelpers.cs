@@ -15,19 +15,19 @@ namespace bravator.Helpers
             public string value { get; set; }
             public bool active { get; set; }
         }
-        static Dictionary<string, defaultRecord> values = new Dictionary<string, defaultRecord>();
+        static volatile Dictionary<string, defaultRecord> values = new Dictionary<string, defaultRecord>();
 
         private static readonly string[] allowedOperations = new string[] { "=", "<>", "!=", "<", ">", "<=", ">=", "LIKE", "NOT LIKE" };
 
         /// <summary>
-        /// This clears and reloads the whole cache, so readers see an empty dictionary until the
-        /// loop finishes.
+        /// This reloads the whole cache into a new dictionary, which replaces the old one only
+        /// after the loop finishes.
         /// </summary>
         public static void RefreshValues()
         {
             if (values == null)
                 values = new Dictionary<string, defaultRecord>();
-            values.Clear();
+            var newValues = new Dictionary<string, defaultRecord>();
             var tmp = SystemDefault.GetList(true);
             // When several rows share a cProperty, only the first one read is kept and later
             // duplicates are ignored.
@@ -35,9 +35,10 @@ namespace bravator.Helpers
             {
                 //The standard SystemDefLoaded call on login will cause the list of SystemDefaults to be read and put into a dictionary, but the 
                 //Values have RTRIM(RTRIM) save on them, which will mess up the dictionary. You can't RTRIM them safely without risking nulling them out.
-                if (!values.ContainsKey(s.cProperty))
-                    values.Add(s.cProperty, new defaultRecord() { value = s.cValue.Trim(), active = s.lActive == 0 ? false : true });
+                if (!newValues.ContainsKey(s.cProperty))
+                    newValues.Add(s.cProperty, new defaultRecord() { value = s.cValue.Trim(), active = s.lActive == 0 ? false : true });
             }
+            values = newValues;
         }
 
 
@@ -46,15 +47,17 @@ namespace bravator.Helpers
         /// </summary>
         public static string GetValue(string property, string defaultValue = null)
         {
-            if (values.ContainsKey(property) && values[property].active)
-                return values[property].value;
+            var current = values;
+            if (current.ContainsKey(property) && current[property].active)
+                return current[property].value;
             else
                 return defaultValue;
         }
 
         public static bool GetActive(string property)
         {
-            return (values.ContainsKey(property) && values[property].active);
+            var current = values;
+            return (current.ContainsKey(property) && current[property].active);
         }
 
         //Only plain comparison operators may be placed into the query; anything else falls back to an equality test
