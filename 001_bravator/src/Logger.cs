@@ -288,7 +288,7 @@ namespace bravator
                 // Any I/O failure is swallowed so that flushing never raises into a request.
                 try
                 {
-                    FileStream stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    FileStream stream = new FileStream(path, FileMode.Append, FileAccess.Write);
                     using (StreamWriter streamWriter = new StreamWriter(stream, Encoding.UTF8))
                     {
                         loggingStream.Flush();
@@ -296,6 +296,7 @@ namespace bravator
                         loggingStream.WriteTo(streamWriter.BaseStream);
                         streamWriter.Flush();
                     }
+                    loggingStream.SetLength(0);
                 }
                 catch { }
             }
@@ -457,7 +458,10 @@ namespace bravator
         public static void Log(string message)
         {          
             byte[] data = GetBytes(DateTime.Now.ToString()+" - "+ DateTime.Now.Ticks + ":   " + message + Environment.NewLine);
-            stream.Write(data, 0, data.Length);
+            lock (objLock)
+            {
+                stream.Write(data, 0, data.Length);
+            }
             Serialize();
         }
 
