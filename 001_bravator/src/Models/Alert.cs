@@ -74,10 +74,11 @@ public string AuditDisplay { get { return cAlertName; } }
                                 return ret;
                         }
                         // Parameters are matched on the alert's parameter sheet, not on the alert
-                        // key. Every live parameter on that sheet is deleted, including ones
-                        // another alert sharing the sheet would still see. When
+                        // key. Every live parameter on that sheet is deleted, unless another
+                        // non-deleted alert shares the sheet, in which case they are kept. When
                         // nAlertParameterSheetUID is null, the comparison matches no rows.
-                        foreach (AlertParameter c in db.AlertParameters.Where(x => x.nAlertParameterSheetUID == parent.nAlertParameterSheetUID && x.lDeleted == 0))
+                        foreach (AlertParameter c in db.AlertParameters.Where(x => x.nAlertParameterSheetUID == parent.nAlertParameterSheetUID && x.lDeleted == 0
+                            && !db.Alerts.Any(a => a.nAlertParameterSheetUID == parent.nAlertParameterSheetUID && a.nAlertUID != parent.nAlertUID && a.lDeleted == 0)))
                         {
                             ret = c.Delete(db);
                             if (ret != 0)
