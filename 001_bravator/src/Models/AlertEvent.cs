@@ -153,10 +153,10 @@ switch (nIntervalType)
                         // For example, Wednesday gives thisDOW = 2. The scan checks indexes 2, 3,
                         // 4, 5, 6, 0, 1 and finds the first flagged weekday from today onward.
                         int nextIndex = ((thisDOW + idx + 7) % 7);
-                        // cDayOfWeek must be at least 7 characters here. A null value throws, and
-                        // a shorter value throws once an index passes its length. The length check
-                        // further down does not guard this loop.
-                        if (cDayOfWeek[nextIndex] == '1')
+                        // A null cDayOfWeek flags no day, and a shorter value skips the indexes
+                        // past its length. The length check further down does not guard this
+                        // loop.
+                        if (cDayOfWeek != null && nextIndex < cDayOfWeek.Length && cDayOfWeek[nextIndex] == '1')
                         {
                             int nextDOW = nextIndex + 1;
                             // Converts the Monday-first index back to System.DayOfWeek, with index
@@ -206,6 +206,9 @@ switch (nIntervalType)
 					// The target day is nIntervalTarget plus the same -1/0/+1 shift. A null target
 					// is treated as 0.
 					int delta = (nIntervalTarget ?? 0) + change;
+                    // A target past the end of this month uses the month's last day. For example,
+                    // target 31 in April, or 31 + 1 in any month.
+                    delta = Math.Min(delta, DateTime.DaysInMonth(newDeilverTime.Year, newDeilverTime.Month));
                     int maxDays = 0;
 					// Positive when the target day is already past in newDeilverTime's month, and
 					// zero when it is that same day.
@@ -223,9 +226,7 @@ switch (nIntervalType)
                     }
                     else
                     {
-                        // Throws ArgumentOutOfRangeException when delta is negative or larger than
-                        // the days in this month. For example, target 31 in April, or 31 + 1 in
-                        // any month.
+                        // Throws ArgumentOutOfRangeException when delta is negative.
                         utcNow = new DateTime(newDeilverTime.Year, newDeilverTime.Month, delta, newDeilverTime.Hour, newDeilverTime.Minute, 0);
                     }
 
