@@ -238,10 +238,16 @@ namespace bravator.Models
         public static Asset FindThisAssetInTargetParents(Asset target, Asset thisAsset)
         {            
             // Returns thisAsset when it is an ancestor of target at any depth, so making it
-            // target's child would create a loop. Returns null when the chain ends first.
+            // target's child would create a loop. Returns null when the chain ends or loops first.
             Asset cyclical = null;
+            List<decimal> visitedUIDs = new List<decimal>();
             do
             {
+                // stop when the chain returns to an asset already seen
+                if (visitedUIDs.Contains(target.nAssetUID))
+                    break;
+                visitedUIDs.Add(target.nAssetUID);
+
                 // search the target parent's UID
                 // if we're not at the root '0' yet, we should have a parent
                 if (target.nParentUID == null)
