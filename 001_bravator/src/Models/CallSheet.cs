@@ -406,7 +406,7 @@ namespace bravator.Models
               // Get the correct number for the incremented revisoin
               var tmplSuffix = SystemDefault.GetValue("Work Order - Revision Suffix", "");
               // This fixes if user selects No -> backspace -> selects YES -> then saves do not wipe name of cert.
-              if (this.cCertificationNumber.Contains("-Rev") && this.cCertificationNumber.Contains(this.cCallSheetNumber))
+              if ((this.cCertificationNumber ?? "").Contains("-Rev") && this.cCertificationNumber.Contains(this.cCallSheetNumber))
                 templateCN = this.cCallSheetNumber;
               else
               {
@@ -414,7 +414,7 @@ namespace bravator.Models
                 // "WO1-Rev1" becomes "WO1". Only the exact "-Rev" plus previous-number text is
                 // removed.
                 var revNum = this.nRevision - 1;
-                if (this.cCertificationNumber.Contains("-Rev"))
+                if ((this.cCertificationNumber ?? "").Contains("-Rev"))
                   templateCN = this.cCertificationNumber.Replace("-Rev" + revNum, "");
               }
 
