@@ -68,9 +68,9 @@ namespace bravator.Models
         {
             get
             {
-                // -1 marks an id not yet set (the constructor gives the link's own key -1), so no
+                // An id of 0 or -1 is not yet set (the constructor gives the link's own key -1), so no
                 // lookup is tried for a record that does not exist yet.
-                if (nCallSheetUID == -1 || nPartUID == -1)
+                if (nCallSheetUID <= 0 || nPartUID <= 0)
                 {
                     return string.Empty;
                 }
