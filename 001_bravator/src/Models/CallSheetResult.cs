@@ -425,7 +425,6 @@ namespace bravator.Models
                                         // csfiles query below may therefore still see the link
                                         // just removed.
                                         ret = csfile.Delete();
-                                        ret = file.Delete();
                                     }
 
                                     // A file no longer referenced by any live call-sheet link is
@@ -493,9 +492,9 @@ namespace bravator.Models
             {
                 using (var db = new NorbetraWebDataContext())
                 {
-                    // A new context's connection is normally Closed until a query opens it. In
-                    // that case this check returns false without querying.
-                    if (!(db.Connection.State == System.Data.ConnectionState.Broken || db.Connection.State == System.Data.ConnectionState.Closed))
+                    // A new context's connection is normally Closed until the query below opens
+                    // it. Only a Broken connection returns false without querying.
+                    if (db.Connection.State != System.Data.ConnectionState.Broken)
                     {
                         var CallSheet = db.CallSheets.Where(css => css.nCallSheetUID == this.nCallSheetUID && css.lActive != 0 && css.lDeleted == 0).FirstOrDefault();
                         return CallSheet != null && String.Compare(CallSheet.cCallSheetStatus ?? "", "closed", true) == 0;
