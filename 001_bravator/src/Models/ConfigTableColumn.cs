@@ -167,11 +167,12 @@ namespace bravator.Models
 		internal static IEnumerable<ConfigTableColumn> GetList(System.Linq.Expressions.Expression<System.Func<ConfigTableColumn, bool>> predicate, bool includeInactive, bravator.Models.NorbetraWebDataContext db)
 		{
 			
-			// With includeInactive set, no filter is added at all, so soft-deleted rows are
-			// returned as well as inactive ones.
+			// With includeInactive set, only soft-deleted rows are filtered out, so inactive
+			// rows are returned as well.
 			if(includeInactive)
 			{
                 return db.ConfigTableColumns.Where(predicate)
+                    .Where(w => w.lDeleted == 0)
                     .Select(ob => ob).ToList();
 			}
 			else
