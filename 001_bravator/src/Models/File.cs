@@ -699,10 +699,10 @@ namespace bravator.Models
         {
             var files = System.Web.HttpContext.Current.Request.Files;
 
-            // Required-file check only fires when no upload field named "iFile" was posted and the
-            // posted cFileName is empty. A record that already has bytes, or an existing record
-            // (nFileUID above zero), passes without a file.
-            if( !files.AllKeys.Contains( "iFile" ) && state.ContainsKey( "cFileName" ) && state[ "cFileName" ].Value.ToString().Length == 0 )
+            // Required-file check only fires when no upload field named "iFile" was posted, or it
+            // was posted empty, and the posted cFileName is empty. A record that already has bytes,
+            // or an existing record (nFileUID above zero), passes without a file.
+            if( ( !files.AllKeys.Contains( "iFile" ) || files[ "iFile" ].ContentLength == 0 ) && state.ContainsKey( "cFileName" ) && state[ "cFileName" ].Value.ToString().Length == 0 )
             {
                 // New records start with nFileUID = -1, so "<= 0" treats anything not yet inserted
                 // as new and demands a file for it.
