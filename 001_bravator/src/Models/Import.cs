@@ -539,10 +539,10 @@ namespace bravator.Models
                     else
                         ImportSetup = Models.ImportSetup.Retrieve(nImportSetupUID);
 
-                // If Retrieve found no setup, ImportSetup stays null and this line throws.
+                // If Retrieve found no setup, ImportSetup stays null and only the file name part is shown.
                 // Example: file name "data.csv" with a setup label "Daily" gives "data.csv
                 // Daily", two spaces between the parts; a null file name gives just "Daily".
-                return (cFileName == null ? String.Empty : cFileName + "  ") + ImportSetup.AuditDisplay;
+                return (cFileName == null ? String.Empty : cFileName + "  ") + (ImportSetup == null ? String.Empty : ImportSetup.AuditDisplay);
             }
         }
 
