@@ -74,6 +74,13 @@ namespace bravator.Models
                             Items.Add(instance as IInsertable);
                             name = obj;
                             instance = (T)System.Activator.CreateInstance(typeof(T));
+                            foreach (var p in type.GetProperties())
+                            {
+                                if (p.PropertyType == typeof(DateTime))
+                                {
+                                    p.SetValue(instance, DateTime.Parse("1/1/1950"), null);
+                                }
+                            }
                         }
 
                         //assign value to the variable
@@ -86,15 +93,15 @@ namespace bravator.Models
                         {
                             System.Type propType = propInfo.PropertyType;
 
-                            // An empty value gives null for nullable numeric types. Every other
-                            // type gets an empty string.
+                            // An empty value gives null for nullable numeric types. String
+                            // properties get an empty string; other types keep their value.
                             if (string.IsNullOrEmpty(val))
                             {
                                 if (propType == typeof(long?) || propType == typeof(double?) || propType == typeof(int?) || propType == typeof(float?) || propType == typeof(decimal?))
                                 {
                                     propInfo.SetValue(instance, null, null);
                                 }
-                                else
+                                else if (propType == typeof(string))
                                 {
                                     propInfo.SetValue(instance, "", null);
                                 }
