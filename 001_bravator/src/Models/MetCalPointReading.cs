@@ -40,9 +40,9 @@ namespace bravator.Models
             cmd.Parameters.AddWithValue("@tReadingDateTime", d);
             cmd.Parameters.AddWithValue("@nReadingOrdinal", e);
             cmd.Parameters.AddWithValue("@nReading", f);
-            cmd.Parameters.AddWithValue("@cReadingUnit", g);
-            cmd.Parameters.AddWithValue("@cReadingLabel", h);
-            cmd.Parameters.AddWithValue("@cReadingType", i);
+            cmd.Parameters.AddWithValue("@cReadingUnit", (object)g ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@cReadingLabel", (object)h ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@cReadingType", (object)i ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@nAddFacilityUID", nAddFacilityUID);
             cmd.Parameters.AddWithValue("@nAddUserUID", nAddUserUID);
 
