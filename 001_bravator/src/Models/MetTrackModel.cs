@@ -336,7 +336,7 @@ namespace bravator.Models
             if (stampType == StampType.AddStamp)
             {
                 if (facility == -1)
-                    NorbetraUser.CurrentUser.GetDefaultFacility();
+                    facility = NorbetraUser.CurrentUser.GetDefaultFacility()?.nFacilityUID ?? -1;
 
                 // Active and added are stamped as -1, not 1; deleted and approved start at 0.
                 lActive = -1;
