@@ -60,7 +60,7 @@ namespace bravator.Models {
 				case "mLogNote":
 					return new ViewColumnSource("CallSheetLog", ColumnName);
 				case "tShipDate":
-					return new ViewColumnSource("CallSheets", "tDelayDate");
+					return new ViewColumnSource("CallSheets", ColumnName);
 			}
 			return new ViewColumnSource("CallSheets", ColumnName);
 		}
