@@ -191,6 +191,7 @@ namespace bravator.Models
 			byte? result = 0;
 			// The update user and facility are passed along with the key, so they should be
 			// stamped before deleting.
+			this.UpdateControlFields(db, StampType.UpdateStamp);
 			db.spl_PointStandards_DELETE(this.nPointStandardUID, this.nUpdateUserUID, this.nUpdateFacilityUID, ref result);
 			// Throws InvalidOperationException if the procedure leaves result null. Otherwise the
 			// byte is passed through from the procedure unchanged.
