@@ -221,6 +221,7 @@ namespace bravator.Models
         /// </summary>
         internal override byte Delete(NorbetraWebDataContext PassedDb)
         {
+            UpdateControlFields(PassedDb, StampType.UpdateStamp);
             byte? retVal = 0;
             PassedDb.spl_ProblemReports_DELETE(nProblemReportsUID, nUpdateUserUID, nUpdateFacilityUID, ref retVal);
             return retVal.Value;
