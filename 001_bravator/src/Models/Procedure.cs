@@ -259,6 +259,7 @@ namespace bravator.Models
         /// </summary>
         internal override byte Delete(NorbetraWebDataContext db)
         {
+            this.UpdateControlFields(db, StampType.UpdateStamp);
             byte? result = 0;
             db.spl_Procedures_DELETE(this.nProcedureUID, this.nUpdateUserUID, this.nUpdateFacilityUID, ref result);
             // Throws InvalidOperationException if the stored procedure returns a null status.
