@@ -278,6 +278,10 @@ namespace bravator.Models
         {
             byte? byAffected = 0;
 
+            // The update stamp is applied first so the delete records this request's facility
+            // and user.
+            UpdateControlFields(db, StampType.UpdateStamp);
+
             // Here the user comes before the facility, which is the reverse of the order in
             // Update. The arguments must stay in the order of this procedure's parameters.
             db.spl_ProcedureFiles_DELETE(
