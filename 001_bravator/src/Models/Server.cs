@@ -817,6 +817,7 @@ namespace bravator.Models
                     oServer.cStatus = "Active";
                     oServer.cServerName = "MET/TEAM";
                     oServer.nServerNumber = nNewId;
+                    oServer.nServerUID = nNewId;
                     // The row goes in through raw SQL rather than Insert or spl_Servers_INSERT,
                     // following the rule in the summary above. The same number is used for both
                     // nServerUID and nServerNumber. The name and status are literals in the SQL
@@ -824,10 +825,9 @@ namespace bravator.Models
                     SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, System.Data.CommandType.Text, "INSERT INTO [Servers] (nServerUID, nServerNumber, cServerName, cStatus) VALUES(@nServerUID, @nServerNumber, 'MET/TEAM', 'Active')",
                         new System.Data.SqlClient.SqlParameter("@nServerUID", nNewId),
                         new System.Data.SqlClient.SqlParameter("@nServerNumber", nNewId));
-                    // The returned object still has nServerUID = -1 from the constructor, not the
-                    // key that was written. Its other fields also keep their defaults rather than
-                    // whatever the database assigned. Callers that need the stored key should
-                    // retrieve the row again.
+                    // The returned object carries the key that was written. Its other fields keep
+                    // their defaults rather than whatever the database assigned. Callers that need
+                    // the other stored values should retrieve the row again.
                     return oServer;
                 }
             }
