@@ -591,7 +591,7 @@ namespace bravator.Models
                 // Only active, non-deleted service types are compared, and the comparison ignores
                 // case. "calibration" collides with "Calibration", but a name held only by an
                 // inactive or deleted row is accepted.
-                ServiceType duplicate  = ServiceType.GetList(false, db).Where(w => w.cServiceName.Equals(sServiceName, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
+                ServiceType duplicate  = ServiceType.GetList(false, db).Where(w => w.nServiceTypeUID != id && w.cServiceName.Equals(sServiceName, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                 if(duplicate != null)
                     state.AddModelError("cServiceName", L.__("THIS_SERVICE_NAME_ALREADY_EXISTS_MSG"));
             }
