@@ -191,6 +191,8 @@ namespace bravator.Models {
 
 		internal override byte Delete(NorbetraWebDataContext db) {
 
+			UpdateControlFields(db, StampType.UpdateStamp);
+
 			Nullable<byte> response = 0;
 			// Passes the current update user and facility to the procedure. The byte written to
 			// response is returned unchanged, and its meaning is defined by the procedure.
