@@ -604,6 +604,8 @@ namespace bravator.Models
 
         private static List<spl_GetFieldSecurityConfigResult> getFieldSecurityCache(string model, string field, bravator.Helpers.ModuleType mode = bravator.Helpers.ModuleType.METTeam)
         {
+            lock (fieldSecurityCache)
+            {
             // Keys are matched by comparing Model, Field and Mode one by one, because objConfig
             // does not override Equals or GetHashCode, so a newly built key would never be found
             // by the dictionary's own lookup.
@@ -629,10 +631,13 @@ namespace bravator.Models
                     return results;
                 }
             }
+            }
         }
 
         private static List<UCIData> getFieldConfigCache(string model, string field)
         {
+            lock (configCache)
+            {
             
             // The lookup scans every key, so its cost grows with the number of cached model and
             // field pairs.
@@ -662,6 +667,7 @@ namespace bravator.Models
                     configCache.Add(cfg, results);
                     return results;
                 }                
+            }
             }
         }
 
@@ -761,7 +767,7 @@ namespace bravator.Models
         /// </summary>
         public static void InvalidateSecurityCache()
         {
-            fieldSecurityCache.Clear();
+            lock (fieldSecurityCache) fieldSecurityCache.Clear();
         }
 
         private static string getRenderType(System.Reflection.PropertyInfo property)
