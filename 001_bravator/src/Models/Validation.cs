@@ -204,9 +204,11 @@ namespace bravator.Models {
 
 			byte? isDeleted = 0;
 
+			UpdateControlFields( db, StampType.UpdateStamp );
+
 			// PrimaryKey returns nValidationUID. The update user and facility are passed so the
-			// delete is attributed to whoever is stamped on this object. Those stamps are not
-			// refreshed here, so they hold whatever was last set.
+			// delete is attributed to whoever is stamped on this object. Those stamps are
+			// refreshed just above, so they name the current user and facility.
 			db.spl_Validations_DELETE( this.PrimaryKey,
 				this.nUpdateUserUID,
 				this.nUpdateFacilityUID,
