@@ -30,13 +30,14 @@ namespace bravator.Models {
         {
             vw_Type rec = null;
 
-            // With no context passed in, a new one is created here. A context the caller passes is
-            // still disposed below, so the caller cannot reuse it after this call.
+            // With no context passed in, a new one is created here and disposed below. A context the
+            // caller passes is left open, so the caller can reuse it after this call.
+            bool ownsCtx = ctx == null;
             ctx = ctx ?? new NorbetraWebDataContext();
 
             // FirstOrDefault runs the query inside the using block, so the row is loaded before
             // the context is disposed. A deferred query here would fail after disposal.
-            using (ctx){
+            using (ownsCtx ? ctx : null){
                 // If several rows share the id, only the first one the database returns is used,
                 // because the view has no primary key to enforce uniqueness.
                 rec = (from record in ctx.vw_Types where record.nTyTypeUID == id select record).FirstOrDefault() ?? new vw_Type();
