@@ -54,6 +54,8 @@ namespace MetTeam_Mobile
             // Takes a snapshot of the list, so procedures registered after Start are not run in
             // this pass.
             Queue<Procedure> actions = new Queue<Procedure>();
+            completed.Clear();
+            gotoFail = false;
 
             //Enqueue the actions so each procedure
             //is handled once per done customly.
