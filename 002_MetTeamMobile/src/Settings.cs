@@ -57,9 +57,9 @@ namespace MetTeam_Mobile
 
                     if (!string.IsNullOrEmpty(data))
                     {
-                        // Splitting only on '\n' leaves a trailing '\r' on values in files with
-                        // CRLF line endings.
-                        string[] datapairs = data.Split('\n');
+                        // Splitting on both '\r' and '\n' handles LF and CRLF line endings; the
+                        // empty pieces this yields have no comma and are skipped.
+                        string[] datapairs = data.Split(new[] { '\r', '\n' });
 
                         //Go through and read all and pump into the global store.
                         foreach (string dataPair in datapairs)
