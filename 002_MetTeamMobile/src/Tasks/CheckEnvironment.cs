@@ -234,9 +234,9 @@ namespace MetTeam_Mobile.Tasks
 
             string crystalReportsDirectory = Environment.GetEnvironmentVariable("WINDIR") + @"\assembly\GAC_MSIL\CrystalDecisions.CrystalReports.Engine";
 
-            // GetDirectories throws if the GAC folder is absent, so a machine with no Crystal
-            // assemblies fails with an exception rather than MOBILE_ERROR_NO_CRYSTAL.
-            string[] crystalVersions = Directory.GetDirectories(crystalReportsDirectory);
+            // An absent GAC folder is treated as an empty listing, so a machine with no Crystal
+            // assemblies gets MOBILE_ERROR_NO_CRYSTAL.
+            string[] crystalVersions = Directory.Exists(crystalReportsDirectory) ? Directory.GetDirectories(crystalReportsDirectory) : new string[0];
 
             if (crystalVersions.Count() == 0)
             {
