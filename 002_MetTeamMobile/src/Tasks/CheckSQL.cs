@@ -50,7 +50,12 @@ namespace MetTeam_Mobile.Tasks
 
             RegistryKey SQLServer = rk.OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server");
 
-            // If the SQL Server root key is absent, SQLServer is null and this line throws.
+            // If the SQL Server root key is absent, there is no SQL Server to check.
+            if (SQLServer == null)
+            {
+                SimpleLogger.Log("Couldn't find an approved version of SQL Server");
+                return new ActionResultToken(false, Lang.MOBILE_ERROR_NO_SQL_FOUND);
+            }
             string[] version_subkeys = SQLServer.GetSubKeyNames();
 
             bool foundValidSQLServer = false;
@@ -103,8 +108,8 @@ namespace MetTeam_Mobile.Tasks
             DialogResult dr = DialogResult.OK;
 
             // The loop runs until the service reports Running or the user cancels the prompt. If
-            // Start() succeeds without throwing, the status is not refreshed here, so the loop may
-            // repeat until the cached status changes.
+            // Start() succeeds without throwing, the loop waits for the service to report Running
+            // before it checks the status again.
             while (svc.Status != ServiceControllerStatus.Running && dr != DialogResult.Cancel)
              {
                 SimpleLogger.Log("SQLBrowser service status: " + svc.Status.ToString());
@@ -132,6 +137,7 @@ namespace MetTeam_Mobile.Tasks
                 {
                     SimpleLogger.Log("Starting SQLBrowser Service...");
                     svc.Start();
+                    svc.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                 }
                 catch(Exception ex)
                 {
