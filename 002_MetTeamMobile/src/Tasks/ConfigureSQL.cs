@@ -23,8 +23,8 @@ namespace MetTeam_Mobile.Tasks
         protected override ActionResultToken Execute()
         {
             SimpleLogger.Log("ConfigureSQL - Execute()");
-            // Any exception after the early checks is logged and swallowed, so this step still
-            // reports success even if the restore or updates failed.
+            // Any exception after the early checks is logged and reported as a failure of this
+            // step.
             try
             {
                 var dBakPath = GlobalStore.GetValue("backedUpDatabasePath") as string;
@@ -143,7 +143,8 @@ namespace MetTeam_Mobile.Tasks
             catch (Exception ex)
             {
                 SimpleLogger.Log(ex);
-                // ignore the exception as it is not critical enough to end the setup operation.
+                // a failed restore or settings update leaves the database unusable, so end the setup operation.
+                return new ActionResultToken(false, ex.Message);
             }
             return new ActionResultToken(true);
         }
