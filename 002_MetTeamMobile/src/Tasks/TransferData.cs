@@ -87,9 +87,20 @@ namespace MetTeam_Mobile.Tasks
                 // Check the DB Size
                 SimpleLogger.Log("Checking database size...");
 
-                // Length throws if the shared file is missing, even though the copy loop below
-                // allows for retries.
+                // The shared file may appear slightly late, so wait for it the same way the copy loop below does.
                 var dbInfo = new FileInfo(checkOutDirectory);
+                for (int iWait = 10; iWait > 0 && !dbInfo.Exists; iWait--)
+                {
+                    SimpleLogger.Log("Shared file not found yet, waiting...");
+                    Thread.Sleep(500);
+                    dbInfo.Refresh();
+                }
+
+                if (!dbInfo.Exists)
+                {
+                    SimpleLogger.Log("Failed to download file.");
+                    return new ActionResultToken(false, Lang.MOBILE_ERROR_FAILED_TRANSFER_GENERIC);
+                }
 
                 // Max size in GB
                 double express_max_size = 10;
