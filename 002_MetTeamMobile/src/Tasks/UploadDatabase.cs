@@ -71,12 +71,9 @@ namespace MetTeam_Mobile.Tasks
 
             string backedUpFilePath = CopyDatabase("METMOBILE", Settings.nPackageUID);
             SimpleLogger.Log("Copying database to " + databasePath);
-            // An existing file at the destination is kept and not overwritten, so a backup left by
-            // an earlier attempt wins over the new one.
-            if (!File.Exists(databasePath))
-            {
-                File.Copy(backedUpFilePath, databasePath);
-            }
+            // An existing file at the destination, such as a backup left by an earlier attempt,
+            // is overwritten by the new one.
+            File.Copy(backedUpFilePath, databasePath, true);
 
             SimpleLogger.Log("Deleting " + backedUpFilePath);
             // Try to delete the database - we've already completed a check in
