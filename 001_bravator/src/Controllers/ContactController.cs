@@ -147,7 +147,7 @@ namespace bravator.Controllers
 
             if (!string.IsNullOrEmpty(sortColumn) && !string.IsNullOrEmpty(sortDirection))
             {
-                Contacts = Contacts.OrderBy(sortColumn + " " + sortDirection);
+                Contacts = Contacts.OrderBy(sortColumn.AsDbIdentifier() + (sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? " descending" : " ascending"));
             }
 
             JsonResult jsonResult = Json(new PaginatedResult<int, IQueryable<Contact>>(Contacts.Count(), Contacts.Paginate(recordStart, recordCount)));
