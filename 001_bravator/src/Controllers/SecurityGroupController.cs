@@ -608,7 +608,7 @@ namespace bravator.Controllers
             {
                 // Both parts are needed. Sorting only happens when both the column and the
                 // direction are given.
-                ds = ds.OrderBy(sortColumn + " " + sortDirection);
+                ds = ds.OrderBy(sortColumn.AsDbIdentifier() + (sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? " descending" : " ascending"));
             }
             
             // prepare the return object for paginated viewing
