@@ -216,7 +216,7 @@ namespace bravator.Controllers
 
             if (!String.IsNullOrEmpty(sortColumn) && !String.IsNullOrEmpty(sortDirection))
             {
-                query = query.OrderBy(sortColumn + " " + sortDirection);
+                query = query.OrderBy(sortColumn.AsDbIdentifier() + (sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? " descending" : " ascending"));
             }
 
             var result = new
