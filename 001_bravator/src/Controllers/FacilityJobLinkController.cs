@@ -179,7 +179,7 @@ namespace bravator.Controllers
 
 			if (!string.IsNullOrEmpty(sortColumn) && !string.IsNullOrEmpty(sortDirection))
 			{
-				list = list.OrderBy(sortColumn + " " + sortDirection);
+				list = list.OrderBy(sortColumn.AsDbIdentifier() + (sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? " descending" : " ascending"));
 			}
 
 			var results = new
