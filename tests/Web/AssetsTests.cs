@@ -168,6 +168,12 @@ namespace Tests.Web
                 var saved = Reply(Post<AssetController>("cBarcode=PORTAL-1&nFacilityUID=" + customer + "&nTypeUID=1&cDescription=by the customer", (c, f) => c.CustomerEdit(theirs, f)));
                 Assert.True((bool)saved["success"]);
                 Assert.Equal("by the customer", Asset.Retrieve(theirs).cDescription);
+
+                // The lab's own asset is not the customer's: its edit is refused and the asset stays as it was.
+                decimal lab = Asset.GetList(true).Single(a => a.cBarcode == "PORTAL-LAB").nAssetUID;
+                var refused = Reply(Post<AssetController>("cBarcode=PORTAL-LAB&nFacilityUID=1&nTypeUID=1&cDescription=by the customer", (c, f) => c.CustomerEdit(lab, f)));
+                Assert.False((bool)refused["success"]);
+                Assert.NotEqual("by the customer", Asset.Retrieve(lab).cDescription);
             }, ModuleType.METTeamCustomerPortal, customer);
         }
     }
