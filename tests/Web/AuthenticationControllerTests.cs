@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
@@ -52,6 +53,31 @@ namespace Tests.Web
             Server.Retrieve();
             Assert.Equal("admin", Reply("admin", "admin"));
             Assert.Equal("INVALID_USER_NAME_OR_PASSWORD_MSG", Reply("admin", "wrong"));
+        }
+
+        // A password stored under a legacy hash (one of those LegacyHashPassword lists) still signs in, and is stored
+        // again under the new hash.
+        [Fact]
+        public void APasswordStoredUnderALegacyHashSignsInAndIsHashedAnew()
+        {
+            Server.Retrieve();
+            Action<string> store = password => SignedIn(() =>
+            {
+                var admin = User.Retrieve(1);
+                admin.cPassword = password;
+                admin.Update();
+            }, "Authentication/LogOn");
+            store(User.LegacyHashPassword("admin", 1).Split(';')[1]);
+            try
+            {
+                Assert.Equal("INVALID_USER_NAME_OR_PASSWORD_MSG", Reply("admin", "wrong"));
+                Assert.Equal("admin", Reply("admin", "admin"));
+                Assert.Equal(User.HashPassword("admin", 1), User.Retrieve(1).cPassword);
+            }
+            finally
+            {
+                store(User.HashPassword("admin", 1));
+            }
         }
 
         // Under Windows authentication a new session after a signed-in one ended starts at the log-off page, which
