@@ -242,6 +242,7 @@ namespace bravator.Controllers
             return View(bravator.Models.Alert.Retrieve(id) ?? new bravator.Models.Alert());
         }
 
+        [HttpPost]
         public JsonResult Delete(decimal id)
         {
             bravator.Models.Alert alert = bravator.Models.Alert.Retrieve(id);
