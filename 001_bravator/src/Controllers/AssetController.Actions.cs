@@ -418,6 +418,7 @@ namespace bravator.Controllers
             return Json(new SimpleAjaxResult(true, L.__("ASSET_SAVED_MSG")));
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             Asset m = Asset.Retrieve(id);
