@@ -86,6 +86,7 @@ namespace bravator.Controllers {
             return Json(new SimpleAjaxResult(true, L.__("AVAILABLECOMBODATA_SAVED_MSG")));
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id) {
             AvailableComboData AvailableComboData = AvailableComboData.Retrieve(id);
             byte nDeleted = AvailableComboData.Delete();
