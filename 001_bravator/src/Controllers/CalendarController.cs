@@ -181,6 +181,7 @@ namespace bravator.Controllers
             return Json(new SimpleAjaxResult(true, L.__("CALENDAR_SAVED_MSG")));
         }
 
+        [HttpPost]
         public ActionResult Delete(Decimal id)
         {
             var calendar = Calendar.Retrieve(id);
