@@ -1001,6 +1001,7 @@ namespace bravator.Controllers
 
         //
         // POST: /CallSheet/Delete/5
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             CallSheet model = CallSheet.Retrieve(id);
