@@ -151,6 +151,7 @@ namespace bravator.Controllers
             return Json(new Json.SimpleAjaxResult(true, L.__("CALLSHEETLOG_SAVED_MSG")));
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             var callSheetLog = CallSheetLog.Retrieve(id);
