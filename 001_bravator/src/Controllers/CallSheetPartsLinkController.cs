@@ -148,6 +148,7 @@ namespace bravator.Controllers
             return Json(new Json.SimpleAjaxResult(true, L.__("CALLSHEETPARTSLINK_SAVED_MSG")));
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             var link = CallSheetPartsLink.Retrieve(id);
