@@ -124,6 +124,7 @@ namespace bravator.Controllers
 
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             var category = Category.Retrieve(id);
