@@ -98,6 +98,7 @@ namespace bravator.Controllers
             return Json(new SimpleAjaxResult(true, L.__("CONTACT_SAVED_MSG")));
         }
 
+        [HttpPost]
         public JsonResult Delete(decimal id)
         {
             var deleter= Contact.Retrieve(id);
