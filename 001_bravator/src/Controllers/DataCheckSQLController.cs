@@ -86,6 +86,7 @@ namespace bravator.Controllers
         /// GET: /DataCheckSQLs/Delete/{nDataCheckSQLUID}
         /// </summary>
         /// <param name="id">nDataCheckSQLUID</param>
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             DataCheckSQL dataCheckMetric = DataCheckSQL.Retrieve(id);
