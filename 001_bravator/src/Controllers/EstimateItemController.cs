@@ -233,6 +233,7 @@ namespace bravator.Controllers
         }
 
         //---------------------------------------------------------------------
+        [HttpPost]
         public ActionResult Delete( decimal id )
         {
             EstimateItem item = EstimateItem.Retrieve( id );
