@@ -134,6 +134,7 @@ namespace bravator.Controllers
         
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             FacilityContactLink facilitiycontactlink = FacilityContactLink.Retrieve(id);
