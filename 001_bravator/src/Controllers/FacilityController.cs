@@ -125,6 +125,7 @@ namespace bravator.Controllers
         
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             Facility facility = Facility.Retrieve(id);
