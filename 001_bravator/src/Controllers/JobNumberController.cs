@@ -118,6 +118,7 @@ namespace bravator.Controllers
         }
 
         [AllowedModes(ModuleType.METTeam)]
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             var jobnumber = JobNumber.Retrieve(id);
