@@ -149,6 +149,7 @@ namespace bravator.Controllers
 
         }
         
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             Labor obj = Labor.Retrieve(id);
