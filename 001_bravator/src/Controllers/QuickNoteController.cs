@@ -90,6 +90,7 @@ namespace bravator.Controllers
             return Json(new Json.SimpleAjaxResult(true, L.__("QUICKNOTE_SAVED_MSG")));
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             QuickNote qn = QuickNote.Retrieve(id);
