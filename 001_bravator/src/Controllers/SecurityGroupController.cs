@@ -485,6 +485,7 @@ namespace bravator.Controllers
 
             return Json(new SimpleAjaxResult(true, L.__("SECURITYGROUP_SAVED_MSG")));
         }
+        [HttpPost]
         public ActionResult Delete(long id)
         {
             var sgp = bravator.Models.SecurityGroup.Retrieve(id);
