@@ -141,6 +141,7 @@ namespace bravator.Controllers
         /// <summary>
         ///     Attempts to Delete a Record 
         /// </summary> 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             SubCategory subCategory = SubCategory.Retrieve(id);
