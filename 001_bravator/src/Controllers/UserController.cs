@@ -155,6 +155,7 @@ namespace bravator.Controllers
                 Message = L.__("USER_SAVED_MSG")
             });
         }
+        [HttpPost]
         public JsonResult Delete(decimal id)
         {
             User user = Models.User.Retrieve(id);
