@@ -157,6 +157,7 @@ namespace bravator.Controllers
 
         }
 
+        [HttpPost]
         public JsonResult Delete(decimal id)
         {
             var validation = Validation.Retrieve(id);
