@@ -98,13 +98,13 @@ namespace bravator.Helpers
 			// all but the last
 			for(int i = 0; i < sDataCheckSQL.Count - 1; i++)
 			{
-				sb.Append(sDataCheckSQL[i].ToFullJSON());
+				sb.Append(sDataCheckSQL[i].ToFullJSON().Replace("|", "\\u007c"));
 				sb.Append("|");
 			}
 
 			if(sDataCheckSQL.Count > 0)
 			{
-				sb.Append(sDataCheckSQL[sDataCheckSQL.Count - 1].ToFullJSON());
+				sb.Append(sDataCheckSQL[sDataCheckSQL.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
 			}
 			dataCheckSQL = sb.ToString();
 			return true;
@@ -120,7 +120,7 @@ namespace bravator.Helpers
 		public static bool AddDataCheckSQLs(decimal newID, string dataCheckSQLToClone)
 		{
 			// RemoveEmptyEntries means an empty input inserts nothing. A '|' inside an item's JSON
-			// would split that item in two.
+			// is written by GetCloneInfo as \u007c, so it does not split that item.
 			string[] itemsToClone = dataCheckSQLToClone.Split(new char[]{'|'}, StringSplitOptions.RemoveEmptyEntries);
 			JsonSerializer jsonSerializer = new JsonSerializer();
 			jsonSerializer.Converters.Add(new ExtJsonDateConverter());
