@@ -166,27 +166,27 @@ namespace bravator.Helpers
             // empty list leaves the section empty.
             for (int i = 0; i < typeProcedureDefaultsToClone.Count - 1; i++)
             {
-                jsonOut.Append(typeProcedureDefaultsToClone[i].ToFullJSON());
+                jsonOut.Append(typeProcedureDefaultsToClone[i].ToFullJSON().Replace("|", "\\u007c"));
                 jsonOut.Append("|");
             }
             if (typeProcedureDefaultsToClone.Count > 0)
-                jsonOut.Append(typeProcedureDefaultsToClone[typeProcedureDefaultsToClone.Count - 1].ToFullJSON());
+                jsonOut.Append(typeProcedureDefaultsToClone[typeProcedureDefaultsToClone.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
             jsonOut.Append(")::(");
             for (int i = 0; i < procedureStandardsToClone.Count - 1; i++)
             {
-                jsonOut.Append(procedureStandardsToClone[i].ToFullJSON());
+                jsonOut.Append(procedureStandardsToClone[i].ToFullJSON().Replace("|", "\\u007c"));
                 jsonOut.Append("|");
             }
             if (procedureStandardsToClone.Count > 0)
-                jsonOut.Append(procedureStandardsToClone[procedureStandardsToClone.Count - 1].ToFullJSON());
+                jsonOut.Append(procedureStandardsToClone[procedureStandardsToClone.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
             jsonOut.Append(")::(");
             for (int i = 0; i < procedurePartDefaultsToClone.Count - 1; i++)
             {
-                jsonOut.Append(procedurePartDefaultsToClone[i].ToFullJSON());
+                jsonOut.Append(procedurePartDefaultsToClone[i].ToFullJSON().Replace("|", "\\u007c"));
                 jsonOut.Append("|");
             }
             if (procedurePartDefaultsToClone.Count > 0)
-                jsonOut.Append(procedurePartDefaultsToClone[procedurePartDefaultsToClone.Count - 1].ToFullJSON());
+                jsonOut.Append(procedurePartDefaultsToClone[procedurePartDefaultsToClone.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
 
             jsonProcedureCloneInfo = jsonOut.ToString();
             return true;
