@@ -206,6 +206,27 @@ namespace Tests.Web
             });
         }
 
+        // A copy of an alert (Clone, then its form posted back with the "…ToClone" fields) takes over the values its
+        // report runs with, one holding a "|" too.
+        [Fact]
+        public void ClonedAlertTakesOverItsReportValues()
+        {
+            SignedIn(() =>
+            {
+                decimal sheet = decimal.Parse((string)Reply(Post<AlertingController>("nAlertParameterSheetUID=0&cDescription=Sheet&Labs=" + HttpUtility.UrlEncode("Main | Annex") + "&Shift=Day", (c, f) => c.GetParameters(0, f)))["message"]);
+                var saved = Reply(Post<AlertingController>("cAlertName=Al-C&cReportName=Al.rpt&nAlertParameterSheetUID=" + sheet + "&cEmailSubject=s&cEmailBody=b&lActive=-1", (c, f) => c.Edit(0, f)));
+                decimal alert = decimal.Parse((string)saved["message"]);
+
+                string[] packed = ((Alert)((ViewResult)Posting<AlertingController>().Clone(alert, 0)).Model).cEmailBody.Split(new[] { ")::(" }, StringSplitOptions.None);
+                string copySheet = System.Text.RegularExpressions.Regex.Match(packed[0], "\"nAlertParameterSheetUID\":\\s*(\\d+)").Groups[1].Value;
+                var copy = Reply(Post<AlertingController>("cAlertName=Al-C2&cReportName=Al.rpt&nAlertParameterSheetUID=" + copySheet + "&cEmailSubject=s&cEmailBody=b&lActive=-1" +
+                    "&AlertEventsToClone=" + HttpUtility.UrlEncode(packed[1]) + "&AlertParametersToClone=" + HttpUtility.UrlEncode(packed[2]) + "&AlertRecipientsToClone=" + HttpUtility.UrlEncode(packed[3]), (c, f) => c.Clone(f)));
+                Assert.True((bool)copy["success"]);
+                decimal copied = decimal.Parse((string)copy["message"]);
+                Assert.Equal(new[] { "Labs=Main | Annex", "Shift=Day" }, AlertParameter.GetList(p => p.nAlertUID == copied).Select(p => p.cName + "=" + p.cValue).OrderBy(s => s));
+            });
+        }
+
         // A report's parameter values go on a new sheet before any alert has them; posting a name again overwrites it.
         [Fact]
         public void ReportParametersAreKeptOnTheirSheetOncePerName()
