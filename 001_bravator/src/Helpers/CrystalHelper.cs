@@ -50,7 +50,7 @@ namespace bravator.Helpers
                 // scripts can show the message rather than receive an error page.
                 if (filterContext.HttpContext.Request.IsAjaxRequest())
                 {
-                    filterContext.Result = new JsonResult { Data = new bravator.Json.ExtValidationError { msg = L.__("INVALID_APPLICATION_MODE") } };
+                    filterContext.Result = new JsonResult { Data = new bravator.Json.ExtValidationError { msg = L.__("INVALID_APPLICATION_MODE") }, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
                 }
                 else
                 {
