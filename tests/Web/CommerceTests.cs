@@ -123,6 +123,10 @@ namespace Tests.Web
                 Assert.Equal(70m, Pricing.Retrieve(pricing).nPrice);
                 Succeeds(Reply(Posting<PricingController>().Delete(pricing)));
                 Assert.Equal(80.0, (double)Reply(Posting<EstimateItemController>().GetCost(type, tpd, null, customer, 1, false))["nCost"]);
+                // Without the contract the work order, which names no working facility, is invoiced at the standard price.
+                detail = JArray.FromObject(((JsonResult)Posting<InvoiceController>().PopulateDetailsGrid(0, workOrder)).Data)[0];
+                Assert.Equal("Standard price", (string)detail["cDescription"]);
+                Assert.Equal(160m, (decimal)detail["nExtendedAmount"]);
             });
         }
 
