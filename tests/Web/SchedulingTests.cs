@@ -227,6 +227,35 @@ namespace Tests.Web
             });
         }
 
+        // A monthly schedule on the 31st runs on the last day of a shorter month.
+        [Fact]
+        public void AMonthlyScheduleOnThe31stIsSaved()
+        {
+            SignedIn(() =>
+            {
+                decimal alert = decimal.Parse((string)Reply(Post<AlertingController>("cAlertName=Al-31&cReportName=Al.rpt&nAlertParameterSheetUID=1&cEmailSubject=s&cEmailBody=b&lActive=-1", (c, f) => c.Edit(0, f)))["message"]);
+                var schedule = Reply(Post<AlertingController>("nAlertUID=" + alert + "&nIntervalType=Monthly&nIntervalTarget=31&tDeliveryTime=2030-01-01 08:00&lActive=-1", (c, f) => c.EditSchedule(0, f)));
+                Assert.True((bool)schedule["success"]);
+                Assert.True(AlertEvent.Retrieve(decimal.Parse((string)schedule["message"])).tNextRunTime > DateTime.UtcNow.AddHours(-1));
+            });
+        }
+
+        // Deleting one of two alerts that share a parameter sheet leaves the sheet's parameters to the other.
+        [Fact]
+        public void DeletingAnAlertKeepsTheParametersOfASheetAnotherAlertShares()
+        {
+            SignedIn(() =>
+            {
+                decimal sheet = decimal.Parse((string)Reply(Post<AlertingController>("nAlertParameterSheetUID=0&cDescription=Shared&Lab=Main", (c, f) => c.GetParameters(0, f)))["message"]);
+                Func<string, decimal> alert = name => decimal.Parse((string)Reply(Post<AlertingController>("cAlertName=" + name + "&cReportName=Al.rpt&nAlertParameterSheetUID=" + sheet + "&cEmailSubject=s&cEmailBody=b&lActive=-1", (c, f) => c.Edit(0, f)))["message"]);
+                decimal first = alert("Shared-1");
+                alert("Shared-2");
+
+                Assert.True((bool)Reply(Posting<AlertingController>().Delete(first))["success"]);
+                Assert.Equal("Main", AlertParameter.GetList(p => p.nAlertParameterSheetUID == sheet && p.cName == "Lab").Single().cValue);
+            });
+        }
+
         // A report's parameter values go on a new sheet before any alert has them; posting a name again overwrites it.
         [Fact]
         public void ReportParametersAreKeptOnTheirSheetOncePerName()
