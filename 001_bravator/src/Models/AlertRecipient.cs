@@ -20,9 +20,9 @@ namespace bravator.Models {
 
         public string AuditDisplay {
             get {
-                // A value of -1 on either key means the link is not set yet, so there is nothing
-                // to describe and no lookup is attempted.
-                if (this.nAlertUID == -1 || this.nContactUID == -1) {
+                // A value of 0 or -1 on either key means the link is not set yet, so there is
+                // nothing to describe and no lookup is attempted.
+                if (this.nAlertUID <= 0 || this.nContactUID <= 0) {
                     return string.Empty;
                 }
                 // The related records load lazily on first read and are kept on this instance.
