@@ -181,6 +181,7 @@ namespace bravator.Models
         {
             using (NorbetraWebDataContext db = new NorbetraWebDataContext())
             {
+                this.UpdateControlFields(db, StampType.UpdateStamp);
                 return this.Delete(db);
             }
         }
