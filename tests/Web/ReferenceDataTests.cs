@@ -126,6 +126,18 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void ServiceNameIsEditedToOtherCaseAndAnotherRecordsNameIsRefused()
+        {
+            decimal id = decimal.Parse(Message(Reply<ServiceTypeController>((c, f) => c.Create(f), "cServiceType", "Calibration", "cServiceName", "Bench cal")));
+            Reply<ServiceTypeController>((c, f) => c.Create(f), "cServiceType", "Calibration", "cServiceName", "Field cal");
+
+            // Its own name in other letters is not a duplicate; another record's name is.
+            Assert.True((bool)At(Reply<ServiceTypeController>((c, f) => c.Edit(id, f), "nServiceTypeUID", id, "cServiceType", "Calibration", "cServiceName", "Bench Cal"), "success"));
+            Assert.Equal("Bench Cal", ServiceType.Retrieve(id).cServiceName);
+            Assert.False((bool)At(Reply<ServiceTypeController>((c, f) => c.Edit(id, f), "nServiceTypeUID", id, "cServiceType", "Calibration", "cServiceName", "field cal"), "success"));
+        }
+
+        [Fact]
         public void ComboEntriesOfAFieldAreListedInOrderAndATranslatedChoiceIsStoredByItsKey()
         {
             var redirect = (RedirectToRouteResult)Run<AvailableComboDataController>((c, f) => c.Create(new AvailableComboData { cText = "Hours" }));
