@@ -81,6 +81,18 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void ProcedureDeletedByAnotherUserIsRecordedAsDeletedByThem()
+        {
+            var created = (bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().Create(Form("cProcedureName=Flow check&cProcedureNumber=FL-1&lActive=1" + NoClones)));
+            decimal id = decimal.Parse(created.message);
+
+            context.Session["user"] = new NorbetraUser(new User { nUserUID = 2, cUsername = "tech" });
+            Assert.True(((bravator.Json.SimpleAjaxResult)Reply(Controller<ProcedureController>().Delete(id))).success);
+            using (var db = new NorbetraWebDataContext())
+                Assert.Equal(2m, db.Procedures.Single(p => p.nProcedureUID == id).nUpdateUserUID);
+        }
+
+        [Fact]
         public void ProcedureWithoutANameGetsTheModelsMessage()
         {
             var reply = (bravator.Json.ExtValidationError)Reply(Controller<ProcedureController>().Create(Form("cProcedureName=" + NoClones)));
