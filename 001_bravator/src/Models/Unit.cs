@@ -335,7 +335,7 @@ namespace bravator.Models
 
                 // Ensure unit symbol doesn't already exist or 
                 // ensure multiplier doesn't already exist for unit symbol
-                var q = from u in db.Units where u.cUnitSymbol == this.cUnitSymbol && u.nCode == int.Parse(code) && u.lDeleted == 0 && u.nConversionFactor == decimal.Parse(exponent)select u;
+                var q = from u in db.Units where u.nUnitUID != uid && u.cUnitSymbol == this.cUnitSymbol && u.nCode == int.Parse(code) && u.lDeleted == 0 && u.nConversionFactor == decimal.Parse(exponent)select u;
                 if (q.Any())
                 {
                     state.AddModelError("cUnitSymbol", L.__("UNIT_ALREADY_EXISTS_MSG"));
