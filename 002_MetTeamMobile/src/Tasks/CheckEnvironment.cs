@@ -201,7 +201,7 @@ namespace MetTeam_Mobile.Tasks
 
             // Is .NET Verion 4.0 installed?
             string windowsFilesDirectory = Environment.GetEnvironmentVariable("WINDIR") + @"\Microsoft.NET\Framework";
-            string[] subdirectories = Directory.GetDirectories(windowsFilesDirectory);
+            string[] subdirectories = Directory.Exists(windowsFilesDirectory) ? Directory.GetDirectories(windowsFilesDirectory) : new string[0];
             bool dotNetVstestFound = false;
 
             foreach (var path in subdirectories)
