@@ -12,7 +12,8 @@ namespace Tests.Mobile
     {
         class Step : Procedure
         {
-            readonly bool ok; readonly List<string> log;
+            bool ok; readonly List<string> log;
+            public bool Ok { set { ok = value; } }
             public Step(string name, bool ok, List<string> log) : base(name) { this.ok = ok; this.log = log; }
             protected override ActionResultToken Execute() { log.Add("execute " + GetName()); return new ActionResultToken(ok, ok ? null : "broken"); }
             protected override ActionResultToken RollBack() { log.Add("undo " + GetName()); return new ActionResultToken(true); }
@@ -46,6 +47,30 @@ namespace Tests.Mobile
                 "rollback B", "rolled back B", "rollback A", "rolled back A",
                 "fail B: broken", "finish False",
             }, log.FindAll(l => !l.StartsWith("execute") && !l.StartsWith("undo")));
+        }
+
+        [Fact]
+        public void ASecondRunRollsBackOnlyItsOwnSteps()
+        {
+            GlobalStore.SetValue("METCAL_ENABLED", false);
+            var log = new List<string>();
+            var done = new AutoResetEvent(false);
+            var manager = new ProcedureManager(new ConcurrentExclusiveSchedulerPair().ExclusiveScheduler);
+            var b = new Step("B", true, log);
+            manager.RegisterAction(new Step("A", true, log));
+            manager.RegisterAction(b);
+            manager.onFinish = (p, a) => { log.Add("finish " + a); done.Set(); };
+
+            manager.Start();
+            Assert.True(done.WaitOne(10000));
+            b.Ok = false;
+            manager.Start();
+            Assert.True(done.WaitOne(10000));
+
+            Assert.Equal(new[] {
+                "execute A", "execute B", "finish True",
+                "execute A", "execute B", "undo B", "undo A", "finish False", // the first run's steps are not undone again
+            }, log);
         }
     }
 }
