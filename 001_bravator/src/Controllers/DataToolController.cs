@@ -432,10 +432,10 @@ namespace bravator.Controllers
 
         private int AddFile(byte[] file)
         {
-            // Whole seconds since 0001-01-01 UTC, truncated to int. Two exports in the same second
-            // get consecutive ids through the loop below, so an id is unique only while earlier
-            // entries are still stored.
-            int fileId = (int)(DateTime.UtcNow.Ticks / 1e7);
+            // A random id; a taken one moves on to the next free id through the loop below.
+            byte[] idBytes = new byte[4];
+            using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create()) rng.GetBytes(idBytes);
+            int fileId = BitConverter.ToInt32(idBytes, 0) & int.MaxValue;
 
             // The file store lives in application state and is shared by every user and request.
             // It keeps each export in memory until RetrieveFile collects it.
@@ -453,6 +453,13 @@ namespace bravator.Controllers
                     fileId = fileId + 1;
 
                 files.Add(fileId, file);
+
+                if (HttpContext.Application["fileOwners"] == null)
+                {
+                    HttpContext.Application["fileOwners"] = new Dictionary<int, string>();
+                }
+
+                (HttpContext.Application["fileOwners"] as Dictionary<int, string>)[fileId] = User.Identity.Name;
             }
             finally
             {
@@ -476,7 +483,10 @@ namespace bravator.Controllers
 
                 var files = HttpContext.Application["files"] as Dictionary<int, byte[]>;
 
-                if (files.ContainsKey(fileId))
+                var owners = HttpContext.Application["fileOwners"] as Dictionary<int, string>;
+
+                // Only the user who made the export can collect it.
+                if (files.ContainsKey(fileId) && owners != null && owners.ContainsKey(fileId) && owners[fileId] == User.Identity.Name)
                 {
                     file = files[fileId];
                 }
@@ -488,6 +498,7 @@ namespace bravator.Controllers
                 // Each export can be downloaded once only. The entry is removed before the response is
                 // written, so a repeated request for the same id returns null.
                 files.Remove(fileId);
+                owners.Remove(fileId);
             }
             finally
             {
