@@ -173,6 +173,12 @@ namespace Tests.Web
                 { "cDescription", "Semicolons" }, { "nImportDefinitionUID", definitionId.ToString() }, { "cSeparator", ";" }, { "cDateFormat1", "MM/dd/yyyy" },
                 { "lConvertToCaps", "0" }, { "lUseTab", "0" }, { "lUseInCalStandardsOnly", "0" }, { "nDefaultFacilityUID", "1" } })));
             Assert.True(setup.success, setup.message);
+            // A setup that reads tab-separated files is saved with no separator typed: the tab is its separator.
+            var tabbed = Data(Call<ImportController, ActionResult>(c => c.EditImportSetup(0, new FormCollection {
+                { "cDescription", "Tabs" }, { "nImportDefinitionUID", definitionId.ToString() }, { "cSeparator", "" }, { "cDateFormat1", "MM/dd/yyyy" },
+                { "lConvertToCaps", "0" }, { "lUseTab", "1" }, { "lUseInCalStandardsOnly", "0" }, { "nDefaultFacilityUID", "1" } }))) as SimpleAjaxResult;
+            Assert.True(tabbed != null && tabbed.success);
+            Assert.Equal("\t", Call<ImportController, string>(c => ImportSetup.Retrieve(decimal.Parse(tabbed.message)).cSeparator.TrimEnd(' ')));
 
             string run = Call<ImportController, string>(c => c.RunImport(false, 0, new FormCollection { { "nImportSetupUID", setup.message }, { "cFileName", "assets.csv" }, { "nSkipHeaderRows", "1" } }));
             decimal importId = decimal.Parse((string)Newtonsoft.Json.Linq.JObject.Parse(run)["message"]);
