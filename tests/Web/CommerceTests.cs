@@ -236,6 +236,8 @@ namespace Tests.Web
         {
             SignedIn(() =>
             {
+                // The list's Add opens an empty part's screen.
+                Assert.Equal(0, ((RedirectToRouteResult)Posting<PartController>().Create()).RouteValues["id"]);
                 decimal part = decimal.Parse((string)Post<PartController>("cPartNumber=PT-1&cDescription=Fuse&nItemPrice=2&lActive=1&ExtendedData=", (c, f) => c.Edit(0, f))["message"]);
                 Post<PartController>("cPartNumber=PT-2&cDescription=Knob&lActive=1&ExtendedData=", (c, f) => c.Edit(0, f));
                 var listed = Reply(Posting<PartController>().ListData(filterColumn: "cPartNumber", filterValue: "PT-"));
