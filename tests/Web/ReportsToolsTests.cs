@@ -76,8 +76,9 @@ namespace Tests.Web
         public void ReportBrowserListsTheFoldersReportsAndPreviewRendersTheChosenOneAsAPdf()
         {
             string folder = Path.Combine(Path.GetTempPath(), "a7-reports-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(folder, "Lab"));
-            foreach (var name in new[] { "Calibrations Due.rpt", "calendar.rpt", "Lab/Turnaround.rpt" }) System.IO.File.WriteAllText(Path.Combine(folder, name), "report");
+            Directory.CreateDirectory(Path.Combine(folder, "Lab", "Bench 1"));
+            Directory.CreateDirectory(Path.Combine(folder, "Lab", "Bench 2"));
+            foreach (var name in new[] { "Calibrations Due.rpt", "calendar.rpt", "Lab/Turnaround.rpt", "Lab/Bench 1/Torque.rpt", "Lab/Bench 2/Mass.rpt" }) System.IO.File.WriteAllText(Path.Combine(folder, name), "report");
             SetDefault("Reports - Default Reports directory", folder);
             SetDefault("Reports - Default System directory", folder);
             try
@@ -88,6 +89,10 @@ namespace Tests.Web
                 string tree = Call<ReportController, string>(c => c.GetReportList().ToString());
                 Assert.Contains("\"text\": \"Lab\"", tree);
                 Assert.Contains("{ \"leaf\": true, \"text\": \"Turnaround.rpt\"}", tree);
+                // The subfolder's own folders are siblings under it, each with its report (the tree is JSON, Ext.decode).
+                var lab = Newtonsoft.Json.Linq.JArray.Parse(tree)[0]["children"].Single(n => (string)n["text"] == "Lab");
+                Assert.Equal(new[] { "Bench 1: Torque.rpt", "Bench 2: Mass.rpt", "Turnaround.rpt" },
+                    lab["children"].Select(n => (string)n["text"] + (n["children"] == null ? "" : ": " + string.Join(", ", n["children"].Select(c => (string)c["text"])))).OrderBy(t => t));
 
                 Assert.True(((SimpleAjaxResult)Data(Call<CrystalController, ActionResult>(c => c.DoesReportExist("Turnaround")))).success);
                 Assert.False(((SimpleAjaxResult)Data(Call<CrystalController, ActionResult>(c => c.DoesReportExist("Missing")))).success);
