@@ -143,6 +143,8 @@ namespace Tests.Web
                 Sql("DROP DATABASE A8Laptop");
 
                 string token = AdminToken();
+                // A workstation the server has no record of gets the reason, not a server error.
+                Assert.Equal("Could not locate workstation record.", Call<RemoteController, string>(c => c.CheckIn(outPackage + ".bak", "A8-NO-SUCH-LAPTOP", token, outPackageUid: outPackage), signedIn: false));
                 string taken = Call<RemoteController, string>(c => c.CheckIn(outPackage + ".bak", "A8-LAPTOP", token, outPackageUid: outPackage), signedIn: false);
                 decimal inPackage = decimal.Parse(taken);
                 Assert.Equal(1, Wait(inPackage, "A8-LAPTOP"));
