@@ -179,6 +179,7 @@ namespace bravator.Controllers
             return Json(new Json.SimpleAjaxResult(true, L.__("QUOTE_SAVED_MSG")));
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             var currentRecord = Estimate.Retrieve(id);
