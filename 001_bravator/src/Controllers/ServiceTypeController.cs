@@ -92,6 +92,7 @@ namespace bravator.Controllers
             return Json(new SimpleAjaxResult(true, record.nServiceTypeUID.ToString()));
 		}
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             var record = ServiceType.Retrieve(id);
