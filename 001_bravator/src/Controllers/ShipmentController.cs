@@ -178,6 +178,7 @@ namespace bravator.Controllers
 			return Json(new SimpleAjaxResult(true, L.__("SHIPMENT_SAVED_MSG")));
 		}
 
+		[HttpPost]
 		public ActionResult Delete(decimal id)
 		{
 			var record = Shipment.Retrieve(id);
