@@ -317,6 +317,7 @@ namespace bravator.Controllers
             }
         }
 
+        [HttpPost]
         public JsonResult Delete(decimal id)
         {
             Models.File record = Models.File.Retrieve(id);
