@@ -120,6 +120,7 @@ namespace bravator.Controllers
             return Json(new SimpleAjaxResult(true, L.__("PART_SAVED_MSG")));
         }
         
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             Part part = Part.Retrieve(id);
