@@ -238,6 +238,7 @@ namespace bravator.Controllers
 
             }
         }
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             SystemDefault systemDefaults = SystemDefault.Retrieve(id);
