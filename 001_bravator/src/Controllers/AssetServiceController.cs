@@ -131,6 +131,7 @@ namespace bravator.Controllers
 			}
 
         }
+		[HttpPost]
 		public ActionResult Delete(decimal id)
 		{
             var assetService = AssetService.Retrieve(id);
