@@ -130,6 +130,7 @@ namespace bravator.Controllers
 
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             Unit unit = Unit.Retrieve(id);
