@@ -100,6 +100,7 @@ namespace bravator.Controllers
 			return Json(new SimpleAjaxResult(true, L.__("FACILITYJOBLINK_SAVED_MSG")));
 		}
 
+		[HttpPost]
 		public ActionResult Delete(decimal id)
 		{
 			var model = FacilityJobLink.Retrieve(id);
