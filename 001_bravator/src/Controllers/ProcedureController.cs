@@ -217,6 +217,7 @@ namespace bravator.Controllers
 			return r;
 		}
 
+        [HttpPost]
         public JsonResult Delete(decimal id)
         {
             var p = Procedure.Retrieve(id);
