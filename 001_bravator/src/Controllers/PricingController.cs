@@ -87,6 +87,7 @@ namespace bravator.Controllers
             return Json(new SimpleAjaxResult(true, L.__("PRICING_SAVED_MSG")));
         }
 
+        [HttpPost]
         public ActionResult Delete(decimal id)
         {
             Pricing pricing = Pricing.Retrieve(id);
