@@ -101,9 +101,9 @@ namespace bravator.Controllers
         [HttpPost]
         public JsonResult Delete(decimal id)
         {
-            var deleter= Contact.Retrieve(id);
+            var contact= Contact.Retrieve(id);
 
-            var result = deleter.Delete();
+            var result = contact.Delete();
 
             return Json(Helper.ProcessDeleteResult(result));
         }

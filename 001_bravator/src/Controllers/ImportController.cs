@@ -847,7 +847,7 @@ namespace bravator.Controllers
 
             // The log name holds the date and the import id, so a second rollback of the same
             // import on the same day overwrites the earlier file.
-            string appE = "Rollback " + DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day + " [" + nImportUID + "].txt";
+            string rollbackFileName = "Rollback " + DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day + " [" + nImportUID + "].txt";
             
             string basePath = Request.MapPath("~/Logs/Import/");
             
@@ -861,7 +861,7 @@ namespace bravator.Controllers
 				basePath += "/";
 			}
         
-			basePath += appE;
+			basePath += rollbackFileName;
 
 			System.IO.File.WriteAllText(basePath, rollBackLog.ToString());
 
@@ -907,12 +907,12 @@ namespace bravator.Controllers
 		{
 			try
 			{
-				var game_object = NorbetraWebDataContext.Retrieve(table, uid) as MetTrackModel;
+				var record = NorbetraWebDataContext.Retrieve(table, uid) as MetTrackModel;
 
 				//everything will be ok as long as object hasn't been deleted already... shouldn't be.
-                if (game_object != null)
+                if (record != null)
                 {
-                    byte result = game_object.Delete();
+                    byte result = record.Delete();
 
                     if (result == 0)
                     {
@@ -1113,7 +1113,7 @@ namespace bravator.Controllers
 
                 for (int j = 0; j < columns.Count(); j++)
                 {
-                    string archetype = string.Format("{0}", "Column " + j);
+                    string columnName = string.Format("{0}", "Column " + j);
                     string value = "N/A";
 
                     // A row with fewer parts than there are mapped columns shows "N/A" in the
@@ -1123,7 +1123,7 @@ namespace bravator.Controllers
                         value = parts[j];
                     }
 
-                    dataSource.Append("\"" + HttpUtility.JavaScriptStringEncode(archetype) + "\":\"" + HttpUtility.JavaScriptStringEncode(value) + "\",");
+                    dataSource.Append("\"" + HttpUtility.JavaScriptStringEncode(columnName) + "\":\"" + HttpUtility.JavaScriptStringEncode(value) + "\",");
                 }
 
                 dataSource = dataSource.Remove(dataSource.Length - 1, 1);
