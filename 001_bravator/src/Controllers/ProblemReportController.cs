@@ -88,7 +88,7 @@ namespace bravator.Controllers
                                     { 
                                         nProblemReportsUID = ProblemReportID,
                                         nFileUID = FileID,
-                                        lPrivate = (bool)(Private??false)?1:0
+                                        lPrivate = (Private??false)?1:0
                                     };
 
             var key = problemReportFile.Insert();
