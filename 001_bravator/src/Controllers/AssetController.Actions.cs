@@ -423,8 +423,7 @@ namespace bravator.Controllers
         {
             Asset m = Asset.Retrieve(id);
             //Make soft delete message less confusing as to who deleted this
-            var userTheSoftDeleter = NorbetraUser.CurrentUser.nUserUID;
-            m.nUpdateUserUID = userTheSoftDeleter;
+            m.nUpdateUserUID = NorbetraUser.CurrentUser.nUserUID;
             byte delResult = m.Delete();
             if (delResult == 0)
             {
