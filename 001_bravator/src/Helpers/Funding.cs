@@ -310,11 +310,11 @@ namespace bravator.Helpers
                 // the base price plus the ISO fee is then discounted.
                 if (notIncludeLabor != "")
                 {
-                    dblCustomerDiscount = (double)(dblTotal * (double)dblCustomerDiscountRate * 0.01);
+                    dblCustomerDiscount = dblTotal * (double)dblCustomerDiscountRate * 0.01;
                 }
                 else
                 {
-                    dblCustomerDiscount = (double)((dblTotal + dblLaborCost) * (double)dblCustomerDiscountRate * 0.01);
+                    dblCustomerDiscount = (dblTotal + dblLaborCost) * (double)dblCustomerDiscountRate * 0.01;
                 }
                 if (dblCustomerDiscount != 0)
                 {
@@ -359,11 +359,11 @@ namespace bravator.Helpers
                 // quantity.
                 if (expediteFee > 0)
                 {
-                    dblCustomerDiscount = (double)(decimal)expediteFee;
+                    dblCustomerDiscount = (double)expediteFee;
                 }
                 else
                 {
-                    dblCustomerDiscount = (double)(decimal)wrkExpediteFee;
+                    dblCustomerDiscount = (double)wrkExpediteFee;
                 }
 
                 if (dblCustomerDiscount != 0)
