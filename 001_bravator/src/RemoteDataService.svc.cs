@@ -66,7 +66,7 @@ namespace bravator {
         protected override void HandleException(HandleExceptionArgs args) {
             var webRequest = HttpContext.Current;
 
-            Logger.Log(args.Exception, webRequest, (System.Web.Routing.RouteData)null);
+            Logger.Log(args.Exception, webRequest, null);
             base.HandleException(args);
         }
     }

@@ -344,7 +344,7 @@ namespace bravator
 
         internal static string GetPrimaryKey(string table)
         {
-            DataSet set = ExecuteDataSet(ConnectionString, "SELECT name FROM sys.columns WHERE sys.columns.object_id=OBJECT_ID(@table) AND column_id=1", new SqlParameter("@table", (object)table));
+            DataSet set = ExecuteDataSet(ConnectionString, "SELECT name FROM sys.columns WHERE sys.columns.object_id=OBJECT_ID(@table) AND column_id=1", new SqlParameter("@table", table));
             try
             {
                 return set.Tables[0].Rows[0][0].ToString();
@@ -763,7 +763,7 @@ namespace bravator
             return SB.ToString();
         }
 
-        public static string GenerateTableQuery(NorbetraWebDataContext ctx, string tableName, bool useUci = false, decimal singleUID = (decimal)-1)
+        public static string GenerateTableQuery(NorbetraWebDataContext ctx, string tableName, bool useUci = false, decimal singleUID = -1)
         {
             var sb = new StringBuilder();
             string cFromClause = "";

@@ -449,7 +449,7 @@ namespace bravator.Helpers
             foreach (var w in CallSheetPartsLink.GetList(x => x.nCallSheetUID == nCallSheetUID2, false))
             {
                 // Each part contributes quantity times unit cost, for example 4 * 12.50 = 50.
-                dblPartCost += (double)((decimal)w.nQuantity * w.nCost);
+                dblPartCost += (double)(w.nQuantity * w.nCost);
                 if (details != null)
                 {
                     if (createDetails)
@@ -458,8 +458,8 @@ namespace bravator.Helpers
                         {
                             nCallSheetUID = nCallSheetUID2,
                             nCost = w.nCost,
-                            nQuantity = (decimal)w.nQuantity,
-                            nExtendedAmount = (decimal)w.nQuantity * w.nCost,
+                            nQuantity = w.nQuantity,
+                            nExtendedAmount = w.nQuantity * w.nCost,
                             cDescription = "Part cost",
                             cTransActionType = "Part"
                         };

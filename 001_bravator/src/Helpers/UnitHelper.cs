@@ -88,7 +88,7 @@ namespace bravator.Helpers
                 cBaseUnit = baseUnit,
                 cUnitSymbol = prefix + baseUnit,
                 nCode = baseUnit[0],
-                nConversionFactor = (decimal)GetConversionFactorExponentFromPrefix(prefix),
+                nConversionFactor = GetConversionFactorExponentFromPrefix(prefix),
                 nUnitType = 0,
                 nScale = null,
                 cAtTemperature = null,

@@ -106,7 +106,7 @@ namespace bravator.Helpers
         public IIdentity Identity
         {
             // Always null, so code reading Identity gets no name or authentication state.
-            get { return (IIdentity)null; }
+            get { return null; }
         }       
 
         public bool IsInRole(string role)
