@@ -165,7 +165,7 @@ public string AuditDisplay { get { return cAlertName; } }
     {
             // -1 marks an instance as not yet saved. Insert replaces it with the key returned by
             // the database.
-            this.nAlertUID = (decimal)-1;
+            this.nAlertUID = -1;
     }
 
     // Database table name

@@ -152,7 +152,7 @@ namespace bravator.Models {
 
 			// The procedure writes the new key back through the ref parameter. If it comes back
 			// null, nUID.Value throws an InvalidOperationException.
-			decimal? nUID = (decimal)0;
+			decimal? nUID = 0;
 			
 			//4. Call stored procedure or other update logic
 			db.spl_AssetLog_INSERT(this.nAssetUID, this.cPhysicalLocation, this.cDisposition, this.cChangedBy, this.cChangeNotes, this.cBarcode, this.cID, 
@@ -255,7 +255,7 @@ namespace bravator.Models {
 		/// </summary>
 		[Newtonsoft.Json.JsonIgnore]
 		[ScriptIgnore]
-		public override decimal PrimaryKey { get { return (decimal)this.nAssetLogUID; } }
+		public override decimal PrimaryKey { get { return this.nAssetLogUID; } }
 
 		/// <summary>
 		/// IsDbGenerated is false because the key is set from the insert procedure's output, not

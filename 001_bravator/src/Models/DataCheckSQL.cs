@@ -62,7 +62,7 @@ namespace bravator.Models
         {
             // A new object starts with key -1 so it is never mistaken for a stored record; Insert
             // replaces it with the key returned by the stored procedure.
-            nDataCheckSQLUID = (decimal)-1;
+            nDataCheckSQLUID = -1;
         }
         
         [JsonIgnore]

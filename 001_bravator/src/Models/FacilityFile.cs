@@ -193,7 +193,7 @@ namespace bravator.Models
         internal override byte Delete(NorbetraWebDataContext db)
 		{
             // As with Insert, a null left by the procedure makes the cast on return throw.
-            byte? rv = (byte)0;
+            byte? rv = 0;
             // Delete applies no stamp. The update user and facility are sent exactly as they
             // currently stand on the object.
             db.spl_FacilityFiles_DELETE(this.nFacilityFileUID, this.nUpdateUserUID, this.nUpdateFacilityUID, ref rv);

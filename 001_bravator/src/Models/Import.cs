@@ -171,7 +171,7 @@ namespace bravator.Models
         {
             // Starts at 0 so the ref argument is non-null; the procedure writes its result code
             // into it.
-            byte? returnValue = (byte)0;
+            byte? returnValue = 0;
             // Passes the update user and facility as they stand; no stamp is applied first, unlike
             // Insert and Update.
             db.spl_Imports_DELETE(nImportUID, nUpdateUserUID, nUpdateFacilityUID, ref returnValue);

@@ -199,7 +199,7 @@ public static IEnumerable<InvoiceItemDetail> GetList(System.Linq.Expressions.Exp
 		this.UpdateControlFields(db, StampType.AddStamp);
 		// This starts at 0 so that newID.Value cannot throw if the procedure leaves it set. If the
 		// procedure writes null back, .Value throws InvalidOperationException.
-		Nullable<decimal> newID = (decimal)0;
+		Nullable<decimal> newID = 0;
 			// The new key comes back through the ref parameter. nInvoiceItemDetailUID is not
 			// passed, so the value set in the constructor or by GetNewUID never reaches the
 			// insert.

@@ -167,7 +167,7 @@ namespace bravator.Models
 
             // The out parameter of the procedure is a nullable decimal, so it is seeded with 0. If
             // the procedure hands back null, newId.Value throws InvalidOperationException.
-            decimal? newId = (decimal)0;
+            decimal? newId = 0;
 
             db.spl_JobNumberFiles_INSERT( 
                 nJobNumberUID, 
@@ -212,7 +212,7 @@ namespace bravator.Models
 		}
 		internal override byte Delete(Models.NorbetraWebDataContext db)
 		{
-            byte? deleteResult = (byte)0;
+            byte? deleteResult = 0;
             // The user and facility passed here are whatever the object already holds. This method
             // does not refresh the stamps first.
             db.spl_JobNumberFiles_DELETE(nJobNumberFileUID, nUpdateUserUID, nUpdateFacilityUID, ref deleteResult);

@@ -143,7 +143,7 @@ namespace bravator.Models
         {
 		    // The procedure reports the deleted flag through this ref. lDeleting.Value throws if
 		    // it comes back null.
-		    byte? lDeleting = (byte)0;
+		    byte? lDeleting = 0;
 		    db.spl_SecurityGroups_DELETE(this.nSecurityGroupUID, this.nUpdateUserUID, this.nUpdateFacilityUID, ref lDeleting);
 
             return lDeleting.Value;

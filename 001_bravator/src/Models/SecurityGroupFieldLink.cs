@@ -175,7 +175,7 @@ namespace bravator.Models {
         {
             // The delete procedure reports its result through plReturn; the cast throws if it
             // comes back null.
-            byte? plReturn = (byte)0;
+            byte? plReturn = 0;
             // Delete does not refresh the update stamps, so whatever nUpdateUserUID and
             // nUpdateFacilityUID already hold are passed on.
             db.spl_SecurityGroupFieldLinks_DELETE(nSecurityGroupFieldLinkUID, nUpdateUserUID, nUpdateFacilityUID, ref plReturn);

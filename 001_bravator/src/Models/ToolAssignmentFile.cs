@@ -204,7 +204,7 @@ namespace bravator.Models
             UpdateControlFields(db, StampType.AddStamp);
             // Starts at 0 and is overwritten by the procedure's output parameter. If the procedure
             // sets it to null, .Value throws and the key is not assigned.
-            decimal? nToolAssignmentFileUID = (decimal)0;
+            decimal? nToolAssignmentFileUID = 0;
             db.spl_ToolAssignmentFiles_INSERT(this.nToolAssignmentUID, this.nFileUID, this.lPrivate, this.lActive, this.lDeleted, this.lApproved, this.lAdded, this.nAddFacilityUID, this.nAddUserUID, this.nImportUID, ref nToolAssignmentFileUID);
             // The key is copied back so later Update or Delete calls on this instance target the
             // new row.
