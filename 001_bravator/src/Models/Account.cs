@@ -143,8 +143,7 @@ namespace bravator.Models
 
 		internal static IQueryable<Account> GetList(bool includeInactive, NorbetraWebDataContext db)
 		{
-			IQueryable<Account> rval = db.spl_Accounts_LIST(includeInactive ? 1 : 0).ToList().AsQueryable();
-			return rval;
+			return db.spl_Accounts_LIST(includeInactive ? 1 : 0).ToList().AsQueryable();
 		}
 
 		public static IEnumerable<Account> GetList(Expression<Func<Account, bool>> predicate, bool includeInactive = false)

@@ -121,9 +121,7 @@ namespace bravator.Models
 		{
 
             // Returns null when no row has this key, so callers must check for null.
-            var obj = db.spl_ConfigTableColumns_RETRIEVE(id).FirstOrDefault();
-
-            return obj;
+            return db.spl_ConfigTableColumns_RETRIEVE(id).FirstOrDefault();
 		}
 
 		///<summary>

@@ -413,8 +413,7 @@ namespace bravator.Models
 
             var num = db.spl_Help_RETRIEVE(id);
             // This returns null when the procedure yields no row for the ID.
-            var obj = num.FirstOrDefault();
-            return obj;
+            return num.FirstOrDefault();
         }
 
 

@@ -149,8 +149,7 @@ namespace bravator.Models
         {
             // Returns null when no row has this id, so callers must check for null before using
             // the result.
-            var rtn = db.spl_DataToolLogs_RETRIEVE(id).FirstOrDefault();
-            return rtn;
+            return db.spl_DataToolLogs_RETRIEVE(id).FirstOrDefault();
         }
 
         public static IQueryable<DataToolLog> GetList(bool includeInactive=false)

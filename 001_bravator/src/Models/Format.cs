@@ -129,8 +129,7 @@ namespace bravator.Models {
 		internal static Format Retrieve(decimal id, NorbetraWebDataContext db)
 		{
 			// Yields null when no row has this id.
-			var result = db.spl_Formats_RETRIEVE(id).FirstOrDefault();
-			return result;
+			return db.spl_Formats_RETRIEVE(id).FirstOrDefault();
 		}
 
 		public static IQueryable<Format> GetList(bool includeInactive = false)

@@ -134,8 +134,7 @@ namespace bravator.Models
         internal static ImportDefault Retrieve(decimal id, NorbetraWebDataContext db)
         {
             // Returns null when no row matches id.
-            var result = db.spl_ImportDefaults_RETRIEVE(id).FirstOrDefault();
-            return result;
+            return db.spl_ImportDefaults_RETRIEVE(id).FirstOrDefault();
         }
 
         public static IQueryable<ImportDefault> GetList(bool includeInactive = false)

@@ -135,8 +135,7 @@ namespace bravator.Models
 		{
 			// FirstOrDefault gives null when no row has this id. Callers must handle a null
 			// result.
-			ManualTemplateRow row = (db.spl_ManualTemplateRows_RETRIEVE(id)).FirstOrDefault();
-			return row;
+			return (db.spl_ManualTemplateRows_RETRIEVE(id)).FirstOrDefault();
 		}
 
 		public static IQueryable<ManualTemplateRow> GetList(bool includeInactive = false)

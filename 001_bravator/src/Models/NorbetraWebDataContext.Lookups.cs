@@ -51,8 +51,7 @@ namespace bravator.Models
 
 			// The target Retrieve must take a single decimal argument; a different signature makes
 			// Invoke throw. The result may be null when no row has that key.
-			object obj = retrieveMethod.Invoke(null, new object[] { UID });
-            return obj;
+			return retrieveMethod.Invoke(null, new object[] { UID });
         }
     }
 }

@@ -131,8 +131,7 @@ namespace bravator.Models
         {
             // FirstOrDefault yields null when the procedure returns no row for the id, so callers
             // must handle a null Part.
-            Part Record = db.spl_Parts_RETRIEVE(id).FirstOrDefault();
-            return Record;
+            return db.spl_Parts_RETRIEVE(id).FirstOrDefault();
         }
 
         /// <summary>

@@ -1273,8 +1273,7 @@ namespace bravator.Models
 		internal static TypesEx Retrieve(decimal id, NorbetraWebDataContext db)
 		{
 			// Returns null when the procedure yields no row for the given key.
-			var d = db.spl_TypesEx_RETRIEVE(id).FirstOrDefault();
-			return d;
+			return db.spl_TypesEx_RETRIEVE(id).FirstOrDefault();
 		}
 
 		/// <summary>
