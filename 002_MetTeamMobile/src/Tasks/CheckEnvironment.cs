@@ -158,7 +158,6 @@ namespace MetTeam_Mobile.Tasks
                 dataLoader.Dispose();
                 comm.Dispose();
 
-                // MET/TAGS-2140:
                 // Read the version of SQL Server on the server for later comparison with the local workstation's version
                 SimpleLogger.Log("Querying version of SQL Server on the server...");
                 query = @"SELECT @@version";

@@ -210,7 +210,7 @@ namespace MetTeam_Mobile.Tasks
                                 }
 
                                 SimpleLogger.Log("Determining directory path...");
-                                // - MET/TAGS-2146 -- we can safely rename the backed up database to the Package UId
+                                // We can safely rename the backed up database to the Package UId
                                 SimpleLogger.Log("Local directory determined to be " + localPath);
                                 if (Directory.Exists(localPath))
                                 {
