@@ -146,10 +146,10 @@ namespace MetTeam_Mobile
             get
             {
                 var s = Get("TransactionUID");
-                decimal da = 0;
+                decimal uid = 0;
                 if (s != null)
-                    decimal.TryParse(s, out da);
-                return da;
+                    decimal.TryParse(s, out uid);
+                return uid;
             }
         }
 

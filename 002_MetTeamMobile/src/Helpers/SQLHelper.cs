@@ -26,11 +26,11 @@ namespace MetTeam_Mobile.Helpers
             return conn;
         }
 
-        public static void ExecuteNonQuery(string SQL, List<SqlParameter> parameters = null, SqlConnection connString = null)
+        public static void ExecuteNonQuery(string SQL, List<SqlParameter> parameters = null, SqlConnection connection = null)
         {
             // A connection passed in is closed and disposed here too, so a caller must not reuse
             // it afterwards.
-            SqlConnection conn = connString ?? getConnection();
+            SqlConnection conn = connection ?? getConnection();
             SqlCommand comm = new SqlCommand(SQL, conn);
 
             // Logs the full connection string, including any credentials in it.
@@ -343,14 +343,14 @@ namespace MetTeam_Mobile.Helpers
         {
             int packageType = 0;
             bool result = false;
-            decimal da = Settings.nPackageUID;
+            decimal packageUID = Settings.nPackageUID;
 
             List<SqlParameter> parameters = new List<SqlParameter>();
-            parameters.Add(new SqlParameter("nPackageHistoryUID", da));
+            parameters.Add(new SqlParameter("nPackageHistoryUID", packageUID));
 
-            SimpleLogger.Log(string.Format("Checking package {0}...", da));
-            string selectWorkstations = "SELECT TOP 1 nPackageType FROM PackageHistory WHERE nPackageHistoryUID=@nPackageHistoryUID AND (tExportDate IS NOT NULL OR nPackageType >= 6) AND lActive <> 0 AND lDeleted = 0";
-            ExecuteReader(selectWorkstations, x =>
+            SimpleLogger.Log(string.Format("Checking package {0}...", packageUID));
+            string selectPackage = "SELECT TOP 1 nPackageType FROM PackageHistory WHERE nPackageHistoryUID=@nPackageHistoryUID AND (tExportDate IS NOT NULL OR nPackageType >= 6) AND lActive <> 0 AND lDeleted = 0";
+            ExecuteReader(selectPackage, x =>
             {
                 SimpleLogger.Log("Found a PackageHistory record that meets the criteria!");
                 var val = x.GetValue(0);

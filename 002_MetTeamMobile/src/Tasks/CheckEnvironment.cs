@@ -69,9 +69,9 @@ namespace MetTeam_Mobile.Tasks
             string machineName = Environment.MachineName.Trim();
             SimpleLogger.Log("Derriving workstation name... " + machineName);
             SimpleLogger.Log("Checking for access to the MET/TEAM database.");
-            string odataConnection = Settings.WebConfig;
+            string connectionString = Settings.WebConfig;
 
-            if(string.IsNullOrEmpty(odataConnection))
+            if(string.IsNullOrEmpty(connectionString))
             {
                 SimpleLogger.Log("Cannot connect to the MET/TEAM database. Installation cannot continue.");
                 return new ActionResultToken(false, Lang.MOBILE_ERROR_CONNECTION);
@@ -79,12 +79,12 @@ namespace MetTeam_Mobile.Tasks
 
             // The password is stripped from a copy used only for logging; the connection itself
             // still uses the full string.
-            SqlConnectionStringBuilder logBuilder = new SqlConnectionStringBuilder(odataConnection);
+            SqlConnectionStringBuilder logBuilder = new SqlConnectionStringBuilder(connectionString);
             logBuilder.Remove("Password");
             SimpleLogger.Log("Attempting to use the following connection information: " + logBuilder);
 
             // Is the workstation already checked out? And is the time synced at all?
-            using (SqlConnection conn = new SqlConnection(odataConnection))
+            using (SqlConnection conn = new SqlConnection(connectionString))
             {
                 SimpleLogger.Log("Connection established! Verifying workstation isn't checked out.");
 
@@ -201,7 +201,7 @@ namespace MetTeam_Mobile.Tasks
             // Is .NET Verion 4.0 installed?
             string windowsFilesDirectory = Environment.GetEnvironmentVariable("WINDIR") + @"\Microsoft.NET\Framework";
             string[] subdirectories = Directory.Exists(windowsFilesDirectory) ? Directory.GetDirectories(windowsFilesDirectory) : new string[0];
-            bool dotNetVstestFound = false;
+            bool dotNet4Found = false;
 
             foreach (var path in subdirectories)
             {
@@ -215,13 +215,13 @@ namespace MetTeam_Mobile.Tasks
 
                     if (fileDirectory.StartsWith("v4."))
                     {
-                        dotNetVstestFound = true;
+                        dotNet4Found = true;
                         break;
                     }
                 }
             }
 
-            if (!dotNetVstestFound)
+            if (!dotNet4Found)
             {
                 SimpleLogger.Log("Thet .NET Framework 4.0 could not be found.");
                 return new ActionResultToken(false, Lang.MOBILE_ERROR_NO_DOT_NET_4);

@@ -47,13 +47,13 @@ namespace MetTeam_Mobile.Tasks
             SimpleLogger.Log("Found Web.Config! Traversing the XML");
             var xml = XDocument.Load(cfg.file);
             SimpleLogger.Log("XML Loaded, replacing connection strings...");
-            var connectionStringsAndAuthentication = (from configuration
+            var connectionStrings = (from configuration
                                                       in xml.Descendants("configuration")
                                                           .Descendants("connectionStrings")
                                                           .Descendants("add")
                                                       select configuration);
 
-            foreach (var prop in connectionStringsAndAuthentication)
+            foreach (var prop in connectionStrings)
             {
                 // skip connection strings that belong to active directory user management.
                 if (prop.Attribute("name").Value.ToUpper() == "ADCONNECTION")
