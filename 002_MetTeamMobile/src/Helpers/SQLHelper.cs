@@ -353,9 +353,7 @@ namespace MetTeam_Mobile.Helpers
             ExecuteReader(selectPackage, x =>
             {
                 SimpleLogger.Log("Found a PackageHistory record that meets the criteria!");
-                var val = x.GetValue(0);
-                string ssa = val.ToString();
-                int.TryParse(ssa, out packageType);
+                int.TryParse(x.GetValue(0).ToString(), out packageType);
                 result = true;
             }, parameters);
             
@@ -370,10 +368,10 @@ namespace MetTeam_Mobile.Helpers
         /// </summary>
         public static string ParseSQLServerVersion(string version)
         {
-            string sqlproductversion = version.ToString().Substring(0, (version.ToString().IndexOf("-") - 1)).Trim();
-            if (sqlproductversion.ToString().IndexOf("(") > 0)
+            string sqlproductversion = version.Substring(0, (version.IndexOf("-") - 1)).Trim();
+            if (sqlproductversion.IndexOf("(") > 0)
             {
-                sqlproductversion = sqlproductversion.ToString().Substring(0, (sqlproductversion.ToString().IndexOf("(") - 1)).Trim();
+                sqlproductversion = sqlproductversion.Substring(0, (sqlproductversion.IndexOf("(") - 1)).Trim();
             }
 
             return sqlproductversion;

@@ -49,7 +49,7 @@ namespace MetTeam_Mobile.Tasks
                 {
                     sqlserver_instance = sqlserver_instance.Remove(sqlserver_instance.Length - 1, 1);
                 }
-                SimpleLogger.Log("Using SQL Instance " + sqlserver_instance.ToString());
+                SimpleLogger.Log("Using SQL Instance " + sqlserver_instance);
 
                 // Integrated Security is used here, unlike the rollback, which takes its
                 // credentials from Settings.WebConfig.

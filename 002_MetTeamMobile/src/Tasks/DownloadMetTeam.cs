@@ -47,7 +47,7 @@ namespace MetTeam_Mobile.Tasks
                 if (name.StartsWith(search_resource))
                 {
                     SimpleLogger.Log("      Identified " + name + " as a usable resource.");
-                    resource_name = name.ToString();
+                    resource_name = name;
                     break;
                 }
             }

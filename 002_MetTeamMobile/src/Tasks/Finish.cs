@@ -74,8 +74,6 @@ namespace MetTeam_Mobile.Tasks
             SimpleLogger.Log("Finish - Execute()");
 
 
-            var existingMachineName = System.Environment.MachineName;
-
             SimpleLogger.Log("Saving Check-Out to MET/TEAM database.");
 
             var connection = Settings.WebConfig;
