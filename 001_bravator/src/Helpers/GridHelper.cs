@@ -196,7 +196,7 @@ namespace bravator.Helpers
 
                 /* Blog Note - 
                  * "UID" may not be returned in cursor if not in selected fields. It is needed to
-                 * update from grid, MSW-5460 */
+                 * update from grid */
                 bool hasUID = columns.Where(w => w.DataIndex == "UID").FirstOrDefault() != null;
                 if (!hasUID)
                     columns.Add(new ExtGridColumn { DataIndex = "UID", Hidden = true, Header = "UID" });

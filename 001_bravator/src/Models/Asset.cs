@@ -174,7 +174,6 @@ namespace bravator.Models
         #endregion
 
         #region custom patch 11/26/12
-        // Patching issue entered in Jira as MET-1226
         // Circular references cause WO to crash on the main page when you load it
         // work order page displays a list of Assets
         // Getting :  X is a child of Y which is a child of X
