@@ -425,7 +425,7 @@ namespace bravator.Controllers
             //Make soft delete message less confusing as to who deleted this
             m.nUpdateUserUID = NorbetraUser.CurrentUser.nUserUID;
             byte delResult = m.Delete();
-            if (delResult == 0)
+            if (delResult == ModelDeleteResult.Deleted)
             {
                 string newBarcode = System.Guid.NewGuid().ToString() + "_" + m.cBarcode;
                 if (newBarcode.Length > 50)
@@ -441,11 +441,11 @@ namespace bravator.Controllers
             }
             switch (delResult)
             {
-                case 0:
+                case ModelDeleteResult.Deleted:
                     return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
-                case 1:
+                case ModelDeleteResult.ReferenceViolation:
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_REFERENCING_DATA_MSG")));
-                case 2:
+                case ModelDeleteResult.RecordNotLocated:
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                 default:
                     return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));

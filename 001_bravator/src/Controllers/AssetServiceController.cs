@@ -140,13 +140,13 @@ namespace bravator.Controllers
 			JsonResult jsonResult;
 			switch (retCode)
 			{
-				case 0:
+				case ModelDeleteResult.Deleted:
 					jsonResult = Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
 					break;
-				case 1:
+				case ModelDeleteResult.ReferenceViolation:
 					jsonResult = Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_USE_BY_OTHER_RECORDS_MSG")));
 					break;
-				case 2:
+				case ModelDeleteResult.RecordNotLocated:
 					jsonResult = Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
 					break;
 				default:

@@ -709,9 +709,9 @@ namespace bravator.Controllers
             byte result = model.Delete();
             switch (result)
             {
-                case 0: return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
-                case 1: return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_REFERENCING_DATA_MSG")));
-                case 2: return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
+                case ModelDeleteResult.Deleted: return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
+                case ModelDeleteResult.ReferenceViolation: return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_REFERENCING_DATA_MSG")));
+                case ModelDeleteResult.RecordNotLocated: return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                 default: return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));
             }
         }
@@ -1012,9 +1012,9 @@ namespace bravator.Controllers
 
             switch (result)
             {
-                case 0: return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
-                case 1: return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_CHECK_FOR_PROBLEM_REPORTS_MSG")));
-                case 2: return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
+                case ModelDeleteResult.Deleted: return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
+                case ModelDeleteResult.ReferenceViolation: return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_CHECK_FOR_PROBLEM_REPORTS_MSG")));
+                case ModelDeleteResult.RecordNotLocated: return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                 default: return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));
             }
         }

@@ -130,7 +130,7 @@ namespace bravator.Controllers
             var category = Category.Retrieve(id);
             var status = category.Delete();
 
-            if (status == 1)
+            if (status == ModelDeleteResult.ReferenceViolation)
             {
                 return Json(new Json.ExtValidationError
                                 {

@@ -394,13 +394,13 @@ namespace bravator.Controllers
             JsonResult ret;
             switch (result)
             {
-                case 0:
+                case ModelDeleteResult.Deleted:
                     ret= base.Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
                     break;
-                case 1:
+                case ModelDeleteResult.ReferenceViolation:
                     ret= base.Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_REFERENCING_DATA_MSG")));
                     break;
-                case 2:
+                case ModelDeleteResult.RecordNotLocated:
                     ret=base.Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                     break;
                 default:
@@ -408,11 +408,11 @@ namespace bravator.Controllers
                     break;
             }
 
-            if (result == 0)
+            if (result == ModelDeleteResult.Deleted)
             {
                 var nFileUID = facilityFile.nFileUID;
                 var file =bravator.Models.File.Retrieve(nFileUID);
-                if (file.Delete() == 0)
+                if (file.Delete() == ModelDeleteResult.Deleted)
                 {
                     ret = base.Json(new SimpleAjaxResult(true, L.__("FILE_REMOVED_AND_DELETED")));
                 }

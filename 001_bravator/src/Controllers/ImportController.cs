@@ -914,7 +914,7 @@ namespace bravator.Controllers
                 {
                     byte result = record.Delete();
 
-                    if (result == 0)
+                    if (result == ModelDeleteResult.Deleted)
                     {
                         return true;
                     }

@@ -86,11 +86,11 @@ namespace bravator.Controllers
             {
                 switch (inv.Delete())
                 {
-                    case 0:
+                    case ModelDeleteResult.Deleted:
                         return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
-                    case 1:
+                    case ModelDeleteResult.ReferenceViolation:
                         return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_MSG")));
-                    case 2:
+                    case ModelDeleteResult.RecordNotLocated:
                         return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                     default:
                         return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));

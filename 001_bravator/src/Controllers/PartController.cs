@@ -129,11 +129,11 @@ namespace bravator.Controllers
 
             switch (nResult)
             {
-                case 0:
+                case ModelDeleteResult.Deleted:
                     return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
-                case 1:
+                case ModelDeleteResult.ReferenceViolation:
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_REFERENCING_DATA_MSG")));
-                case 2:
+                case ModelDeleteResult.RecordNotLocated:
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                 default:
                     return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));
@@ -243,13 +243,13 @@ namespace bravator.Controllers
 
             switch (nResult)
             {
-                case 0:
+                case ModelDeleteResult.Deleted:
                     jsonResult = Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
                     break;
-                case 1:
+                case ModelDeleteResult.ReferenceViolation:
                     jsonResult = Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_REFERENCING_DATA_MSG")));
                     break;
-                case 2:
+                case ModelDeleteResult.RecordNotLocated:
                     jsonResult = Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                     break;
                 default:
@@ -257,11 +257,11 @@ namespace bravator.Controllers
                     break;
             }
 
-            if (nResult == 0)
+            if (nResult == ModelDeleteResult.Deleted)
             {
                 decimal nFileUID = _PartFile.nFileUID;
                 Models.File tmpFile = Models.File.Retrieve(nFileUID);
-                if (tmpFile.Delete() == 0)
+                if (tmpFile.Delete() == ModelDeleteResult.Deleted)
                 {
                     jsonResult = Json(new SimpleAjaxResult(true, L.__("FILE_REMOVED_AND_DELETED")));
                 }

@@ -191,13 +191,13 @@ namespace bravator.Controllers
 			JsonResult r;
 			switch (d)
 			{
-				case 0:
+				case ModelDeleteResult.Deleted:
 					r = Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
 					break;
-				case 1:
+				case ModelDeleteResult.ReferenceViolation:
 					r = Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_REFERENCING_DATA_MSG")));
 					break;
-				case 2:
+				case ModelDeleteResult.RecordNotLocated:
 					r = Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
 					break;
 				default:
@@ -205,12 +205,12 @@ namespace bravator.Controllers
 					break;
 			}
 
-			if (d == 0)
+			if (d == ModelDeleteResult.Deleted)
 			{
 				var fileID = t.nFileUID;
 				var f = Models.File.Retrieve(fileID);
 				var fd = f.Delete();
-				if (fd == 0)
+				if (fd == ModelDeleteResult.Deleted)
 					r = Json(new SimpleAjaxResult(true, L.__("FILE_REMOVED_AND_DELETED")));
 			}
 

@@ -187,11 +187,11 @@ namespace bravator.Controllers
             var result = currentRecord.Delete();
             switch (result)
             {
-                case 0:
+                case ModelDeleteResult.Deleted:
                     return Json(new Json.SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
-                case 1:
+                case ModelDeleteResult.ReferenceViolation:
                     return Json(new Json.SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_USE_BY_OTHER_RECORDS_MSG")));
-                case 2:
+                case ModelDeleteResult.RecordNotLocated:
                     return Json(new Json.SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                 default:
                     return Json(new Json.SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));

@@ -123,13 +123,13 @@ namespace bravator.Controllers
                 // as a general error. The cache is cleared whatever the result.
                 switch (link.Delete())
                 {
-                    case 0: // All Deleted
+                    case ModelDeleteResult.Deleted: // All Deleted
                         result = Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
                         break;
-                    case 1: // Could not delete
+                    case ModelDeleteResult.ReferenceViolation: // Could not delete
                         result = Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_MSG")));
                         break;
-                    case 2: // Not Located
+                    case ModelDeleteResult.RecordNotLocated: // Not Located
                         result = Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                         break;
                     default:
@@ -498,11 +498,11 @@ namespace bravator.Controllers
             // cleared here.
             switch (sgp.Delete())
             {
-                case 0: // All Deleted
+                case ModelDeleteResult.Deleted: // All Deleted
                     return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
-                case 1: // Could not delete
+                case ModelDeleteResult.ReferenceViolation: // Could not delete
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_MSG")));
-                case 2: // Not Located
+                case ModelDeleteResult.RecordNotLocated: // Not Located
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                 default:
                     return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));

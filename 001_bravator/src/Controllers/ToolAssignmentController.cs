@@ -319,11 +319,11 @@ namespace bravator.Controllers
             byte option = m.Delete();
             switch (option)
             {
-                case 0:
+                case ModelDeleteResult.Deleted:
                     return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
-                case 1:
+                case ModelDeleteResult.ReferenceViolation:
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_USE_BY_OTHER_RECORDS_MSG")));
-                case 2:
+                case ModelDeleteResult.RecordNotLocated:
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                 default:
                     return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));
@@ -462,13 +462,13 @@ namespace bravator.Controllers
             JsonResult response;
             switch (option)
             {
-                case 0:
+                case ModelDeleteResult.Deleted:
                     response = Json(new bravator.Json.SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
                     break;
-                case 1:
+                case ModelDeleteResult.ReferenceViolation:
                     response = Json(new bravator.Json.SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_REFERENCING_DATA_MSG")));
                     break;
-                case 2:
+                case ModelDeleteResult.RecordNotLocated:
                     response = Json(new bravator.Json.SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                     break;
                 default:
@@ -476,11 +476,11 @@ namespace bravator.Controllers
                     break;
             }
 
-            if (option == 0)
+            if (option == ModelDeleteResult.Deleted)
             {
                 decimal fileId = taFile.nFileUID;
                 File file = Models.File.Retrieve(fileId);
-                if (file.Delete() == 0)
+                if (file.Delete() == ModelDeleteResult.Deleted)
                 {
                     response = Json(new bravator.Json.SimpleAjaxResult(true, L.__("FILE_REMOVED_AND_DELETED")));
                 }

@@ -204,11 +204,11 @@ namespace bravator.Controllers
 
             switch (deleteResult)
             {
-                case 0:
+                case ModelDeleteResult.Deleted:
                     return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
-                case 1:
+                case ModelDeleteResult.ReferenceViolation:
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_MSG")));
-                case 2:
+                case ModelDeleteResult.RecordNotLocated:
                     return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                 default:
                     return Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));
@@ -321,23 +321,23 @@ namespace bravator.Controllers
             byte deleteResult = t.Delete();
             JsonResult jsonResult;
             switch (deleteResult) {
-                case 0:
+                case ModelDeleteResult.Deleted:
                     jsonResult = Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
                     break;
-                case 1:
+                case ModelDeleteResult.ReferenceViolation:
                     jsonResult = Json(new SimpleAjaxResult(false, L.__("RECORD_CANNOT_BE_DELETED_REFERENCING_DATA_MSG")));
                     break;
-                case 2:
+                case ModelDeleteResult.RecordNotLocated:
                     jsonResult = Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
                     break;
                 default:
                     jsonResult = Json(new SimpleAjaxResult(false, L.__("AN_ERROR_OCCURED_MSG")));
                     break;
             }
-            if (deleteResult == 0) {
+            if (deleteResult == ModelDeleteResult.Deleted) {
                 decimal nFileUID = t.nFileUID;
                 Models.File f = Models.File.Retrieve(nFileUID);
-                if (f.Delete() == 0) {
+                if (f.Delete() == ModelDeleteResult.Deleted) {
                     jsonResult = Json( new SimpleAjaxResult(true, L.__("FILE_REMOVED_AND_DELETED")) );
                 }
             }
