@@ -134,7 +134,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             Unit unit = Unit.Retrieve(id);
-            byte deleteResult = unit == null ? (byte)2 : unit.Delete();
+            byte deleteResult = unit == null ? ModelDeleteResult.RecordNotLocated : unit.Delete();
 
             switch (deleteResult)
             {
