@@ -28,6 +28,64 @@ namespace bravator.Controllers
             System.Web.HttpContext.Current.Items[ "locked" ] = true;
         }
 
+        /// <summary>
+        /// Keeps an export in application state, which every user and request shares, under a random id and
+        /// the user who made it, until TakeFile collects it.
+        /// </summary>
+        protected int AddFile(byte[] file)
+        {
+            byte[] idBytes = new byte[4];
+            using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(idBytes);
+            int fileId = BitConverter.ToInt32(idBytes, 0) & int.MaxValue;
+
+            HttpContext.Application.Lock();
+            try
+            {
+                if (HttpContext.Application["files"] == null)
+                {
+                    HttpContext.Application["files"] = new Dictionary<int, byte[]>();
+                    HttpContext.Application["fileOwners"] = new Dictionary<int, string>();
+                }
+                var files = HttpContext.Application["files"] as Dictionary<int, byte[]>;
+
+                // A taken id moves on to the next free one.
+                while (files.ContainsKey(fileId)) fileId++;
+                files.Add(fileId, file);
+                (HttpContext.Application["fileOwners"] as Dictionary<int, string>)[fileId] = User.Identity.Name;
+            }
+            finally
+            {
+                HttpContext.Application.UnLock();
+            }
+            return fileId;
+        }
+
+        /// <summary>
+        /// The export stored under fileId, removed so that it is downloaded once only; null when there is none
+        /// or another user made it.
+        /// </summary>
+        protected byte[] TakeFile(int fileId)
+        {
+            HttpContext.Application.Lock();
+            try
+            {
+                var files = HttpContext.Application["files"] as Dictionary<int, byte[]>;
+                var owners = HttpContext.Application["fileOwners"] as Dictionary<int, string>;
+                if (files == null || !files.ContainsKey(fileId) || owners[fileId] != User.Identity.Name)
+                {
+                    return null;
+                }
+                byte[] file = files[fileId];
+                files.Remove(fileId);
+                owners.Remove(fileId);
+                return file;
+            }
+            finally
+            {
+                HttpContext.Application.UnLock();
+            }
+        }
+
         protected void UpdateModel<TModel>( TModel model, IValueProvider submitted = null ) where TModel : class {
             Thread.CurrentThread.CurrentCulture = LocalizationService.GetUserCulture();
             Thread.CurrentThread.CurrentUICulture = LocalizationService.GetUserCulture();

@@ -430,79 +430,13 @@ namespace bravator.Controllers
             }
         }
 
-        private int AddFile(byte[] file)
-        {
-            // A random id; a taken one moves on to the next free id through the loop below.
-            byte[] idBytes = new byte[4];
-            using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create()) rng.GetBytes(idBytes);
-            int fileId = BitConverter.ToInt32(idBytes, 0) & int.MaxValue;
-
-            // The file store lives in application state and is shared by every user and request.
-            // It keeps each export in memory until RetrieveFile collects it.
-            HttpContext.Application.Lock();
-            try
-            {
-                if (HttpContext.Application["files"] == null)
-                {
-                    HttpContext.Application["files"] = new Dictionary<int, byte[]>();
-                }
-
-                var files = HttpContext.Application["files"] as Dictionary<int, byte[]>;
-
-                while (files.ContainsKey(fileId))
-                    fileId = fileId + 1;
-
-                files.Add(fileId, file);
-
-                if (HttpContext.Application["fileOwners"] == null)
-                {
-                    HttpContext.Application["fileOwners"] = new Dictionary<int, string>();
-                }
-
-                (HttpContext.Application["fileOwners"] as Dictionary<int, string>)[fileId] = User.Identity.Name;
-            }
-            finally
-            {
-                HttpContext.Application.UnLock();
-            }
-
-            return fileId;
-        }
-
         public string RetrieveFile(int fileId)
         {
-            byte[] file;
-
-            HttpContext.Application.Lock();
-            try
+            // Each export can be downloaded once only, and only by the user who made it.
+            byte[] file = TakeFile(fileId);
+            if (file == null)
             {
-                if (HttpContext.Application["files"] == null)
-                {
-                    HttpContext.Application["files"] = new Dictionary<int, byte[]>();
-                }
-
-                var files = HttpContext.Application["files"] as Dictionary<int, byte[]>;
-
-                var owners = HttpContext.Application["fileOwners"] as Dictionary<int, string>;
-
-                // Only the user who made the export can collect it.
-                if (files.ContainsKey(fileId) && owners != null && owners.ContainsKey(fileId) && owners[fileId] == User.Identity.Name)
-                {
-                    file = files[fileId];
-                }
-                else
-                {
-                    return null;
-                }
-
-                // Each export can be downloaded once only. The entry is removed before the response is
-                // written, so a repeated request for the same id returns null.
-                files.Remove(fileId);
-                owners.Remove(fileId);
-            }
-            finally
-            {
-                HttpContext.Application.UnLock();
+                return null;
             }
 
             Response.ContentType = "text/csv";

@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Schema;
 using System.Data.SqlClient;
 using System.Data;
-using System.Security.Cryptography;
 
 namespace bravator.Controllers
 {
@@ -53,58 +52,13 @@ namespace bravator.Controllers
 
         }
 
-        private int AddFile(byte[] file)
-        {
-            byte[] idBytes = new byte[4];
-            using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(idBytes);
-            int fileId = BitConverter.ToInt32(idBytes, 0) & int.MaxValue;
-            HttpContext.Application.Lock();
-            if (HttpContext.Application["files"] == null)
-            {
-                HttpContext.Application["files"] = new Dictionary<int, byte[]>();
-            }
-            var fileCollection = HttpContext.Application["files"] as Dictionary<int, byte[]>;
-            if (HttpContext.Application["fileOwners"] == null)
-            {
-                HttpContext.Application["fileOwners"] = new Dictionary<int, string>();
-            }
-            var fileOwners = HttpContext.Application["fileOwners"] as Dictionary<int, string>;
-
-            while (fileCollection.ContainsKey(fileId)) fileId++;
-            fileCollection.Add(fileId, file);
-            fileOwners[fileId] = User.Identity.Name;
-            HttpContext.Application.UnLock();
-
-            return fileId;
-        }
-
         public string RetrieveFile(int fileId)
         {
-
-            HttpContext.Application.Lock();
-            if (HttpContext.Application["files"] == null)
+            byte[] file = TakeFile(fileId);
+            if (file == null)
             {
-                HttpContext.Application["files"] = new Dictionary<int, byte[]>();
-            }
-            var fileCollection = HttpContext.Application["files"] as Dictionary<int, byte[]>;
-            if (HttpContext.Application["fileOwners"] == null)
-            {
-                HttpContext.Application["fileOwners"] = new Dictionary<int, string>();
-            }
-            var fileOwners = HttpContext.Application["fileOwners"] as Dictionary<int, string>;
-            byte[] file;
-            if (fileCollection.ContainsKey(fileId) && fileOwners.ContainsKey(fileId) && fileOwners[fileId] == User.Identity.Name)
-            {
-                file = fileCollection[fileId];
-            }
-            else
-            {
-                HttpContext.Application.UnLock();
                 return null;
             }
-            fileCollection.Remove(fileId);
-            fileOwners.Remove(fileId);
-            HttpContext.Application.UnLock();
 
             Response.ContentType = "text/csv";
             Response.AddHeader("Content-Disposition", "attachment; filename=\"" + "PrintReport.csv" + "\"");
