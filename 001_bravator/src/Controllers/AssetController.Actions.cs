@@ -585,10 +585,5 @@ namespace bravator.Controllers
 
             return Json(results, JsonRequestBehavior.AllowGet);
         }
-
-        private static string SafeSortDirection(string sortDirection)
-        {
-            return sortDirection.StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? "descending" : "ascending";
-        }
     }
 }

@@ -241,7 +241,7 @@ namespace bravator.Controllers
             // Apply end-user grid sorting, if any is set
             if (!string.IsNullOrEmpty(sortColumn) && !string.IsNullOrEmpty(sortDirection))
             {
-                result = result.OrderBy(sortColumn.AsDbIdentifier() + (sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? " descending" : " ascending"));
+                result = result.OrderBy(sortColumn.AsDbIdentifier() + " " + SafeSortDirection(sortDirection));
             }
 
             // Get the total count of records available before paginating

@@ -217,7 +217,7 @@ namespace bravator.Controllers
 
             if (!String.IsNullOrEmpty(sortColumn) && !String.IsNullOrEmpty(sortDirection))
             {
-                query = query.OrderBy(sortColumn.AsDbIdentifier() + (sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? " descending" : " ascending"));
+                query = query.OrderBy(sortColumn.AsDbIdentifier() + " " + SafeSortDirection(sortDirection));
             }
 
             var result = new

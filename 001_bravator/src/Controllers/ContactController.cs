@@ -148,7 +148,7 @@ namespace bravator.Controllers
 
             if (!string.IsNullOrEmpty(sortColumn) && !string.IsNullOrEmpty(sortDirection))
             {
-                Contacts = Contacts.OrderBy(sortColumn.AsDbIdentifier() + (sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? " descending" : " ascending"));
+                Contacts = Contacts.OrderBy(sortColumn.AsDbIdentifier() + " " + SafeSortDirection(sortDirection));
             }
 
             JsonResult jsonResult = Json(new PaginatedResult<int, IQueryable<Contact>>(Contacts.Count(), Contacts.Paginate(recordStart, recordCount)));

@@ -29,6 +29,14 @@ namespace bravator.Controllers
         }
 
         /// <summary>
+        /// "descending" for a sort direction that starts with "desc", else "ascending", for a dynamic LINQ OrderBy.
+        /// </summary>
+        protected static string SafeSortDirection(string sortDirection)
+        {
+            return sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? "descending" : "ascending";
+        }
+
+        /// <summary>
         /// Keeps an export in application state, which every user and request shares, under a random id and
         /// the user who made it, until TakeFile collects it.
         /// </summary>

@@ -180,7 +180,7 @@ namespace bravator.Controllers
 
 			if (!string.IsNullOrEmpty(sortColumn) && !string.IsNullOrEmpty(sortDirection))
 			{
-				list = list.OrderBy(sortColumn.AsDbIdentifier() + (sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? " descending" : " ascending"));
+				list = list.OrderBy(sortColumn.AsDbIdentifier() + " " + SafeSortDirection(sortDirection));
 			}
 
 			var results = new

@@ -188,7 +188,7 @@ namespace bravator.Controllers
 
 			if (!string.IsNullOrEmpty(sortColumn) && !string.IsNullOrEmpty(sortDirection))
 			{
-				list = list.OrderBy(sortColumn.AsDbIdentifier() + " " + (sortDirection.Trim().Equals("desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc"));
+				list = list.OrderBy(sortColumn.AsDbIdentifier() + " " + SafeSortDirection(sortDirection));
 			}
 
 			var results = new

@@ -609,7 +609,7 @@ namespace bravator.Controllers
             {
                 // Both parts are needed. Sorting only happens when both the column and the
                 // direction are given.
-                ds = ds.OrderBy(sortColumn.AsDbIdentifier() + (sortDirection.Trim().StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? " descending" : " ascending"));
+                ds = ds.OrderBy(sortColumn.AsDbIdentifier() + " " + SafeSortDirection(sortDirection));
             }
             
             // prepare the return object for paginated viewing
