@@ -117,29 +117,29 @@ namespace bravator.Helpers {
 			// Joins all but the last item with "|" so that no separator trails. For three events
 			// this writes e1|e2 and then e3 at 114.
 			for (int i = 0; i < nonTimeBaseEvents.Count - 1; i++) {
-				strHolder.Append(nonTimeBaseEvents[i].ToFullJSON());
+				strHolder.Append(nonTimeBaseEvents[i].ToPackedJSON());
 				strHolder.Append("|");
 			}
 			if (nonTimeBaseEvents.Count > 0) {
-				strHolder.Append(nonTimeBaseEvents[nonTimeBaseEvents.Count - 1].ToFullJSON());
+				strHolder.Append(nonTimeBaseEvents[nonTimeBaseEvents.Count - 1].ToPackedJSON());
 			}
 
 			strHolder.Append(")::(");
 			for (int i = 0; i < alertParameters.Count - 1; i++) {
-				strHolder.Append(alertParameters[i].ToFullJSON());
+				strHolder.Append(alertParameters[i].ToPackedJSON());
 				strHolder.Append("|");
 			}
 			if (alertParameters.Count > 0) {
-				strHolder.Append(alertParameters[alertParameters.Count - 1].ToFullJSON());
+				strHolder.Append(alertParameters[alertParameters.Count - 1].ToPackedJSON());
 			}
 
 			strHolder.Append(")::(");
 			for (int i = 0; i < alertRecipients.Count - 1; i++) {
-				strHolder.Append(alertRecipients[i].ToFullJSON());
+				strHolder.Append(alertRecipients[i].ToPackedJSON());
 				strHolder.Append("|");
 			}
 			if (alertRecipients.Count > 0) {
-				strHolder.Append(alertRecipients[alertRecipients.Count - 1].ToFullJSON());
+				strHolder.Append(alertRecipients[alertRecipients.Count - 1].ToPackedJSON());
 			}
 
 			jsonAlertCloneInfo = strHolder.ToString();
@@ -151,7 +151,7 @@ namespace bravator.Helpers {
 		/// nothing, because empty entries are removed.
 		/// </summary>
 		public static bool AddAlertEvents(decimal newID, string alertEventsToClone) {
-			var items = SplitPackedItems(alertEventsToClone);
+			var items = alertEventsToClone.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
 			var serializer = new JsonSerializer();
 			// This must use the same date converter as the packed JSON, so that dates read back as
 			// they were written.
@@ -177,7 +177,7 @@ namespace bravator.Helpers {
 		/// the new recipients under newID.
 		/// </summary>
 		public static bool AddAlertRecipients(decimal newID, string alertRecipientsToClone) {
-			var items = SplitPackedItems(alertRecipientsToClone);
+			var items = alertRecipientsToClone.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
 			var serializer = new JsonSerializer();
 			serializer.Converters.Add(new ExtJsonDateConverter());
 			serializer.NullValueHandling = NullValueHandling.Ignore;
@@ -200,7 +200,7 @@ namespace bravator.Helpers {
 		/// When alertParameterSheetUID is null, each item keeps the sheet key it was packed with.
 		/// </summary>
 		public static bool AddAlertParameters(decimal newID, decimal? alertParameterSheetUID, string alertParametersToClone) {
-			var items = SplitPackedItems(alertParametersToClone);
+			var items = alertParametersToClone.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
 			var serializer = new JsonSerializer();
 			serializer.Converters.Add(new ExtJsonDateConverter());
 			serializer.NullValueHandling = NullValueHandling.Ignore;
@@ -249,31 +249,6 @@ namespace bravator.Helpers {
 			}
 		}
 		
-		/// <summary>
-		/// Splits a packed section on "|" found outside JSON strings, dropping empty items.
-		/// </summary>
-		private static List<string> SplitPackedItems(string packed) {
-			var items = new List<string>();
-			var current = new StringBuilder();
-			bool inString = false, escaped = false;
-			foreach (char c in packed) {
-				if (inString) {
-					if (escaped) escaped = false;
-					else if (c == '\\') escaped = true;
-					else if (c == '"') inString = false;
-				} else if (c == '"') {
-					inString = true;
-				} else if (c == '|') {
-					if (current.Length > 0) items.Add(current.ToString());
-					current.Length = 0;
-					continue;
-				}
-				current.Append(c);
-			}
-			if (current.Length > 0) items.Add(current.ToString());
-			return items;
-		}
-
 		/// <summary>
 		/// Lists a report's parameters as form fields, tagging each one with model, which may be
 		/// null.

@@ -111,7 +111,7 @@ namespace bravator.Helpers
             // \u007c, so AddAssetServices splits only at the separators.
             for (int i = 0; i < assetServices.Count - 1; i++)
             {
-                sb.Append(assetServices[i].ToFullJSON().Replace("|", "\\u007c"));
+                sb.Append(assetServices[i].ToPackedJSON());
                 sb.Append("|");
             }
 
@@ -119,7 +119,7 @@ namespace bravator.Helpers
             // an empty string.
             if (assetServices.Count > 0)
             {
-                sb.Append(assetServices[assetServices.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
+                sb.Append(assetServices[assetServices.Count - 1].ToPackedJSON());
             }
 
             services = sb.ToString();

@@ -98,13 +98,13 @@ namespace bravator.Helpers
 			// all but the last
 			for(int i = 0; i < sDataCheckSQL.Count - 1; i++)
 			{
-				sb.Append(sDataCheckSQL[i].ToFullJSON().Replace("|", "\\u007c"));
+				sb.Append(sDataCheckSQL[i].ToPackedJSON());
 				sb.Append("|");
 			}
 
 			if(sDataCheckSQL.Count > 0)
 			{
-				sb.Append(sDataCheckSQL[sDataCheckSQL.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
+				sb.Append(sDataCheckSQL[sDataCheckSQL.Count - 1].ToPackedJSON());
 			}
 			dataCheckSQL = sb.ToString();
 			return true;

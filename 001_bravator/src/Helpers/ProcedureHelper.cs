@@ -166,27 +166,27 @@ namespace bravator.Helpers
             // empty list leaves the section empty.
             for (int i = 0; i < typeProcedureDefaultsToClone.Count - 1; i++)
             {
-                jsonOut.Append(typeProcedureDefaultsToClone[i].ToFullJSON().Replace("|", "\\u007c"));
+                jsonOut.Append(typeProcedureDefaultsToClone[i].ToPackedJSON());
                 jsonOut.Append("|");
             }
             if (typeProcedureDefaultsToClone.Count > 0)
-                jsonOut.Append(typeProcedureDefaultsToClone[typeProcedureDefaultsToClone.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
+                jsonOut.Append(typeProcedureDefaultsToClone[typeProcedureDefaultsToClone.Count - 1].ToPackedJSON());
             jsonOut.Append(")::(");
             for (int i = 0; i < procedureStandardsToClone.Count - 1; i++)
             {
-                jsonOut.Append(procedureStandardsToClone[i].ToFullJSON().Replace("|", "\\u007c"));
+                jsonOut.Append(procedureStandardsToClone[i].ToPackedJSON());
                 jsonOut.Append("|");
             }
             if (procedureStandardsToClone.Count > 0)
-                jsonOut.Append(procedureStandardsToClone[procedureStandardsToClone.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
+                jsonOut.Append(procedureStandardsToClone[procedureStandardsToClone.Count - 1].ToPackedJSON());
             jsonOut.Append(")::(");
             for (int i = 0; i < procedurePartDefaultsToClone.Count - 1; i++)
             {
-                jsonOut.Append(procedurePartDefaultsToClone[i].ToFullJSON().Replace("|", "\\u007c"));
+                jsonOut.Append(procedurePartDefaultsToClone[i].ToPackedJSON());
                 jsonOut.Append("|");
             }
             if (procedurePartDefaultsToClone.Count > 0)
-                jsonOut.Append(procedurePartDefaultsToClone[procedurePartDefaultsToClone.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
+                jsonOut.Append(procedurePartDefaultsToClone[procedurePartDefaultsToClone.Count - 1].ToPackedJSON());
 
             jsonProcedureCloneInfo = jsonOut.ToString();
             return true;

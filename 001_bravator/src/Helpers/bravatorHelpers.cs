@@ -259,22 +259,22 @@ namespace bravator.Helpers
             var sb = new StringBuilder();
             for (int i = 0; i < tpds.Count - 1; i++)
             {
-                sb.Append(tpds[i].ToFullJSON().Replace("|", "\\u007c"));
+                sb.Append(tpds[i].ToPackedJSON());
                 sb.Append("|");
             }
             if (tpds.Count > 0)
-                sb.Append(tpds[tpds.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
+                sb.Append(tpds[tpds.Count - 1].ToPackedJSON());
             typeProcedureDefaults = sb.ToString();
 
             // Files use the same '|' joining as the procedure defaults.
             sb = new StringBuilder();
             for (int i = 0; i < files.Count - 1; i++)
             {
-                sb.Append(files[i].ToFullJSON().Replace("|", "\\u007c"));
+                sb.Append(files[i].ToPackedJSON());
                 sb.Append("|");
             }
             if (files.Count > 0)
-                sb.Append(files[files.Count - 1].ToFullJSON().Replace("|", "\\u007c"));
+                sb.Append(files[files.Count - 1].ToPackedJSON());
             typeFiles = sb.ToString();
 
             return true;

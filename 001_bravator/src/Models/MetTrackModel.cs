@@ -228,6 +228,14 @@ namespace bravator.Models
         }
 
         /// <summary>
+        /// ToFullJSON with each "|" written as the JSON escape \u007c, for the clone lists that "|" separates.
+        /// </summary>
+        public string ToPackedJSON()
+        {
+            return ToFullJSON().Replace("|", "\\u007c");
+        }
+
+        /// <summary>
         /// Run validation rules (encoded in a checking dataset). No database object is passed to the check dataset, just a http model
         /// </summary>
         /// <param name="state"></param>
