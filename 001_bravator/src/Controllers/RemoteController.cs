@@ -417,7 +417,7 @@ namespace bravator.Controllers
 
 					if ( !string.IsNullOrEmpty( sortColumn ) )
 					{
-						filtered = filtered.OrderBy( sortColumn + ( string.Equals( sortDirection, "desc", StringComparison.OrdinalIgnoreCase ) ? " descending" : "" ) );
+						filtered = filtered.OrderBy( sortColumn.AsDbIdentifier() + ( string.Equals( sortDirection, "desc", StringComparison.OrdinalIgnoreCase ) ? " descending" : "" ) );
 					}
 
 					var recordCount = filtered.Count();
