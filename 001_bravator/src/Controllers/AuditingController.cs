@@ -225,7 +225,7 @@ namespace bravator.Controllers
 			if (!String.IsNullOrEmpty(password))
 			{
 				AuthenticationController authController = new AuthenticationController();
-				Models.User LoggedInUser = Models.User.Retrieve(nUserUID ?? NorbetraUser.CurrentUser.nUserUID);
+				Models.User LoggedInUser = Models.User.Retrieve(NorbetraUser.CurrentUser.nUserUID);
 				if (LoggedInUser != null && Models.User.HashPassword(authController.decryptPassword(password), LoggedInUser.nUserUID) == LoggedInUser.cPassword)
 				{
 					return Json(new SimpleAjaxResult(true, ""));
