@@ -400,7 +400,7 @@ namespace bravator.Controllers
                 {
                     string connectionString =
                     System.Configuration.ConfigurationManager.ConnectionStrings["ADConnection"].ConnectionString;
-                    var user = bravator.Models.User.Retrieve(nUserUID ?? NorbetraUser.CurrentUser.nUserUID);
+                    var user = bravator.Models.User.Retrieve(NorbetraUser.CurrentUser.nUserUID);
                     var userConnection = new System.DirectoryServices.DirectoryEntry(connectionString,
                         user.cUsername,
                         System.Web.HttpUtility.UrlDecode(password));
