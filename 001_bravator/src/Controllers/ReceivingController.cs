@@ -75,7 +75,7 @@ namespace bravator.Controllers
             if (assets == null)
             {
                 var ids = (List<decimal>)Session["ReceivingAssets"];
-                assets = ids.ToArray();
+                assets = ids != null ? ids.ToArray() : new decimal[0];
             }
 
             Receiving model = new Receiving();
