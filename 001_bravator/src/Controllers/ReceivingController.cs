@@ -535,7 +535,7 @@ namespace bravator.Controllers
                         {
                             foundReceivingNote = true;
                             sb.Append(L.__("BARCODE")+": <b>");
-                            sb.Append(asset.cBarcode);
+                            sb.Append(HttpUtility.HtmlEncode(asset.cBarcode));
                             sb.Append("</b><br/>");
                         }
                     }
