@@ -207,10 +207,10 @@ namespace bravator.Models
                                         // is skipped.
                                         Dictionary<decimal, double> jobsandcost = new Dictionary<decimal, double>();
 
-                                        //get all jobs, asumption
+                                        //get this call sheet's labour booked to the other jobs
                                         var jobcollection = Labor.GetList(j =>
                                                             j.nJobNumberUID != callsheet.nJobNumberUID &&
-                                                            j.nCallSheetUID != callsheet.nCallSheetUID
+                                                            j.nCallSheetUID == callsheet.nCallSheetUID
                                                             , false).OrderBy(jobs => jobs.nJobNumberUID).Select(jobs => new { jobs.nJobNumberUID, jobs.nCost });
 
 
