@@ -293,7 +293,7 @@ namespace bravator.Models
 
                             // Updates or Inserts service for asset
                             /// attempts to update service
-                            var aws1 = db.vw_AssetsWithServices.Where(w => w.cServiceType == serviceType.serviceType && w.nAssetUID == aws.callsheet.nAssetUID)
+                            var aws1 = serviceType == null ? null : db.vw_AssetsWithServices.Where(w => w.cServiceType == serviceType.serviceType && w.nAssetUID == aws.callsheet.nAssetUID)
                                 .Select(w => new { w.nAssetServiceUID}).FirstOrDefault();
 
                             // Starts as a new record, replaced by the stored one when the asset
@@ -303,8 +303,8 @@ namespace bravator.Models
                                 sa = AssetService.Retrieve((decimal)aws1.nAssetServiceUID);
 
                             // serviceType is null when no active, undeleted service type matches
-                            // the call sheet type, and this line then throws.
-                            if (serviceType.recall != 0)
+                            // the call sheet type; the asset's services are then left as they are.
+                            if (serviceType != null && serviceType.recall != 0)
                             {
                                 sa.nServiceTypeUID = serviceType.serviceTypeUID;
 
