@@ -103,6 +103,12 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void ReceivingOpensWithNoAssetsWhenNoneAreGivenOrKept()
+        {
+            SignedIn(() => Assert.Empty((System.Collections.Generic.List<vw_Asset>)((ViewResult)Posting<ReceivingController>().Edit(null)).Model));
+        }
+
+        [Fact]
         public void ReceivingNotesAreShownOnlyWhenSetAndThePriorityGivesTheRequiredDate()
         {
             SignedIn(() =>
