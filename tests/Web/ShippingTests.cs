@@ -102,6 +102,15 @@ namespace Tests.Web
             });
         }
 
+        // Turns a system default off, as the System Defaults screen does.
+        static void Deactivate(string property)
+        {
+            var row = SystemDefault.GetList(true).First(d => d.cProperty == property);
+            row.lActive = 0;
+            row.Update();
+            SystemDefaultHelper.RefreshValues();
+        }
+
         [Fact]
         public void ReceivingOpensWithNoAssetsWhenNoneAreGivenOrKept()
         {
@@ -115,6 +124,11 @@ namespace Tests.Web
             {
                 decimal asset = NewAsset("RCV-NOTE");
                 Assert.False((bool)Reply(Posting<ReceivingController>().GetReceivingNoteMessage(new[] { asset }))["success"]);
+                // Shown, each asset of a type with receiving notes by its barcode as text.
+                decimal noted = NewAsset("R&D-1", new bravator.Models.Type { cDescription = "Noted meter", mReceivingNotes = "Fragile", lActive = -1 }.Insert());
+                SetDefault("Receiving - Show Receiving Notes", "1");
+                try { Assert.Contains("<b>R&amp;D-1</b>", (string)Reply(Posting<ReceivingController>().GetReceivingNoteMessage(new[] { noted }))["message"]); }
+                finally { Deactivate("Receiving - Show Receiving Notes"); }
 
                 // Priority 2 set as seven days; a priority without a row gives no date.
                 new SystemDefault { cProperty = "Receiving - Priority", cValue = "7", nOrder = 2, lActive = -1 }.Insert();
