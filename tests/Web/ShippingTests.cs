@@ -142,6 +142,25 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void ReturningUnderFundingChargesTheJobItsWorkOrderLessItsLabourOnOtherJobs()
+        {
+            SignedIn(() =>
+            {
+                decimal own = new JobNumber { cJobOrderNumber = "JOB-OWN", nFundingAuthorityUID = 1, nAmount = 1000, nUsedAmount = 0, lActive = -1 }.Insert();
+                decimal other = new JobNumber { cJobOrderNumber = "JOB-OTHER", nFundingAuthorityUID = 1, nAmount = 1000, lActive = -1 }.Insert();
+                var sheets = Receive("Funded", NewAsset("FND-1"), NewAsset("FND-2"));
+                foreach (var cs in sheets) { cs.nJobNumberUID = own; cs.Update(); }
+                new Labor { nUserUID = 1, nCallSheetUID = sheets[0].nCallSheetUID, nJobNumberUID = own, nCost = 25, lActive = -1 }.Insert();
+                new Labor { nUserUID = 1, nCallSheetUID = sheets[0].nCallSheetUID, nJobNumberUID = other, nCost = 40, lActive = -1 }.Insert();
+                new Labor { nUserUID = 1, nCallSheetUID = sheets[1].nCallSheetUID, nJobNumberUID = other, nCost = 100, lActive = -1 }.Insert(); // another work order's
+                SetDefault("Funding", "1");
+                try { Assert.True((bool)Reply(Posting<ReturningController>().Process(new[] { sheets[0].nCallSheetUID }))["success"]); }
+                finally { Deactivate("Funding"); }
+                Assert.Equal(CallSheet.Retrieve(sheets[0].nCallSheetUID).nCost - 40, JobNumber.Retrieve(own).nUsedAmount);
+            });
+        }
+
+        [Fact]
         public void ShipmentTakesItemsAndAssetsOnceAndIsNotDeletedWhileItHasItems()
         {
             SignedIn(() =>
