@@ -161,6 +161,21 @@ namespace Tests.Web
         }
 
         [Fact]
+        public void ReturningAWorkOrderWhoseServiceHasNoServiceTypeClosesIt()
+        {
+            SignedIn(() =>
+            {
+                var sheet = Receive("Unlisted", NewAsset("SRV-1"))[0];
+                sheet.cCallSheetType = "Unlisted service";
+                sheet.lCancelled = 0;
+                sheet.lReturnNoMaint = 0;
+                sheet.Update();
+                Assert.True((bool)Reply(Posting<ReturningController>().Process(new[] { sheet.nCallSheetUID }))["success"]);
+                Assert.Equal("Closed", CallSheet.Retrieve(sheet.nCallSheetUID).cCallSheetStatus);
+            });
+        }
+
+        [Fact]
         public void ShipmentTakesItemsAndAssetsOnceAndIsNotDeletedWhileItHasItems()
         {
             SignedIn(() =>
