@@ -184,6 +184,54 @@ namespace Tests.Web
             });
         }
 
+        // A summary mail (as Send writes it to an SMTP server) gives the facility's past-due and coming-due counts once each.
+        [Fact]
+        public void EscalationSummaryMailGivesEachCountOnce()
+        {
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            var mail = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var client = server.AcceptTcpClient())
+                using (var reader = new StreamReader(client.GetStream()))
+                using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    var body = new System.Text.StringBuilder();
+                    writer.WriteLine("220 test");
+                    for (string line; (line = reader.ReadLine()) != null && !line.StartsWith("QUIT");)
+                    {
+                        if (line.StartsWith("DATA")) { writer.WriteLine("354 go"); for (string l; (l = reader.ReadLine()) != null && l != ".";) body.AppendLine(l); }
+                        writer.WriteLine("250 ok");
+                    }
+                    writer.WriteLine("221 bye");
+                    return body.ToString();
+                }
+            });
+            var settings = new Dictionary<string, string> { { "Alerts.Smtp.Host", "127.0.0.1" }, { "Alerts.Smtp.Port", ((System.Net.IPEndPoint)server.LocalEndpoint).Port.ToString() },
+                { "Alerts.Email.FromAddress", "lab@example.com" }, { "Escalation - Summarize Message", "EscalationSummaryContacts" }, { "Escalation - Summarize, separate past due", "Past due" } };
+            SignedIn(() =>
+            {
+                try
+                {
+                    foreach (var s in settings) SetDefault(s.Key, s.Value);
+                    decimal contact = new Contact { cFirstName = "Esc", cLastName = "Summary", cEmail1 = "sum@example.com", cEmail2 = "sum@example.com", lActive = -1 }.Insert();
+                    new FacilityContactLink { nFacilityUID = 1, nContactUID = contact, cGroup = "ESC-SUM", nStartOffset = 30, nEndOffset = 10, lEnableRecall = -1, lActive = -1 }.Insert();
+                    decimal recalled = new ServiceType { cServiceName = "Esc recall", cServiceType = "Esc", lRecalled = -1, lActive = -1 }.Insert();
+                    new AssetService { nAssetUID = NewAsset("ESC-1"), nServiceTypeUID = recalled, tNextMaintDate = new DateTime(2037, 3, 5), lActive = -1 }.Insert();
+                    new AssetService { nAssetUID = NewAsset("ESC-2"), nServiceTypeUID = recalled, tNextMaintDate = new DateTime(2037, 3, 15), lActive = -1 }.Insert();
+
+                    Posting<EscalationController>().Process(new DateTime(2037, 3, 10), "ESC-SUM");
+                    Assert.True(mail.Wait(10000));
+                    Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(mail.Result, "due between").Count);
+                }
+                finally
+                {
+                    server.Stop();
+                    foreach (var s in settings) SetDefault(s.Key, s.Key.EndsWith("Message") ? "(none)" : "");
+                }
+            });
+        }
+
         [Fact]
         public void AlertsKeepOneRecipientPerContactAndTheirSchedules()
         {

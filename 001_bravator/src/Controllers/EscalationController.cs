@@ -253,7 +253,6 @@ namespace bravator.Controllers
 
                             if (drContactUID > 0)
                             {
-                                customMsg += "  " + drContactUID + " - " + subGroupTitle + " " + dueMsg;
                                 summaryMsg += "  " + drContactUID + " - " + subGroupTitle + " " + dueMsg;
                                 grandTotal += drContactUID;
                                 sectionTotal += drContactUID;
@@ -320,7 +319,6 @@ namespace bravator.Controllers
 
                                         if (sectionCount > 0)
                                         {
-                                            customMsg += "  " + sectionCount + " - " + dueMsg;
                                             summaryMsg += "  " + sectionCount + " - " + dueMsg;
                                             grandTotal += sectionCount;
                                             sectionTotal += sectionCount;
