@@ -91,5 +91,19 @@ namespace Tests.Web
                 Assert.Equal("~/Views/Authentication/LogOffRedirect.aspx", ViewFile(authentication, "LogOffRedirect", authentication.LogOffRedirect()));
             }, "Authentication/LogOffRedirect");
         }
+
+        // An action that asks for a signed-in user (AuthenticationRequired) sends a visitor who is not signed in to the
+        // sign-in page, which goes back to the action once signed in.
+        [Fact]
+        public void AnActionForSignedInUsersSendsAVisitorToTheSignInPage()
+        {
+            SignedIn(() =>
+            {
+                HttpContext.Current.User = new System.Security.Principal.GenericPrincipal(new System.Security.Principal.GenericIdentity(""), new string[0]);
+                new AuthenticationRequiredAttribute().OnActionExecuting(new ActionExecutingContext(Posting<HomeController>().ControllerContext,
+                    new ReflectedActionDescriptor(typeof(HomeController).GetMethod("Index"), "Index", new ReflectedControllerDescriptor(typeof(HomeController))), new System.Collections.Generic.Dictionary<string, object>()));
+                Assert.Equal("/Authentication/LogOn?ReturnUrl=%2fAsset", HttpContext.Current.Response.RedirectLocation);
+            }, "Asset");
+        }
     }
 }

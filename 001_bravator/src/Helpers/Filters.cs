@@ -1,5 +1,6 @@
 using bravator.Models;
 using System;
+using System.Web;
 using System.Web.Mvc;
 
 namespace bravator.Helpers
@@ -87,9 +88,9 @@ namespace bravator.Helpers
                 !filterContext.HttpContext.User.Identity.IsAuthenticated)
             {
                 var returnUrl = filterContext.HttpContext.Request.Url.AbsolutePath;
-                // The query string replaces the current one on the same path, so the visitor is
-                // sent back to the same action with the original path as RedirectUrl.
-                String url = String.Format("?RedirectUrl={0}", returnUrl);
+                // The visitor is sent to the sign-in page, which goes back to the original path
+                // given as ReturnUrl once signed in.
+                String url = String.Format("~/Authentication/LogOn?ReturnUrl={0}", HttpUtility.UrlEncode(returnUrl));
                 // Passing true ends the response right away, so the action and any later filters
                 // never run.
                 filterContext.HttpContext.Response.Redirect(url, true);
