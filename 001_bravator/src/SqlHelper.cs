@@ -315,6 +315,7 @@ namespace bravator
                     item = item + sql[i];
                 }
             }
+            list.Add(item);
             string key = "";
             string table = "";
             for (int j = 0; j < (list.Count - 1); j++)
@@ -324,13 +325,13 @@ namespace bravator
                     if (string.Compare(list[j].ToLower(), separator[k]) == 0)
                     {
                         key = list[j + 1];
-                        if (list[j + 2].ToLower() == "as")
+                        if (j + 3 < list.Count && list[j + 2].ToLower() == "as")
                         {
                             table = list[j + 3];
                         }
                         else
                         {
-                            table = list[j + 2];
+                            table = j + 2 < list.Count ? list[j + 2] : "";
                         }
                         if (!dictionary.ContainsKey(table))
                         {

@@ -93,5 +93,15 @@ namespace Tests.Web
                 Assert.Equal(1, page.totalCount);
             });
         }
+
+        // The find screen reads each table of a context's query by its alias, also where the query ends with the table.
+        [Fact]
+        public void AliasesAreReadUpToTheQuerysLastWord()
+        {
+            var aliases = (System.Func<string, Dictionary<string, string>>)System.Delegate.CreateDelegate(typeof(System.Func<string, Dictionary<string, string>>),
+                typeof(GridHelper).Assembly.GetType("bravator.SqlHelper").GetMethod("GetAliases")); // SqlHelper is internal
+            Assert.Equal("dbo.udf_LabProductivity(strReplace1)", aliases("SELECT lp.* FROM dbo.udf_LabProductivity(strReplace1) lp")["lp"]);
+            Assert.Equal("Units", aliases("SELECT * FROM Units")[""]);
+        }
     }
 }
