@@ -668,7 +668,7 @@ namespace bravator.Helpers
             // The limit stays unset when it holds the -9999/9999 "no limit" sentinel. That keeps
             // GetPassFail from comparing against it.
             if (row.nRowType != (short)t_RowType.BooleanFail &&
-                row.nRowType != (short)t_RowType.LessThanLimitRef &&
+                row.nRowType != (short)t_RowType.GreaterThanLimitRef &&
                 upperLimit != -9999)
             {
                 pun.nUpperLimit = upperLimit;
