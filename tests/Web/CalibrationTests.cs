@@ -215,17 +215,21 @@ namespace Tests.Web
             Assert.Equal(new[] { "25 mm", "150 mm" }, Rows("GetManualTemplateRows", template.ToString(), "cLabel"));
         }
 
-        // A reading saved on a less-than-limit row measured from a reference passes at or below the row's upper limit.
+        // A reading saved on a less-than (greater-than) limit row measured from a reference passes at or below (at or
+        // above) the row's upper (lower) limit.
         [Fact]
         public void ReadingOnALimitRowWithAReferenceIsCheckedAgainstItsLimit()
         {
             decimal workOrder = new CallSheet { cCallSheetNumber = "WO-MT", nFacilityUID = 1, nAssetUID = new Asset { cID = "MT-1", nFacilityUID = 1 }.Insert() }.Insert();
             decimal below = new ManualTemplateRow { nRowType = (int)t_RowType.LessThanLimitRef, nOrdinal = 1, nResolution = 1, cNominal = "10", cRefNominal = "10", lActive = 1 }.Insert();
+            decimal above = new ManualTemplateRow { nRowType = (int)t_RowType.GreaterThanLimitRef, nOrdinal = 2, nResolution = 1, cNominal = "10", cRefNominal = "10", lActive = 1 }.Insert();
             string error;
             using (var db = new NorbetraWebDataContext())
             {
                 decimal result = ManualTemplateHelper.SetReading(db, below, workOrder, 0, "10.2", 10, 10, 9999, 10.5, 0, null, out error);
                 Assert.Equal("Pass", ManualTemplateHelper.GetPassFailStatus(db, below, result));
+                result = ManualTemplateHelper.SetReading(db, above, workOrder, 0, "10.2", 10, 10, 9.5, -9999, 0, result, out error);
+                Assert.Equal("Pass", ManualTemplateHelper.GetPassFailStatus(db, above, result));
             }
         }
     }

@@ -676,7 +676,7 @@ namespace bravator.Helpers
                 pun.nUpperLimitFormatUID = formatUID;
             }
             if (row.nRowType != (short)t_RowType.BooleanPass &&
-                row.nRowType != (short)t_RowType.GreaterThanLimitRef &&
+                row.nRowType != (short)t_RowType.LessThanLimitRef &&
                 lowerLimit != 9999)
             {
                 pun.nLowerLimit = lowerLimit;
