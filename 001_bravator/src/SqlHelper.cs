@@ -484,6 +484,10 @@ namespace bravator
             {
                 return oSql;
             }
+            // A query without WHERE gets one, ahead of its ORDER BY, for the page's UIDs to be added to.
+            int nOrderBy = oSql.ToLower().IndexOf(" order by ");
+            if (oSql.IndexOf("WHERE", StringComparison.InvariantCultureIgnoreCase) < 0)
+                oSql = oSql.Insert(nOrderBy < 0 ? oSql.Length : nOrderBy, " WHERE 1 = 1");
 
             int nPos = oSql.IndexOf("SELECT", StringComparison.InvariantCultureIgnoreCase);
             if (nPos < 0)

@@ -94,6 +94,17 @@ namespace Tests.Web
             });
         }
 
+        // A query without WHERE is paged in the database too, sorted by the chosen column's field.
+        [Fact]
+        public void QueryWithoutWhereIsSortedByTheChosenColumn()
+        {
+            SignedIn(() =>
+            {
+                string sql = "SELECT un.nUnitUID AS [UID], un.cUnitSymbol AS [Symbol] FROM Units un JOIN Units gt ON gt.nUnitUID = un.nUnitUID AND gt.cBaseUnit = 'gridtest'";
+                Assert.Equal(new[] { "gtC", "gtB", "gtA" }, Symbol(GridHelper.GetJSONResults(sql, 0, 3, null, "FindUnits", null, "cUnitSymbol", false, "DESC")));
+            });
+        }
+
         // The find screen reads each table of a context's query by its alias, also where the query ends with the table.
         [Fact]
         public void AliasesAreReadUpToTheQuerysLastWord()
