@@ -68,10 +68,10 @@ namespace bravator.Helpers {
                     foreach (var col in cols) {
                         if (disableSorting) { col.Sortable = false; }
                         if (col.DataIndex.Contains(".")) {
-                            // Keeps the dot itself: "a.nTotal" becomes ".nTotal". The same trimmed
+                            // Drops the table prefix: "a.nTotal" becomes "nTotal". The same trimmed
                             // value feeds the store fields and the column lookup below, so they
                             // stay in step.
-                            col.DataIndex = col.DataIndex.Substring(col.DataIndex.IndexOf('.'));
+                            col.DataIndex = col.DataIndex.Substring(col.DataIndex.IndexOf('.') + 1);
                         }
                     }
                     //----------------------------------------------------------------------------
