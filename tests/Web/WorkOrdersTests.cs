@@ -102,6 +102,24 @@ namespace Tests.Web
             });
         }
 
+        // A closed work order keeps its results whatever flag a request carries, until the server unlocks it.
+        [Fact]
+        public void ClosedWorkOrderKeepsItsResultsUntilUnlocked()
+        {
+            SignedIn(() =>
+            {
+                decimal id = NewWorkOrder(NewAsset("WO-LOCK-2"));
+                decimal result = new CallSheetResult { nCallSheetUID = id, cDescription = "Run 1", cDataOrigin = "Manual", nCallSheetResultOrdinal = 1 }.Insert();
+                var cs = CallSheet.Retrieve(id);
+                cs.cCallSheetStatus = "Closed";
+                cs.Update();
+
+                Assert.False((bool)Reply(Posting<CallSheetResultController>().DeleteWithDependents(result))["success"]);
+                Posting<CallSheetController>().Unlock(id);
+                Assert.True((bool)Reply(Posting<CallSheetResultController>().DeleteWithDependents(result))["success"]);
+            }, "isUnlockedFlag=true");
+        }
+
         // Unlocking prints the work order (the system report Worksheet_UID) into a file kept for its revision.
         [Fact]
         public void UnlockPrintsTheWorkOrderWithItsLabAndOwner()

@@ -26,7 +26,7 @@ namespace bravator.Controllers
         public ActionResult DeleteWithDependents(decimal id)
         {
             CallSheetResult callSheetResult = CallSheetResult.Retrieve(id);
-            bool isUnlocked = Request.Params["isUnlockedFlag"] == "true";
+            bool isUnlocked = HttpContext.Session["isUnlocked"] != null;
 
             CallSheet callSheet = CallSheet.Retrieve(callSheetResult.nCallSheetUID);
             if (callSheet.IsClosed && !isUnlocked)
