@@ -102,19 +102,23 @@ namespace Tests.Web
             });
         }
 
-        // A closed work order keeps its results whatever flag a request carries, until the server unlocks it.
+        // A closed work order keeps its results, log and parts whatever flag a request carries, until the server unlocks it.
         [Fact]
-        public void ClosedWorkOrderKeepsItsResultsUntilUnlocked()
+        public void ClosedWorkOrderKeepsItsRecordsUntilUnlocked()
         {
             SignedIn(() =>
             {
-                decimal id = NewWorkOrder(NewAsset("WO-LOCK-2"));
+                decimal id = NewWorkOrder(NewAsset("WO-LOCK-2")), part = new Part { cPartNumber = "WOP-2", cDescription = "Fuse" }.Insert();
                 decimal result = new CallSheetResult { nCallSheetUID = id, cDescription = "Run 1", cDataOrigin = "Manual", nCallSheetResultOrdinal = 1 }.Insert();
+                decimal log = new CallSheetLog { nCallSheetUID = id, nUserUID = 1, tDate = DateTime.UtcNow, cStatus = "In Lab", cType = "User", mLogNote = "closed" }.Insert();
+                decimal link = new CallSheetPartsLink { nCallSheetUID = id, nPartUID = part, tUsedDate = DateTime.Today, nQuantity = 1 }.Insert();
                 var cs = CallSheet.Retrieve(id);
                 cs.cCallSheetStatus = "Closed";
                 cs.Update();
 
                 Assert.False((bool)Reply(Posting<CallSheetResultController>().DeleteWithDependents(result))["success"]);
+                Assert.False((bool)Reply(Posting<CallSheetLogController>().Delete(log))["success"]);
+                Assert.False((bool)Reply(Posting<CallSheetPartsLinkController>().Delete(link))["success"]);
                 Posting<CallSheetController>().Unlock(id);
                 Assert.True((bool)Reply(Posting<CallSheetResultController>().DeleteWithDependents(result))["success"]);
             }, "isUnlockedFlag=true");

@@ -155,7 +155,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             var callSheetLog = CallSheetLog.Retrieve(id);
-            var isUnlocked = Request.Params["isUnlockedFlag"] == "true";
+            var isUnlocked = HttpContext.Session["isUnlocked"] != null;
             var callSheet = CallSheet.Retrieve(callSheetLog.nCallSheetUID);
 
             if (callSheet.IsClosed && !isUnlocked)

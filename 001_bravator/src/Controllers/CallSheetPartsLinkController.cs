@@ -152,7 +152,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             var link = CallSheetPartsLink.Retrieve(id);
-            var isUnlocked = Request.Params["isUnlockedFlag"] == "true";
+            var isUnlocked = HttpContext.Session["isUnlocked"] != null;
             var callSheet = CallSheet.Retrieve(link.nCallSheetUID);
 
             if (callSheet.IsClosed && !isUnlocked)
