@@ -140,6 +140,8 @@ namespace Tests.Web
             string page = SignedInRequest.PdfText(SignedInRequest.WorkerRequest.Last.Sent.ToArray());
             Assert.Contains("Table Productivity-Band0, rows: ", page);
             Assert.Contains("End = 12/31/2031", page);
+            // What is sent ends where the PDF ends.
+            Assert.EndsWith("%%EOF", System.Text.Encoding.ASCII.GetString(SignedInRequest.WorkerRequest.Last.Sent.ToArray()).TrimEnd());
             foreach (var setting in new[] { "Reports - Default Reports directory", "Reports - Default System directory", "BusinessFacilityProd", "BusinessTechProd" }) SetDefault(setting, "");
             Directory.Delete(folder, true);
         }

@@ -112,7 +112,7 @@ namespace bravator.Controllers
 
 				doc.Close();
 
-				Byte[] bytes = memoryStream.GetBuffer();
+				Byte[] bytes = memoryStream.ToArray();
 				Response.ContentType = "application/pdf";
 				Response.AddHeader("Content-Length", bytes.Length.ToString());
 				Response.BinaryWrite(bytes);
