@@ -250,6 +250,8 @@ namespace Tests.Web
             // A required field left empty is the form's error.
             var refused = (ExtValidationError)Data(Call<DataCheckSQLController, ActionResult>(c => c.Edit(0, new FormCollection { { "cFunctionName", "" }, { "mSQL", "" } })));
             Assert.Contains(refused.errors, e => e.id == "cFunctionName");
+            // Deleting one that isn't there says so.
+            Assert.Equal("RECORD_NOT_LOCATED_MSG", ((SimpleAjaxResult)Data(Call<DataCheckSQLController, ActionResult>(c => c.Delete(-7)))).message);
 
             // Check code is valid when it runs and reports an outcome.
             Assert.True((bool)Data(Call<DataCheckController, ActionResult>(c => c.ValidateCode("if (SafeNull(null) === '') pass(); else fail();", "Asset"))));

@@ -90,7 +90,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             DataCheckSQL dataCheckMetric = DataCheckSQL.Retrieve(id);
-            switch (dataCheckMetric.Delete())
+            switch (dataCheckMetric == null ? ModelDeleteResult.RecordNotLocated : dataCheckMetric.Delete())
             {
                 case ModelDeleteResult.Deleted:
                     return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));
