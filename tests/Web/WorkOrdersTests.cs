@@ -197,6 +197,8 @@ namespace Tests.Web
 
                 Assert.True((bool)Reply(Posting<CallSheetResultController>().DeleteWithDependents(result))["success"]);
                 Assert.False((bool)Reply(Posting<CallSheetController>().HasAttributes(id))["hasReadings"]);
+                // A result that isn't there is reported as not located.
+                Assert.Equal("RECORD_NOT_LOCATED_MSG", (string)Reply(Posting<CallSheetResultController>().DeleteWithDependents(-7))["message"]);
             });
         }
 

@@ -144,7 +144,7 @@ namespace bravator.Controllers {
         public ActionResult Delete( decimal id )
         {
             var address = bravator.Models.Address.Retrieve( id );
-            byte result = address.Delete();
+            byte result = address == null ? ( byte )DDT.ExceptionReturns.ExceptionReturnNotFound : address.Delete();
 
             switch( result )
             {

@@ -422,6 +422,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             Asset m = Asset.Retrieve(id);
+            if (m == null) return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
             //Make soft delete message less confusing as to who deleted this
             m.nUpdateUserUID = NorbetraUser.CurrentUser.nUserUID;
             byte delResult = m.Delete();

@@ -135,7 +135,7 @@ namespace bravator.Controllers
 		public ActionResult Delete(decimal id)
 		{
             var assetService = AssetService.Retrieve(id);
-            var retCode = assetService.Delete();
+            var retCode = assetService == null ? ModelDeleteResult.RecordNotLocated : assetService.Delete();
 
 			JsonResult jsonResult;
 			switch (retCode)

@@ -89,7 +89,7 @@ namespace bravator.Controllers {
         [HttpPost]
         public ActionResult Delete(decimal id) {
             AvailableComboData AvailableComboData = AvailableComboData.Retrieve(id);
-            byte nDeleted = AvailableComboData.Delete();
+            byte nDeleted = AvailableComboData == null ? ModelDeleteResult.RecordNotLocated : AvailableComboData.Delete();
 
             return Json(new { nDeleted = nDeleted });
         }

@@ -185,7 +185,7 @@ namespace bravator.Controllers
         public ActionResult Delete(Decimal id)
         {
             var calendar = Calendar.Retrieve(id);
-            byte status = calendar.Delete();
+            byte status = calendar == null ? ModelDeleteResult.RecordNotLocated : calendar.Delete();
 
             switch(status)
             {

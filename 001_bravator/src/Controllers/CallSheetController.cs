@@ -547,6 +547,7 @@ namespace bravator.Controllers
             using (NorbetraWebDataContext ctx = new NorbetraWebDataContext())
             {
                 var cs = CallSheet.Retrieve(nCallSheetUID);                
+                if (cs == null) return Json(new { success = false, error = L.__("RECORD_NOT_LOCATED_MSG") });
 
                 //also make sure to delete the attribute file itself (don't do it before because you need nCallSheetAttribtueUID, and if nCallSheetUID is set to null then you can't delete after the fact because there's nothing to delete)
                 if (cs.nCallSheetAttributeUID != null)
@@ -1008,7 +1009,7 @@ namespace bravator.Controllers
 
             DeleteResults(id);
 
-            byte result = model.Delete();
+            byte result = model == null ? ModelDeleteResult.RecordNotLocated : model.Delete();
 
             switch (result)
             {

@@ -155,6 +155,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             var callSheetLog = CallSheetLog.Retrieve(id);
+            if (callSheetLog == null) return Json(new Json.SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
             var isUnlocked = HttpContext.Session["isUnlocked"] != null;
             var callSheet = CallSheet.Retrieve(callSheetLog.nCallSheetUID);
 

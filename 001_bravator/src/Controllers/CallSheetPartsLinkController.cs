@@ -152,6 +152,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             var link = CallSheetPartsLink.Retrieve(id);
+            if (link == null) return Json(new Json.SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
             var isUnlocked = HttpContext.Session["isUnlocked"] != null;
             var callSheet = CallSheet.Retrieve(link.nCallSheetUID);
 

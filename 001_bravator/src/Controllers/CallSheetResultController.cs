@@ -26,6 +26,7 @@ namespace bravator.Controllers
         public ActionResult DeleteWithDependents(decimal id)
         {
             CallSheetResult callSheetResult = CallSheetResult.Retrieve(id);
+            if (callSheetResult == null) return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
             bool isUnlocked = HttpContext.Session["isUnlocked"] != null;
 
             CallSheet callSheet = CallSheet.Retrieve(callSheetResult.nCallSheetUID);

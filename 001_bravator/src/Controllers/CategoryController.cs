@@ -128,7 +128,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             var category = Category.Retrieve(id);
-            var status = category.Delete();
+            var status = category == null ? ModelDeleteResult.RecordNotLocated : category.Delete();
 
             if (status == ModelDeleteResult.ReferenceViolation)
             {

@@ -103,7 +103,7 @@ namespace bravator.Controllers
         {
             var contact= Contact.Retrieve(id);
 
-            var result = contact.Delete();
+            var result = contact == null ? ModelDeleteResult.RecordNotLocated : contact.Delete();
 
             return Json(Helper.ProcessDeleteResult(result));
         }

@@ -414,7 +414,7 @@ namespace bravator.Controllers
         public ActionResult Delete( long id )
         {
             var department = Accreditation.Retrieve( id );
-            var result = department.Delete();
+            var result = department == null ? ( byte )DDT.ExceptionReturns.ExceptionReturnNotFound : department.Delete();
 
             switch( result )
             {

@@ -181,6 +181,7 @@ namespace bravator.Controllers
         public JsonResult RemoveConfigurationField(decimal nConfigTableColumnUID)
         {
             var column = ConfigTableColumn.Retrieve(nConfigTableColumnUID);
+            if (column == null) return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
 
             column.Delete();
 

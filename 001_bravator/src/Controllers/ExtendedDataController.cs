@@ -285,7 +285,7 @@ namespace bravator.Controllers
         {
             ExDef exDef = ExDef.Retrieve( ID );
 
-            switch( exDef.Delete() )
+            switch( exDef == null ? ModelDeleteResult.RecordNotLocated : exDef.Delete() )
             {
                 case ModelDeleteResult.Deleted:
                     return Json( new SimpleAjaxResult( true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG") ) );

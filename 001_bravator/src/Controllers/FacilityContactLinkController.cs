@@ -138,7 +138,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             FacilityContactLink facilitiycontactlink = FacilityContactLink.Retrieve(id);
-            byte isDeleted = facilitiycontactlink.Delete();
+            byte isDeleted = facilitiycontactlink == null ? ModelDeleteResult.RecordNotLocated : facilitiycontactlink.Delete();
             return base.Json(new Data<Byte>(isDeleted));
         }
 

@@ -129,7 +129,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             Facility facility = Facility.Retrieve(id);
-            byte isDeleted = facility.Delete();
+            byte isDeleted = facility == null ? ModelDeleteResult.RecordNotLocated : facility.Delete();
             return base.Json(isDeleted.ProcessDeleteResult());
         }
 

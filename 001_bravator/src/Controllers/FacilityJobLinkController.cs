@@ -104,7 +104,7 @@ namespace bravator.Controllers
 		public ActionResult Delete(decimal id)
 		{
 			var model = FacilityJobLink.Retrieve(id);
-			var retVal = model.Delete();
+			var retVal = model == null ? Models.ModelDeleteResult.RecordNotLocated : model.Delete();
 			
 			switch (retVal)
 			{

@@ -130,6 +130,7 @@ namespace bravator.Controllers
 				return Json(new SimpleAjaxResult(false, L.__("YOU_MUST_BE_ADMINISTRATOR_PERFORM_ACTION_MSG")));
 
 			var model = FacilityUserLink.Retrieve(id);
+			if (model == null) return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
 			List<FacilityUserLink> links = FacilityUserLink.GetList(w => w.nUserUID == model.nUserUID && w.lDeleted == 0 && w.lActive != 0, false).ToList();
 			if (links.Count <= 1)
 				return Json(new SimpleAjaxResult(false, L.__("USER_MUST_BE_ASSIGNED_TO_AT_LEAST_ONE_FACILITY_MSG")));

@@ -322,7 +322,7 @@ namespace bravator.Controllers
         {
             Models.File record = Models.File.Retrieve(id);
 
-            byte result = record.Delete();
+            byte result = record == null ? ModelDeleteResult.RecordNotLocated : record.Delete();
 
             return Json(Helper.ProcessDeleteResult(result));
         }

@@ -23,6 +23,7 @@ namespace bravator.Controllers
         public JsonResult Delete(decimal id)
         {
             var item = InvoiceItem.Retrieve(id);
+            if (item == null) return Json(Helper.ProcessDeleteResult(ModelDeleteResult.RecordNotLocated));
 
             // The work order's link to its invoice is cleared before the item is removed.
             if (item.nCallSheetUID != null)

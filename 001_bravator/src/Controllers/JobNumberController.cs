@@ -125,7 +125,7 @@ namespace bravator.Controllers
 
             // Delete returns a code: 0 means deleted, 1 means the record is still in use, 2 means
             // it was not found, and any other value is a general error.
-            switch (jobnumber.Delete())
+            switch (jobnumber == null ? ModelDeleteResult.RecordNotLocated : jobnumber.Delete())
             {
                 case ModelDeleteResult.Deleted:
                     {

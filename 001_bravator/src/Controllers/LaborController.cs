@@ -153,7 +153,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             Labor obj = Labor.Retrieve(id);
-            byte result = obj.Delete();
+            byte result = obj == null ? ModelDeleteResult.RecordNotLocated : obj.Delete();
             switch (result)
             {
                 case ModelDeleteResult.Deleted:

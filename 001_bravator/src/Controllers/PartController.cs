@@ -125,7 +125,7 @@ namespace bravator.Controllers
         {
             Part part = Part.Retrieve(id);
 
-            byte nResult = part.Delete();
+            byte nResult = part == null ? ModelDeleteResult.RecordNotLocated : part.Delete();
 
             switch (nResult)
             {

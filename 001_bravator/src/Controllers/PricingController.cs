@@ -92,7 +92,7 @@ namespace bravator.Controllers
         {
             Pricing pricing = Pricing.Retrieve(id);
 
-            byte nResult = pricing.Delete();
+            byte nResult = pricing == null ? ModelDeleteResult.RecordNotLocated : pricing.Delete();
 
             switch (nResult)
             {

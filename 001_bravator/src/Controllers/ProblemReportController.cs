@@ -227,7 +227,7 @@ namespace bravator.Controllers
 		public ActionResult Delete(decimal id)
 		{
 			var p = ProblemReport.Retrieve(id);
-			switch(p.Delete())
+			switch(p == null ? ModelDeleteResult.RecordNotLocated : p.Delete())
 			{
 				case ModelDeleteResult.Deleted:
 					return Json(new SimpleAjaxResult(true, L.__("RECORD_SUCCESSFULLY_DELETED_MSG")));

@@ -221,7 +221,7 @@ namespace bravator.Controllers
         public JsonResult Delete(decimal id)
         {
             var p = Procedure.Retrieve(id);
-            return Json(Helper.ProcessDeleteResult(p.Delete()));
+            return Json(Helper.ProcessDeleteResult(p == null ? ModelDeleteResult.RecordNotLocated : p.Delete()));
         }
 
         [HttpPost]

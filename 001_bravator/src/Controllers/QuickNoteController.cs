@@ -95,7 +95,7 @@ namespace bravator.Controllers
         {
             QuickNote qn = QuickNote.Retrieve(id);
 
-            var result = qn.Delete();
+            var result = qn == null ? ModelDeleteResult.RecordNotLocated : qn.Delete();
             switch (result)
             {
                 case ModelDeleteResult.Deleted:

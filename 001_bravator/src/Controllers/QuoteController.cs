@@ -184,7 +184,7 @@ namespace bravator.Controllers
         {
             var currentRecord = Estimate.Retrieve(id);
 
-            var result = currentRecord.Delete();
+            var result = currentRecord == null ? ModelDeleteResult.RecordNotLocated : currentRecord.Delete();
             switch (result)
             {
                 case ModelDeleteResult.Deleted:

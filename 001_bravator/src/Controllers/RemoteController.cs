@@ -582,7 +582,7 @@ namespace bravator.Controllers
 		public byte DeleteCallSheetResultWithDependents(decimal nCallSheetResultUID)
 		{
 			var csr = CallSheetResult.Retrieve(nCallSheetResultUID);
-			return csr.DeleteWithDependents();
+			return csr == null ? ModelDeleteResult.RecordNotLocated : csr.DeleteWithDependents();
 		}
 
 

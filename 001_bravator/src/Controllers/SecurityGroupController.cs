@@ -489,6 +489,7 @@ namespace bravator.Controllers
         public ActionResult Delete(long id)
         {
             var sgp = bravator.Models.SecurityGroup.Retrieve(id);
+            if (sgp == null) return Json(new SimpleAjaxResult(false, L.__("RECORD_NOT_LOCATED_MSG")));
 
             // don't allow deleting system groups
             if (sgp.lSystemGroup != 0)

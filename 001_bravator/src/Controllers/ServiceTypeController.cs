@@ -96,7 +96,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             var record = ServiceType.Retrieve(id);
-            byte result = record.Delete();
+            byte result = record == null ? ModelDeleteResult.RecordNotLocated : record.Delete();
 			return Json(Helper.ProcessDeleteResult(result));
         }
 

@@ -182,7 +182,7 @@ namespace bravator.Controllers
 		public ActionResult Delete(decimal id)
 		{
 			var record = Shipment.Retrieve(id);
-			var result = record.Delete();
+			var result = record == null ? ModelDeleteResult.RecordNotLocated : record.Delete();
 
 			switch (result)
 			{

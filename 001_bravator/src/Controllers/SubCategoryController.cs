@@ -146,7 +146,7 @@ namespace bravator.Controllers
         {
             SubCategory subCategory = SubCategory.Retrieve(id);
 
-            byte delRes = subCategory.Delete();
+            byte delRes = subCategory == null ? ModelDeleteResult.RecordNotLocated : subCategory.Delete();
             if (delRes == DataModelBase.RecordHasChild)
             {
                 return Json(new ExtValidationError { msg = L.__("DELETE_RECORD_SUPPORTING_OTHER_RECORDS_SAVED_MSG") });

@@ -242,7 +242,7 @@ namespace bravator.Controllers
         public ActionResult Delete(decimal id)
         {
             SystemDefault systemDefaults = SystemDefault.Retrieve(id);
-            var result = systemDefaults.Delete();
+            var result = systemDefaults == null ? ModelDeleteResult.RecordNotLocated : systemDefaults.Delete();
             bravator.Helpers.SystemDefaultHelper.RefreshValues();
             return Json(new { Result = result });
         }

@@ -316,7 +316,7 @@ namespace bravator.Controllers
         {
             ToolAssignment m = ToolAssignment.Retrieve(id);
 
-            byte option = m.Delete();
+            byte option = m == null ? ModelDeleteResult.RecordNotLocated : m.Delete();
             switch (option)
             {
                 case ModelDeleteResult.Deleted:

@@ -200,7 +200,7 @@ namespace bravator.Controllers
         {
 
             var type = Type.Retrieve(id);
-            byte deleteResult = type.Delete();
+            byte deleteResult = type == null ? ModelDeleteResult.RecordNotLocated : type.Delete();
 
             switch (deleteResult)
             {

@@ -313,7 +313,7 @@ namespace bravator.Controllers
             foreach (decimal u in uID)
             {
                 var cmbData = AvailableComboData.Retrieve(u);
-                r += cmbData.Delete().ToString();
+                r += (cmbData == null ? ModelDeleteResult.RecordNotLocated : cmbData.Delete()).ToString();
 
                 if (c++ < uID.Length - 1) { r += ","; }
             }

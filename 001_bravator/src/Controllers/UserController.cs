@@ -159,6 +159,7 @@ namespace bravator.Controllers
         public JsonResult Delete(decimal id)
         {
             User user = Models.User.Retrieve(id);
+            if (user == null) return Json(new SimpleAjaxResult() { Success = false, Message = L.__("RECORD_NOT_LOCATED_MSG") });
 
             if (user.cUsername.ToLower() == "admin")
             {

@@ -161,7 +161,7 @@ namespace bravator.Controllers
         public JsonResult Delete(decimal id)
         {
             var validation = Validation.Retrieve(id);
-            var result = validation.Delete();
+            var result = validation == null ? ModelDeleteResult.RecordNotLocated : validation.Delete();
             return Json(result.ProcessDeleteResult());
         }
 
