@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography;
-using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -28,13 +26,7 @@ namespace Tests.Web
             HttpContext.Current = context;
             try
             {
-                string key = Encryption.GetClientRSAKey();
-                string sent;
-                using (var rsa = new RSACryptoServiceProvider())
-                {
-                    rsa.ImportParameters(new RSAParameters { Modulus = Enumerable.Range(0, key.Length / 2).Select(i => System.Convert.ToByte(key.Substring(i * 2, 2), 16)).ToArray(), Exponent = new byte[] { 1, 0, 1 } });
-                    sent = string.Concat(rsa.Encrypt(Encoding.ASCII.GetBytes(password), false).Select(b => b.ToString("X2")));
-                }
+                string sent = SignedInRequest.AsTheSignInPageSends(password);
                 var controller = new AuthenticationController();
                 controller.ControllerContext = new ControllerContext(new HttpContextWrapper(context), new RouteData(), controller);
                 object data = ((JsonResult)controller.LogOn(new LogOnModel { UserName = userName, Password = sent })).Data;

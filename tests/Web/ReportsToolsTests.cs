@@ -292,14 +292,7 @@ namespace Tests.Web
             decimal other = Call<AuditingController, decimal>(c => new User { cUsername = "a7-other", cPassword = "x", lActive = -1 }.Insert());
             Call<AuditingController, int>(c => { var u = User.Retrieve(other); u.cPassword = User.HashPassword("other7", other); u.Update(); return 0; });
             Func<string, decimal?, bool> confirmed = (password, user) => ((SimpleAjaxResult)Data(Call<AuditingController, ActionResult>(c =>
-            {
-                string key = Encryption.GetClientRSAKey();
-                using (var rsa = new System.Security.Cryptography.RSACryptoServiceProvider())
-                {
-                    rsa.ImportParameters(new System.Security.Cryptography.RSAParameters { Modulus = Enumerable.Range(0, key.Length / 2).Select(i => Convert.ToByte(key.Substring(i * 2, 2), 16)).ToArray(), Exponent = new byte[] { 1, 0, 1 } });
-                    return c.ValidatePassword(string.Concat(rsa.Encrypt(System.Text.Encoding.ASCII.GetBytes(password), false).Select(b => b.ToString("X2"))), user);
-                }
-            }))).success;
+                c.ValidatePassword(SignedInRequest.AsTheSignInPageSends(password), user)))).success;
             Assert.True(confirmed("admin", null));
             Assert.False(confirmed("other7", other));
         }

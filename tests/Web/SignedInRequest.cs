@@ -98,6 +98,17 @@ namespace Tests.Web
             SystemDefaultHelper.RefreshValues();
         }
 
+        // A password encrypted as the sign-in page sends it: RSA with the server's client key, in hex.
+        public static string AsTheSignInPageSends(string password)
+        {
+            string key = Encryption.GetClientRSAKey();
+            using (var rsa = new System.Security.Cryptography.RSACryptoServiceProvider())
+            {
+                rsa.ImportParameters(new System.Security.Cryptography.RSAParameters { Modulus = Enumerable.Range(0, key.Length / 2).Select(i => Convert.ToByte(key.Substring(i * 2, 2), 16)).ToArray(), Exponent = new byte[] { 1, 0, 1 } });
+                return string.Concat(rsa.Encrypt(Encoding.ASCII.GetBytes(password), false).Select(b => b.ToString("X2")));
+            }
+        }
+
         // The text of a PDF's pages: the report renderer's stand-in writes each line as one string.
         public static string PdfText(byte[] pdf)
         {
