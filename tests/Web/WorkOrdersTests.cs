@@ -66,6 +66,11 @@ namespace Tests.Web
                 Assert.True((bool)Reply(Posting<CallSheetController>().Delete(second))["success"]);
                 Assert.Equal(new[] { first }, listed());
                 Assert.Equal(new[] { first }, JArray.Parse(Posting<CallSheetController>().RetrieveRange(new[] { first, second })).Select(w => (decimal)w["nCallSheetUID"]));
+                // A work order that a problem report keeps is not deleted, and keeps its results.
+                decimal result = new CallSheetResult { nCallSheetUID = first, cDescription = "Run 1", cDataOrigin = "Manual", nCallSheetResultOrdinal = 1 }.Insert();
+                new ProblemReport { nCallSheetUID = first, cProblemNumber = "PR-WO-1", mProblem = "Reads high" }.Insert();
+                Assert.Equal("RECORD_CANNOT_BE_DELETED_CHECK_FOR_PROBLEM_REPORTS_MSG", (string)Reply(Posting<CallSheetController>().Delete(first))["message"]);
+                Assert.Equal(0, CallSheetResult.Retrieve(result).lDeleted);
             });
         }
 

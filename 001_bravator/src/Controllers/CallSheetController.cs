@@ -1007,7 +1007,8 @@ namespace bravator.Controllers
         {
             CallSheet model = CallSheet.Retrieve(id);
 
-            DeleteResults(id);
+            if (!ProblemReport.GetList(pr => pr.nCallSheetUID == id && pr.lDeleted == 0, true).Any())
+                DeleteResults(id);
 
             byte result = model == null ? ModelDeleteResult.RecordNotLocated : model.Delete();
 
