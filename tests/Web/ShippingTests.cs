@@ -64,6 +64,8 @@ namespace Tests.Web
                 Posting<ReceivingController>().Edit(new[] { first, second, dropped });
                 // The screen's list without an asset takes it out of the session.
                 Assert.Equal(2, JArray.Parse(Posting<ReceivingController>().RefactorIds(new[] { first, second })).Count);
+                // An id that no asset has is left out.
+                Assert.Equal(2, JArray.Parse(Posting<ReceivingController>().RefactorIds(new[] { first, second, -7m })).Count);
                 Assert.Equal(2, JArray.Parse(Posting<ReceivingController>().GetAllCallSheets()).Count);
                 Assert.Equal(first, (decimal)JObject.Parse(Posting<ReceivingController>().RetrieveMemoryCallsheet(first))["nAssetUID"]);
 
@@ -79,6 +81,8 @@ namespace Tests.Web
                 Assert.Equal(tpd, (decimal)draft["nTypeProcedureDefaultUID"]);
                 long group = Receiving.GenerateGroupGuid();
                 Assert.True((bool)Reply(Posting<ReceivingController>().Process(group))["success"]);
+                // A list of no asset's ids gives none.
+                Assert.Empty(JArray.Parse(Posting<ReceivingController>().RefactorIds(new[] { -7m })));
                 CallSheet[] opened;
                 using (var db = new NorbetraWebDataContext())
                     opened = db.CallSheets.Where(c => c.nGroupUID == group).OrderBy(c => c.nAssetUID).ToArray();

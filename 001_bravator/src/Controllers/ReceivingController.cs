@@ -126,11 +126,12 @@ namespace bravator.Controllers
                 foreach (decimal assetId in nAssetUID)
                 {
                     var asset = Asset.Retrieve(assetId);
+                    if (asset == null) continue;
 
                     Receiving.AddAsset(asset);
 
                     var viewAsset = context.vw_Assets.Where(ass => ass.nAssetUID == assetId).FirstOrDefault();
-                    if (!pushedIds.Contains(assetId))
+                    if (viewAsset != null && !pushedIds.Contains(assetId))
                     {
                         pushedIds.Add(assetId);
                         json.Append(viewAsset.ToJSON() + ",");
@@ -148,7 +149,7 @@ namespace bravator.Controllers
                 }
             }
 
-            json = json.Remove(json.Length - 1, 1).Append("]");
+            json = (pushedIds.Count > 0 ? json.Remove(json.Length - 1, 1) : json).Append("]");
 
             return json.ToString();
         }
