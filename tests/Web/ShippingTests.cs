@@ -93,6 +93,8 @@ namespace Tests.Web
 
                 // Returning: each work order with its cost, then both closed in one return group named by the reply.
                 var uids = opened.Select(c => c.nCallSheetUID).ToArray();
+                // Chosen while none is held (as after another user's Returning screen emptied the lists): shown as stored.
+                Assert.Equal("RCV-1", (string)JObject.Parse(Posting<ReturningController>().Retrieve(uids[0]))["cBarcode"]);
                 var shown = (System.Collections.Generic.List<vw_CallSheet>)((ViewResult)Posting<ReturningController>().Edit(uids)).Model;
                 Assert.Equal(uids, shown.Select(c => c.nCallSheetUID));
                 Assert.Equal("RCV-1", (string)JObject.Parse(Posting<ReturningController>().Retrieve(uids[0]))["cBarcode"]);

@@ -76,7 +76,7 @@ namespace bravator.Controllers
             {
                 // A cached sheet reuses the cost computed in Edit; otherwise the cost is computed
                 // fresh below.
-                CallSheet callSheet =ReturningModel.GetCachedCallSheets().Where(w => w.nCallSheetUID == id).FirstOrDefault();
+                CallSheet callSheet =(ReturningModel.GetCachedCallSheets() ?? new List<CallSheet>()).Where(w => w.nCallSheetUID == id).FirstOrDefault();
 
                 // Unlike Edit, only active, not-deleted rows are returned here.
                 vw_CallSheet vwCallSheet = ctx.vw_CallSheets.Where(cs => cs.nCallSheetUID == id && cs.lDeleted == 0 && cs.lActive != 0).FirstOrDefault();

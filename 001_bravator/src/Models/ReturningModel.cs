@@ -24,9 +24,9 @@ namespace bravator.Models
         {
             decimal uid = NorbetraUser.CurrentUser.nUserUID;
             
-            // ContainsKey throws if the dictionary has never been created by CheckAssetList or the
-            // constructor.
-            if( callsheets.ContainsKey(uid) )
+            // Before CheckAssetList or the constructor has created the dictionary, no user has a
+            // list.
+            if( callsheets != null && callsheets.ContainsKey(uid) )
             {
                 return callsheets[uid];
             }
