@@ -104,6 +104,7 @@ namespace Tests.Web
                 {
                     Assert.Equal("Closed", c.cCallSheetStatus);
                     Assert.Equal((string)returned["filename"], c.cLocation);
+                    Assert.Equal(decimal.Parse((string)returned["filename"]), c.nGroupUID);
                 });
             });
         }

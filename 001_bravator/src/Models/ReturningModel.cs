@@ -140,7 +140,7 @@ namespace bravator.Models
                         ++affectedRows;
 
                         decimal uid = NorbetraUser.CurrentUser.nUserUID;
-                        long groupUid = GenerateGroupUID();
+                        long groupUid = long.Parse(groupUID);
                       
                         // Any stored value other than "0" turns the setting on; the setting is off
                         // when missing.
