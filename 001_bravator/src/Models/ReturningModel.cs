@@ -12,23 +12,28 @@ namespace bravator.Models
     {
         /// <summary>
         /// Held call sheets keyed by the current user's UID, one list per user, shared across all
-        /// requests because the field is static.
+        /// requests because the field is static; they are read and changed only under locker.
         /// </summary>
         static Dictionary<decimal, List<CallSheet>> callsheets;
 
+        static readonly object locker = new object();
+
         /// <summary>
         /// Returns null, not an empty list, when the user has no list yet, so callers must check
-        /// for null.
+        /// for null; otherwise a copy of the user's list.
         /// </summary>
         public static List<CallSheet> GetCachedCallSheets()
         {
             decimal uid = NorbetraUser.CurrentUser.nUserUID;
             
-            // Before CheckAssetList or the constructor has created the dictionary, no user has a
-            // list.
-            if( callsheets != null && callsheets.ContainsKey(uid) )
+            lock( locker )
             {
-                return callsheets[uid];
+                // Before CheckAssetList or the constructor has created the dictionary, no user
+                // has a list.
+                if( callsheets != null && callsheets.ContainsKey(uid) )
+                {
+                    return new List<CallSheet>(callsheets[uid]);
+                }
             }
 
             return null;
@@ -66,9 +71,12 @@ namespace bravator.Models
         {
             decimal uid = NorbetraUser.CurrentUser.nUserUID;
 
-            CheckAssetList(uid);
+            lock( locker )
+            {
+                CheckAssetList(uid);
 
-            callsheets[uid].Add(callsheet);
+                callsheets[uid].Add(callsheet);
+            }
         }
 
         /// <summary>
@@ -78,12 +86,15 @@ namespace bravator.Models
         {
             decimal uid = NorbetraUser.CurrentUser.nUserUID;
 
-            CheckAssetList(uid);
-
-            CallSheet cs = callsheets[uid].Where( w => w.nCallSheetUID == nCallSheetUID ).FirstOrDefault();
-            if( cs != null )
+            lock( locker )
             {
-                callsheets[uid].Remove(cs);
+                CheckAssetList(uid);
+
+                CallSheet cs = callsheets[uid].Where( w => w.nCallSheetUID == nCallSheetUID ).FirstOrDefault();
+                if( cs != null )
+                {
+                    callsheets[uid].Remove(cs);
+                }
             }
         }
 
@@ -92,9 +103,12 @@ namespace bravator.Models
         /// </summary>
         public static void ClearAll()
         {
-            if( callsheets != null )
+            lock( locker )
             {
-                callsheets.Clear();
+                if( callsheets != null )
+                {
+                    callsheets.Clear();
+                }
             }
         }
 
