@@ -666,6 +666,9 @@ namespace bravator
 
             sb.Append(" INSERT INTO #Data ");
             sb.Append(oSql);
+            // The rows are numbered in the sort's order, for the page to hold the sorted rows.
+            if (!oSql.ToLower().Contains("order by") && sortIndex != null)
+                sb.Append(" ORDER BY " + sortIndex + " " + (sortDir == "ASC" ? "" : "DESC"));
             sb.Append(System.Environment.NewLine);
             sb.Append("SELECT ");
             foreach (ExtGridColumn oColumn in columns)
