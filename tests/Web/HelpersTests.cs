@@ -34,5 +34,15 @@ namespace Tests.Web
             Assert.Equal("Assets','CallSheets", model.Tables.FormatValueIn());
             Assert.Equal(new[] { "nAssetUID=1" }, model.RowKeys);
         }
+
+        // Posted text for a date field is stored as the date it reads as, and as no date where it reads as none.
+        [Fact]
+        public void SetPropertiesStoresNoDateForTextThatIsNoDate()
+        {
+            var asset = new vw_AssetsWithService();
+            asset.SetProperties(new System.Collections.Generic.Dictionary<string, object> { { "tInventoryDate", "12/31/2026" }, { "tInServiceDate", "not a date" } });
+            Assert.Equal(new System.DateTime(2026, 12, 31), asset.tInventoryDate);
+            Assert.Null(asset.tInServiceDate);
+        }
     }
 }

@@ -149,7 +149,9 @@ namespace bravator.Helpers
                                     value = ConvertDateTime(value);
                             }
 
-                            value = Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
+                            // Text that reads as no date stays null, as empty text does.
+                            if (value != null)
+                                value = Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
                         }
                     }
                     else if ( pi.PropertyType == typeof( DateTime ) )
