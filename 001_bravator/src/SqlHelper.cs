@@ -751,8 +751,14 @@ namespace bravator
 
                 }
 
-                sortData = oSQL.Substring(offset);
-                sortData = parseWord(sortData);
+                // A key that the select text doesn't name is sorted on as it is; with no key the rows keep the query's order.
+                if (offset > 0)
+                {
+                    sortData = oSQL.Substring(offset);
+                    sortData = parseWord(sortData);
+                }
+                else if (sortData == "")
+                    sortData = "(SELECT NULL)";
             }
 
             if (string.IsNullOrEmpty(OrderBy))

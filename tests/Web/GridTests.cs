@@ -105,6 +105,24 @@ namespace Tests.Web
             });
         }
 
+        // Paged without a sort field, the rows are numbered by the table's key, also where the select list doesn't name it,
+        // and in the query's own order where no key is read (a derived table).
+        [Fact]
+        public void PageWithoutSortFieldIsNumberedByTheKeyOrInTheQuerysOrder()
+        {
+            SignedIn(() =>
+            {
+                var betweenify = typeof(GridHelper).Assembly.GetType("bravator.SqlHelper").GetMethod("Betweenify"); // SqlHelper is internal
+                foreach (var sql in new[] { "SELECT * FROM Units WHERE cBaseUnit = 'gridtest'", "SELECT un.cUnitSymbol FROM (SELECT * FROM Units) un WHERE un.cBaseUnit = 'gridtest'" })
+                {
+                    var rows = new System.Data.DataTable();
+                    new System.Data.SqlClient.SqlDataAdapter((string)betweenify.Invoke(null, new object[] { sql, 1, 2, null, "ASC" }),
+                        System.Configuration.ConfigurationManager.ConnectionStrings["MetTrack_Dev"].ConnectionString).Fill(rows);
+                    Assert.Equal(new[] { "gtB", "gtA" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["cUnitSymbol"]));
+                }
+            });
+        }
+
         // The find screen reads each table of a context's query by its alias, also where the query ends with the table.
         [Fact]
         public void AliasesAreReadUpToTheQuerysLastWord()
