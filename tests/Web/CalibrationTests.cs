@@ -232,5 +232,22 @@ namespace Tests.Web
                 Assert.Equal("Pass", ManualTemplateHelper.GetPassFailStatus(db, above, result));
             }
         }
+
+        // A checkbox row's reading reads back as saved: 0 unchecked, 1 checked.
+        [Fact]
+        public void CheckboxReadingReadsBackAsSaved()
+        {
+            decimal workOrder = new CallSheet { cCallSheetNumber = "WO-CB", nFacilityUID = 1, nAssetUID = new Asset { cID = "CB-1", nFacilityUID = 1 }.Insert() }.Insert();
+            decimal row = new ManualTemplateRow { nRowType = (int)t_RowType.Checkbox, nOrdinal = 1, lActive = 1 }.Insert();
+            string error;
+            decimal? reference, nominal;
+            using (var db = new NorbetraWebDataContext())
+            {
+                decimal result = ManualTemplateHelper.SetReading(db, row, workOrder, 0, "0", null, null, 9999, -9999, 0, null, out error);
+                Assert.Equal("0", ManualTemplateHelper.GetReading(db, row, result, out reference, out nominal));
+                ManualTemplateHelper.SetReading(db, row, workOrder, 0, "1", null, null, 9999, -9999, 0, result, out error);
+                Assert.Equal("1", ManualTemplateHelper.GetReading(db, row, result, out reference, out nominal));
+            }
+        }
     }
 }

@@ -552,7 +552,6 @@ namespace bravator.Helpers
             switch ((t_RowType)row.nRowType)
             {
                 case t_RowType.Blank:
-                case t_RowType.Checkbox:
                 case t_RowType.ReportLabel:
                 case t_RowType.BoldLabel:
                     {
