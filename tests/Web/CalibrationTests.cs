@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -247,6 +249,24 @@ namespace Tests.Web
                 Assert.Equal("0", ManualTemplateHelper.GetReading(db, row, result, out reference, out nominal));
                 ManualTemplateHelper.SetReading(db, row, workOrder, 0, "1", null, null, 9999, -9999, 0, result, out error);
                 Assert.Equal("1", ManualTemplateHelper.GetReading(db, row, result, out reference, out nominal));
+            }
+        }
+
+        // The step wizard gives the same limits on a server whose culture writes decimals with a comma.
+        [Fact]
+        public void WizardStepLimitsAreTheSameUnderACommaCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var step = ManualTemplateHelper.GenerateWizardSteps(10, 10, 1, 1, 2, 1, false, null, false, false, null, false, 0, ',').Single();
+                Assert.Equal(9.9, step.nLowerLimit);
+                Assert.Equal(10.1, step.nUpperLimit);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }

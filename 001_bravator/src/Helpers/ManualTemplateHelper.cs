@@ -1013,8 +1013,8 @@ namespace bravator.Helpers
 
                 // Rounded to the step resolution through an invariant-culture string, so the
                 // stored limits match the description text exactly.
-                step.nLowerLimit = Convert.ToDouble(step.nLowerLimit.ToString("F" + resolution, CultureInfo.InvariantCulture));
-                step.nUpperLimit = Convert.ToDouble(step.nUpperLimit.ToString("F" + resolution, CultureInfo.InvariantCulture));
+                step.nLowerLimit = Convert.ToDouble(step.nLowerLimit.ToString("F" + resolution, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+                step.nUpperLimit = Convert.ToDouble(step.nUpperLimit.ToString("F" + resolution, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
 
                 step.cDescription = GenerateDescriptionForWizard(step.nLowerLimit, step.cNominal, GetUnitSymbol(unitUIDInput), step.nUpperLimit, resolution, separator);
                 step.cLabel = null;
