@@ -493,9 +493,12 @@ namespace bravator.Controllers
 
                 result.Append(RenderChildrenList(HelpUID));
 
-                // This trims the trailing comma of the last child; if there were no children at
-                // all, it removes the "[" instead.
-                result = RemoveDelimiter(result);
+                // This trims the trailing comma of the last child; with none written (only empty
+                // subcategories), the "[" stays and the list is empty.
+                if (result[result.Length - 1] == ',')
+                {
+                    result = RemoveDelimiter(result);
+                }
                 result.Append("]");
             }
 
