@@ -149,7 +149,7 @@ namespace Tests.Web
         {
             using (var connection = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["MetTrack_Dev"].ConnectionString))
             using (var command = new System.Data.SqlClient.SqlCommand("INSERT INTO [Help] ([nHelpUID], [nHelpParentUID], [cTitle]) VALUES " +
-                "(2601, NULL, N'Shipping'), (2602, NULL, N'Receiving'), (2603, 2602, N'Empty'); " +
+                "(2601, NULL, N'Shipping'), (2602, NULL, N'Receiving'), (2603, 2602, N'Empty'), (2604, NULL, N'Unused'); " +
                 "INSERT INTO [HelpNode] ([nHelpNodeUID], [nHelpParentUID], [cModel], [cView], [cTitle], [cContent]) VALUES " +
                 "(2601, 2601, N'Shipment', N'List', N'Shipments', N'<p>Shipped</p>'), (2602, NULL, N'Quote', N'Edit', N'A quote', N'<p>Quoted</p>')", connection))
             {
@@ -162,8 +162,9 @@ namespace Tests.Web
                 var tree = JArray.Parse(help.ListHelpTree());
                 Assert.Equal("Shipments", (string)tree.Single(n => (string)n["text"] == "Shipping")["children"].Single()["text"]);
                 Assert.Equal("Quote", (string)tree.Single(n => (string)n["nHelpNodeUID"] == "2602")["assetModel"]);
-                // A category whose only subcategory is empty lists no entries.
+                // A category whose only subcategory is empty lists no entries; an empty category is left out.
                 Assert.Empty(tree.Single(n => (string)n["text"] == "Receiving")["children"]);
+                Assert.DoesNotContain(tree, n => (string)n["text"] == "Unused");
                 Assert.Equal("<p>Quoted</p>", help.GetHelpNodeContent(2602));
                 var screen = help.EditHelp("Quote", "Edit");
                 Assert.Equal("Quote", help.ViewData["Screen"]);

@@ -429,9 +429,9 @@ namespace bravator.Controllers
             foreach (var node in parents)
             {
                 result.Append(BuildTree(node.nHelpUID));
-                // Every entry is written with a trailing comma, and RemoveDelimiter trims the last
-                // one after the root content nodes.
-                result.Append(",");
+                // Every entry written (ending in "}") gets a trailing comma, and RemoveDelimiter
+                // trims the last one after the root content nodes; an empty category gets none.
+                if (result[result.Length - 1] == '}') result.Append(",");
             }
 
             /// Now get comprehensive list of children that have as their
@@ -440,10 +440,10 @@ namespace bravator.Controllers
             var children = RenderChildrenList(null);
 
             // Each root content node ends in a comma too; the last comma is trimmed only when
-            // something was appended, otherwise the "[" itself would be removed.
+            // there is one, otherwise the "[" itself would be removed.
             result.Append(children);
 
-            if (parents.Count > 0 || children.Length > 0)
+            if (result[result.Length - 1] == ',')
             {
                 result = RemoveDelimiter(result);
             }
@@ -463,7 +463,7 @@ namespace bravator.Controllers
             var isParentLeaf = IsLeaf(HelpUID);
 
             // A category with no subcategories and no content nodes yields an empty string, so
-            // callers skip it; at the root the comma that follows is still appended.
+            // callers skip it and write no comma for it.
             if (isParentLeaf)
             {
                 return "";
