@@ -508,8 +508,8 @@ namespace bravator.Controllers
         }
 
         /// <summary>
-        /// HelpUID null selects the content nodes that sit at the root. Values are inserted without
-        /// JSON escaping, so a quote in a title or model changes the output.
+        /// HelpUID null selects the content nodes that sit at the root. Text values are JSON-escaped,
+        /// so a quote or backslash in a title or model comes through as stored.
         /// </summary>
         private string RenderChildrenList(decimal? HelpUID)
         {
@@ -522,11 +522,11 @@ namespace bravator.Controllers
             {
                 result.Append("{");
                 result.Append("\"nHelpNodeUID\": \"" + node.nHelpNodeUID + "\",");
-                result.Append("\"assetModel\": \"" + node.cModel + "\",");
-                result.Append("\"view\": \"" + node.cView + "\",");
+                result.Append("\"assetModel\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(node.cModel) + "\",");
+                result.Append("\"view\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(node.cView) + "\",");
                 // The id joins view and model, so two nodes with the same pair get the same id.
-                result.Append("\"id\": \"node" + node.cView + node.cModel + "\",");
-                result.Append("\"text\": \"" + node.cTitle + "\",");
+                result.Append("\"id\": \"node" + System.Web.HttpUtility.JavaScriptStringEncode(node.cView + node.cModel) + "\",");
+                result.Append("\"text\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(node.cTitle) + "\",");
                 result.Append("\"leaf\": true");
                 result.Append("},");
             }
