@@ -149,7 +149,7 @@ namespace Tests.Web
         {
             using (var connection = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["MetTrack_Dev"].ConnectionString))
             using (var command = new System.Data.SqlClient.SqlCommand("INSERT INTO [Help] ([nHelpUID], [nHelpParentUID], [cTitle]) VALUES " +
-                "(2601, NULL, N'Shipping'), (2602, NULL, N'Receiving'), (2603, 2602, N'Empty'), (2604, NULL, N'Unused'); " +
+                "(2601, NULL, N'Shipping'), (2602, NULL, N'Receiving \"dock\"'), (2603, 2602, N'Empty'), (2604, NULL, N'Unused'); " +
                 "INSERT INTO [HelpNode] ([nHelpNodeUID], [nHelpParentUID], [cModel], [cView], [cTitle], [cContent]) VALUES " +
                 "(2601, 2601, N'Shipment', N'List', N'Shipments', N'<p>Shipped</p>'), (2602, NULL, N'Quote', N'Edit', N'A quote', N'<p>Quoted</p>'), " +
                 "(2603, NULL, N'Quote', N'List', N'Quotes \"open\" C:\\', N'')", connection))
@@ -164,7 +164,7 @@ namespace Tests.Web
                 Assert.Equal("Shipments", (string)tree.Single(n => (string)n["text"] == "Shipping")["children"].Single()["text"]);
                 Assert.Equal("Quote", (string)tree.Single(n => (string)n["nHelpNodeUID"] == "2602")["assetModel"]);
                 // A category whose only subcategory is empty lists no entries; an empty category is left out.
-                Assert.Empty(tree.Single(n => (string)n["text"] == "Receiving")["children"]);
+                Assert.Empty(tree.Single(n => (string)n["text"] == "Receiving \"dock\"")["children"]);
                 Assert.DoesNotContain(tree, n => (string)n["text"] == "Unused");
                 // Titles with quotes and backslashes come through as stored.
                 Assert.Equal("Quotes \"open\" C:\\", (string)tree.Single(n => (string)n["nHelpNodeUID"] == "2603")["text"]);

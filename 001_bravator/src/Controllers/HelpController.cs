@@ -555,7 +555,7 @@ namespace bravator.Controllers
             result.Append(HelpUID);
             result.Append("\",\"expanded\": true,");
             result.Append("\"text\": \"");
-            result.Append(category.cTitle);
+            result.Append(System.Web.HttpUtility.JavaScriptStringEncode(category.cTitle));
             result.Append("\", \"leaf\": ");
             result.Append(IsLeaf(HelpUID).ToString().ToLower());
 
