@@ -100,6 +100,13 @@ namespace Tests.Web
                 Assert.Contains("Lab = North", SignedInRequest.PdfText(Call<ReportController, byte[]>(c => c.ReportToPdf("Calibrations Due", typed))));
                 Assert.Contains("Lab = North", System.Text.Encoding.UTF8.GetString(Call<ReportController, byte[]>(c => c.ReportToExportExcel("Calibrations Due", typed))));
                 Assert.Equal("PreviewReport", ((ViewResult)Call<ReportController, ActionResult>(c => c.PreviewReport("Calibrations Due.rpt"))).ViewName);
+                // Previewed again with a changed and a new value, the preview (from the session) shows them, and the earlier ones left out.
+                Assert.Equal("Bench=2, Lab=South, Shift=Day", Call<ReportController, string>(c =>
+                {
+                    c.PreviewReport("Calibrations Due.rpt", new Dictionary<string, string> { { "Lab", "North" }, { "Shift", "Day" } });
+                    c.PreviewReport("Calibrations Due.rpt", new Dictionary<string, string> { { "Lab", "South" }, { "Bench", "2" } });
+                    return string.Join(", ", ((Dictionary<string, string>)c.Session["reportParametersCalibrations Due.rpt"]).OrderBy(p => p.Key).Select(p => p.Key + "=" + p.Value));
+                }));
             }
             finally
             {

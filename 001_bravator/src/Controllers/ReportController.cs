@@ -89,6 +89,7 @@ namespace bravator.Controllers
                             parameters.Add(kv.Key, kv.Value);
                     }
 
+                session = new Dictionary<string, string>(parameters); //Keep the new values with the earlier ones they leave out
             }
 
            
