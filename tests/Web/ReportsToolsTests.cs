@@ -25,10 +25,10 @@ namespace Tests.Web
     public class ReportsToolsTests
     {
         // One request of the signed-in administrator (what its response sends: SignedInRequest.WorkerRequest.Last): the
-        // controller gets its context.
+        // controller gets its context, with an application as in the server.
         static T Call<TController, T>(Func<TController, T> action) where TController : Controller, new()
         {
-            var context = new HttpContext(new SignedInRequest.WorkerRequest());
+            var context = new HttpContext(new SignedInRequest.WorkerRequest()) { ApplicationInstance = new HttpApplication() };
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = context;

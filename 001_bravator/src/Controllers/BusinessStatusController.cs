@@ -116,7 +116,7 @@ namespace bravator.Controllers
 				Response.ContentType = "application/pdf";
 				Response.AddHeader("Content-Length", bytes.Length.ToString());
 				Response.BinaryWrite(bytes);
-				Response.End();
+				HttpContext.ApplicationInstance.CompleteRequest();
 
 			}
 			catch (Exception ex)
