@@ -439,14 +439,10 @@ namespace bravator.Controllers
             /// will simply exist as a "child" at the root
             var children = RenderChildrenList(null);
 
-            // Each root content node ends in a comma too; the last comma is trimmed only when
-            // there is one, otherwise the "[" itself would be removed.
+            // Each root content node ends in a comma too; the last comma, if any, is trimmed.
             result.Append(children);
 
-            if (result[result.Length - 1] == ',')
-            {
-                result = RemoveDelimiter(result);
-            }
+            result = RemoveDelimiter(result);
 
             result.Append("]");
 
@@ -495,10 +491,7 @@ namespace bravator.Controllers
 
                 // This trims the trailing comma of the last child; with none written (only empty
                 // subcategories), the "[" stays and the list is empty.
-                if (result[result.Length - 1] == ',')
-                {
-                    result = RemoveDelimiter(result);
-                }
+                result = RemoveDelimiter(result);
                 result.Append("]");
             }
 
@@ -563,15 +556,15 @@ namespace bravator.Controllers
         }
 
         /// <summary>
-        /// Returns the string builder parameter minus its last character, which should
-        /// be the trailing delimiter '{' or ',' or ']', etc, of our JSON string.
+        /// Returns the string builder parameter minus its trailing delimiter ',' of our JSON
+        /// string, if it ends with one.
         /// </summary>
         /// <param name="input"></param>
         /// <returns></returns>
         private StringBuilder RemoveDelimiter(StringBuilder input)
         {
-            // This removes exactly one character and assumes the buffer is not empty.
-            return input.Remove(input.Length - 1, 1);
+            // This removes at most one character and assumes the buffer is not empty.
+            return input[input.Length - 1] == ',' ? input.Remove(input.Length - 1, 1) : input;
         }
     }
 }
